@@ -1,0 +1,15 @@
+namespace EiyouV90OnlinePath.Service.Data
+{
+    class PrPassword
+    {
+        /// <summary>
+        /// 会社コード
+        /// </summary>
+        public string GroupCode = "";
+
+        /// <summary>
+        /// パスワード
+        /// </summary>
+        public string Password = "";
+    }
+}

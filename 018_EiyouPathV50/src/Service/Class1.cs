@@ -1,0 +1,6 @@
+namespace EiyouPathV50.Service
+{
+    class Class1
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+
+namespace NutritionPersonalInf.BObject
+{
+    /// <summary>
+    /// 主病名登録ﾃｰﾌﾞﾙデータ格納クラス
+    /// </summary>
+    public class PersonalMainDiseaseData
+    {
+        /// <summary>
+        /// -1 marks a disease not yet saved. Deletion is a flag.
+        /// </summary>
+        public int 病名ID = -1;
+        public string 病名 = "";
+        public bool 削除フラグ = false;
+        public bool 入荷時フラグ = false;
+        /// <summary>
+        /// The timestamp is taken when the object is built.
+        /// </summary>
+        public DateTime 更新日時 = DateTime.Now;
+        public string 更新者 = "user";
+    }
+}
