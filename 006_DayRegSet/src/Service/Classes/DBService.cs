@@ -1,6 +1,7 @@
 using System;
 using Npgsql;
 using System.Data;
+using System.Configuration;
 
 namespace DayRegSet.Service.Classes
 {
@@ -25,6 +26,22 @@ namespace DayRegSet.Service.Classes
         /// </summary>
         private static string connString = "Server=db-main.example;Port=5432;User Id=<db-user>;Password=<db-password>; Database=eiyoudb; SSL Mode=Require; Timeout=300";
         private static string connFoodString = "Server=db-food.example;Port=5432;User Id=<db-user>;Password=<db-password>; Database=fooddb; SSL Mode=Require; Timeout=300";
+
+        /// <summary>
+        /// App.config の DbServer があれば、両方の接続文字列をその設定で作り直す（無ければ既定値のまま）
+        /// </summary>
+        static DBService()
+        {
+            string server = ConfigurationManager.AppSettings["DbServer"];
+            if (string.IsNullOrEmpty(server))
+                return;
+            string port = ConfigurationManager.AppSettings["DbPort"] ?? "5432";
+            string user = ConfigurationManager.AppSettings["DbUser"];
+            string password = ConfigurationManager.AppSettings["DbPassword"];
+            ConnStringSet(server, port, user, password, ConfigurationManager.AppSettings["FoodDbName"] ?? "fooddb");
+            connFoodString = connString;
+            ConnStringSet(server, port, user, password, ConfigurationManager.AppSettings["DbName"] ?? "eiyoudb");
+        }
 
         /// <summary>
         /// 接続文字列をセット
