@@ -1,6 +1,7 @@
 namespace EiyouPath
 {
     using System;
+    using System.Configuration;
     using System.Data.SqlClient;
     using System.IO;
     using System.Text;
@@ -20,8 +21,9 @@ namespace EiyouPath
             // 変更後、文字化けなし。
             Encoding utf8 = Encoding.GetEncoding("Shift_JIS");
 
-            // Append mode: each call adds to the existing log file, creating it if absent.
-            StreamWriter writer = new StreamWriter(@"C:\Eiyou.log", true, utf8);
+            // Append mode: each call adds to the existing log file, creating it if absent. The file
+            // is the App.config setting LogFile, C:\Eiyou.log without it.
+            StreamWriter writer = new StreamWriter(ConfigurationManager.AppSettings["LogFile"] ?? @"C:\Eiyou.log", true, utf8);
             // Each entry is one line: kind, timestamp, two spaces, then the message.
             writer.WriteLine(kbn + " " +  now.ToString("yyyy/MM/dd HH:mm:ss") + "  " + message);
             // Closing flushes the line so it reaches disk before returning.

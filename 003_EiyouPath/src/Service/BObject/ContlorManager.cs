@@ -18,7 +18,7 @@ namespace EiyouPath.Service.BObject
         /// </summary>
         /// <param name="ItemName"></param>
         /// <returns></returns>
-        public static int GetContolorW(string ItemName , System.Data.OleDb.OleDbConnection cn )
+        public static int GetContolorW(string ItemName , OleDbConnection cn )
         {
             // The data-layer object is disposed after one call; the connection is owned by the
             // caller and passed through.
@@ -33,7 +33,7 @@ namespace EiyouPath.Service.BObject
         /// </summary>
         /// <param name="ItemName"></param>
         /// <returns></returns>
-        public static int SetContolor( string ItemName, int id, System.Data.OleDb.OleDbConnection cn) 
+        public static int SetContolor( string ItemName, int id, OleDbConnection cn) 
         {
             // The int result from the data layer is returned unchanged.
             using (ContlorDL munageDL = new ContlorDL())

@@ -4,7 +4,6 @@ namespace FoodUpdate.Service.DLayer {
     using System.ComponentModel;
     using System.Data;
     using System.Windows.Forms;
-    using System.Data.OleDb;
     using EiyouPath;
 
     using EiyouPath.Service.Classes;
@@ -19,16 +18,19 @@ namespace FoodUpdate.Service.DLayer {
         private bool disposed = false;
         /// <summary>
         /// Applies the classification corrections, fills missing minor classifications, then works
-        /// out NewFoodNumber for every food whose number is shorter than five characters. The steps
-        /// must stay in this order, because each query reads the classifications written by the
-        /// updates before it. Returns false only if reading the short-numbered foods fails.
+        /// out NewFoodNumber for every food whose number is shorter than five characters and writes
+        /// it back. Works on the data file of DBService (DB_PATH). The steps must stay in this
+        /// order, because each query reads the classifications written by the updates before it.
+        /// Returns false if reading the short-numbered foods or writing the new numbers fails.
         /// </summary>
         public bool DataConvert() {
             bool res = false;
             string cmdText = "";
 
             EiyouPath.CDb cdb = new EiyouPath.CDb();
-            OleDbConnection conn = null;
+            cdb.DbName = DBService.DB_PATH;
+            cdb.Password = DBService.PASSWORD;
+            OleDbConnection conn = cdb.Connect;
 
             // Fixed corrections keyed by FoodId. Each one overwrites whatever
             // MinorClassificationId the row had, so re-running them has no further effect.
@@ -68,6 +70,7 @@ namespace FoodUpdate.Service.DLayer {
 
             conn = cdb.Connect;
             try {
+                conn.Open();
                 using (OleDbCommand cmd = new OleDbCommand(cmdText, conn)) {
                     using (OleDbDataReader reader = cmd.ExecuteReader()) {
                         if (reader.HasRows) {
@@ -101,6 +104,7 @@ namespace FoodUpdate.Service.DLayer {
             cmdText += " ORDER BY Mid(FoodNumber,1,2);";
 
             try {
+                conn.Open();
                 using (OleDbCommand cmd = new OleDbCommand(cmdText, conn)) {
                     using (OleDbDataReader reader = cmd.ExecuteReader()) {
                         if (reader.HasRows) {
@@ -124,7 +128,7 @@ namespace FoodUpdate.Service.DLayer {
             }
 
             // Both readers are drained into lists first, so the connection can be closed here.
-            // Everything after this point works only on the in-memory lists.
+            // The numbers are worked out on the in-memory lists and written back at the end.
             cdb.ConnectClose();
 
             // res reflects the second query, so a failure reading the short-numbered rows stops
@@ -321,6 +325,24 @@ namespace FoodUpdate.Service.DLayer {
                     if (row.FoodNumber.Length == 3) { row.NewFoodNumber = row.FoodNumber + "01"; }
                     if (row.FoodNumber.Length == 4) { row.NewFoodNumber = row.FoodNumber + "1"; }
                 }
+            }
+
+            // 新しい食品番号を書き戻す
+            conn = cdb.Connect;
+            try {
+                conn.Open();
+                foreach (ConvertData row in lstData) {
+                    if (string.IsNullOrEmpty(row.NewFoodNumber)) { continue; }
+                    using (OleDbCommand cmd = new OleDbCommand("UPDATE FoodIngredientMaster SET FoodNumber = ? WHERE FoodId = ?", conn)) {
+                        cmd.Parameters.AddWithValue("FoodNumber", row.NewFoodNumber);
+                        cmd.Parameters.AddWithValue("FoodId", row.FoodId);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            } catch {
+                res = false;
+            } finally {
+                cdb.ConnectClose();
             }
 
             return res;
