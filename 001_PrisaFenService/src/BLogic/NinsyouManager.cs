@@ -143,7 +143,12 @@ namespace PrisaFen.Service.BLogic
             {
                 ret = nda.GetLoginNinsyou(UserId, Password, ref NinData, ver);
 
-                if (ret == -1) return ret;
+                if (ret == -1)
+                {
+                    // 接続を閉じずに戻ると、次の GetConnection（別のデータベースも）がこの接続を使ってしまう。
+                    if (IsDBInitFg) DBService.DisposeConnection();
+                    return ret;
+                }
 
                 int No = NinData.Head.AddNum + 1;
 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.Common;
+using System.Configuration;
 using Npgsql;
 
 namespace PrisaFen.Service.Classes
@@ -26,6 +27,18 @@ namespace PrisaFen.Service.Classes
         public static OleDbTransaction trnMeister = null;
         public static NpgsqlConnection conPosGre = null;
         public static NpgsqlTransaction trnPosGre = null;
+
+        /// <summary>
+        /// App.config の DbServer があれば、接続文字列をその設定で作り直す（無ければ既定値のまま）
+        /// </summary>
+        static V90MdbDBService()
+        {
+            string server = ConfigurationManager.AppSettings["DbServer"];
+            if (string.IsNullOrEmpty(server))
+                return;
+            ConnStringSet(server, ConfigurationManager.AppSettings["DbPort"] ?? "5432", ConfigurationManager.AppSettings["DbUser"],
+                ConfigurationManager.AppSettings["DbPassword"], ConfigurationManager.AppSettings["DbName"] ?? "eiyoudb");
+        }
 
         public static void ConnStringSet(string Adr, string Port, string UserId, string Password, string Db) {
             connString = "Server=" + Adr + ";Port=" + Port 
@@ -269,6 +282,9 @@ namespace PrisaFen.Service.Classes
                             break;
                         case "Int32":
                             m_intRet = r_dtrRecord.GetInt32(m_intField);
+                            break;
+                        case "Int64":
+                            m_intRet = (int)r_dtrRecord.GetInt64(m_intField);
                             break;
                     }
                 }

@@ -16,7 +16,6 @@ namespace PrisaFen.Service.DLayer
     partial class MdbFoodConvertDL : IDisposable
 {
         private Component component = new Component();
-        string OrgCode = "";
         string Ver = "";        // 2013/09/24
 
 

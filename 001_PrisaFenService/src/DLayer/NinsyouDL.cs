@@ -6,7 +6,6 @@ using Npgsql;
 using NpgsqlTypes;
 using System.Data.OleDb;
 using System.Data.Common;
-using PrisaFen.Settings;
 using System;
 
 
@@ -256,7 +255,7 @@ namespace PrisaFen.Service.DLayer
                     objDbReader.Close();
                 }
 
-                if (Data == null || HH == false) return null;
+                if (Data == null || HH == false) return Data;
 
                 strSQLCommand = "SELECT * FROM kanriuserninsyou WHERE  Userid = @UserId AND Key = @Key  ORDER BY No";
 

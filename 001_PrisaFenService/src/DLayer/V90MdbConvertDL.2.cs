@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using PrisaFen.Service.Classes;
-using PrisaFen.Service.Enums;
 using Npgsql;
 
 namespace PrisaFen.Service.DLayer

@@ -1,12 +1,7 @@
 using PrisaFen.Service;
 using PrisaFen.Service.BLogic;
 using PrisaFen.Service.Classes;
-using PrisaFen.Service.Common;
 using PrisaFen.Service.Data;
-using PrisaFen.Service.DLayer.Forms;
-using PrisaFen.Service.DLayer.Functions;
-using PrisaFen.Service.DLayer.Interface;
-using PrisaFen.Service.DLayer.IO;
 using PrisaFen.Service.Forms;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System;
-using EiyouV90OnlinePath.Service.Data;
+using PrisaFen.Service.Data;
 
-namespace EiyouV90OnlinePath.Service.Classes
+namespace PrisaFen.Service.Classes
 {
     class Angou
     {

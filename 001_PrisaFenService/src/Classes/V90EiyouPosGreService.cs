@@ -1,0 +1,7 @@
+namespace PrisaFen.Service.Classes
+{
+    /// <summary>PosGreService と同じ共有の接続でコマンドを作る。</summary>
+    class V90EiyouPosGreService : PosGreService
+    {
+    }
+}

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Suite.Tests;
+using Xunit;
+
+namespace PrisaFen.Tests
+{
+    [Collection("registry")]
+    public class PrisaFenTests
+    {
+        static readonly Assembly Program = Assembly.Load("PrisaFen");
+
+        static object Call(string type, string method, params object[] args) =>
+            Program.GetType(type).GetMethod(method).Invoke(null, args);
+
+        /// <summary>
+        /// Runs the launcher's Main with args on this thread. A timer hands each newly topmost window to answer(form,
+        /// visit) (message boxes are answered with OK) and records "Type: text" of every window that opens.
+        /// </summary>
+        static List<string> Run(Action<Form, int> answer, params string[] args)
+        {
+            var seen = new List<string>();
+            var visits = new Dictionary<Form, int>();
+            Form last = null;
+            int ticks = 0;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                if (++ticks > 150) { for (int i = Application.OpenForms.Count - 1; i >= 0; i--) Application.OpenForms[i].Close(); return; }
+                if (Application.OpenForms.Count == 0) return;
+                Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                if (top == last || !top.Visible) return;
+                last = top;
+                visits.TryGetValue(top, out int n);
+                visits[top] = ++n;
+                FieldInfo msg = top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (n == 1) seen.Add(top.GetType().Name + ": " + (msg != null ? msg.GetValue(top) : top.Text));
+                if (msg != null) top.BeginInvoke((Action)(() => ((Button)top.Controls[0]).PerformClick()));
+                else answer(top, n);
+            };
+            timer.Start();
+            try { TestRegistry.RunMain(Program, args); }
+            finally { timer.Dispose(); }
+            return seen;
+        }
+
+        static void Fill(Form f, string id, string password, string button)
+        {
+            f.Controls.Find("txtUserId", true)[0].Text = id;
+            f.Controls.Find("txtPassword", true)[0].Text = password;
+            f.BeginInvoke((Action)(() => ((Button)f.Controls.Find(button, true)[0]).PerformClick()));
+        }
+
+        [Fact]
+        public void WithNoKeyTheRegistrationScreenOpensAndRefusesAnyLogin()
+        {
+            TestRegistry.Remove("SOFTWARE\\KdvMeister");
+            TestRegistry.Remove("SOFTWARE\\KnMeister");
+            var seen = Run((f, visit) =>
+            {
+                if (visit == 1) Fill(f, "AB1234567", "1234567", "btnOk");
+                else f.BeginInvoke((Action)f.Close);
+            }, "0", "V80");
+
+            Assert.Equal(new[] { "Form1: 認証（パソコン登録）", "MessageBoxForm: 認証できませんでした。\nユーザーID・パスワードをご確認ください。" }, seen);
+            Assert.False(TestRegistry.Exists("SOFTWARE\\KdvMeister"));
+            Assert.Equal(0L, TestDb.Scalar("ninsyou", "SELECT count(*) FROM kanriuserninsyou WHERE userid = 'AB1234567'"));
+        }
+
+        [Fact]
+        public void DeleteModeWithAWrongLoginEndsWithoutTheDeleteScreen()
+        {
+            var seen = Run((f, visit) =>
+            {
+                if (visit == 1) Fill(f, "AB1234567", "wrong", "btnLogin");
+                else f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("btnCancel", true)[0]).PerformClick()));
+            }, "0", "V80", "D");
+
+            Assert.Equal(new[] { "DlgLogin: ログイン", "MessageBoxForm: ユーザーIDまたはパスワードが違います。" }, seen);
+        }
+
+        [Fact]
+        public void AStoredKeyOfAnotherPcShowsTheMessageAndStartsNothing()
+        {
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey("SOFTWARE\\KdvMeister")) k.SetValue("KdvMeister", "OTHERPC");
+            try
+            {
+                var seen = Run((f, visit) => f.BeginInvoke((Action)f.Close), "0", "V80");
+
+                Assert.Single(seen);
+                Assert.StartsWith("MessageBoxForm: パソコンを変更されていませんか？", seen[0]);
+            }
+            finally { TestRegistry.Remove("SOFTWARE\\KdvMeister"); }
+        }
+
+        [Fact]
+        public void AKeyOfThisPcWithNoLicenceRecordOpensTheRegistrationScreen()
+        {
+            string key = (string)Call("PrisaFen.Service.Classes.Angou", "SetAngou", 0, "AB1234567", 1, 1, 1, 1, 1, 1, 1, 1, 1, "80", "1234567", 0, 1);
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey("SOFTWARE\\KdvMeister")) k.SetValue("KdvMeister", Call("PrisaFen.Service.Classes.Regst", "GetPcid"));
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey("SOFTWARE\\KnMeister")) k.SetValue("KnMeister", key);
+            try
+            {
+                var seen = Run((f, visit) => f.BeginInvoke((Action)f.Close), "0", "V80");
+
+                Assert.Equal(new[] { "Form1: 認証（パソコン登録）" }, seen);
+            }
+            finally
+            {
+                TestRegistry.Remove("SOFTWARE\\KdvMeister");
+                TestRegistry.Remove("SOFTWARE\\KnMeister");
+            }
+        }
+
+        [Fact]
+        public void GetParamCarriesTheKeysUserIdAndOptions()
+        {
+            // Statistics, Order and Allergy purchased; digits 0 in the user id go through the key as '@'.
+            string key = (string)Call("PrisaFen.Service.Classes.Angou", "SetAngou", 0, "AB1230405", 1, 0, 1, 0, 0, 0, 1, 0, 0, "80", "1234567", 1, 1);
+            Type service = Program.GetType("PrisaFen.Service.Classes.NinsyouService");
+            service.GetField("Job").SetValue(null, 2);
+            service.GetField("Ver").SetValue(null, "V90");
+            service.GetField("FoodVer").SetValue(null, "");
+
+            Assert.Equal(39, key.Length);
+            Assert.Equal("\"AB1230405\" \"1000101000100000\" \"V90\" \"\" \"2\" \"0\"", Call(service.FullName, "GetParam", key, 0));
+        }
+
+        [Fact]
+        public void ConversionCopiesTheAccessRowsIntoTheTenantsTables()
+        {
+            const string cols = "updatedate timestamp, updateuser varchar(10), adddate timestamp, adduser varchar(10)";
+            TestDb.Execute("eiyoudb", "DROP SCHEMA IF EXISTS cvt01 CASCADE; CREATE SCHEMA cvt01;"
+                + "CREATE TABLE cvt01.foodkbnmaster (groupcode varchar(10), foodkbncode int8, name varchar(40), " + cols + ");"
+                + "INSERT INTO cvt01.foodkbnmaster VALUES ('G01', 9, 'old', now(), 'x', now(), 'x');"
+                + "CREATE TABLE cvt01.oneitemmenumaster (groupcode varchar(10), oneitemmenumasterid int8, imagefilename varchar(50), photoid int4, " + cols + ");"
+                + "CREATE TABLE cvt01.onemealmenumaster (groupcode varchar(10), mealmenumasterid int8, imagefilename varchar(50), photoid int4, " + cols + ");"
+                + "DELETE FROM olgroupmaster WHERE groupcode = 'G01'; DELETE FROM olorgmaster WHERE groupcode = 'G01'; DELETE FROM photomaster WHERE filename = 'cvt01.jpg';"
+                + "INSERT INTO olgroupmaster (groupcode, userid) VALUES ('G01', 'AB1234567'); INSERT INTO olorgmaster (groupcode, orgcode) VALUES ('G01', 'cvt01');"
+                + "INSERT INTO photomaster (groupcode, photoid, filename) VALUES ('G01', 77, 'cvt01.jpg')");
+            string dir = Path.Combine(Path.GetTempPath(), "prisafen-cvt") + "/";
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(dir + "MeisterV90.mdb", new byte[0]);
+            using (var mdb = new OleDb.StandIn.OleDbConnection("Data Source=" + dir + "MeisterV90.mdb"))
+            {
+                mdb.Open();
+                foreach (string sql in new[] {
+                    "CREATE TABLE foodkbnmaster (foodkbncode INTEGER, name TEXT)",
+                    "INSERT INTO foodkbnmaster VALUES (1, '主食'), (2, 'O''Brien')",
+                    "CREATE TABLE oneitemmenumaster (oneitemmenumasterid INTEGER, imagefilename TEXT, photoid INTEGER)",
+                    "INSERT INTO oneitemmenumaster VALUES (5, 'cvt01.jpg', 0)" })
+                    using (var cmd = new OleDb.StandIn.OleDbCommand(sql, mdb)) cmd.ExecuteNonQuery();
+            }
+            try
+            {
+                Assert.True((bool)Call("PrisaFen.Service.BLogic.V90MdbConvertManager", "MdbConvert", "cvt01", "AB1234567", dir));
+
+                Assert.Equal("G01:1:主食:0000,G01:2:O'Brien:0000", TestDb.Scalar("eiyoudb",
+                    "SELECT string_agg(groupcode || ':' || foodkbncode || ':' || name || ':' || adduser, ',' ORDER BY foodkbncode) FROM cvt01.foodkbnmaster"));
+                Assert.Equal(77, TestDb.Scalar("eiyoudb", "SELECT photoid FROM cvt01.oneitemmenumaster WHERE oneitemmenumasterid = 5"));
+            }
+            finally
+            {
+                TestDb.Execute("eiyoudb", "DROP SCHEMA cvt01 CASCADE; DELETE FROM olgroupmaster WHERE groupcode = 'G01'; DELETE FROM olorgmaster WHERE groupcode = 'G01'; DELETE FROM photomaster WHERE filename = 'cvt01.jpg'");
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
