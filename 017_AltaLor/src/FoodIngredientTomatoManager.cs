@@ -1,4 +1,3 @@
-using Meister.DataLayer.Database.Classes.FoodInfo;
 using AltaLor.Classes;
 
 namespace AltaLor

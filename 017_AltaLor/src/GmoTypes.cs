@@ -11,6 +11,12 @@ namespace AltaLor
 		None = 0,
 		NotGmo = 1,
 		Gmo = 2,
-		Unsorted = 3
+		Unsorted = 3,
+		// The names 015 uses for the same choices.
+		Unselectable = None,
+		Designated = None,
+		NonGmo = NotGmo,
+		Hanbetsu = Unsorted,
+		Segregated = Unsorted
 	}
 }

@@ -16,6 +16,19 @@ namespace AltaLor
             SyohiText = 2,
             SyomiDate = 3,
             SyomiText = 4,
+            // The names 015 uses for the same types.
+            SyohiKigen = SyohiDate,
+            SyohiNoBi = SyohiText,
+            SyohiNoKikan = SyomiDate,
+            SyohiNoKikanDays = SyomiText,
+            消費期限 = SyohiDate,
+            消費期限_期限なし = SyohiText,
+            賞味期限 = SyomiDate,
+            賞味期限_期限なし = SyomiText,
+            ConsumerDate = SyohiDate,
+            ConsumerText = SyohiText,
+            SellByDate = SyomiDate,
+            SellByText = SyomiText,
         }
 
         public int ProductId { get; set; }

@@ -11,6 +11,11 @@ namespace AltaLor
 		/// <summary>
 		/// Hidden is 9, leaving a gap after 3.
 		/// </summary>
-		Hidden = 9
+		Hidden = 9,
+		// The names 015 uses for the same display types.
+		Kyougimei = WithUsage,
+		Yousikimei = ShowUsage,
+		Both = ShowFood,
+		NotUse = Hidden
 	}
 }

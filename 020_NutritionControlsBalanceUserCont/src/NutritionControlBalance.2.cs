@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using NutritionService.Classes;
-using NutritionService.Config;
 using NutritionService.BObject;
 using NutritionService.BLogic;
 
@@ -307,7 +306,7 @@ namespace NutritionControlsBalance.UserControls
         /// <summary>
         /// コレステロール
         /// </summary>
-        public double MokuCholesterol
+        public double MokuCholestrol
         {
             get { return mokuCholesterol; }
             set { mokuCholesterol = value; }
@@ -433,7 +432,7 @@ namespace NutritionControlsBalance.UserControls
         /// <summary>
         /// レチノール
         /// </summary>
-        public double MokuRetinolEquivalence
+        public double MokuRetinolEquivalance
         {
             get { return mokuRetinolEquivalence; }
             set { mokuRetinolEquivalence = value; }
@@ -753,7 +752,7 @@ namespace NutritionControlsBalance.UserControls
                 c1FlexGrid1.SetData(4, 3, foodIngredientTomato.Fat.ToString(p_Format.Fat));
                 c1FlexGrid1.SetData(5, 3, foodIngredientTomato.Carbohydrate.ToString(p_Format.Carbohydrate));
                 c1FlexGrid1.SetData(6, 3, foodIngredientTomato.FattyAcidSaturation.ToString(p_Format.FattyAcidSaturation));
-                c1FlexGrid1.SetData(9, 3, foodIngredientTomato.Cholesterol.ToString(p_Format.Cholesterol));
+                c1FlexGrid1.SetData(9, 3, foodIngredientTomato.Cholestrol.ToString(p_Format.Cholestrol));
                 c1FlexGrid1.SetData(10, 3, foodIngredientTomato.DietaryFiberGross.ToString(p_Format.DietaryFiberGross));
                 c1FlexGrid1.SetData(11, 3, foodIngredientTomato.VitaminB1.ToString(p_Format.VitaminB1));
                 c1FlexGrid1.SetData(12, 3, foodIngredientTomato.VitaminB2.ToString(p_Format.VitaminB2));
@@ -764,7 +763,7 @@ namespace NutritionControlsBalance.UserControls
                 c1FlexGrid1.SetData(17, 3, foodIngredientTomato.Piochin.ToString(p_Format.Piochin));
                 c1FlexGrid1.SetData(18, 3, foodIngredientTomato.PantothenicAcid.ToString(p_Format.PantothenicAcid));
                 c1FlexGrid1.SetData(19, 3, foodIngredientTomato.VitaminC.ToString(p_Format.VitaminC));
-                c1FlexGrid1.SetData(20, 3, foodIngredientTomato.RetinolEquivalence.ToString(p_Format.RetinolEquivalence));
+                c1FlexGrid1.SetData(20, 3, foodIngredientTomato.RetinolEquivalance.ToString(p_Format.RetinolEquivalance));
                 c1FlexGrid1.SetData(21, 3, foodIngredientTomato.VitaminE.ToString(p_Format.VitaminE));
                 c1FlexGrid1.SetData(22, 3, foodIngredientTomato.VitaminD.ToString(p_Format.VitaminD));
                 c1FlexGrid1.SetData(23, 3, foodIngredientTomato.VitaminK.ToString(p_Format.VitaminK));
@@ -833,7 +832,7 @@ namespace NutritionControlsBalance.UserControls
             p_n6 = foodIngredientFatty.LinoleicAcid +
                 foodIngredientFatty.ylinolenicAcid +
                 foodIngredientFatty.IcosadienoicAcid +
-                foodIngredientFatty.IcosatrienoicAcid +
+                foodIngredientFatty.IcosatrienoicAcidn6 +
                 foodIngredientFatty.ArachidonicAcid +
                 foodIngredientFatty.DocosapentaenoicAcidn6;
             // The n-3 total adds six acids the same way. Neither total is rounded until it is
@@ -855,7 +854,7 @@ namespace NutritionControlsBalance.UserControls
                     p_n6 = foodIngredientTomato.LinoleicAcid +
                         foodIngredientTomato.YlinolenicAcid +
                         foodIngredientTomato.IcosadienoicAcid +
-                        foodIngredientTomato.IcosatrienoicAcid +
+                        foodIngredientTomato.IcosatrienoicAcidn6 +
                         foodIngredientTomato.ArachidonicAcid +
                         foodIngredientTomato.DocosapentaenoicAcidn6;
                     p_n3 = foodIngredientTomato.Linolenicacid +

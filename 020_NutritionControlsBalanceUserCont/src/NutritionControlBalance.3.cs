@@ -603,7 +603,7 @@ namespace NutritionControlsBalance.UserControls
 
             this.labelCerealsCalorie.Text = _kcalSeir;
             // Cholesterol is shown rounded to 2 places.
-            this.labelCholesterol.Text = MathService.Round(foodIngredientTomato.Cholesterol, 2).ToString();
+            this.labelCholesterol.Text = MathService.Round(foodIngredientTomato.Cholestrol, 2).ToString();
 
             this.label1AnimalProteinRate.Text = _sseparityDahtu;
             this.labelN6N3Rate.Text = _sAtrValue;

@@ -40,7 +40,7 @@ namespace NutritionControlsBalance.UserControls
           Target_Iodine = MathService.Round(Target_Iodine, tomato.Iodine);
           Target_PantothenicAcid = MathService.Round(Target_PantothenicAcid, tomato.PantothenicAcid);
           Target_VitaminC = MathService.Round(Target_VitaminC, tomato.VitaminC);
-          Target_RetinolEquivalence = MathService.Round(Target_RetinolEquivalence, tomato.RetinolEquivalence);
+          Target_RetinolEquivalence = MathService.Round(Target_RetinolEquivalence, tomato.RetinolEquivalance);
           Target_VitaminE = MathService.Round(Target_VitaminE, tomato.VitaminE);
           Target_VitaminD = MathService.Round(Target_VitaminD, tomato.VitaminD);
           Target_VitaminK = MathService.Round(Target_VitaminK, tomato.VitaminK);

@@ -384,7 +384,7 @@ namespace NutritionControlsBalance.UserControls
                     break;
                     
                 case "ビタミンC":
-                    Target_RetinolEquivalence = fIT.RetinolEquivalence;
+                    Target_RetinolEquivalence = fIT.RetinolEquivalance;
                     break;
                     
                 case "ビタミンE":

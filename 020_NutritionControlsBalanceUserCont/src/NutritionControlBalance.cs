@@ -5,12 +5,7 @@ namespace NutritionControlsBalance.UserControls
     using System.Windows.Forms;
     using C1.Win.C1Chart;
     using C1.Win.C1FlexGrid;
-    using NutritionLogic;
     using NutritionService.BObject;
-    using NutritionService.CommonService;
-    using NutritionService.DAO;
-    using NutritionService.DSObject;
-    using NutritionService.Service;
 
     public partial class NutritionControlBalance : UserControl
     {

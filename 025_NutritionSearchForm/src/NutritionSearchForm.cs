@@ -5,7 +5,6 @@ namespace NutritionSearchForm
     using NutritionService.BLogic;
     using NutritionService.BObject;
     using NutritionService.Classes;
-    using NutritionService.DataTables;
     using NutritionService.Enums;
     using System;
     using System.Collections.Generic;
@@ -140,6 +139,7 @@ namespace NutritionSearchForm
             this.pnlMealSearch.Visible = false;
             this.pnlDaySearch.Visible = false;
             this.pnlGroupSearch.Visible = true;
+            this.pnlWeekMenuSearch.Visible = false;
             SelectListBtn(false);
             this.pnlMain.BackColor = Color.FromArgb(0xc5, 0xec, 0x5d);
             this.btnGroup.Enabled = false;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using NutritionSearchForm.Classes;
 using NutritionSearchForm.BObject;
 using NutritionSearchForm.Forms;
 
@@ -14,7 +13,6 @@ using C1.Win.C1FlexGrid;
 
 namespace NutritionSearchForm
 {
-    [Serializable]
     public partial class WeekSearch : Form
     {
         #region Private Method

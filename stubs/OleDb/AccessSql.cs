@@ -4,6 +4,8 @@
 //   ? and @Name placeholders                 -> @p0, @p1, ... bound like OleDb: in order (by name when
 //                                               every @Name placeholder names a given parameter)
 //   UPDATE A INNER JOIN B ON c SET A.x = B.y -> UPDATE A SET x = B.y FROM B WHERE c
+//   SELECT a AS b, (expr) AS a               -> SELECT ((expr)) AS b, (expr) AS a (a column named by
+//                                               another column's alias, which SQLite can't resolve)
 //   Mid(s, start[, length]), Len(s), Int(x), CDbl(x) -> SQLite functions of those names
 // Dates (literals and DateTime parameters) are written as text 'yyyy/MM/dd HH:mm:ss', the form Access SQL text
 // uses, so they compare as text with the callers' 'yyyy/MM/dd' literals.
@@ -61,7 +63,7 @@ namespace OleDb.StandIn
                 else text.Append(c);
             }
             Bind(names, given, target);
-            return UpdateJoin(text.ToString().Trim().TrimEnd(';'));
+            return AliasColumns(UpdateJoin(text.ToString().Trim().TrimEnd(';')));
         }
 
         private static void Bind(List<string> names, List<OleDbParameter> given, SqliteParameterCollection target)
@@ -96,6 +98,45 @@ namespace OleDb.StandIn
             string set = Regex.Replace(m.Groups["set"].Value, @"(^|,)\s*" + a + @"\.(\w+)\s*=", "$1 $2 =", RegexOptions.IgnoreCase);
             string where = "(" + m.Groups["on"].Value + ")" + (m.Groups["where"].Success ? " AND (" + m.Groups["where"].Value + ")" : "");
             return "UPDATE " + a + " SET " + set + " FROM " + m.Groups["b"].Value + " WHERE " + where;
+        }
+
+        /// <summary>In the outer SELECT list, a column that is only another column's alias gets that column's expression.</summary>
+        private static string AliasColumns(string sql)
+        {
+            if (!sql.StartsWith("SELECT", StringComparison.OrdinalIgnoreCase)) return sql;
+            var columns = new List<string>();
+            int depth = 0, start = 6, end = -1;
+            for (int i = 6; i < sql.Length && end < 0; i++)
+            {
+                char c = sql[i];
+                if (c == '\'') i = sql.IndexOf('\'', i + 1);
+                else if (c == '(') depth++;
+                else if (c == ')') depth--;
+                else if (depth == 0 && c == ',') { columns.Add(sql.Substring(start, i - start)); start = i + 1; }
+                else if (depth == 0 && char.IsWhiteSpace(c) && i + 5 < sql.Length && char.IsWhiteSpace(sql[i + 5])
+                    && string.Compare(sql, i + 1, "FROM", 0, 4, StringComparison.OrdinalIgnoreCase) == 0) end = i;
+                if (i < 0) return sql;
+            }
+            if (end < 0) return sql;
+            columns.Add(sql.Substring(start, end - start));
+            var aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (string column in columns)
+            {
+                Match m = Regex.Match(column, @"^(?<expr>.+)\sAS\s+(?<name>\w+)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                if (m.Success) aliases[m.Groups["name"].Value] = m.Groups["expr"].Value.Trim();
+            }
+            bool changed = false;
+            for (int i = 0; i < columns.Count; i++)
+            {
+                Match m = Regex.Match(columns[i], @"^\s*(?<ref>\w+)\s+AS\s+(?<name>\w+)\s*$", RegexOptions.IgnoreCase);
+                string expr;
+                if (m.Success && aliases.TryGetValue(m.Groups["ref"].Value, out expr) && !string.Equals(m.Groups["ref"].Value, m.Groups["name"].Value, StringComparison.OrdinalIgnoreCase))
+                {
+                    columns[i] = " (" + expr + ") AS " + m.Groups["name"].Value;
+                    changed = true;
+                }
+            }
+            return changed ? "SELECT" + string.Join(",", columns) + sql.Substring(end) : sql;
         }
 
         private static bool IsNull(object value) { return value == null || value is DBNull; }

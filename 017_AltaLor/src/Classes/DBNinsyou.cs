@@ -72,6 +72,15 @@ namespace AltaLor.Classes
 
         #endregion
 
+        /// <summary>
+        /// 認証サーバーの接続先を設定する (App.config の DbServer, DbPort, DbUser, DbPassword, NinsyouDbName)
+        /// </summary>
+        public static void ConnStringSet(string Adr, string Port, string UserId, string Password, string Db)
+        {
+            connString = "Server=" + Adr + ";Port=" + Port + ";User Id=" + UserId + ";Password=" + Password
+                + "; Database=" + Db + "; SSL Mode=Require; Timeout=500";
+        }
+
         /// <param name="Pgname">処理名称</param>
         /// <param name="msg">処理結果メッセージ</param>
         public static void EndSyori(string Pgname, string msg)

@@ -10,6 +10,13 @@ namespace AltaLor.Enums
 		/// </summary>
 		Seisen = 1,
 		Kakou = 2,
-		Tenka = 3
+		Tenka = 3,
+		// The names 015 uses for the same types.
+		SEISEN = Seisen,
+		KAKOU = Kakou,
+		ADDITIVE = Tenka,
+		生鮮食品 = Seisen,
+		加工食品 = Kakou,
+		添加物 = Tenka
 	}
 }

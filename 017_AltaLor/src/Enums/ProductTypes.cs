@@ -45,5 +45,13 @@ namespace AltaLor.Enums
         /// 按分原料親
         /// </summary>
         public const int AnbunOya = 4;
+
+        // The names 015 uses for the same types.
+        public const int Product = Seihin;
+        public const int ProductCocktail = Hanseihin;
+        public const int ProductAssort = Shikomihin;
+        public const int Clone = AnbunOya;
+        public const int Foods = Genzairyo;
+        public const int Addtive = Tenkabutsu;
     }
 }

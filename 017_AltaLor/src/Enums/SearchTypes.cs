@@ -12,6 +12,10 @@ namespace AltaLor.Enums
 		Hanseihin = 2,
 		Shikomihin = 4,
 		Genzairyo = 16,
-		Tenkabutsu = 32
+		Tenkabutsu = 32,
+		// The names 014 uses for the same choices.
+		Product = Seihin,
+		SemiProduct = Hanseihin,
+		Prepare = Shikomihin
 	};
 }

@@ -6,7 +6,7 @@ using System.ComponentModel;
 namespace AltaLor.IO
 {
     /// <summary>
-    /// Sets the inUse flag for a user in the server table kanrininsyou through PosGreService.
+    /// Sets the inUse flag for a user in the server table kanrininsyou through PosGreServiceNin.
     /// </summary>
     class NinsyouDL : System.IDisposable
     {
@@ -48,7 +48,7 @@ namespace AltaLor.IO
         public bool SetNinsyu(string UserId, int Use )
         {
             NpgsqlCommand cmd;
-            PosGreService ol = new PosGreService();
+            PosGreServiceNin ol = new PosGreServiceNin();
             bool bReturn = false;
 
             string strSql = "";

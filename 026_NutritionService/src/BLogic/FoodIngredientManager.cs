@@ -4,7 +4,6 @@ using System.Data;
 
 using NutritionService.Classes;
 using NutritionService.BObject;
-using NutritionService.Common;
 using NutritionService.DLayer;
 
 namespace NutritionService.BLogic

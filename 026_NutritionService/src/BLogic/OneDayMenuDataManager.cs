@@ -6,7 +6,6 @@ using NutritionService.DLayer;
 using NutritionService.Classes;
 using NutritionService.Forms;
 using NutritionService.Enums;
-using NutritionService.Resources.TextResource;
 
 namespace NutritionService.BLogic
 {

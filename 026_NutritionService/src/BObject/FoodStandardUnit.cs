@@ -1,5 +1,4 @@
 using NutritionService;
-using NutritionService.Common;
 using NutritionService.Classes;
 
 using Npgsql;

@@ -1,6 +1,5 @@
 using System;
 using NutritionService;
-using NutritionService.Common;
 using NutritionService.Classes;
 
 namespace NutritionService.BObject

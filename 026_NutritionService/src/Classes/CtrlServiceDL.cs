@@ -4,7 +4,6 @@ using System.IO;
 using GrapeCity.Win.Input.Interop;
 using NutritionService.BObject;
 using NutritionService.BLogic;
-using NutritionService.DAO;
 using NutritionService.Enums;
 using Npgsql;
 using C1.Win.C1FlexGrid;

@@ -14,6 +14,20 @@ namespace NutritionService.Classes
         public static NpgsqlConnection conPosGre = null;
         public static NpgsqlTransaction trnPosGre;
 
+        /// <summary>
+        /// App.config の DbServer があれば、認証データベースの接続先をその設定（NinsyouDbName）にする（無ければ既定値のまま）
+        /// </summary>
+        static DBNinsyou()
+        {
+            string server = NMService.GetAppSetting("DbServer");
+            if (server.Length > 0)
+            {
+                connString = "Server=" + server + ";Port=" + NMService.GetAppSetting("DbPort", "5432")
+                    + ";User Id=" + NMService.GetAppSetting("DbUser") + ";Password=" + NMService.GetAppSetting("DbPassword")
+                    + "; Database=" + NMService.GetAppSetting("NinsyouDbName", "ninsyou") + "; SSL Mode=Require; Timeout=300";
+            }
+        }
+
 
         /// <summary>
         ///認証データベースに接続を開始

@@ -139,6 +139,36 @@ namespace NutritionService.Classes
     }
 
 
+    /// <summary>
+    /// データベース圧縮（PostgreSQL の VACUUM）。トランザクション外で、専用の接続で行う。
+    /// </summary>
+    /// <param name="blnMessage">失敗したときにメッセージを表示するか</param>
+    public static bool CompactDatabase(bool blnMessage)
+    {
+      try
+      {
+        using (NpgsqlConnection con = new NpgsqlConnection(connString))
+        {
+          con.Open();
+          using (NpgsqlCommand cmd = new NpgsqlCommand("VACUUM", con))
+          {
+            cmd.CommandTimeout = 0;
+            cmd.ExecuteNonQuery();
+          }
+        }
+        return true;
+      }
+      catch (Exception ex)
+      {
+        LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+        if (blnMessage)
+        {
+          DisplayMessage.ShowDialogMessage(0, "I0001", Enums.MessageType.Information, ex.Message);
+        }
+        return false;
+      }
+    }
+
     public static void EndSyori(String Pgname, String msg)
     {
       NMService.isPcIdChk = false;
@@ -445,6 +475,12 @@ namespace NutritionService.Classes
           {
             case "Byte":
               bytVal = r_dtrRecord.GetByte(intOrdinal);
+              break;
+            case "Int16":
+              bytVal = Convert.ToByte(r_dtrRecord.GetInt16(intOrdinal));
+              break;
+            case "Int32":
+              bytVal = Convert.ToByte(r_dtrRecord.GetInt32(intOrdinal));
               break;
           }
         }

@@ -6,7 +6,6 @@ using System.Data;
 using Npgsql;
 
 using DBService = NutritionService.Classes.DBService;
-using BdDefine = NutritionService.Classes.BdDefine;
 using NMService = NutritionService.Classes.NMService;
 using NutritionService.BObject;
 using NutritionService.Forms;

@@ -367,6 +367,38 @@ namespace NutritionService.Forms
         }
 
         /// <summary>
+        /// メッセージ表示（印刷選択なし）
+        /// </summary>
+        public static bool ShowDialogMessage(string msgCode, MessageType msgType)
+        {
+            return ShowDialogMessage(0, msgCode, msgType);
+        }
+
+        /// <summary>
+        /// メッセージ表示（印刷選択なし、メッセージの後に追加文）
+        /// </summary>
+        public static bool ShowDialogMessage(string msgCode, MessageType msgType, string addMessage)
+        {
+            return ShowDialogMessage(0, msgCode, msgType, addMessage);
+        }
+
+        /// <summary>
+        /// メッセージ表示（印刷選択が null なら印刷選択なし）
+        /// </summary>
+        public static bool ShowDialogMessage(int? Select, string msgCode, MessageType msgType)
+        {
+            return ShowDialogMessage(Select ?? 0, msgCode, msgType);
+        }
+
+        /// <summary>
+        /// メッセージ表示（OKのみ）
+        /// </summary>
+        public static bool ShowDialogMessage(int Select, string msgCode)
+        {
+            return ShowDialogMessage(Select, msgCode, MessageType.Information);
+        }
+
+        /// <summary>
         /// メッセージ表示（メッセージ返さない）
         /// </summary>
         /// <param name="msgCode">メッセージコード</param>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using NutritionMenuExpand.BObject;
+using NutritionOrder.BObject;
 using NutritionMenuExpand.DLayer;
 
 namespace NutritionMenuExpand.Blogic

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using NutritionMenuExpand.BObject;
+using NutritionOrder.BObject;
 using NutritionMenuExpand.DLayer;
 
 namespace NutritionMenuExpand.Blogic

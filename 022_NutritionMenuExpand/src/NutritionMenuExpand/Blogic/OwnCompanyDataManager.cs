@@ -1,5 +1,7 @@
-using NutritionMenuExpand.BObject;
-using NutritionMenuExpand.DLayer;
+using NutritionService.Classes;
+
+using NutritionOrder.BObject;
+using NutritionOrder.DLayer;
 
 namespace NutritionMenuExpand.Blogic
 {
@@ -12,7 +14,7 @@ namespace NutritionMenuExpand.Blogic
         {
             using (OwnCompanyDataDL dl = new OwnCompanyDataDL())
             {
-                return dl.GetItem();
+                return dl.GetItem(DBService.GetGroupId());
             }
         }
 
@@ -24,7 +26,7 @@ namespace NutritionMenuExpand.Blogic
         {
             using (OwnCompanyDataDL dl = new OwnCompanyDataDL())
             {
-                return dl.GetTaxCalcKbn();
+                return dl.GetItem(DBService.GetGroupId()).TaxCalc;
             }
         }
 
@@ -35,7 +37,7 @@ namespace NutritionMenuExpand.Blogic
         {
             using (OwnCompanyDataDL dl = new OwnCompanyDataDL())
             {
-                return dl.SaveData(rOwnCompanyData);
+                return dl.SaveData(DBService.GetGroupId(), rOwnCompanyData);
             }
         }
     }

@@ -13,6 +13,7 @@ using NutritionService.Enums;
 using NutritionService.Forms;
 
 using NutritionMenuExpand.BObject;
+using NutritionOrder.BObject;
 
 namespace NutritionMenuExpand.DLayer
 {

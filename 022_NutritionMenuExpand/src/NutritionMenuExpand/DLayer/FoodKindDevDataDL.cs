@@ -15,10 +15,9 @@ using NutritionService.Enums;
 using NutritionService.Forms;
 using NutritionService.Classes;
 using NutritionService.BLogic;
-using NutritionService.Settings;
 
 using NutritionMenuExpand.BObject;
-using NutritionMenuExpand.Common;
+using NutritionOrder.BObject;
 
 namespace NutritionMenuExpand.DLayer
 {

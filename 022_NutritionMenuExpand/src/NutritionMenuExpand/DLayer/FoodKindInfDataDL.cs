@@ -8,6 +8,7 @@ using NutritionService.BObject;
 using NutritionService.BLogic;
 
 using NutritionMenuExpand.BObject;
+using NutritionOrder.BObject;
 
 namespace NutritionMenuExpand.DLayer
 {

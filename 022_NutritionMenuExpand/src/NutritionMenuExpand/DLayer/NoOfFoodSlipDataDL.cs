@@ -7,6 +7,7 @@ using NutritionService.Classes;
 using NutritionService.BObject;
 
 using NutritionMenuExpand.BObject;
+using NutritionOrder.BObject;
 
 namespace NutritionMenuExpand.DLayer
 {

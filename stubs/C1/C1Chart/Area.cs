@@ -1,0 +1,11 @@
+// Stand-in for the C1Chart plot area (C1.Win.C1Chart; see C1Chart.cs).
+namespace C1.Win.C1Chart
+{
+    public class Area
+    {
+        /// <summary>The south (X) axis: the spokes of a radar chart and their labels.</summary>
+        public Axis AxisX { get; } = new Axis();
+        /// <summary>The west (Y) axis: the value range of a radar chart and its rings.</summary>
+        public Axis AxisY { get; } = new Axis();
+    }
+}

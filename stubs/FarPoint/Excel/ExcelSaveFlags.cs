@@ -1,0 +1,15 @@
+// Stand-in for FarPoint.Excel.ExcelSaveFlags: how FpSpread.SaveExcel writes a workbook.
+using System;
+
+namespace FarPoint.Excel
+{
+    [Flags]
+    public enum ExcelSaveFlags
+    {
+        NoFlagsSet = 0,
+        /// <summary>Column widths set on the sheet are written (a width of 0 hides the column).</summary>
+        SaveCustomColumnWidth = 1,
+        /// <summary>An .xlsx (Office Open XML) file instead of a BIFF8 .xls.</summary>
+        UseOOXMLFormat = 2,
+    }
+}

@@ -1,0 +1,25 @@
+// Part of the FarPoint Spread stand-in: what one cell of a SheetView holds, its value and its style.
+using System.Drawing;
+
+namespace FarPoint.Win.Spread
+{
+    internal class CellData
+    {
+        public object Value;
+        public IBorder Border;
+        public CellHorizontalAlignment HorizontalAlignment;
+        public Color BackColor = Color.Empty;
+
+        public CellData Clone()
+        {
+            return (CellData)MemberwiseClone();
+        }
+
+        public void CopyStyleFrom(CellData other)
+        {
+            Border = other?.Border;
+            HorizontalAlignment = other?.HorizontalAlignment ?? CellHorizontalAlignment.General;
+            BackColor = other?.BackColor ?? Color.Empty;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for FarPoint.Win.Spread.GridLineType.
+namespace FarPoint.Win.Spread
+{
+    public enum GridLineType
+    {
+        None,
+        Flat,
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for FarPoint.Win.BevelBorderType.
+namespace FarPoint.Win
+{
+    public enum BevelBorderType
+    {
+        Raised,
+        Lowered,
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for GrapeCity's GcTabControl (GrapeCity.Win.Containers): a WinForms TabControl with the
+// GrapeCity appearance settings the suite sets.
+namespace GrapeCity.Win.Containers
+{
+    public class GcTabControl : System.Windows.Forms.TabControl, System.ComponentModel.ISupportInitialize
+    {
+        TabAppearance appearance;
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>Button draws the tabs as buttons; other values draw normal tabs.</summary>
+        public new TabAppearance Appearance
+        {
+            get => appearance;
+            set
+            {
+                appearance = value;
+                base.Appearance = value == TabAppearance.Button ? System.Windows.Forms.TabAppearance.Buttons : System.Windows.Forms.TabAppearance.Normal;
+            }
+        }
+
+        public bool Flat { get; set; }
+
+        /// <summary>The tab scroll buttons' looks; kept.</summary>
+        public NavigatorStyle NavigatorStyle { get; set; }
+
+        /// <summary>Pixels between tabs.</summary>
+        public int TabSpace { get; set; }
+    }
+}

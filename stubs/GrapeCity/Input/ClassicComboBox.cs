@@ -1,0 +1,80 @@
+// Stand-in for the GrapeCity classic combo box (GrapeCity.Win.Input.Interop.ClassicComboBox): a WinForms ComboBox whose
+// selected item is given with its value, and whose Value selects by value.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace GrapeCity.Win.Input.Interop
+{
+    public class ClassicComboBox : ComboBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>Kept; the box is drawn by WinForms either way.</summary>
+        public bool UseCompatibleDrawing { get; set; }
+
+        /// <summary>Drops the list down when the box is entered.</summary>
+        public bool AutoDropDown { get; set; }
+
+        /// <summary>Kept; WinForms aligns the text.</summary>
+        public AlignHorizontal TextHAlign { get; set; }
+        public AlignVertical TextVAlign { get; set; }
+        public ScrollBarMode ScrollBarMode { get; set; }
+        public bool ItemTip { get; set; }
+
+        /// <summary>The items, each given as a ClassicComboItem (Content and Value) by the indexer.</summary>
+        public new ClassicComboItemCollection Items => items ?? (items = new ClassicComboItemCollection(this, base.Items));
+        ClassicComboItemCollection items;
+
+        internal ClassicComboItem AsItem(object item) =>
+            item == null ? null : item as ClassicComboItem ?? new ClassicComboItem(GetItemText(item), ValueOf(item));
+
+        /// <summary>Empties the box: the list (and its data source) and the text.</summary>
+        public void Clear()
+        {
+            DataSource = null;
+            base.Items.Clear();
+            Text = "";
+        }
+
+        /// <summary>
+        /// The selected item as text and value: a ClassicComboItem as it is, a data-bound row with its DisplayMember
+        /// text and ValueMember value, a plain item as itself; null when nothing is selected.
+        /// </summary>
+        public new ClassicComboItem SelectedItem
+        {
+            get
+            {
+                var item = base.SelectedItem;
+                return AsItem(item);
+            }
+        }
+
+        /// <summary>The selected item's value; setting it selects the first item with that value, or nothing.</summary>
+        public object Value
+        {
+            get => SelectedItem?.Value;
+            set
+            {
+                for (int i = 0; i < Items.Count; i++)
+                    if (Equals(ValueOf(Items[i]), value) || (value != null && Equals(ValueOf(Items[i])?.ToString(), value.ToString())))
+                    {
+                        SelectedIndex = i;
+                        return;
+                    }
+                if (Items.Count > 0) SelectedIndex = -1;
+                if (DropDownStyle != ComboBoxStyle.DropDownList) Text = value?.ToString() ?? "";
+            }
+        }
+
+        object ValueOf(object item) =>
+            item is ClassicComboItem c ? c.Value : string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember);
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (AutoDropDown && Items.Count > 0) BeginInvoke((Action)(() => DroppedDown = true));
+        }
+    }
+}
