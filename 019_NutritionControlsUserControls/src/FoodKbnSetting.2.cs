@@ -1,12 +1,8 @@
 using C1.Win.C1FlexGrid;
-using NutritionControls.CustomControls;
 using NutritionService.BLogic;
 using NutritionService.BObject;
-using NutritionService.Cache;
 using NutritionService.Enums;
 using NutritionService.Forms;
-using NutritionService.Interfaces;
-using NutritionService.Utility;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -24,7 +20,7 @@ namespace NutritionControls.UserControls
             int colWork = 0;
 
             // The user must confirm first, and answering no saves nothing.
-            if (!DisplayMessage.ShowDialogMessage(null, "C3024", MessageType.Question))
+            if (!DisplayMessage.ShowDialogMessage(0, "C3024", MessageType.Question))
             {
                 return;
             }
@@ -124,19 +120,19 @@ namespace NutritionControls.UserControls
                 // reported as a failure, and the grid is reloaded only on success.
                 if (FoodIngredientManager.SaveFoodKbn(foodKbnList) > 0)
                 {
-                    DisplayMessage.ShowDialogMessage(null, "I2022", MessageType.Information);
+                    DisplayMessage.ShowDialogMessage(0, "I2022", MessageType.Information);
 
                     // グリッド(食品区分)を再表示する。
                     FillGridFoodKbnData();
                 }
                 else
                 {
-                    DisplayMessage.ShowDialogMessage(null, "I2021", MessageType.Information);
+                    DisplayMessage.ShowDialogMessage(0, "I2021", MessageType.Information);
                 }
             }
             else
             {
-                DisplayMessage.ShowDialogMessage(null, "I2021", MessageType.Information);
+                DisplayMessage.ShowDialogMessage(0, "I2021", MessageType.Information);
             }
             // This restores the row saved before the dialogs and the reload, on the success and
             // the failure paths alike.

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.CodeDom;
 using NutritionService.Enums;
 using NutritionService.Forms;
-using NutritionService.Formats;
 using C1.Win.C1FlexGrid;
 using NutritionService.BObject;
 using NutritionService.BLogic;

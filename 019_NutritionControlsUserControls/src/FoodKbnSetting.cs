@@ -5,7 +5,6 @@ using NutritionService.BObject;
 using NutritionService.BLogic;
 using NutritionService.Classes;
 using NutritionService.Forms;
-using NutritionService.Controls;
 using System.Collections.Generic;
 using NutritionService.Enums;
 using C1.Win.C1FlexGrid;

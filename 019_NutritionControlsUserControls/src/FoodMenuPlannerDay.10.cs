@@ -7,10 +7,8 @@ using NutritionControls.UserControlClasses;
 using NutritionService;
 using NutritionService.BObject;
 using NutritionService.Classes;
-using NutritionService.Clients;
 using NutritionService.Enums;
 using NutritionService.Forms;
-using NutritionService.VO;
 using NutritionService.BLogic;
 
 namespace NutritionControls.UserControls
@@ -119,18 +117,18 @@ namespace NutritionControls.UserControls
                 int OneItemMasterId = 0;
                 if (grdMenuList[i, "OneItemMenuMasterID"] != null)
                 {
-                    if (grdMenuList[i, "OneItemMenuMasterID"].ToString().IsNumeric())
+                    if (NMService.IsNumeric(grdMenuList[i, "OneItemMenuMasterID"].ToString()))
                         OneItemMasterId = Convert.ToInt32(grdMenuList[i, "OneItemMenuMasterID"]);
                 }
                 if (grdMenuList[i, "EditStatus"] != null)
                 {
-                    if (grdMenuList[i, "EditStatus"].ToString().IsNumeric())
+                    if (NMService.IsNumeric(grdMenuList[i, "EditStatus"].ToString()))
                         Convert.ToInt32(grdMenuList[i, "EditStatus"]);
                 }
                 int TimeId = 0;
                 if (grdMenuList[i, 0] != null)
                 {
-                    if (grdMenuList[i, 0].ToString().IsNumeric())
+                    if (NMService.IsNumeric(grdMenuList[i, 0].ToString()))
                         TimeId = Convert.ToInt32(grdMenuList[i, 0]);
                 }
 

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using NutritionControls.UserControlClasses;
-using NutritionControls.Class;
  
 
 

@@ -7,15 +7,12 @@ using Npgsql;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using GrapeCity.Win.Editors;
-using AxOfficeViewer;
 using GrapeCity.Win.Input;
 using NutritionControlsBalance.UserControls;
 using NutritionControls.UserControlClasses;
 using NutritionService.Enums;
-using NutritionService.FormService;
 using NutritionService.Forms;
 using static NutritionService.Classes.NMService;
-using NutritionService.Transfers;
 using System.Linq;
 
 namespace NutritionControls.UserControls

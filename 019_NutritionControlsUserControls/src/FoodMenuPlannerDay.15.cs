@@ -8,10 +8,8 @@ using GrapeCity.Win.Input.Interop;
 using NutritionService.BLogic;
 using NutritionService.BObject;
 using NutritionService.Classes;
-using NutritionService.DirectoryForms;
 using NutritionService.Enums;
 using NutritionService.Forms;
-using NutritionService.Models;
 
 namespace NutritionControls.UserControls
 {

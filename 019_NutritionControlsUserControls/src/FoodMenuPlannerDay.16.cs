@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using NutritionControls.ItemForms;
 
 namespace NutritionControls.UserControls
 {
@@ -542,5 +541,41 @@ namespace NutritionControls.UserControls
             this.ResumeLayout(false);
 
         }
+
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel pnlOneDay;
+        private System.Windows.Forms.TextBox txtMenuName;
+        private GrapeCity.Win.Input.Interop.ClassicComboBox cboNoOfPersons;
+        private System.Windows.Forms.Label lblMenuName;
+        private System.Windows.Forms.Label lblNoOfPersons;
+        private System.Windows.Forms.DateTimePicker dtMenuDate;
+        private System.Windows.Forms.ComboBox cboFoodKind;
+        private System.Windows.Forms.ComboBox cboScrappageFlg;
+        private System.Windows.Forms.Label lblFoodKind;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdItemNutrient;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdFoodNutrient;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdMealNutrient;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdMenuList;
+        public C1.Win.C1FlexGrid.C1FlexGrid grdFoodList;
+        private System.Windows.Forms.Label lblMealNutrient;
+        private System.Windows.Forms.Label lblItemNutrient;
+        private System.Windows.Forms.Label lblFoodNutrient;
+        private System.Windows.Forms.Panel pnlImages;
+        private System.Windows.Forms.Label lblSnacksCheck;
+        private System.Windows.Forms.Label lblDinnerCheck;
+        private System.Windows.Forms.Label lblLunchCheck;
+        private System.Windows.Forms.Label lblBreakFastCheck;
+        private System.Windows.Forms.Label lblDinner;
+        private System.Windows.Forms.Label lblLunch;
+        private System.Windows.Forms.Label lblBreakFast;
+        private System.Windows.Forms.Label lblSnacks;
+        private System.Windows.Forms.PictureBox picSnacks;
+        private System.Windows.Forms.PictureBox picDinner;
+        private System.Windows.Forms.PictureBox picLunch;
+        private System.Windows.Forms.PictureBox picBreakFast;
+        private System.Windows.Forms.Button btnImageReg4;
+        private System.Windows.Forms.Button btnImageReg3;
+        private System.Windows.Forms.Button btnImageReg2;
+        private System.Windows.Forms.Button btnImageReg1;
     }
 }

@@ -1,13 +1,8 @@
 using C1.Win.C1FlexGrid;
-using NutritionControls.BLogic;
-using NutritionControls.Classes;
-using NutritionControls.CommonClasses;
 using NutritionControls.UserControlClasses;
 using NutritionService.BLogic;
 using NutritionService.BObject;
 using NutritionService.Classes;
-using NutritionService.Common;
-using NutritionService.DAB;
 using NutritionService.Properties;
 using System;
 using System.Collections.Generic;

@@ -4,21 +4,16 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 
-using NutritionControls.Common;
 using NutritionControls.UserControlClasses;
-using NutritionControls.Dialogs;
 using NutritionControls.Forms;
 
 using NutritionService.Classes;
 using NutritionService.Forms;
 using NutritionService.Enums;
-using NutritionService.SQLManager;
 using NutritionService.BLogic;
 using NutritionService.BObject;
-using NutritionService.XMLController;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using NutritionService.BDataProvider;
 
 namespace NutritionControls.UserControls
 {

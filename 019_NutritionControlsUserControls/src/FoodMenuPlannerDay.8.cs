@@ -10,7 +10,6 @@ using NutritionService.BLogic;
 using NutritionService.Classes;
 
 using NutritionControls.UserControlClasses;
-using NutritionControls.Classes;
 
 using C1.Win.C1FlexGrid;
 using NutritionService;

@@ -11,7 +11,6 @@ using NutritionService;
 using NutritionService.BLogic;
 using NutritionService.BObject;
 using NutritionService.Classes;
-using NutritionService.DataAccess;
 using NutritionService.Enums;
 using NutritionService.Forms;
 

@@ -4,12 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 using NutritionControls.UserControlClasses;
 using NutritionService.Classes;
-using NutritionService.BaseClasses;
 using NutritionService.BLogic;
-using NutritionService.DataSet;
 using NutritionService.Enums;
 using C1.Win.C1FlexGrid;
-using GrapeCity.Win.PlusPak;
 
 namespace NutritionControls.UserControls
 {

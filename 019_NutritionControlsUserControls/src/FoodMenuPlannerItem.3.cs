@@ -617,7 +617,7 @@ namespace NutritionControls.UserControls
             // The selected value is kept across the rebind, so reloading the list does not lose
             // the user's food kind. pGroupCode is not used.
             object val = cboFoodKind.SelectedValue;
-            cboFoodKind.DataSource = BLogic.FoodKindMasterManager.GetList();
+            cboFoodKind.DataSource = NutritionService.BLogic.FoodKindMasterManager.GetList();
             cboFoodKind.ValueMember = "FoodKindID";
             cboFoodKind.DisplayMember = "FoodKindName";
 

@@ -792,5 +792,6 @@ namespace NutritionControls.UserControls
         private ToolStripMenuItem toolStripMenuItem10;
         private ToolStripMenuItem toolStripMenuItem11;
         private ContextMenuStrip mnuRightClick;
+        private System.ComponentModel.IContainer components;
     }
 }

@@ -433,5 +433,28 @@ namespace NutritionControls.UserControls
         }
 
         #endregion
+
+        private System.Windows.Forms.Panel pnlOneMeal;
+        private System.Windows.Forms.Label lblId;
+        private System.Windows.Forms.Label lblImageCheck;
+        private System.Windows.Forms.TextBox txtMenuName;
+        private GrapeCity.Win.Input.Interop.ClassicComboBox cboNoOfPersons;
+        private System.Windows.Forms.Label lblMenuName;
+        private System.Windows.Forms.Label lblNoOfPersons;
+        private System.Windows.Forms.DateTimePicker dtMenuDate;
+        private System.Windows.Forms.ComboBox cboFoodKind;
+        private System.Windows.Forms.ComboBox cboScrappageFlg;
+        private System.Windows.Forms.Label lblFoodKind;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdMealNutrient;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdFoodNutrient;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdItemNutrient;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdMenuList;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdFoodList;
+        private System.Windows.Forms.PictureBox picMenuImage;
+        private System.Windows.Forms.Label lblMealNutrient;
+        private System.Windows.Forms.Label lblItemNutrient;
+        private System.Windows.Forms.Label lblMenuList;
+        private System.Windows.Forms.Button btnImage;
+        private System.Windows.Forms.Label lblFoodNutrient;
     }
 }

@@ -5,16 +5,13 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using NutritionControls.Controllers;
 using NutritionControls.Forms;
 using NutritionControls.UserControlClasses;
 using NutritionService.BObject;
 using NutritionService.Classes;
-using NutritionService.Controllers;
 using NutritionService.Enums;
 using NutritionService.Forms;
 using GrapeCity.Win.Input.Interop;
-using GrapeCity.Win.PlusPak;
 using CellStyle = C1.Win.C1FlexGrid.CellStyle;
 using GrapeCity.Win.Editors;
 namespace NutritionControls.UserControls

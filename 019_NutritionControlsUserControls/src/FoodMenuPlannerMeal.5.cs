@@ -8,8 +8,6 @@ using NutritionService.Classes;
 using NutritionService.Enums;
 using NutritionService.Forms;
 
-using NutritionControlsBalance.EventParam;
-using GrapeCity.Win.PlusPak;
 
 namespace NutritionControls.UserControls
 {

@@ -328,7 +328,7 @@ namespace NutritionControls.UserControls
                                 // "g" is stripped before parsing. For a non-numeric value,
                                 // QuantityConsumed keeps the value the new object was created
                                 // with.
-                                strQuantity = grdFoodList.GetData(intloopCnt, grdQuantity).ToString().RemoveChar("g", "");
+                                strQuantity = NutritionService.Classes.StringService.RemoveChar(grdFoodList.GetData(intloopCnt, grdQuantity).ToString(), "g", "");
 
                                 if (NMService.IsNumeric(strQuantity))
                                 {
@@ -421,7 +421,7 @@ namespace NutritionControls.UserControls
                                 onemimm.QuantityConsumed = 0;
                             else
                             {
-                                strQuantity = grdFoodList.GetData(intloopCnt, grdQuantity).ToString().RemoveChar("g", "");
+                                strQuantity = NutritionService.Classes.StringService.RemoveChar(grdFoodList.GetData(intloopCnt, grdQuantity).ToString(), "g", "");
 
                                 if (NMService.IsNumeric(strQuantity))
                                 {
@@ -472,7 +472,7 @@ namespace NutritionControls.UserControls
                             foodnum.QuantityConsumed = 0;
                         else
                         {
-                            strQuantity = grdFoodList.GetData(grdFoodList.Row, grdQuantity).ToString().RemoveChar("g", "");
+                            strQuantity = NutritionService.Classes.StringService.RemoveChar(grdFoodList.GetData(grdFoodList.Row, grdQuantity).ToString(), "g", "");
 
                             if (NMService.IsNumeric(strQuantity))
                             {

@@ -1,13 +1,9 @@
 using System;
 using System.Data;
-using NutritionControls.Accessories;
-using NutritionControls.BObject;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using NutritionControlsBalance;
-using MenuPlanner.Classes;
-using NutritionControls.Classes;
 using NutritionService.Classes;
 using NutritionService.BLogic;
 using NutritionService.BObject;

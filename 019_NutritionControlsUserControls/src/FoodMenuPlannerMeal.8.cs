@@ -371,15 +371,5 @@ namespace NutritionControls.UserControls
         }
         #endregion
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
     }
 }

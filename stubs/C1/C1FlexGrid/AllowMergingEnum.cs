@@ -2,5 +2,5 @@
 namespace C1.Win.C1FlexGrid
 {
     /// <summary>How equal neighbouring cells merge; the stand-in keeps the setting and draws every cell on its own.</summary>
-    public enum AllowMergingEnum { None, RestrictCols, Free, FixedOnly, RestrictRows, Spill }
+    public enum AllowMergingEnum { None, RestrictCols, Free, FixedOnly, RestrictRows, Spill, Custom }
 }

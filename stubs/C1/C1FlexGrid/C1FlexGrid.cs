@@ -43,7 +43,7 @@ using C1.Win.C1FlexGrid.Util.BaseControls;
 
 namespace C1.Win.C1FlexGrid
 {
-    public class C1FlexGrid : ScrollableControl, ISupportInitialize
+    public partial class C1FlexGrid : ScrollableControl, ISupportInitialize
     {
         readonly RowCollection rows;
         readonly ColumnCollection cols;
@@ -55,7 +55,7 @@ namespace C1.Win.C1FlexGrid
         TextBox editor;
         object dataSource;
         ScrollBars scrollBars = ScrollBars.Both;
-        BorderStyleEnum borderStyle;
+        Util.BaseControls.BorderStyleEnum borderStyle;
 
         public C1FlexGrid()
         {
@@ -88,8 +88,9 @@ namespace C1.Win.C1FlexGrid
         public GridTree Tree { get; } = new GridTree();
 
         /// <summary>The control editing the current cell (TextBox or ComboBox), or null when no cell is edited.</summary>
-        public Control Editor => editRow >= 0 ? activeEditor : null;
-        public BorderStyleEnum BorderStyle { get => borderStyle; set { borderStyle = value; Invalidate(); } }
+        /// <summary>The open editor; a StartEdit handler may set another control to edit the cell with.</summary>
+        public Control Editor { get => editRow >= 0 ? activeEditor : null; set => customEditor = value; }
+        public Util.BaseControls.BorderStyleEnum BorderStyle { get => borderStyle; set { borderStyle = value; Invalidate(); } }
         public ScrollBars ScrollBars { get => scrollBars; set { scrollBars = value; AutoScroll = value != ScrollBars.None; LayoutChanged(); } }
 
         public event RowColEventHandler StartEdit;
@@ -126,6 +127,7 @@ namespace C1.Win.C1FlexGrid
             if (extend) { rowSel = r; colSel = c; Invalidate(); return; }
             if (r == row && c == col && rowSel == r && colSel == c) return;
             if (!FinishEditing()) return;
+            if (!BeforeRowColChangeAllowed(r, c)) return;
             cursorMoved = true;
             if (row >= 0 && col >= 0) LeaveCell?.Invoke(this, EventArgs.Empty);
             row = rowSel = r;
@@ -133,6 +135,7 @@ namespace C1.Win.C1FlexGrid
             EnsureVisible(r);
             Invalidate();
             EnterCell?.Invoke(this, EventArgs.Empty);
+            RowColChange?.Invoke(this, EventArgs.Empty);
         }
 
         // ---- data ----
@@ -168,6 +171,7 @@ namespace C1.Win.C1FlexGrid
             rows[row].Data[c] = data;
             if (row == 0 && rows.Fixed > 0) c.Caption = data?.ToString();
             Invalidate();
+            RaiseCellChanged(row, col);
         }
 
         /// <summary>Gives one cell its own style; null takes it away.</summary>
@@ -227,11 +231,15 @@ namespace C1.Win.C1FlexGrid
                 if (table.Columns[i].ColumnMapping == MappingType.Hidden) c.Visible = false;
                 boundCols[c] = table.Columns[i];
             }
+            int keepRow = row, keepCol = col;
             rows.Count = fr;
             table.RowChanged += BoundTableChanged;
             table.RowDeleted += BoundTableChanged;
             table.TableCleared += BoundTableCleared;
             SyncBoundRows();
+            // The cursor stays where it was when the new rows still have that cell.
+            if (keepRow >= rows.Fixed && keepRow < rows.Count) row = rowSel = keepRow;
+            if (keepCol >= cols.Fixed && keepCol < cols.Count) col = colSel = keepCol;
         }
 
         void BoundTableChanged(object sender, DataRowChangeEventArgs e)
@@ -309,6 +317,8 @@ namespace C1.Win.C1FlexGrid
         /// <summary>The cells from (r1, c1) to (r2, c2).</summary>
         public CellRange GetCellRange(int r1, int c1, int r2, int c2) => new CellRange(this, r1, c1, r2, c2);
         public CellRange GetCellRange(int row, int col) => new CellRange(this, row, col, row, col);
+        /// <summary>The ranges merged with AllowMerging Custom; kept, while each cell is drawn on its own.</summary>
+        public List<CellRange> MergedRanges { get; } = new List<CellRange>();
 
         // ---- ColumnInfo / StyleInfo (formats at the top of this file) ----
 
@@ -352,6 +362,7 @@ namespace C1.Win.C1FlexGrid
                             case "Width": if (int.TryParse(kv.Value, out int w)) c.Size = w; break;
                             case "Visible": c.Visible = !kv.Value.Equals("False", StringComparison.OrdinalIgnoreCase); break;
                             case "AllowEditing": c.AllowEditing = !kv.Value.Equals("False", StringComparison.OrdinalIgnoreCase); break;
+                            case "DataType": c.DataType = Type.GetType(kv.Value); break;
                             case "Format": c.Format = kv.Value; break;
                             case "TextAlignFixed": if (Enum.TryParse(kv.Value, true, out TextAlignEnum a)) c.AlignFixed = a; break;
                             case "Style": (c.Style = new CellStyle(null)).Parse(kv.Value); break;
@@ -433,6 +444,63 @@ namespace C1.Win.C1FlexGrid
             AutoScrollPosition = new Point(-AutoScrollPosition.X, y);
         }
 
+        public void Sort(SortFlags flags, int col) => Sort(flags, col, col);
+
+        /// <summary>
+        /// Sorts the rows below the fixed ones by the values of columns col1 to col2 (numbers as numbers, empty first);
+        /// a bound grid sorts through the view of its table, so rows added later take their place too.
+        /// </summary>
+        public void Sort(SortFlags flags, int col1, int col2)
+        {
+            bool desc = (flags & SortFlags.Descending) != 0;
+            if (boundTable != null)
+            {
+                var keys = new List<string>();
+                for (int c = col1; c <= col2; c++)
+                    if (boundCols.TryGetValue(cols[c], out var dc)) keys.Add("[" + dc.ColumnName + "]" + (desc ? " DESC" : " ASC"));
+                boundView = boundView ?? boundTable.DefaultView;
+                boundView.Sort = string.Join(",", keys);
+                SyncBoundRows();
+                Invalidate();
+                return;
+            }
+            var order = new List<Row>();
+            for (int r = rows.Fixed; r < rows.Count; r++) order.Add(rows[r]);
+            Comparison<Row> compare = (a, b) =>
+            {
+                for (int c = col1; c <= col2; c++)
+                {
+                    int n = CompareValues(GetData(a.Index, c), GetData(b.Index, c));
+                    if (n != 0) return desc ? -n : n;
+                }
+                return 0;
+            };
+            order = StableSort(order, compare);
+            for (int i = 0; i < order.Count; i++) rows.MoveRow(order[i].Index, rows.Fixed + i);
+        }
+
+        static List<Row> StableSort(List<Row> list, Comparison<Row> compare)
+        {
+            var sorted = new List<Row>(list);
+            for (int i = 1; i < sorted.Count; i++)
+            {
+                var item = sorted[i];
+                int j = i - 1;
+                while (j >= 0 && compare(sorted[j], item) > 0) { sorted[j + 1] = sorted[j]; j--; }
+                sorted[j + 1] = item;
+            }
+            return sorted;
+        }
+
+        static int CompareValues(object a, object b)
+        {
+            bool ea = a == null || a is DBNull || a.ToString().Length == 0, eb = b == null || b is DBNull || b.ToString().Length == 0;
+            if (ea || eb) return ea == eb ? 0 : ea ? -1 : 1;
+            if (double.TryParse(a.ToString(), out var da) && double.TryParse(b.ToString(), out var db)) return da.CompareTo(db);
+            if (a is IComparable ca && a.GetType() == b.GetType()) return ca.CompareTo(b);
+            return string.CompareOrdinal(a.ToString(), b.ToString());
+        }
+
         /// <summary>Sets each row's height to fit its texts at the column widths (wrapping), at least Rows.DefaultSize.</summary>
         public void AutoSizeRows()
         {
@@ -510,7 +578,7 @@ namespace C1.Win.C1FlexGrid
             PaintArea(g, Rectangle.FromLTRB(0, fixedH, fixedW, all.Bottom), rows.Fixed, rows.Count, 0, cols.Fixed);
             PaintArea(g, Rectangle.FromLTRB(0, 0, fixedW, fixedH), 0, rows.Fixed, 0, cols.Fixed);
             g.ResetClip();
-            if (borderStyle == BorderStyleEnum.FixedSingle)
+            if (borderStyle == Util.BaseControls.BorderStyleEnum.FixedSingle)
                 g.DrawRectangle(SystemPens.ControlDark, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
             base.OnPaint(e);
         }
@@ -532,12 +600,13 @@ namespace C1.Win.C1FlexGrid
                 }
         }
 
-        void PaintCell(Graphics g, StringFormat fmt, int r, int c, Rectangle rc)
+        void PaintCellCore(Graphics g, StringFormat fmt, int r, int c, Rectangle rc)
         {
             var s = Resolve(r, c);
             bool isFixed = r < rows.Fixed || c < cols.Fixed;
             using (var back = new SolidBrush(s.BackColor)) g.FillRectangle(back, rc);
-            g.DrawRectangle(isFixed ? SystemPens.ControlDark : SystemPens.ControlLight, rc.X, rc.Y, rc.Width - 1, rc.Height - 1);
+            if (styles["Normal"].Border.Style != BorderStyleEnum.None)
+                g.DrawRectangle(isFixed ? SystemPens.ControlDark : SystemPens.ControlLight, rc.X, rc.Y, rc.Width - 1, rc.Height - 1);
             var v = GetData(r, c);
             var align = s.Align ?? (isFixed ? TextAlignEnum.CenterCenter : TextAlignEnum.GeneralCenter);
             int h = (int)align / 3, vpos = (int)align % 3;
@@ -558,6 +627,7 @@ namespace C1.Win.C1FlexGrid
         {
             if (editRow >= 0 && !FinishEditing()) return;
             Focus();
+            if (BeforeMouseDownHandled(e)) return;
             if (e.Button == MouseButtons.Left && HitTest(e.Location, out int r, out int c) && r >= rows.Fixed && c >= cols.Fixed)
                 MoveCursor(r, c, (ModifierKeys & Keys.Shift) != 0 && SelectionMode != SelectionModeEnum.Cell);
             base.OnMouseDown(e);
@@ -570,7 +640,7 @@ namespace C1.Win.C1FlexGrid
             BeforeDoubleClick?.Invoke(this, before);
             if (before.Cancel) return;
             base.OnDoubleClick(e);
-            if (editRow < 0 && AllowEditing) StartEditing();
+            if (editRow < 0 && AllowEditing) BeginEdit(row, col, false);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -615,7 +685,7 @@ namespace C1.Win.C1FlexGrid
                 case Keys.Down: case Keys.Enter: r++; break;
                 case Keys.Left: c--; break;
                 case Keys.Right: c++; break;
-                case Keys.F2: StartEditing(); return;
+                case Keys.F2: BeginEdit(row, col, false); return;
                 default: return;
             }
             if (r >= rows.Fixed && r < rows.Count && c >= cols.Fixed && c < cols.Count) MoveCursor(r, c, extend);
@@ -625,7 +695,7 @@ namespace C1.Win.C1FlexGrid
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
-            if (!e.Handled && !char.IsControl(e.KeyChar) && editRow < 0 && StartEditing(row, col))
+            if (!e.Handled && !char.IsControl(e.KeyChar) && editRow < 0 && BeginEdit(row, col, false))
             {
                 e.Handled = true;
                 var k = new KeyPressEditEventArgs(editRow, editCol, e.KeyChar);
@@ -636,22 +706,25 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        protected override void OnScroll(ScrollEventArgs se) { base.OnScroll(se); Invalidate(); }
-        protected override void OnMouseWheel(MouseEventArgs e) { base.OnMouseWheel(e); Invalidate(); }
+        protected override void OnScroll(ScrollEventArgs se) { RaiseBeforeScroll(); base.OnScroll(se); Invalidate(); }
+        protected override void OnMouseWheel(MouseEventArgs e) { RaiseBeforeScroll(); base.OnMouseWheel(e); Invalidate(); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
 
         // ---- editing ----
 
-        /// <summary>Opens the editor on the cursor cell if the grid, its row and its column allow editing.</summary>
-        public void StartEditing() => StartEditing(row, col);
+        /// <summary>Opens the editor on the cursor cell, even where AllowEditing is false (fixed cells too).</summary>
+        public bool StartEditing() => BeginEdit(row, col, true);
 
         /// <summary>Moves the cursor to the cell and opens its editor (see StartEditing()).</summary>
-        public bool StartEditing(int r, int c)
+        public bool StartEditing(int r, int c) => BeginEdit(r, c, true);
+
+        /// <summary>Opens the editor; the user's keys and double-clicks (force false) need the grid, row and column to allow editing.</summary>
+        bool BeginEdit(int r, int c, bool force)
         {
             if (editRow >= 0 && !FinishEditing()) return false;
-            if (!AllowEditing || r < rows.Fixed || c < cols.Fixed || r >= rows.Count || c >= cols.Count
-                || !rows[r].AllowEditing || !cols[c].AllowEditing || !cols[c].Visible) return false;
+            if (r < 0 || c < 0 || r >= rows.Count || c >= cols.Count || !cols[c].Visible) return false;
+            if (!force && (!AllowEditing || r < rows.Fixed || c < cols.Fixed || !rows[r].AllowEditing || !cols[c].AllowEditing)) return false;
             if (r != row || c != col) MoveCursor(r, c, false);
             var e = new RowColEventArgs(r, c);
             BeforeEdit?.Invoke(this, e);
@@ -681,6 +754,7 @@ namespace C1.Win.C1FlexGrid
                 combo.DropDownStyle = list.StartsWith("|") ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
                 activeEditor = combo;
             }
+            if (customEditor != null) activeEditor = TakeCustomEditor(r, c);
             editRow = r;
             editCol = c;
             EnsureVisible(r);
@@ -723,6 +797,7 @@ namespace C1.Win.C1FlexGrid
 
         void EditorKeyDown(object sender, KeyEventArgs e)
         {
+            if (editRow >= 0) KeyDownEdit?.Invoke(this, new KeyEditEventArgs(editRow, editCol, e.KeyData));
             if (sender == combo && combo.DroppedDown && e.KeyCode != Keys.Escape && e.KeyCode != Keys.Enter) return;
             switch (e.KeyCode)
             {

@@ -21,5 +21,36 @@ namespace C1.Win.C1FlexGrid
             get => grid.GetData(r1, c1);
             set { for (int r = r1; r <= r2; r++) for (int c = c1; c <= c2; c++) grid.SetData(r, c, value); }
         }
+
+        /// <summary>The first cell's own style, or null when it has none; setting it sets every cell's.</summary>
+        public CellStyle Style
+        {
+            get => grid.Rows[r1].CellStyles.TryGetValue(grid.Cols[c1], out CellStyle s) ? s : null;
+            set { for (int r = r1; r <= r2; r++) for (int c = c1; c <= c2; c++) grid.SetCellStyle(r, c, value); }
+        }
+
+        public int TopRow => r1;
+        public int BottomRow => r2;
+        public int LeftCol => c1;
+        public int RightCol => c2;
+        public bool IsSingleCell => r1 == r2 && c1 == c2;
+
+        /// <summary>The first cell's user data; setting it sets every cell's.</summary>
+        public object UserData
+        {
+            get => grid.GetUserData(r1, c1);
+            set { for (int r = r1; r <= r2; r++) for (int c = c1; c <= c2; c++) grid.SetUserData(r, c, value); }
+        }
+
+        /// <summary>The range's own style (made when the first cell has none), set on every cell of the range.</summary>
+        public CellStyle StyleNew
+        {
+            get
+            {
+                CellStyle s = Style ?? new CellStyle(null);
+                for (int r = r1; r <= r2; r++) for (int c = c1; c <= c2; c++) grid.SetCellStyle(r, c, s);
+                return s;
+            }
+        }
     }
 }

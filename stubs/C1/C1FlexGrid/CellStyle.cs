@@ -21,6 +21,10 @@ namespace C1.Win.C1FlexGrid
         public Font Font { get; set; }
         public TextAlignEnum TextAlign { get => Align ?? TextAlignEnum.GeneralCenter; set => Align = value; }
         public string Format { get; set; }
+        public ImageAlignEnum ImageAlign { get; set; }
+        public TextDirectionEnum TextDirection { get; set; }
+        public CellBorder Border { get; } = new CellBorder();
+        public System.Drawing.Printing.Margins Margins { get; set; } = new System.Drawing.Printing.Margins(1, 1, 1, 1);
 
         /// <summary>Reads "Key:Value;Key:Value;" pairs; unknown keys and unreadable values are skipped.</summary>
         internal void Parse(string text)

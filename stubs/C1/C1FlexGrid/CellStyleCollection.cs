@@ -26,6 +26,28 @@ namespace C1.Win.C1FlexGrid
             Add("Editor");
         }
 
+        public CellStyle Normal => this["Normal"];
+        public CellStyle Fixed => this["Fixed"];
+        public CellStyle Highlight => this["Highlight"];
+        public CellStyle Focus => this["Focus"];
+        public CellStyle Editor => this["Editor"];
+        public CellStyle EmptyArea => Add("EmptyArea");
+
+        /// <summary>Adds a style that starts as a copy of another.</summary>
+        public CellStyle Add(string name, CellStyle basedOn)
+        {
+            var s = Add(name);
+            if (basedOn != null)
+            {
+                s.BackColor = basedOn.BackColor;
+                s.ForeColor = basedOn.ForeColor;
+                s.Font = basedOn.Font;
+                s.Align = basedOn.Align;
+                s.Format = basedOn.Format;
+            }
+            return s;
+        }
+
         public CellStyle this[string name] => name != null && styles.TryGetValue(name, out var s) ? s : null;
         public CellStyle this[CellStyleEnum style] => this[style.ToString()];
 

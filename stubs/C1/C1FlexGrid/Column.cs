@@ -41,6 +41,12 @@ namespace C1.Win.C1FlexGrid
         /// <summary>Kept; the stand-in draws every cell on its own.</summary>
         public bool AllowMerging { get; set; }
 
+        /// <summary>Values shown in place of the cell values (key: the value, value: the text).</summary>
+        public System.Collections.IDictionary DataMap { get; set; }
+
+        /// <summary>The width the column shows with (0 when hidden).</summary>
+        public int WidthDisplay => Visible ? Width : 0;
+
         /// <summary>A selected column is drawn highlighted.</summary>
         public bool Selected { get => selected; set { selected = value; Grid.Invalidate(); } }
     }

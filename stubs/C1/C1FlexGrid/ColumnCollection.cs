@@ -28,5 +28,21 @@ namespace C1.Win.C1FlexGrid
             cols.Find(c => c.Name == name) ?? cols.Find(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
 
         internal int IndexOf(Column col) => cols.IndexOf(col);
+
+        /// <summary>The index of the column with this Name (see this[string]); -1 if there is none.</summary>
+        public int IndexOf(string name) => this[name] == null ? -1 : cols.IndexOf(this[name]);
+
+        /// <summary>Adds an empty column at the end.</summary>
+        public Column Add()
+        {
+            Count++;
+            return cols[cols.Count - 1];
+        }
+
+        public void RemoveRange(int index, int count)
+        {
+            cols.RemoveRange(index, System.Math.Min(count, cols.Count - index));
+            Grid.LayoutChanged();
+        }
     }
 }

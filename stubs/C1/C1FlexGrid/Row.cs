@@ -27,6 +27,25 @@ namespace C1.Win.C1FlexGrid
         /// <summary>Kept; the stand-in draws every cell on its own.</summary>
         public bool AllowMerging { get; set; }
 
+        /// <summary>Any object the program keeps with the row.</summary>
+        public object UserData { get; set; }
+
+        /// <summary>Whether the row is an outline node (see Node).</summary>
+        public bool IsNode { get; set; }
+
+        /// <summary>The row's place in the outline tree.</summary>
+        public Node Node => node ?? (node = new Node(this));
+        Node node;
+
+        /// <summary>Whether the row is a node whose child rows are hidden.</summary>
+        public bool IsCollapsed => IsNode && Node.Collapsed;
+
+        /// <summary>Whether the row shows (its own Visible; a collapsed parent hides it).</summary>
+        public bool IsVisible => Visible;
+
+        /// <summary>The height the row shows with (0 when hidden).</summary>
+        public int HeightDisplay => Visible ? Height : 0;
+
         /// <summary>Moves the row to another index (see C1FlexGrid.MoveRow).</summary>
         public void Move(int index) => Grid.MoveRow(Index, index);
 

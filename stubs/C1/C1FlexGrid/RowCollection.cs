@@ -25,6 +25,16 @@ namespace C1.Win.C1FlexGrid
 
         internal int IndexOf(Row row) => rows.IndexOf(row);
 
+        /// <summary>The rows marked Selected.</summary>
+        public IList<Row> Selected => rows.Where(r => r.Selected).ToList();
+
+        /// <summary>The least and most height of a row; kept.</summary>
+        public int MinSize { get; set; }
+        public int MaxSize { get; set; }
+
+        /// <summary>Moves a row to another index.</summary>
+        public void Move(int from, int to) => Grid.MoveRow(from, to);
+
         /// <summary>Rows that stay in view when the grid scrolls; kept.</summary>
         public int Frozen { get; set; }
 

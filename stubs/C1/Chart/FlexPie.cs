@@ -11,6 +11,10 @@ namespace C1.Win.Chart
     {
         public string Binding { get; set; }
         public string BindingName { get; set; }
+        /// <summary>Kept for the callers; slices are drawn unselected.</summary>
+        public C1.Chart.ChartSelectionMode SelectionMode { get; set; }
+        public C1.Chart.Position SelectedItemPosition { get; set; }
+        public double SelectedItemOffset { get; set; }
 
         protected override void Render(Graphics g, Rectangle bounds)
         {

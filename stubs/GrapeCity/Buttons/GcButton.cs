@@ -6,6 +6,9 @@ namespace GrapeCity.Win.Buttons
 {
     public class GcButton : Button
     {
+        /// <summary>The text colour while the button is disabled; kept (WinForms greys the text).</summary>
+        public System.Drawing.Color DisabledForeColor { get; set; }
+
         public new Padding Padding
         {
             get { return base.Padding; }

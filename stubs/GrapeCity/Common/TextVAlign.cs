@@ -6,5 +6,6 @@ namespace GrapeCity.Win.Common
         Top,
         Center,
         Bottom,
+        Default,
     }
 }

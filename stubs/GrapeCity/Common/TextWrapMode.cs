@@ -6,5 +6,7 @@ namespace GrapeCity.Win.Common
         NoWrap,
         WordWrap,
         Character,
+        Default,
+        ClipText,
     }
 }

@@ -27,5 +27,18 @@ namespace GrapeCity.Win.Containers
 
         /// <summary>Pixels between tabs.</summary>
         public int TabSpace { get; set; }
+
+        /// <summary>The looks of the tabs and of the selected tab; kept.</summary>
+        public TabStyle TabStyle { get; set; }
+        public TabStyle SelectedStyle { get; set; }
+
+        /// <summary>Whether the focused tab shows a focus frame; kept.</summary>
+        public bool ShowFocus { get; set; }
+
+        /// <summary>Whether the tab area lets the parent's background show; kept.</summary>
+        public bool TransparentBackground { get; set; }
+
+        /// <summary>How a tab under the mouse is shown; kept.</summary>
+        public HotTrackEffect HotTrackEffect { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace GrapeCity.Win.Containers
     {
         Normal,
         Button,
+        TabCard,
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for GrapeCity's TabNavigatorType (GrapeCity.Win.Containers): kept by NavigatorStyle.
 namespace GrapeCity.Win.Containers
 {
-    public enum TabNavigatorType { ScrollButton }
+    [System.Flags]
+    public enum TabNavigatorType { ScrollButton = 1, DropDownMenu = 2, CloseButton = 4 }
 }

@@ -1,19 +1,32 @@
 // Stand-in for GrapeCity InputMan's GrapeCity.Win.Editors.GcTextBox: a WinForms TextBox with the colour
 // settings the designers set (the active colour shows while it has focus, the read-only and disabled
-// colours in those states).
+// colours in those states), and its side buttons.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace GrapeCity.Win.Editors
 {
-    public class GcTextBox : TextBox, ISupportInitialize
+    public class GcTextBox : TextBox, ISupportInitialize, EditBase
     {
         private Color normalBackColor;
 
-        public GcTextBox() { }
+        public GcTextBox() { SideButtons = new SideButtonCollection(this); }
 
-        public GcTextBox(IContainer container) { container?.Add(this); }
+        public GcTextBox(IContainer container) : this() { container?.Add(this); }
+
+        /// <summary>Buttons inside the box (SymbolButton, DropDownButton).</summary>
+        public SideButtonCollection SideButtons { get; }
+
+        public ContentAlignment ContentAlignment
+        {
+            get => TextAlign == HorizontalAlignment.Right ? ContentAlignment.MiddleRight : TextAlign == HorizontalAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+            set => TextAlign = ((int)value & 0x444) != 0 ? HorizontalAlignment.Right : ((int)value & 0x222) != 0 ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+        }
+
+        public FlatStyleEx FlatStyle { get; set; }
+        public Color SingleBorderColor { get; set; }
+        public DropDownSettings DropDown { get; } = new DropDownSettings();
 
         public Color ActiveBackColor { get; set; } = Color.Empty;
         public Color DisabledBackColor { get; set; }

@@ -1,0 +1,11 @@
+// Stand-in for GrapeCity's GrapeCity.Win.Common.ImageAlign (kept).
+namespace GrapeCity.Win.Common
+{
+    public enum ImageAlign
+    {
+        Default = 0,
+        Left = 1,
+        Center = 2,
+        Right = 3,
+    }
+}

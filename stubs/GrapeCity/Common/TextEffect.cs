@@ -1,0 +1,11 @@
+// Stand-in for GrapeCity's GrapeCity.Win.Common.TextEffect (kept).
+namespace GrapeCity.Win.Common
+{
+    public enum TextEffect
+    {
+        None = 0,
+        Flat = 1,
+        Raised = 2,
+        Inset = 3,
+    }
+}

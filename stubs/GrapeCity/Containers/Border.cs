@@ -1,0 +1,7 @@
+// Stand-in for GrapeCity's GrapeCity.Win.Containers.Border: a cell border of a GcTableLayoutContainer (kept).
+namespace GrapeCity.Win.Containers
+{
+    public class Border
+    {
+    }
+}
