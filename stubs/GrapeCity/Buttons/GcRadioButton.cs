@@ -28,10 +28,16 @@ namespace GrapeCity.Win.Buttons
         /// <summary>Whether a click checks the button (and unchecks the others of its group).</summary>
         public new bool AutoCheck { get; set; } = true;
 
+        /// <summary>
+        /// Click, raised here rather than by RadioButton.OnClick: Mono's flips Checked before raising Click when
+        /// AutoCheck is off (.NET's leaves it), which would change the button before the handler decides.
+        /// </summary>
+        public new event EventHandler Click;
+
         protected override void OnClick(EventArgs e)
         {
             if (AutoCheck) Checked = true;
-            base.OnClick(e);
+            Click?.Invoke(this, e);
         }
 
         protected override void OnCheckedChanged(EventArgs e)

@@ -1,5 +1,5 @@
 // Stand-in for GrapeCity InputMan's GrapeCity.Win.Editors.GcNumber: a number box over a WinForms TextBox. Value is
-// the typed number (null when the box is empty or not a number), kept between MinValue and MaxValue and shown with
+// the typed number (0 at first; null when the box is empty or not a number), kept between MinValue and MaxValue and shown with
 // up to Fields.DecimalPart.MaxDigits decimals; ValueChanged is raised when it changes.
 using System;
 using System.ComponentModel;
@@ -11,7 +11,7 @@ namespace GrapeCity.Win.Editors
 {
     public class GcNumber : TextBox, ISupportInitialize, EditBase
     {
-        decimal? value;
+        decimal? value = 0;
         bool showing;
         Color normalBackColor;
 
@@ -19,6 +19,7 @@ namespace GrapeCity.Win.Editors
         {
             SideButtons = new SideButtonCollection(this);
             TextAlign = HorizontalAlignment.Right;
+            Show(value);
         }
 
         public GcNumber(IContainer container) : this() { container?.Add(this); }
@@ -90,6 +91,9 @@ namespace GrapeCity.Win.Editors
         {
             if (!ActiveBackColor.IsEmpty) BackColor = normalBackColor;
             Value = value;
+            // Mono raises Leave while a removed container's children are disposed; WinForms does not, and the
+            // screens' Leave handlers expect a control still in its form.
+            if (FindForm() == null) return;
             base.OnLeave(e);
         }
     }

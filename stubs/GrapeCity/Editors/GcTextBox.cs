@@ -51,6 +51,9 @@ namespace GrapeCity.Win.Editors
         protected override void OnLeave(System.EventArgs e)
         {
             if (!ActiveBackColor.IsEmpty && !ReadOnly) BackColor = normalBackColor;
+            // Mono raises Leave while a removed container's children are disposed; WinForms does not, and the
+            // screens' Leave handlers expect a control still in its form.
+            if (FindForm() == null) return;
             base.OnLeave(e);
         }
     }
