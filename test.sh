@@ -11,4 +11,5 @@ cleanup() { db/server.sh stop; kill $XVFB 2>/dev/null || true; }
 trap cleanup EXIT
 db/server.sh start
 dotnet build NutritionSuite.slnx -nologo -v q
-dotnet test NutritionSuite.slnx --no-build -nologo "$@"
+# One test assembly at a time: several set the same HKLM paths and share the database.
+dotnet test NutritionSuite.slnx --no-build -nologo -m:1 "$@"

@@ -123,14 +123,14 @@ namespace NutritionSearchForm.UserControls
 
         /// <summary>
         /// One kind only (day for the calendar and supplies searches, meal or dish for their own
-        /// searches), or all three for DayMenu and All.
+        /// searches), or all three for DayMenu, DayKondate and All.
         /// </summary>
         private void ApplyType()
         {
             SearchType t = searchMenuType;
             bool item = t == SearchType.OneITEM || t == SearchType.OneItemMenu || t == SearchType.ItemMenu;
             bool meal = t == SearchType.OneMEAL || t == SearchType.MealMenu || t == SearchType.MEAL_MENU;
-            bool all = t == SearchType.DayMenu || t == SearchType.All;
+            bool all = t == SearchType.DayMenu || t == SearchType.All || t == SearchType.DayKondate;
             btnDay.Visible = all || !item && !meal;
             btnMeal.Visible = all || meal;
             btnItem.Visible = all || item;
