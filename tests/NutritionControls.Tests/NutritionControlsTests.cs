@@ -16,6 +16,7 @@ namespace NutritionControls.Tests
     /// The menu planners (dish, meal, day) and the food group settings, each on a form under Xvfb and
     /// driven through its grids and properties the way the main form drives them.
     /// </summary>
+    [Collection("forms")]
     public class NutritionControlsTests
     {
         const string Group = "T019";
@@ -42,7 +43,7 @@ namespace NutritionControls.Tests
                 "INSERT INTO foodingredientchartcar (foodid) VALUES (901901), (901902);");
         }
 
-        static T Show<T>(Form form, T control) where T : Control
+        internal static T Show<T>(Form form, T control) where T : Control
         {
             form.Size = new System.Drawing.Size(1150, 760);
             form.Controls.Add(control);
@@ -51,10 +52,10 @@ namespace NutritionControls.Tests
             return control;
         }
 
-        static T Find<T>(Control control, string name) where T : Control => (T)control.Controls.Find(name, true)[0];
+        internal static T Find<T>(Control control, string name) where T : Control => (T)control.Controls.Find(name, true)[0];
 
         /// <summary>Types a value into a grid cell through the grid's editor.</summary>
-        static void Edit(C1FlexGrid grid, int row, string col, string text)
+        internal static void Edit(C1FlexGrid grid, int row, string col, string text)
         {
             Assert.True(grid.StartEditing(row, grid.Cols[col].Index));
             grid.Editor.Text = text;
@@ -95,11 +96,11 @@ namespace NutritionControls.Tests
             grid.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == item).PerformClick();
         }
 
-        static void Click(Control control, string button) =>
+        internal static void Click(Control control, string button) =>
             typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Button>(control, button), new object[] { EventArgs.Empty });
 
         /// <summary>Runs an action while answering every message box with OK (yes) or Cancel.</summary>
-        static void Answering(bool yes, Action action)
+        internal static void Answering(bool yes, Action action)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -206,7 +207,7 @@ namespace NutritionControls.Tests
                 Assert.Equal("019ごはん", Find<C1FlexGrid>(meal, "grdMenuList")[1, "Name"]);
                 Assert.Equal("★", foods[1, "Number"]);
                 Assert.Equal("T019-01", foods[2, "Number"]);
-                Assert.Equal("150", foods[2, "QuantityConsumed"]);
+                Assert.Equal(150.0, Convert.ToDouble(foods[2, "QuantityConsumed"]));
                 Assert.Equal("T019-02", foods[3, "Number"]);
                 Assert.Equal(600.0, Convert.ToDouble(Find<C1FlexGrid>(meal, "grdMealNutrient")[1, "Calorie"]));
             }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using NutritionService.DAC;
 using NutritionService.BLogic;
 using NutritionService.BObject;
 using NutritionService.Forms;

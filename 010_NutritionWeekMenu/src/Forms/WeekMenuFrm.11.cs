@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using C1.Win.C1FlexGrid;
 using GrapeCity.Win.Editors;
 using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.CellType;
 using System.Data;
 using FarPoint.Win.Spread.Model;
 using NutritionService;

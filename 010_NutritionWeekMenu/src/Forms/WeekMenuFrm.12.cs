@@ -6,14 +6,11 @@ using NutritionService.BObject;
 using NutritionService.Enums;
 using NutritionService.Forms;
 using NutritionControls.UserControlClasses;
-using NutritionControls.Classes;
 using C1.Win.C1FlexGrid;
 using NutritionSearchForm;
-using C1.C1Excel;
 using FarPoint.Win;
 using FarPoint.Win.Spread;
 using System.Drawing.Printing;
-using FarPoint.Win.Spread.CellType;
 
 namespace NutritionWeekMenu.Forms
 {
@@ -21,12 +18,18 @@ namespace NutritionWeekMenu.Forms
     public partial class WeekMenuFrm : Form
     {
         #region 定数宣言
-        /// <summary>使用頻度にセットする名称</summary>
-        private static readonly string ITEM_MENU_NAME_STAR = " " + "\u3000" + " ★";
+        /// <summary>使用頻度にセットする名称 (the dish mark of the day tables, which the other checks compare with)</summary>
+        private static readonly string ITEM_MENU_NAME_STAR = FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR;
         /// <summary>
         /// Set to 23, while the named column indexes below run only from 0 to 20.
         /// </summary>
         private static readonly int GRD_COL = 23;
+
+        /// <summary>The seven day blocks of the grid; max is their count.</summary>
+        private enum Week_Day { Day1, Day2, Day3, Day4, Day5, Day6, Day7, max }
+
+        /// <summary>The four meal-time sections of a day; max is their count. Nested, so it is found before System.TimeZone.</summary>
+        private enum TimeZone { TimeZone1, TimeZone2, TimeZone3, TimeZone4, max }
 
         #region 列定数
         /// <summary>

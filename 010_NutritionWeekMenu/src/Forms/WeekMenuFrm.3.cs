@@ -1,18 +1,13 @@
 namespace NutritionWeekMenu.Forms
 {
     using FarPoint.Win.Spread;
-    using FarPoint.Win.Spread.CellType;
     using GrapeCity.Win.Input;
     using NutritionService;
     using NutritionService.BLogic;
     using NutritionService.BObject;
     using NutritionService.Classes;
-    using NutritionService.Common;
-    using NutritionService.Common.Config;
     using NutritionService.Enums;
     using NutritionService.Forms;
-    using NutritionService.logger;
-    using NutritionService.Printer;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -20,7 +15,6 @@ namespace NutritionWeekMenu.Forms
     using System.Windows.Forms;
     using System.Xml.Serialization;
     using C1.Win.C1FlexGrid;
-    using NutritionWeekMenu.Properties;
     using NutritionSearchForm;
     using NutritionControls.UserControlClasses;
 
@@ -187,7 +181,7 @@ namespace NutritionWeekMenu.Forms
             // so the sizes below reflect the emptied block.
             this.MealDeleteRow(Col, ColNo);
             string strTime = Convert.ToString(grdFoodList.GetData(grdFoodList.Row, COL_TIME));
-            int iTime = this.GetTimeDivId(strTime);
+            int iTime = GetTimeDivId(strTime);
             var iStaert = this.MealTopRow(this.grdFoodList.Row, Col, strTime);
             var iEnd = this.MealLastRow(this.grdFoodList.Row, Col, strTime, false);
             // Rows available = iEnd - (iStaert - 1). For example, a block from row 10 to row 11
@@ -533,7 +527,7 @@ namespace NutritionWeekMenu.Forms
                 return;
             }
             var iTime = 1;
-            iTime = this.GetTimeDivId(this.grdFoodList.Rows[this.grdFoodList.Row][WeekMenuFrm.COL_TIME].ToString());
+            iTime = GetTimeDivId(this.grdFoodList.Rows[this.grdFoodList.Row][WeekMenuFrm.COL_TIME].ToString());
             // The time division adds a meal suffix to the suggested name and picks that day's
             // image for the meal. Any other value keeps the plain day name and an empty image
             // name.

@@ -460,7 +460,7 @@ namespace NutritionWeekMenu.Forms
         private void SearchDay(int Col,int ColNo)
         {
             NutritionSearch search = new NutritionSearch();
-            search.SearchMenuType = NutritionService.Enums.SearchType.WeekMenu;
+            search.SearchMenuType = NutritionService.Enums.SearchType.DayMenu;
             search.ShowDialog();
 
             if (search.DayMenuID > 0)//選択した場合;

@@ -9,12 +9,10 @@ using NutritionService.Enums;
 using NutritionService.Classes;
 using NutritionService.BObject;
 using NutritionService.BLogic;
-using NutritionControls.BaseClasses;
 using NutritionControls.UserControlClasses;
 
 using GrapeCity.Win.Input.Interop;
 using C1.Win.C1FlexGrid;
-using NutritionSearchForm.Forms;
 
 namespace NutritionWeekMenu.Forms
 {
@@ -126,7 +124,7 @@ namespace NutritionWeekMenu.Forms
                             oneMealMenuData.DayMenuDataID = Convert.ToInt32(oneDayMenuId);
                         }
                         //時間帯ID
-                        oneMealMenuData.TimeZoneID = this.GetTimeDivId(TimeName);
+                        oneMealMenuData.TimeZoneID = GetTimeDivId(TimeName);
                         // The meal data ID is set only when the cell holds a positive integer.
                         // Otherwise the property keeps its default. A non-numeric value throws a
                         // FormatException from Convert.ToInt32.
@@ -185,7 +183,7 @@ namespace NutritionWeekMenu.Forms
                             oneMealMenuMaster.Displayflag = false;
                             oneMealMenuMaster.Registration = "";
                         }
-                        TimeDivId = this.GetTimeDivId(TimeName);
+                        TimeDivId = GetTimeDivId(TimeName);
                         // AddCnt is reset here so that dish order numbers restart at 1 within each
                         // meal. It also ends up above zero after the loop whenever at least one
                         // dish row was read, which is the trigger for closing the last meal.

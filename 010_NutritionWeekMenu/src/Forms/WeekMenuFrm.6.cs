@@ -1,12 +1,10 @@
 namespace NutritionWeekMenu.Forms
 {
     using NutritionService.BObject;
-    using NutritionService.Clone;
     using NutritionService.Classes;
     using NutritionService.Enums;
     using NutritionService.Forms;
     using NutritionService.Properties;
-    using NutritionService.Utility;
     using NutritionControls.Forms;
     using C1.Win.C1FlexGrid;
     using C1.Win.C1FlexGrid.Util;
@@ -224,7 +222,7 @@ namespace NutritionWeekMenu.Forms
         private void SearchItem(int Col, int ColNo, bool TopKbn)
         {
 
-            DataTable Dtable = this.CreateTable();
+            DataTable Dtable = CreateTable();
             int cnt = 0;
             int cntIns = 0;
             OneItemMenuMaster oneItemMenuMaster = new OneItemMenuMaster();

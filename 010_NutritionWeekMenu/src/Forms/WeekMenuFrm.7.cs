@@ -5,24 +5,12 @@ using System.Windows.Forms;
 
 using NutritionService.Forms;
 using NutritionService.Enums;
-using NutritionService.System;
-using NutritionService.Function;
-using NutritionService.Query;
-using NutritionService.Models;
-using NutritionControls.SearchForm;
-using DataControls;
-using FarPoint.Win.Spread.CellType;
 using C1.Win.C1FlexGrid;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Web.UI.WebControls;
-using DataControlItem;
-using Excel = Microsoft.Office.Interop.Excel;
 using NutritionService;
 using FarPoint.Win.Spread;
-using FarPoint.Web.Spread.Model.Design;
 using NutritionService.Enums;
-using Z.IO;
 using C1.Win.C1FlexGrid.Util;
 
 namespace NutritionWeekMenu.Forms

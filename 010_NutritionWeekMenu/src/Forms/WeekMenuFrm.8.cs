@@ -8,16 +8,11 @@ using C1.Win.C1FlexGrid;
 using GrapeCity.Win.Input;
 
 using NutritionService.Classes;
-using NutritionService.Const;
 using NutritionService.Enums;
 using NutritionService.Forms;
 
-using NutritionInfo = NutritionService.BObject.NutritionInfo;
 using OneDayMenuData = NutritionService.BObject.OneDayMenuData;
-using PlannerMenuInfo = NutritionService.BObject.PlannerMenuInfo;
-using MasterDataService = NutritionService.Service.MasterDataService;
 
-using Utils = NutritionControls.UserControlClasses.UtilsFunction;
 using FoodMenuPlannerService = NutritionControls.UserControlClasses.FoodMenuPlannerDayService;
 using NutritionControls.UserControlClasses;
 

@@ -93,7 +93,7 @@ namespace NutritionWeekMenu.Forms
             {
                 OneItemMenuMeterialMaster masterFoodList = new OneItemMenuMeterialMaster();
                 masterFoodList.FoodNumber = Convert.ToString(this.grdFoodList.Rows[iRow][Col + COL_FOODNO]);
-                masterFoodList.IngredientName = WeekMenuFrm.GetNameAllergy(Convert.ToString(this.grdFoodList.Rows[iRow][Col + COL_FOODNAME]));
+                masterFoodList.IngredientName = GetNameAllergy(Convert.ToString(this.grdFoodList.Rows[iRow][Col + COL_FOODNAME]));
                 double quantity = 0;
                 if ((this.grdFoodList.Rows[iRow][Col + COL_NUM] != null) && (this.grdFoodList.Rows[iRow][Col + COL_NUM].ToString().Trim().Length != 0))
                 {

@@ -10,7 +10,6 @@ using C1.Win.C1FlexGrid;
 using NutritionService.Forms;
 using GrapeCity.Win.Input.Interop;
 using NutritionService.Classes;
-using NutritionService.Common;
 using NutritionService.Enums;
 
 

@@ -5,7 +5,6 @@ using NutritionControls.Forms;
 using GrapeCity.Win.Editors;
 using C1.Win.C1FlexGrid;
 using NutritionService.Enums;
-using NutritionService.Common;
 using NutritionService.Forms;
 
 namespace NutritionWeekMenu.Forms

@@ -7,9 +7,6 @@ using NutritionService.BObject;
 using NutritionService.BLogic;
 using NutritionService.Classes;
 
-using NutritionWeekMenu.Classes;
-using NutritionWeekMenu.Const;
-using NutritionWeekMenu.Classes.Process;
 using C1.Win.C1FlexGrid;
 using System.Data;
 

@@ -6,7 +6,6 @@ using C1.Win.C1FlexGrid;
 using System.Collections.Generic;
 using NutritionService.Classes;
 using NutritionService.BObject;
-using NutritionService.Controlers;
 using NutritionService.Forms;
 using C1.C1Excel;
 using NutritionService;

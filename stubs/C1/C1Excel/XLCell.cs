@@ -11,6 +11,7 @@ namespace C1.C1Excel
         readonly XLSheet sheet;
         readonly int row, col;
         object value;
+        string formula;
         bool valueSet, styleSet;
         XLStyle style;
 
@@ -28,6 +29,13 @@ namespace C1.C1Excel
         {
             get => valueSet ? value : Read(Cell);
             set { this.value = value; valueSet = true; }
+        }
+
+        /// <summary>A formula ("=A1+B1" or "A1+B1"); saved in place of the value.</summary>
+        public string Formula
+        {
+            get => formula ?? (Cell?.CellType == CellType.Formula ? "=" + Cell.CellFormula : "");
+            set => formula = value;
         }
 
         /// <summary>The cell's format: the file's style until another is set (null: the book's default).</summary>
@@ -63,10 +71,11 @@ namespace C1.C1Excel
 
         internal void Flush(Dictionary<XLStyle, ICellStyle> styles)
         {
-            if (!valueSet && !styleSet) return;
+            if (!valueSet && !styleSet && formula == null) return;
             var r = sheet.Sheet.GetRow(row) ?? sheet.Sheet.CreateRow(row);
             var cell = r.GetCell(col) ?? r.CreateCell(col);
             if (valueSet) Write(cell, value);
+            if (!string.IsNullOrEmpty(formula)) cell.SetCellFormula(formula.TrimStart('='));
             if (styleSet && style != null)
             {
                 if (!styles.TryGetValue(style, out var cellStyle))

@@ -18,12 +18,15 @@ namespace C1.C1Excel
             BorderRight = (XLLineStyleEnum)source.BorderRight;
             BorderTop = (XLLineStyleEnum)source.BorderTop;
             BorderBottom = (XLLineStyleEnum)source.BorderBottom;
+            Rotation = source.Rotation;
         }
 
         public XLLineStyleEnum BorderLeft { get; set; }
         public XLLineStyleEnum BorderRight { get; set; }
         public XLLineStyleEnum BorderTop { get; set; }
         public XLLineStyleEnum BorderBottom { get; set; }
+        /// <summary>Text angle in degrees (90 to -90); 255: letters stacked top to bottom.</summary>
+        public int Rotation { get; set; }
 
         internal ICellStyle Source => source;
 
@@ -44,6 +47,7 @@ namespace C1.C1Excel
             style.BorderRight = (BorderStyle)BorderRight;
             style.BorderTop = (BorderStyle)BorderTop;
             style.BorderBottom = (BorderStyle)BorderBottom;
+            style.Rotation = (short)Rotation;
             return style;
         }
     }

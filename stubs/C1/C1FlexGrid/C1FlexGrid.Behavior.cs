@@ -68,8 +68,11 @@ namespace C1.Win.C1FlexGrid
             }
             if (IsCheckCell(r, c) && AllowEditing && cols[c].AllowEditing && rows[r].AllowEditing)
             {
+                MoveCursor(r, c, false);
+                if (row != r || col != c) return true;
                 SetData(r, c, !(GetData(r, c) is bool b && b));
                 CellChecked?.Invoke(this, new RowColEventArgs(r, c));
+                return true;
             }
             return false;
         }

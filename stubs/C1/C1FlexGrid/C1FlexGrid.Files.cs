@@ -25,13 +25,14 @@ namespace C1.Win.C1FlexGrid
             MergedRanges.Clear();
             rows.Count = rows.Fixed + rowCount;
             cols.Count = cols.Fixed + colCount;
-            for (int c = 0; c < colCount; c++) cols[cols.Fixed + c].Width = (int)Math.Round(sheet.GetColumnWidthInPixels(c));
+            for (int c = 0; c < colCount; c++)
+                if (sheet.GetColumnWidthInPixels(c) > 0) cols[cols.Fixed + c].Width = (int)Math.Round(sheet.GetColumnWidthInPixels(c));
             var fonts = new Dictionary<short, System.Drawing.Font>();
             for (int r = 0; r < rowCount; r++)
             {
                 var row = sheet.GetRow(r);
                 if (row == null) continue;
-                rows[rows.Fixed + r].Height = (int)Math.Round(row.HeightInPoints * 96 / 72);
+                if (row.HeightInPoints > 0) rows[rows.Fixed + r].Height = (int)Math.Round(row.HeightInPoints * 96 / 72);
                 for (int c = 0; c < colCount; c++)
                 {
                     var cell = row.GetCell(c);

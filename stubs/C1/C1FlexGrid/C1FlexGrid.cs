@@ -43,7 +43,7 @@ using C1.Win.C1FlexGrid.Util.BaseControls;
 
 namespace C1.Win.C1FlexGrid
 {
-    public partial class C1FlexGrid : ScrollableControl, ISupportInitialize
+    public partial class C1FlexGrid : ScrollableControl, ISupportInitialize, C1FlexGridBase
     {
         readonly RowCollection rows;
         readonly ColumnCollection cols;
@@ -84,6 +84,7 @@ namespace C1.Win.C1FlexGrid
         public bool AutoResize { get; set; }
         public bool ExtendLastCol { get; set; }
         public bool AllowAddNew { get; set; }
+        public bool AllowDelete { get; set; }
         public KeyActionEnum KeyActionEnter { get; set; } = KeyActionEnum.MoveDown;
         public GridTree Tree { get; } = new GridTree();
 
@@ -167,6 +168,12 @@ namespace C1.Win.C1FlexGrid
                 if (TryConvert(data, dc.DataType, out var v)) dr[dc] = v ?? DBNull.Value;
                 Invalidate();
                 return;
+            }
+            // A value the column's DataType cannot hold is not stored (the cell keeps its value).
+            if (row >= rows.Fixed && c.DataType != null)
+            {
+                if (!TryConvert(data, c.DataType, out var typed)) return;
+                data = typed;
             }
             rows[row].Data[c] = data;
             if (row == 0 && rows.Fixed > 0) c.Caption = data?.ToString();
@@ -526,7 +533,7 @@ namespace C1.Win.C1FlexGrid
             bool isFixed = r < rows.Fixed || c < cols.Fixed;
             var chain = new List<CellStyle>();
             if (rw.CellStyles.TryGetValue(cl, out var own)) chain.Add(own);
-            if (!isFixed && IsSelected(r, c)) chain.Add(styles["Highlight"]);
+            if (!isFixed && HighLight != HighLightEnum.Never && IsSelected(r, c)) chain.Add(styles["Highlight"]);
             chain.Add(rw.Style);
             chain.Add(isFixed ? cl.StyleFixed : cl.Style);
             if (!isFixed && cl.AlignData.HasValue) chain.Add(new CellStyle(null) { Align = cl.AlignData });

@@ -12,7 +12,9 @@ namespace C1.Win.C1FlexGrid
         internal Column(C1FlexGrid grid) : base(grid) { }
 
         public override int Index => Grid.Cols.IndexOf(this);
-        public string Name { get; set; }
+        /// <summary>The column's key in Cols["..."]; "" when none was given.</summary>
+        public string Name { get => name ?? ""; set => name = value; }
+        string name;
 
         /// <summary>The header text: what the first fixed row shows in this column.</summary>
         public string Caption { get => caption; set { caption = value; Grid.Invalidate(); } }
@@ -33,7 +35,7 @@ namespace C1.Win.C1FlexGrid
 
         /// <summary>"|"-separated choices: a cell of this column is edited in a drop-down list of them.
         /// A leading "|" lets the user type other text too. Empty or null: a text box.</summary>
-        public string ComboList { get; set; }
+        public string ComboList { get; set; } = "";
 
         /// <summary>The type an edited text is converted to (when it reads as one) before it is stored.</summary>
         public System.Type DataType { get; set; }

@@ -22,7 +22,7 @@ namespace FarPoint.Win.Spread
         public object Value
         {
             get { return sheet.GetData(row, column)?.Value; }
-            set { Set(d => d.Value = value); }
+            set { Set(d => { d.Value = value; d.Formula = null; }); }
         }
 
         public IBorder Border

@@ -6,6 +6,8 @@ namespace FarPoint.Win.Spread
     internal class CellData
     {
         public object Value;
+        /// <summary>The cell's formula (A1 references, no leading '='), or null; Value then holds its last result.</summary>
+        public string Formula;
         public IBorder Border;
         public CellHorizontalAlignment HorizontalAlignment;
         public Color BackColor = Color.Empty;

@@ -132,7 +132,14 @@ namespace FarPoint.Win.Spread
                     CellData d = p.Value;
                     IRow row = sheet.GetRow(p.Key.Item1) ?? sheet.CreateRow(p.Key.Item1);
                     ICell cell = row.CreateCell(p.Key.Item2);
-                    WriteValue(cell, d.Value);
+                    if (d.Formula != null)
+                    {
+                        cell.SetCellFormula(d.Formula.Trim());
+                    }
+                    else
+                    {
+                        WriteValue(cell, d.Value);
+                    }
                     var key = (d.HorizontalAlignment, d.Border != null, d.BackColor.IsEmpty ? -1 : d.BackColor.ToArgb());
                     if (key != (CellHorizontalAlignment.General, false, -1))
                     {
@@ -167,13 +174,15 @@ namespace FarPoint.Win.Spread
                     sheet.SetRowBreak(r - 1);
                 }
             }
+            // The file keeps each formula's result too, as Excel saves it.
+            book.GetCreationHelper().CreateFormulaEvaluator().EvaluateAll();
             using (FileStream fs = File.Create(LocalPath(fileName)))
             {
                 book.Write(fs);
             }
         }
 
-        private static void WriteValue(ICell cell, object value)
+        internal static void WriteValue(ICell cell, object value)
         {
             switch (value)
             {

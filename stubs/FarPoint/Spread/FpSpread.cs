@@ -6,9 +6,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FarPoint.Excel;
+using NPOI.SS.UserModel;
 
 namespace FarPoint.Win.Spread
 {
@@ -34,6 +36,27 @@ namespace FarPoint.Win.Spread
         }
 
         public SheetViewCollection Sheets => sheets;
+
+        /// <summary>Loads every sheet of an Excel file in place of the sheets the spread holds; the first becomes active.</summary>
+        public bool OpenExcel(string fileName)
+        {
+            int count;
+            using (FileStream fs = File.OpenRead(ExcelFile.LocalPath(fileName)))
+            {
+                count = WorkbookFactory.Create(fs).NumberOfSheets;
+            }
+            sheets.Clear();
+            for (int i = 0; i < count; i++)
+            {
+                SheetView sheet = new SheetView();
+                ExcelFile.Read(sheet, fileName, null, i);
+                sheet.ContentChanged += (s, e) => SheetChanged();
+                sheets.Add(sheet);
+            }
+            ActiveSheetIndex = 0;
+            SheetChanged();
+            return true;
+        }
 
         public SheetView ActiveSheet => sheets[ActiveSheetIndex];
 
@@ -67,6 +90,7 @@ namespace FarPoint.Win.Spread
 
         public void PrintSheet(SheetView sheet)
         {
+            sheet.Recalculate();
             int rows = sheet.RowCount, columns = sheet.ColumnCount;
             if (sheet.PrintInfo.UseMax)
             {
@@ -118,6 +142,7 @@ namespace FarPoint.Win.Spread
         {
             base.OnPaint(e);
             SheetView sheet = ActiveSheet;
+            sheet.Recalculate();
             Point offset = AutoScrollPosition;
             int top = offset.Y, first = 0;
             while (first < sheet.RowCount && top + sheet.GetRowHeight(first) < 0)

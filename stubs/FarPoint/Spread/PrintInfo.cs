@@ -9,5 +9,8 @@ namespace FarPoint.Win.Spread
         public bool ShowPrintDialog { get; set; }
         /// <summary>Print up to the last used cell only (false: up to RowCount and ColumnCount).</summary>
         public bool UseMax { get; set; } = true;
+        /// <summary>Whether the column and row headers print; the stand-in prints the cells only.</summary>
+        public PrintHeader ShowColumnHeader { get; set; }
+        public PrintHeader ShowRowHeader { get; set; }
     }
 }

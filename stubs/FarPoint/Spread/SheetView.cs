@@ -8,7 +8,7 @@ using FarPoint.Win.Spread.Model;
 
 namespace FarPoint.Win.Spread
 {
-    public class SheetView
+    public partial class SheetView
     {
         internal const int DefaultColumnWidth = 64;
         internal const int DefaultRowHeight = 20;

@@ -15,5 +15,15 @@ namespace FarPoint.Win.Spread
         {
             sheets.Add(sheet);
         }
+
+        public void Remove(SheetView sheet)
+        {
+            sheets.Remove(sheet);
+        }
+
+        internal void Clear()
+        {
+            sheets.Clear();
+        }
     }
 }

@@ -3,8 +3,11 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Range
     {
-        object this[object RowIndex, object ColumnIndex = null] { get; set; }
+        /// <summary>A cell of the range: a late-bound Range, as the embedded interop types give it.</summary>
+        dynamic this[object RowIndex, object ColumnIndex = null] { get; set; }
         object Value2 { get; set; }
+        object Formula { get; set; }
+        object NumberFormat { get; set; }
         object MergeCells { get; set; }
         object HorizontalAlignment { get; set; }
         Font Font { get; }
@@ -14,6 +17,8 @@ namespace Microsoft.Office.Interop.Excel
             XlPasteSpecialOperation Operation = XlPasteSpecialOperation.xlPasteSpecialOperationNone,
             object SkipBlanks = null, object Transpose = null);
         object Delete(object Shift = null);
+        object Insert(object Shift = null, object CopyOrigin = null);
+        void Merge(object Across = null);
         object Activate();
         object Select();
     }

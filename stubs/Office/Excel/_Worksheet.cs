@@ -7,7 +7,12 @@ namespace Microsoft.Office.Interop.Excel
         XlSheetVisibility Visible { get; set; }
         Range Cells { get; }
         RangeIndexer Range { get; }
+        Range Rows { get; }
+        PageSetup PageSetup { get; }
+        /// <summary>The accessor of the indexed property Range, as the interop names it (callers also pass a third, missing argument).</summary>
+        Range get_Range(object Cell1, object Cell2 = null, object Cell3 = null);
         void Activate();
+        void Copy(object Before = null, object After = null);
         void Delete();
     }
 }

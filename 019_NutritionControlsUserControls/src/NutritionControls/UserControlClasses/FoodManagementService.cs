@@ -36,8 +36,8 @@ namespace NutritionControls.UserControlClasses
                 DataColumn dcbCol2 = new DataColumn(); dcbCol2.ColumnName = "Col2"; dcbCol2.DataType = System.Type.GetType("System.String"); dtbDisplayList.Columns.Add(dcbCol2);
                 DataColumn dcbCol3 = new DataColumn(); dcbCol3.ColumnName = "Col3"; dcbCol3.DataType = System.Type.GetType("System.String"); dtbDisplayList.Columns.Add(dcbCol3);
 
-                DataColumn dcbUpdate = new DataColumn(); dcbUpdate.ColumnName = "Update"; dcbUpdate.DataType = System.Type.GetType("System.Int32"); dtbDisplayList.Columns.Add(dcbUpdate);
-                DataColumn dcbNo = new DataColumn(); dcbNo.ColumnName = "No"; dcbNo.DataType = System.Type.GetType("System.Int32"); dtbDisplayList.Columns.Add(dcbNo);
+                DataColumn dcbUpdate = new DataColumn(); dcbUpdate.ColumnName = "Update"; dtbDisplayList.Columns.Add(dcbUpdate);
+                DataColumn dcbNo = new DataColumn(); dcbNo.ColumnName = "No"; dtbDisplayList.Columns.Add(dcbNo);
 
                 // Row 0 is a header row held in the data itself, so it takes part in styling as
                 // grid row 0 and counts toward the 30-row minimum.

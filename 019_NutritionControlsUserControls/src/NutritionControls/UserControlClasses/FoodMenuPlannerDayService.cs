@@ -281,8 +281,10 @@ namespace NutritionControls.UserControlClasses
         }
 
         /// <summary>
-        /// 週献立の印刷用：CreateTable の表 1〜4 を、材料ごとに 12 料理名・13 食品名・14 一人分の重量・
-        /// 17 料理のコメントを持つ表にしたもの（料理名は料理の最初の材料の行だけ）。
+        /// 週献立の表：CreateTable の表 1〜4 を、週献立画面の一日分の列（WeekMenuFrm の 23 列）と同じ並びにしたもの。
+        /// 0 時間帯ID, 1 献立展開ID, 2 献立ID, 3 料理ID, 4〜6 追加・編集フラグ, 7 献立の画像（食事の最初の行）, 8 料理の画像,
+        /// 9 作り方（★行）, 10 料理ID（★行）・材料ID, 11 順番, 12 食品番号（★行は ★）, 13 食品名（★行は料理名）, 14 使用量,
+        /// 15 目安量, 16 単位, 17 括弧, 18 グループ名, 19 献立品目展開ID, 20 食品ID, 21〜22 予備。表 0 と 5 は CreateTable のまま。
         /// </summary>
         public static DataSet CreateWeekMenuTable(string pGroupCode, int oneDayMenuId, out OneDayMenuData oneDayMenuData)
         {
@@ -295,50 +297,35 @@ namespace NutritionControls.UserControlClasses
             {
                 oneDayMenuData.FoodKind = FoodKindMasterManager.GetItem(pGroupCode, oneDayMenuData.FoodKindCode) ?? new FoodKindMaster();
             }
-            int persons = oneDayMenuData != null && oneDayMenuData.NoOfPersons > 1 ? oneDayMenuData.NoOfPersons : 1;
 
             DataSet ds = new DataSet();
             ds.Tables.Add(source.Tables[0].Copy());
             for (int t = 1; t <= 4; t++)
             {
                 DataTable week = new DataTable("WeekMenuData" + t);
-                foreach (DataColumn dc in source.Tables[t].Columns)
-                {
-                    if (dc.Ordinal < 12)
-                    {
-                        week.Columns.Add(dc.ColumnName, dc.DataType);
-                    }
-                }
-                AddColumns(week, true, "MenuName", "IngredientName", "Weight", "FoodId:int", "Order:int", "Comment");
-                string dishName = "";
-                string comment = "";
-                bool first = false;
+                AddColumns(week, true, "TimeID:int", "MealMenuDataID:int", "MealMenuMasterID:int", "OneItemMenuMasterID:int", "MealAdd:int",
+                    "ItemAdd:int", "ItemEdit:int", "MealImage", "ItemImage", "Recipe", "ID:int", "OrderNo:int", "FoodNumber", "FoodName",
+                    "QuantityConsumed", "StandardQty", "StandardUnit", "Parenthesis", "GroupName", "ItemMenuID:int", "FoodId:int", "Spare1", "Spare2");
+                DataRow[] dishes = source.Tables[0].Select("TimeID = " + t);
+                bool first = true;
                 foreach (DataRow dr in source.Tables[t].Rows)
                 {
-                    string foodNumber = Convert.ToString(dr["FoodNumber"]);
-                    if (foodNumber == ITEM_MENU_NAME_STAR)
-                    {
-                        dishName = Convert.ToString(dr["FoodName"]);
-                        OneItemMenuMaster item = OneItemMenuMasterManager.GetItem(pGroupCode, Convert.ToInt32(dr["OneItemMenuMasterID"]));
-                        comment = item != null ? item.Remarks ?? "" : "";
-                        first = true;
-                        continue;
-                    }
-                    if (foodNumber.Trim().Length == 0)
-                    {
-                        continue;
-                    }
                     DataRow row = week.NewRow();
-                    for (int c = 0; c < 12; c++)
+                    int itemKey = Convert.ToInt32(dr["OneItemMenuMasterID"]);
+                    bool star = Convert.ToString(dr["FoodNumber"]) == ITEM_MENU_NAME_STAR;
+                    DataRow dish = Array.Find(dishes, m => Convert.ToInt32(m["OneItemMenuMasterID"]) == itemKey);
+                    row["TimeID"] = t;
+                    row["MealMenuDataID"] = dishes[0]["MealMenuDataID"];
+                    row["MealMenuMasterID"] = dishes[0]["MealMenuMasterID"];
+                    row["OneItemMenuMasterID"] = itemKey;
+                    row["MealImage"] = first ? Convert.ToString(source.Tables[5].Rows[t - 1]["ImageName"]) : "";
+                    row["Recipe"] = star && dish != null ? dish["ItemRecipe"] : "";
+                    row["ID"] = star ? itemKey : dr["OneItemMenuMaterialMasterID"];
+                    row["OrderNo"] = dr["Order"];
+                    foreach (string column in new[] { "FoodNumber", "FoodName", "QuantityConsumed", "StandardQty", "StandardUnit", "Parenthesis", "GroupName", "ItemMenuID", "FoodId" })
                     {
-                        row[c] = dr[c];
+                        row[column] = dr[column];
                     }
-                    row["MenuName"] = first ? dishName : "";
-                    row["IngredientName"] = Convert.ToString(dr["FoodName"]);
-                    row["Weight"] = NMService.RoundValues((NMService.ConvertToDouble(Convert.ToString(dr["QuantityConsumed"])) / persons).ToString());
-                    row["FoodId"] = dr["FoodId"];
-                    row["Order"] = dr["Order"];
-                    row["Comment"] = first ? comment : "";
                     week.Rows.Add(row);
                     first = false;
                 }

@@ -1,0 +1,15 @@
+// Stand-in for FarPoint.Win.Spread.Rows: the rows of a sheet by index.
+namespace FarPoint.Win.Spread
+{
+    public class Rows
+    {
+        private readonly SheetView sheet;
+
+        internal Rows(SheetView sheet)
+        {
+            this.sheet = sheet;
+        }
+
+        public Row this[int index] => new Row(sheet, index);
+    }
+}
