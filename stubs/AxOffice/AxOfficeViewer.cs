@@ -8,6 +8,7 @@ namespace AxOfficeViewer
     {
         public bool IsOpened { get; private set; }
         public string DocumentFullName { get; private set; } = "";
+        public string DocumentName => System.IO.Path.GetFileName(DocumentFullName);
 
         public void Open(string fileName)
         {

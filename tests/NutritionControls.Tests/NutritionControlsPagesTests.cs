@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -166,9 +167,16 @@ namespace NutritionControls.Tests
                 Answering(true, () => Click(page, "btnRegist"));
                 Assert.Equal(901902L, TestDb.Scalar("eiyoudb", "SELECT foodid FROM kobetuallergydata WHERE menukbn = 3 AND menuid = 901910"));
 
-                // Shown again with its mark, the egg is unmarked and saved.
+                // With both foods marked, each is still listed once.
+                ClickGrid(foods, RowOf(foods, "Col2", "T019-01"), 1);
+                Answering(true, () => Click(page, "btnRegist"));
+                Assert.Single(Enumerable.Range(0, foods.Rows.Count).Where(r => Equals(foods[r, "Col2"], "T019-01")));
+                Assert.Single(Enumerable.Range(0, foods.Rows.Count).Where(r => Equals(foods[r, "Col2"], "T019-02")));
+
+                // Shown again with their marks, both are unmarked and saved.
                 Assert.Equal("○", foods[RowOf(foods, "Col2", "T019-02"), "Col1"]);
                 ClickGrid(foods, RowOf(foods, "Col2", "T019-02"), 1);
+                ClickGrid(foods, RowOf(foods, "Col2", "T019-01"), 1);
                 Answering(true, () => Click(page, "btnRegist"));
             }
             Assert.Equal(0L, TestDb.Scalar("eiyoudb", "SELECT COUNT(*) FROM kobetuallergydata WHERE menuid = 901910"));

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using AltaLor;
 using AltaLor.Classes;
+using MasterCommon;
 
 using C1.Win.C1FlexGrid;
 

@@ -1,5 +1,4 @@
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.ImportExport;
 using GrapeCity.Win.Editors;
 using MeisterControls;
 using AltaLor;

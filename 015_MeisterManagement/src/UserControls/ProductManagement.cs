@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using GrapeCity.Win.Editors;
 using AltaLor;
 using MeisterControls.UserControls;
-using MeisterManagement.Classes;
 using AltaLor.Classes;
 using AltaLor.Enums;
 using MeisterControls;
@@ -17,7 +16,6 @@ namespace MeisterManagement.UserControls
     /// <summary>
     /// 商品データ定義クラス（商品）
     /// </summary>
-    [Serializable]
     public partial class ProductManagement : UserControl
     {
         #region "プロパティ"
@@ -228,19 +226,11 @@ namespace MeisterManagement.UserControls
         #region "イベント"
 
         /// <summary>
-        /// [グリッド]行が変更された時に発生するイベント
-        /// </summary>
-        public delegate void GridFoodListRowColChangeHandler();
-        /// <summary>
         /// [グリッド]行変更
         /// </summary>
         public event GridFoodListRowColChangeHandler GridFoodListRowColChange =
             () => { };
 
-        /// <summary>
-        /// [グリッド]行追加のクリック時に発生するイベント
-        /// </summary>
-        public delegate void GridFoodListAppendHandler();
         /// <summary>
         /// [行追加]ボタンのクリック
         /// </summary>
@@ -248,24 +238,16 @@ namespace MeisterManagement.UserControls
             () => { };
 
         /// <summary>
-        /// [調合情報変更]調合情報が変更された時に発生するイベント
-        /// </summary>
-        public delegate void NoticeFoodListChangedHandler(int useProductType, int useProductId);
-        /// <summary>
         /// [調合情報変更]
         /// </summary>
         public event NoticeFoodListChangedHandler NoticeFoodListChanged =
-            (useProductType, useProductId) => { };
+            () => { };
 
-        /// <summary>
-        /// [商品データ変更]商品データが変更された場合に発生するイベント
-        /// </summary>
-        public delegate void NoticeProductDataChangedHandler(string price);
         /// <summary>
         /// [商品データ変更]商品データが変更された時の処理
         /// </summary>
         public event NoticeProductDataChangedHandler NoticeProductDataChanged =
-            (price) => { };
+            () => { };
 
         #endregion
 
@@ -284,7 +266,6 @@ namespace MeisterManagement.UserControls
         #endregion
 
         #region "メソッド"
-        private System.ComponentModel.IContainer components = null;
 
         private void FoodProduct_Load(object sender, EventArgs e)
         {

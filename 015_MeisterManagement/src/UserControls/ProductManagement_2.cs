@@ -7,15 +7,10 @@ namespace MeisterManagement.UserControls
 
 	using C1.Win.C1FlexGrid;
 
-	using MeisterControls.Forms;
 	using MeisterControls.UserControls;
 	using MeisterControls.Classes;
-	using MeisterLibrary;
-	using MeisterLibrary.Const;
-	using MeisterManagement.Const;
 	using MeisterManagement.Forms;
-	using MeisterManagement.Classes;
-	using MeisterManagement.Report;
+	using MasterCommon;
 
 	/// <summary>
 	/// 献立組成画面
@@ -88,9 +83,9 @@ namespace MeisterManagement.UserControls
 				double weight = 0;
 				double cost = 0;
 				double rate = 0;
-				switch ((ChildProductTypeKind)cht) {
-					case ChildProductTypeKind.Dish:
-					case ChildProductTypeKind.NoClassified:
+				switch ((ProductType)cht) {
+					case ProductType.FoodIngredient:
+					case ProductType.FoodAdditive:
 						weight = 0;
 						weight = (double)flexFoodList.GetData(i, "Weight");
 						cost = (double)flexFoodList.GetData(i, "Cost");
@@ -102,8 +97,8 @@ namespace MeisterManagement.UserControls
 						r += rate;
 						c += cost;
 						break;
-					case ChildProductTypeKind.Recipe:
-					case ChildProductTypeKind.Product:
+					case ProductType.MaterialListReceipe:
+					case ProductType.MaterialListHalfProduct:
 						// Grid rows are assumed to line up one-to-one with ProductDataTable rows
 						// after the fixed rows.
 						dr = ProductDataTable.Rows[i - flexFoodList.Rows.Fixed];

@@ -318,21 +318,21 @@ namespace NutritionService.DLayer
             {
                 case 1:
                     sql = "SELECT FoodIngredientChart.FoodID, FoodIngredientChart.FoodNumber, FoodIngredientChart.FoodName, FoodIngredientChart.FoodGroupID, FoodIngredientChart.Allergy, KobetuAllergyData.MenuKbn, KobetuAllergyData.MenuId, KobetuAllergyData.FoodID AS KobetuFoodID ";
-                    // The LEFT JOIN to KobetuAllergyData keys on MenuId alone; menu kind and food
-                    // are matched in the read loop.
-                    sql += " FROM (OneMealMenuData INNER JOIN (OneItemMenuData INNER JOIN (OneItemMenuMaterialMaster INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID) ON OneMealMenuData.MealMenuMasterID = OneItemMenuData.MealMenuMasterID) LEFT JOIN KobetuAllergyData ON OneMealMenuData.OneDayMenuID = KobetuAllergyData.MenuId ";
+                    // The LEFT JOIN to KobetuAllergyData takes this menu's flag row for each food, so a
+                    // food is listed once however many foods of the menu are flagged.
+                    sql += " FROM (OneMealMenuData INNER JOIN (OneItemMenuData INNER JOIN (OneItemMenuMaterialMaster INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID) ON OneMealMenuData.MealMenuMasterID = OneItemMenuData.MealMenuMasterID) LEFT JOIN KobetuAllergyData ON OneMealMenuData.OneDayMenuID = KobetuAllergyData.MenuId AND KobetuAllergyData.MenuKbn = @MenuKbn AND KobetuAllergyData.FoodID = FoodIngredientChart.FoodID ";
                     sql += " WHERE (((OneMealMenuData.OneDayMenuID)=" + MenuId + "))";
                     sql += " ORDER BY FoodIngredientChart.FoodID";
                     break;
                 case 2:
                     sql = "SELECT OneItemMenuMaterialMaster.OneItemMenuMasterID, FoodIngredientChart.FoodID, FoodIngredientChart.FoodNumber, FoodIngredientChart.FoodName, FoodIngredientChart.FoodGroupID, FoodIngredientChart.Allergy, KobetuAllergyData.MenuKbn, KobetuAllergyData.MenuId, KobetuAllergyData.FoodID AS KobetuFoodID ";
-                    sql += " FROM (OneItemMenuData INNER JOIN (OneItemMenuMaterialMaster INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID) LEFT JOIN KobetuAllergyData ON OneItemMenuData.MealMenuMasterID = KobetuAllergyData.MenuId ";
+                    sql += " FROM (OneItemMenuData INNER JOIN (OneItemMenuMaterialMaster INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID) LEFT JOIN KobetuAllergyData ON OneItemMenuData.MealMenuMasterID = KobetuAllergyData.MenuId AND KobetuAllergyData.MenuKbn = @MenuKbn AND KobetuAllergyData.FoodID = FoodIngredientChart.FoodID ";
                     sql += " WHERE (((OneItemMenuData.MealMenuMasterID)=" + MenuId + "))";
                     sql += " ORDER BY  FoodIngredientChart.FoodID";
                     break;
                 case 3:
                     sql = "SELECT OneItemMenuMaterialMaster.OneItemMenuMasterID, FoodIngredientChart.FoodID, FoodIngredientChart.FoodNumber, FoodIngredientChart.FoodName, FoodIngredientChart.FoodGroupID, FoodIngredientChart.Allergy, KobetuAllergyData.MenuKbn, KobetuAllergyData.MenuId, KobetuAllergyData.FoodID AS KobetuFoodID ";
-                    sql += " FROM (OneItemMenuMaterialMaster INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) LEFT JOIN KobetuAllergyData ON OneItemMenuMaterialMaster.OneItemMenuMasterID = KobetuAllergyData.MenuId ";
+                    sql += " FROM (OneItemMenuMaterialMaster INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) LEFT JOIN KobetuAllergyData ON OneItemMenuMaterialMaster.OneItemMenuMasterID = KobetuAllergyData.MenuId AND KobetuAllergyData.MenuKbn = @MenuKbn AND KobetuAllergyData.FoodID = FoodIngredientChart.FoodID ";
                     sql += " WHERE (((OneItemMenuMaterialMaster.OneItemMenuMasterID)=" + MenuId + "))";
                     sql += " ORDER BY  FoodIngredientChart.FoodID";
                     break;
@@ -341,43 +341,46 @@ namespace NutritionService.DLayer
             try
             {
                 using (var cmd = pgs.GetCommand(sql))
-                using (var r_dtrRecord = cmd.ExecuteReader())
                 {
-                    if (r_dtrRecord.HasRows)
+                    cmd.Parameters.AddWithValue("MenuKbn", MenuKbn);
+                    using (var r_dtrRecord = cmd.ExecuteReader())
                     {
-                        //-- レコード取得
-                        while (r_dtrRecord.Read())
+                        if (r_dtrRecord.HasRows)
                         {
-                            var kob = new KobetuAllergyData();
-                            // MenuKbn and MenuId are copied from the arguments, not read from the
-                            // row.
-                            kob.MenuKbn = MenuKbn;
-                            kob.MenuId = MenuId;
-                            kob.FoodID = DBService.GetInt("FoodId", 0, r_dtrRecord);
-                            kob.FoodName = DBService.GetString("FoodName", "", r_dtrRecord);
-                            kob.FoodNumber = DBService.GetString("FoodNumber", "", r_dtrRecord);
-                            // Mark rules: "○" when this menu kind has a flag row for this very
-                            // food, else "●" when the food's own Allergy value is above zero, else
-                            // empty. The per-menu flag wins over the food-level one.
-                            kob.Allergy = "";
-                            int MenuKbn2 = DBService.GetInt("MenuKbn", 0, r_dtrRecord);
-                            KobetuId = DBService.GetInt("KobetuFoodID", 0, r_dtrRecord);
-                            if (MenuKbn2 == MenuKbn && KobetuId == kob.FoodID)
+                            //-- レコード取得
+                            while (r_dtrRecord.Read())
                             {
-                                kob.Allergy = "○";
-                            }
+                                var kob = new KobetuAllergyData();
+                                // MenuKbn and MenuId are copied from the arguments, not read from the
+                                // row.
+                                kob.MenuKbn = MenuKbn;
+                                kob.MenuId = MenuId;
+                                kob.FoodID = DBService.GetInt("FoodId", 0, r_dtrRecord);
+                                kob.FoodName = DBService.GetString("FoodName", "", r_dtrRecord);
+                                kob.FoodNumber = DBService.GetString("FoodNumber", "", r_dtrRecord);
+                                // Mark rules: "○" when this menu kind has a flag row for this very
+                                // food, else "●" when the food's own Allergy value is above zero, else
+                                // empty. The per-menu flag wins over the food-level one.
+                                kob.Allergy = "";
+                                int MenuKbn2 = DBService.GetInt("MenuKbn", 0, r_dtrRecord);
+                                KobetuId = DBService.GetInt("KobetuFoodID", 0, r_dtrRecord);
+                                if (MenuKbn2 == MenuKbn && KobetuId == kob.FoodID)
+                                {
+                                    kob.Allergy = "○";
+                                }
 
-                            else if (DBService.GetInt("Allergy", 0, r_dtrRecord) > 0)
-                            {
-                                kob.Allergy = "●";
-                            }
+                                else if (DBService.GetInt("Allergy", 0, r_dtrRecord) > 0)
+                                {
+                                    kob.Allergy = "●";
+                                }
 
-                            kob.GroupId = DBService.GetInt("FoodGroupID", 0, r_dtrRecord);
-                            list.Add(kob);
+                                kob.GroupId = DBService.GetInt("FoodGroupID", 0, r_dtrRecord);
+                                list.Add(kob);
+                            }
                         }
-                    }
 
-                    r_dtrRecord.Close();
+                        r_dtrRecord.Close();
+                    }
                 }
 
                 return list;

@@ -37,6 +37,19 @@ namespace FarPoint.Win.Spread
             set { Set(d => d.HorizontalAlignment = value); }
         }
 
+        public CellVerticalAlignment VerticalAlignment
+        {
+            get { return sheet.GetData(row, column)?.VerticalAlignment ?? CellVerticalAlignment.General; }
+            set { Set(d => d.VerticalAlignment = value); }
+        }
+
+        /// <summary>How the cell shows its value: an ImageCellType cell shows an Image value as a picture.</summary>
+        public FarPoint.Win.Spread.CellType.ICellType CellType
+        {
+            get { return sheet.GetData(row, column)?.CellType; }
+            set { Set(d => d.CellType = value); }
+        }
+
         public Color BackColor
         {
             get { return sheet.GetData(row, column)?.BackColor ?? Color.Empty; }

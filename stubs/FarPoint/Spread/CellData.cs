@@ -10,6 +10,8 @@ namespace FarPoint.Win.Spread
         public string Formula;
         public IBorder Border;
         public CellHorizontalAlignment HorizontalAlignment;
+        public CellVerticalAlignment VerticalAlignment;
+        public FarPoint.Win.Spread.CellType.ICellType CellType;
         public Color BackColor = Color.Empty;
 
         public CellData Clone()

@@ -106,14 +106,14 @@ namespace FarPoint.Win.Spread
 
         private static object ReadValue(ICell cell)
         {
-            CellType type = cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
+            NPOI.SS.UserModel.CellType type = cell.CellType == NPOI.SS.UserModel.CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
             switch (type)
             {
-                case CellType.String:
+                case NPOI.SS.UserModel.CellType.String:
                     return cell.StringCellValue;
-                case CellType.Numeric:
+                case NPOI.SS.UserModel.CellType.Numeric:
                     return DateUtil.IsCellDateFormatted(cell) ? (object)cell.DateCellValue : cell.NumericCellValue;
-                case CellType.Boolean:
+                case NPOI.SS.UserModel.CellType.Boolean:
                     return cell.BooleanCellValue;
                 default:
                     return null;

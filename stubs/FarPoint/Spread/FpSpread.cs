@@ -37,6 +37,9 @@ namespace FarPoint.Win.Spread
 
         public SheetViewCollection Sheets => sheets;
 
+        /// <summary>Declared for the handlers the designers attach; the plain view raises no cell clicks.</summary>
+        public event CellClickEventHandler CellClick;
+
         /// <summary>Loads every sheet of an Excel file in place of the sheets the spread holds; the first becomes active.</summary>
         public bool OpenExcel(string fileName)
         {

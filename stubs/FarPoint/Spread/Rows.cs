@@ -11,5 +11,11 @@ namespace FarPoint.Win.Spread
         }
 
         public Row this[int index] => new Row(sheet, index);
+
+        /// <summary>Removes count rows from row on; the rows below move up.</summary>
+        public void Remove(int row, int count)
+        {
+            sheet.RemoveRows(row, count);
+        }
     }
 }

@@ -101,10 +101,10 @@ namespace FarPoint.Win.Spread
             foreach (KeyValuePair<ICell, CellData> f in formulas)
             {
                 CellValue v = evaluator.Evaluate(f.Key);
-                f.Value.Value = v.CellType == CellType.Numeric ? v.NumberValue
-                    : v.CellType == CellType.String ? v.StringValue
-                    : v.CellType == CellType.Boolean ? (object)v.BooleanValue
-                    : v.CellType == CellType.Error ? "#VALUE!" : null;
+                f.Value.Value = v.CellType == NPOI.SS.UserModel.CellType.Numeric ? v.NumberValue
+                    : v.CellType == NPOI.SS.UserModel.CellType.String ? v.StringValue
+                    : v.CellType == NPOI.SS.UserModel.CellType.Boolean ? (object)v.BooleanValue
+                    : v.CellType == NPOI.SS.UserModel.CellType.Error ? "#VALUE!" : null;
             }
         }
     }

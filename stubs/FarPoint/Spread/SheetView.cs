@@ -97,10 +97,13 @@ namespace FarPoint.Win.Spread
             Changed();
         }
 
-        /// <summary>Merges rowCount x columnCount cells from (row, column); the top-left cell's value shows over them.</summary>
+        /// <summary>
+        /// Merges rowCount x columnCount cells from (row, column); the top-left cell's value shows over them. A cell
+        /// belongs to one span only, so the spans it overlaps are taken away.
+        /// </summary>
         public void AddSpanCell(int row, int column, int rowCount, int columnCount)
         {
-            spans.RemoveAll(s => s.Row == row && s.Column == column);
+            spans.RemoveAll(s => s.Row < row + rowCount && row < s.Row + s.RowCount && s.Column < column + columnCount && column < s.Column + s.ColumnCount);
             spans.Add(new CellRange(row, column, rowCount, columnCount));
             Changed();
         }

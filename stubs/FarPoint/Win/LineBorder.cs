@@ -5,6 +5,10 @@ namespace FarPoint.Win
 {
     public class LineBorder : IBorder
     {
+        public LineBorder(Color color) : this(color, 1)
+        {
+        }
+
         public LineBorder(Color color, int thickness)
         {
             Color = color;

@@ -6,5 +6,6 @@ namespace GrapeCity.Win.Common
         Default = 0,
         None = 1,
         EllipsisEnd = 2,
+        End = EllipsisEnd,
     }
 }

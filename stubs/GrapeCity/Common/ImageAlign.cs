@@ -7,5 +7,6 @@ namespace GrapeCity.Win.Common
         Left = 1,
         Center = 2,
         Right = 3,
+        BeforeText = 4,
     }
 }

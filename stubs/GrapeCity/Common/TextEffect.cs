@@ -3,6 +3,7 @@ namespace GrapeCity.Win.Common
 {
     public enum TextEffect
     {
+        Default = -1,
         None = 0,
         Flat = 1,
         Raised = 2,

@@ -7,5 +7,6 @@ namespace GrapeCity.Win.Common
         Center,
         Bottom,
         Default,
+        Middle = Center,
     }
 }

@@ -28,6 +28,9 @@ namespace GrapeCity.Win.Containers
         /// <summary>Pixels between tabs.</summary>
         public int TabSpace { get; set; }
 
+        /// <summary>Pixels before the first tab; kept.</summary>
+        public int TabIndentation { get; set; }
+
         /// <summary>The looks of the tabs and of the selected tab; kept.</summary>
         public TabStyle TabStyle { get; set; }
         public TabStyle SelectedStyle { get; set; }

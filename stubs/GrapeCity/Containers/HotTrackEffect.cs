@@ -5,5 +5,6 @@ namespace GrapeCity.Win.Containers
     {
         None = 0,
         Highlight = 1,
+        Front = 2,
     }
 }

@@ -6,5 +6,7 @@ namespace GrapeCity.Win.Containers
         Normal,
         Button,
         TabCard,
+        Flat,
+        Seven,
     }
 }

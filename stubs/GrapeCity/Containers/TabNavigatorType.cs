@@ -2,5 +2,5 @@
 namespace GrapeCity.Win.Containers
 {
     [System.Flags]
-    public enum TabNavigatorType { ScrollButton = 1, DropDownMenu = 2, CloseButton = 4 }
+    public enum TabNavigatorType { ScrollButton = 1, DropDownMenu = 2, CloseButton = 4, RightArrow = 8, ContextMenu = 16, DropDown = 32 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for GrapeCity's VisualStyle (GrapeCity.Win.Containers): kept by NavigatorStyle.
 namespace GrapeCity.Win.Containers
 {
-    public enum VisualStyle { Custom, Gcc2007 }
+    [System.Flags]
+    public enum VisualStyle { Custom = 0, Gcc2007 = 1, Office2007 = 2, Office2010 = 4 }
 }

@@ -1,9 +1,13 @@
 // Stand-in for GrapeCity InputMan's GrapeCity.Win.Editors.GcNumber: a number box over a WinForms TextBox. Value is
 // the typed number (0 at first; null when the box is empty or not a number), kept between MinValue and MaxValue and shown with
-// up to Fields.DecimalPart.MaxDigits decimals; ValueChanged is raised when it changes.
+// up to Fields.DecimalPart.MaxDigits decimals (or the MaxDigits of a decimal part among its DisplayFields); ValueChanged is
+// raised when it changes.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using GrapeCity.Win.Editors.Fields;
 using System.Globalization;
 using System.Windows.Forms;
 
@@ -25,6 +29,8 @@ namespace GrapeCity.Win.Editors
         public GcNumber(IContainer container) : this() { container?.Add(this); }
 
         public NumberFields Fields { get; } = new NumberFields();
+        public List<NumberDisplayField> DisplayFields { get; } = new List<NumberDisplayField>();
+        public DropDownSettings DropDown { get; } = new DropDownSettings();
         public SideButtonCollection SideButtons { get; }
         public SpinSettings Spin { get; } = new SpinSettings();
         public decimal MinValue { get; set; } = -999999999m;
@@ -61,7 +67,7 @@ namespace GrapeCity.Win.Editors
         void Show(decimal? v)
         {
             showing = true;
-            Text = v.HasValue ? v.Value.ToString("0." + new string('#', Math.Max(0, Fields.DecimalPart.MaxDigits)), CultureInfo.CurrentCulture).TrimEnd('.') : "";
+            Text = v.HasValue ? v.Value.ToString("0." + new string('#', Math.Max(0, DisplayFields.OfType<NumberDecimalPartDisplayField>().Select(f => f.MaxDigits).DefaultIfEmpty(Fields.DecimalPart.MaxDigits).Max())), CultureInfo.CurrentCulture).TrimEnd('.') : "";
             showing = false;
         }
 

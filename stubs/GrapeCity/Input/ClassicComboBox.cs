@@ -28,7 +28,7 @@ namespace GrapeCity.Win.Input.Interop
         ClassicComboItemCollection items;
 
         internal ClassicComboItem AsItem(object item) =>
-            item == null ? null : item as ClassicComboItem ?? new ClassicComboItem(GetItemText(item), ValueOf(item));
+            item == null ? null : item as ClassicComboItem ?? new ClassicComboItem(GetItemText(item), ValueOf(item), item);
 
         /// <summary>Empties the box: the list (and its data source) and the text.</summary>
         public void Clear()
@@ -70,6 +70,33 @@ namespace GrapeCity.Win.Input.Interop
 
         object ValueOf(object item) =>
             item is ClassicComboItem c ? c.Value : string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember);
+
+        /// <summary>Raised when the selected value changes (as SelectedValueChanged).</summary>
+        public event EventHandler ValueChanged;
+
+        /// <summary>Raised when the list drops down.</summary>
+        public event EventHandler DropDownOpen;
+
+        protected override void OnSelectedValueChanged(EventArgs e)
+        {
+            base.OnSelectedValueChanged(e);
+            ValueChanged?.Invoke(this, e);
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            DropDownOpen?.Invoke(this, e);
+            base.OnDropDown(e);
+        }
+
+        /// <summary>Raised before a typed key changes the text, while the text and selection are still the old ones.</summary>
+        public event TextChangingEventHandler TextChanging;
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (DropDownStyle != ComboBoxStyle.DropDownList) TextChanging?.Invoke(this, new TextChangingEventArgs());
+            base.OnKeyPress(e);
+        }
 
         protected override void OnEnter(EventArgs e)
         {

@@ -5,5 +5,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         object PrintArea { get; set; }
         bool PrintGridlines { get; set; }
+        string LeftHeader { get; set; }
+        string RightHeader { get; set; }
     }
 }

@@ -10,6 +10,9 @@ namespace Microsoft.Office.Interop.Excel
         object NumberFormat { get; set; }
         object MergeCells { get; set; }
         object HorizontalAlignment { get; set; }
+        /// <summary>The range's position on the sheet in points.</summary>
+        object Top { get; }
+        object Left { get; }
         Font Font { get; }
         Borders Borders { get; }
         object Copy(object Destination = null);

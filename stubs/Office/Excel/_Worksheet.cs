@@ -11,6 +11,8 @@ namespace Microsoft.Office.Interop.Excel
         PageSetup PageSetup { get; }
         /// <summary>The accessor of the indexed property Range, as the interop names it (callers also pass a third, missing argument).</summary>
         Range get_Range(object Cell1, object Cell2 = null, object Cell3 = null);
+        /// <summary>The sheet's pictures (a Pictures collection), or one of them.</summary>
+        object Pictures(object Index = null);
         void Activate();
         void Copy(object Before = null, object After = null);
         void Delete();

@@ -1,0 +1,10 @@
+// Stand-in for Microsoft.Office.Interop.Excel.Picture (COM interop; compile-only, see Office.csproj).
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface Picture
+    {
+        double Top { get; set; }
+        double Left { get; set; }
+        object Select(object Replace = null);
+    }
+}
