@@ -206,10 +206,10 @@ namespace NutritionCSV
             dr["一品ピオチン(μg)"] = foodIngredientTomato_Total.Piochin;
             dr["一品ビタミンC(mg)"] = foodIngredientTomato_Total.VitaminC;
             dr["一品飽和脂肪酸(g)"] = foodIngredientTomato_Total.FattyAcidSaturation;
-            dr["一品一価不飽和脂肪酸(g)"] = foodIngredientTomato_Total.FattyAcidMonobalency;
-            dr["一品多価不飽和脂肪酸(g)"] = foodIngredientTomato_Total.FattyAcidPolyvalence;
+            dr["一品一価不飽和脂肪酸(g)"] = foodIngredientFatty_Total.FattyAcidMonobalency;
+            dr["一品多価不飽和脂肪酸(g)"] = foodIngredientFatty_Total.FattyAcidPolyvalence;
             dr["一品コレステロール(mg)"] = foodIngredientTomato_Total.Cholestrol;
-            dr["一品水溶性食物繊維(g)"] = foodIngredientTomato_Total.DietaryFiberWaterSolubility;
+            dr["一品水溶性食物繊維(g)"] = foodIngredientCar_Total.Suiyousei;
             dr["一品不溶性食物繊維(g)"] = foodIngredientTomato_Total.DietaryFiberInsolubility;
             dr["一品食物繊維総量(g)"] = foodIngredientTomato_Total.DietaryFiberGross;
             dr["一品食塩相当量(g)"] = foodIngredientTomato_Total.SaltSuitableQuantity;
@@ -446,9 +446,9 @@ namespace NutritionCSV
             // lookup below uses foodIngredient.FoodGroupID instead. If the two IDs differ, the
             // number and name columns will not match.
             dr["食品群番号"] = foodIngredientTomato.FoodGroupID;
-            // FoodGroupManager.GetItem may return null when no group matches pGroupCode and the
+            // FoodGroupManager.GetItem may return null when no group matches the
             // ID. That case is handled below by writing a fixed fallback name.
-            NutritionService.BObject.FoodGroup foodGroup = NutritionService.BLogic.FoodGroupManager.GetItem(pGroupCode, foodIngredient.FoodGroupID);
+            NutritionService.BObject.FoodGroup foodGroup = NutritionService.BLogic.FoodGroupManager.GetItem(foodIngredient.FoodGroupID);
             if (foodGroup != null)
             {
                 dr["食品群名"] = foodGroup.FoodGroupName;
@@ -514,10 +514,10 @@ namespace NutritionCSV
             dr["ピオチン(μg)"] = foodIngredientTomato.Piochin;
             dr["ビタミンC(mg)"] = foodIngredientTomato.VitaminC;
             dr["飽和脂肪酸(g)"] = foodIngredientTomato.FattyAcidSaturation;
-            dr["一価不飽和脂肪酸(g)"] = foodIngredientTomato.FattyAcidMonobalency;
-            dr["多価不飽和脂肪酸(g)"] = foodIngredientTomato.FattyAcidPolyvalence;
+            dr["一価不飽和脂肪酸(g)"] = foodIngredientFatty.FattyAcidMonobalency;
+            dr["多価不飽和脂肪酸(g)"] = foodIngredientFatty.FattyAcidPolyvalence;
             dr["コレステロール(mg)"] = foodIngredientTomato.Cholestrol;
-            dr["水溶性食物繊維(g)"] = foodIngredientTomato.DietaryFiberWaterSolubility;
+            dr["水溶性食物繊維(g)"] = foodIngredientCar.Suiyousei;
             dr["不溶性食物繊維(g)"] = foodIngredientTomato.DietaryFiberInsolubility;
             dr["食物繊維総量(g)"] = foodIngredientTomato.DietaryFiberGross;
             dr["食塩相当量(g)"] = foodIngredientTomato.SaltSuitableQuantity;

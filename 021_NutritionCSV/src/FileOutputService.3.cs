@@ -1,5 +1,4 @@
 using NutritionService.BObject;
-using NutritionService.Dac.DTO;
 using System.Data;
 using NutritionService.BLogic;
 
@@ -8,7 +7,7 @@ namespace NutritionCSV
     /// <summary>
     /// Builds the rows of the nutrition export, which is then written out as a spreadsheet file.
     /// </summary>
-    public class FileOutputService
+    public partial class FileOutputService
     {
         #region 日栄養素の値を setDataToDataRow_Seibun_Day() // 共通処理
 
@@ -100,10 +99,10 @@ namespace NutritionCSV
             dr["一日ピオチン(μg)"] = foodIngredientTomato_Day.Piochin;
             dr["一日ビタミンC(mg)"] = foodIngredientTomato_Day.VitaminC;
             dr["一日飽和脂肪酸(g)"] = foodIngredientTomato_Day.FattyAcidSaturation;
-            dr["一日一価不飽和脂肪酸(g)"] = foodIngredientTomato_Day.FattyAcidMonobalency;
-            dr["一日多価不飽和脂肪酸(g)"] = foodIngredientTomato_Day.FattyAcidPolyvalence;
+            dr["一日一価不飽和脂肪酸(g)"] = foodIngredientFatty_Day.FattyAcidMonobalency;
+            dr["一日多価不飽和脂肪酸(g)"] = foodIngredientFatty_Day.FattyAcidPolyvalence;
             dr["一日コレステロール(mg)"] = foodIngredientTomato_Day.Cholestrol;
-            dr["一日水溶性食物繊維(g)"] = foodIngredientTomato_Day.DietaryFiberWaterSolubility;
+            dr["一日水溶性食物繊維(g)"] = foodIngredientCar_Day.Suiyousei;
             dr["一日不溶性食物繊維(g)"] = foodIngredientTomato_Day.DietaryFiberInsolubility;
             dr["一日食物繊維総量(g)"] = foodIngredientTomato_Day.DietaryFiberGross;
             dr["一日食塩相当量(g)"] = foodIngredientTomato_Day.SaltSuitableQuantity;

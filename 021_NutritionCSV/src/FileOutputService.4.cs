@@ -2,7 +2,7 @@ using NutritionService.BLogic;
 
 namespace NutritionCSV
 {
-    public class FileOutputService
+    public partial class FileOutputService
     {
         /// <summary>
         /// Copies one meal's totals from four analysis objects and a food-group weight array into
@@ -96,10 +96,10 @@ namespace NutritionCSV
             dr["一食ピオチン(μg)"] = foodIngredientTomato_Meal.Piochin;
             dr["一食ビタミンC(mg)"] = foodIngredientTomato_Meal.VitaminC;
             dr["一食飽和脂肪酸(g)"] = foodIngredientTomato_Meal.FattyAcidSaturation;
-            dr["一食一価不飽和脂肪酸(g)"] = foodIngredientTomato_Meal.FattyAcidMonobalency;
-            dr["一食多価不飽和脂肪酸(g)"] = foodIngredientTomato_Meal.FattyAcidPolyvalence;
+            dr["一食一価不飽和脂肪酸(g)"] = foodIngredientFatty_Meal.FattyAcidMonobalency;
+            dr["一食多価不飽和脂肪酸(g)"] = foodIngredientFatty_Meal.FattyAcidPolyvalence;
             dr["一食コレステロール(mg)"] = foodIngredientTomato_Meal.Cholestrol;
-            dr["一食水溶性食物繊維(g)"] = foodIngredientTomato_Meal.DietaryFiberWaterSolubility;
+            dr["一食水溶性食物繊維(g)"] = foodIngredientCar_Meal.Suiyousei;
             dr["一食不溶性食物繊維(g)"] = foodIngredientTomato_Meal.DietaryFiberInsolubility;
             dr["一食食物繊維総量(g)"] = foodIngredientTomato_Meal.DietaryFiberGross;
             dr["一食食塩相当量(g)"] = foodIngredientTomato_Meal.SaltSuitableQuantity;

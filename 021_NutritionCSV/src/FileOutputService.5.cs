@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using NutritionService.BObject;
-using NutritionService.DBCommon;
 using NutritionService.BLogic;
 using NutritionService.Classes;
 
@@ -177,10 +176,10 @@ namespace NutritionCSV
 			dr["ピオチン(μg)"] = foodIngredientTomato.Piochin;
 			dr["ビタミンC(mg)"] = foodIngredientTomato.VitaminC;
 			dr["飽和脂肪酸(g)"] = foodIngredientTomato.FattyAcidSaturation;
-			dr["一価不飽和脂肪酸(g)"] = foodIngredientTomato.FattyAcidMonobalency;
-			dr["多価不飽和脂肪酸(g)"] = foodIngredientTomato.FattyAcidPolyvalence;
+			dr["一価不飽和脂肪酸(g)"] = foodIngredientFatty.FattyAcidMonobalency;
+			dr["多価不飽和脂肪酸(g)"] = foodIngredientFatty.FattyAcidPolyvalence;
 			dr["コレステロール(mg)"] = foodIngredientTomato.Cholestrol;
-			dr["水溶性食物繊維(g)"] = foodIngredientTomato.DietaryFiberWaterSolubility;
+			dr["水溶性食物繊維(g)"] = foodIngredientCar.Suiyousei;
 			dr["不溶性食物繊維(g)"] = foodIngredientTomato.DietaryFiberInsolubility;
 			dr["食物繊維総量(g)"] = foodIngredientTomato.DietaryFiberGross;
 			dr["食塩相当量(g)"] = foodIngredientTomato.SaltSuitableQuantity;

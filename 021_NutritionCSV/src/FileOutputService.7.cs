@@ -429,16 +429,16 @@ namespace NutritionCSV
                     foodIngredientTomato.FattyAcidSaturation = DblValue;
                     break;
                 case "一品一価不飽和脂肪酸(g)":
-                    foodIngredientTomato.FattyAcidMonobalency = DblValue;
+                    foodIngredientFatty.FattyAcidMonobalency = DblValue;
                     break;
                 case "一品多価不飽和脂肪酸(g)":
-                    foodIngredientTomato.FattyAcidPolyvalence = DblValue;
+                    foodIngredientFatty.FattyAcidPolyvalence = DblValue;
                     break;
                 case "一品コレステロール(mg)":
                     foodIngredientTomato.Cholestrol = DblValue;
                     break;
                 case "一品水溶性食物繊維(g)":
-                    foodIngredientTomato.DietaryFiberWaterSolubility = DblValue;
+                    foodIngredientCar.Suiyousei = DblValue;
                     break;
                 case "一品不溶性食物繊維(g)":
                     foodIngredientTomato.DietaryFiberInsolubility = DblValue;
@@ -906,7 +906,7 @@ namespace NutritionCSV
                         foodIngredient.FoodGroupID = NutritionService.Classes.NMService.ConvertToInt(foodIngredient.FoodNumber.Substring(0, 2));
                         // The group object is looked up within GroupCode from the ID just derived.
                         // It may stay null if no group matches.
-                        foodIngredient.FoodGroup = NutritionService.BLogic.FoodGroupManager.GetItem(GroupCode, foodIngredient.FoodGroupID);
+                        foodIngredient.FoodGroup = NutritionService.BLogic.FoodGroupManager.GetItem(foodIngredient.FoodGroupID);
                     }
                     else
                     {
@@ -963,7 +963,7 @@ namespace NutritionCSV
                         // onto the ingredient. So every caller that later gets the same group
                         // object sees the new name.
                         NutritionService.BLogic.FoodGroupManager
-                            .GetItem(GroupCode, foodIngredientTomato.FoodGroupID).FoodGroupName = StrValue;
+                            .GetItem(foodIngredientTomato.FoodGroupID).FoodGroupName = StrValue;
                     }
                     else
                     {
@@ -1098,16 +1098,16 @@ namespace NutritionCSV
                     foodIngredientTomato.FattyAcidSaturation = DblValue;
                     break;
                 case "一価不飽和脂肪酸(g)":
-                    foodIngredientTomato.FattyAcidMonobalency = DblValue;
+                    foodIngredientFatty.FattyAcidMonobalency = DblValue;
                     break;
                 case "多価不飽和脂肪酸(g)":
-                    foodIngredientTomato.FattyAcidPolyvalence = DblValue;
+                    foodIngredientFatty.FattyAcidPolyvalence = DblValue;
                     break;
                 case "コレステロール(mg)":
                     foodIngredientTomato.Cholestrol = DblValue;
                     break;
                 case "水溶性食物繊維(g)":
-                    foodIngredientTomato.DietaryFiberWaterSolubility = DblValue;
+                    foodIngredientCar.Suiyousei = DblValue;
                     break;
                 case "不溶性食物繊維(g)":
                     foodIngredientTomato.DietaryFiberInsolubility = DblValue;

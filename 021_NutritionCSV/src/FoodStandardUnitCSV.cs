@@ -33,7 +33,7 @@ namespace NutritionCSV
 				{
 					this.Selected_FoodStandardUnitID = new List<int>();
 					this.Selected_DataNum = -1;
-					List<FoodGroup> list = FoodGroupManager.GetList(this.GroupCode);
+					List<FoodGroup> list = FoodGroupManager.GetList();
 					FoodGroup foodGroup = new FoodGroup();
 					// This blank entry with ID -1 sits at index 0, so the dropdown opens with no
 					// food group chosen.

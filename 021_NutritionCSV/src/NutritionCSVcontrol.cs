@@ -11,7 +11,6 @@ using NutritionService.BLogic;
 using NutritionSearchForm;
 using NutritionControls.UserControlClasses;
 using NutritionCSV.Forms;
-using NutritionCSV.ChildForm;
 
 namespace NutritionCSV
 {
@@ -603,7 +602,7 @@ namespace NutritionCSV
                                 if ((beffMenuName != oneday.MenuName) || (beffMenuDate != oneday.MenuDate.ToString("yyyy/MM/dd")) || (beffFoodKindCode != oneday.FoodKindCode))
                                 {
 
-                                    NutritionCSV.UserControls.InportPresenceCheck kbnForm = new NutritionCSV.UserControls.InportPresenceCheck();
+                                    NutritionService.Forms.InportPresenceCheck kbnForm = new NutritionService.Forms.InportPresenceCheck();
                                     foreach (FoodKindMaster item in FoodKindList)
                                     {
                                         if (item.FoodKindCode == oneday.FoodKindCode)
@@ -679,7 +678,7 @@ namespace NutritionCSV
                             {
                                 if ((beffMenuDate != MenuDate) || (beffMenuName != MenuNameTemp))
                                 {
-                                    NutritionCSV.UserControls.InportPresenceCheck kbnForm = new NutritionCSV.UserControls.InportPresenceCheck();
+                                    NutritionService.Forms.InportPresenceCheck kbnForm = new NutritionService.Forms.InportPresenceCheck();
                                     kbnForm.MsgFormat = MenuDate + " " + MenuNameTemp + "\n\n" + "既に存在します、上書きしますか。？";
                                     kbnForm.StartPosition = FormStartPosition.CenterScreen;
                                     kbnForm.ShowDialog();
@@ -722,7 +721,7 @@ namespace NutritionCSV
                                 // Item menus are matched by name alone, with no date.
                                 if (beffMenuName != MenuNameTemp1)
                                 {
-                                    NutritionCSV.UserControls.InportPresenceCheck kbnForm = new NutritionCSV.UserControls.InportPresenceCheck();
+                                    NutritionService.Forms.InportPresenceCheck kbnForm = new NutritionService.Forms.InportPresenceCheck();
                                     kbnForm.MsgFormat = MenuNameTemp1 + "\n\n" + "既に存在します、上書きしますか。？";
                                     kbnForm.StartPosition = FormStartPosition.CenterScreen;
                                     kbnForm.ShowDialog();
@@ -893,7 +892,7 @@ namespace NutritionCSV
                         if (intUpSel == 1 || intUpSel == 0)
                         {
                             #region 食品が変更されていた場合の更新チェックＦｏｒｍ
-                            NutritionCSV.UserControls.InportPresenceCheck kbnForm = new NutritionCSV.UserControls.InportPresenceCheck();
+                            NutritionService.Forms.InportPresenceCheck kbnForm = new NutritionService.Forms.InportPresenceCheck();
                             kbnForm.MsgFormat = "(現) 食品番号 = " + foodtemp.FoodNumber + ", 食品名 = " + foodtemp.FoodName +
                                                 "\n(新) 食品番号 = " + food.FoodNumber + ", 食品名 = " + food.FoodName
                                                 + "\n\n" + "食品データが変更されています、上書きしますか。？";

@@ -410,7 +410,7 @@ namespace NutritionCSV
             // FoodNumber shorter than two characters makes Substring throw, and a non-numeric
             // prefix makes Convert.ToInt32 throw on the next line.
             dr["食品群番号"] = foodIngredient.FoodNumber.Substring(0, 2);
-            dr["食品群名"] = NutritionService.BLogic.FoodGroupManager.GetItem(pGroupCode, Convert.ToInt32(foodIngredient.FoodNumber.Substring(0, 2))).FoodGroupName;
+            dr["食品群名"] = NutritionService.BLogic.FoodGroupManager.GetItem(Convert.ToInt32(foodIngredient.FoodNumber.Substring(0, 2))).FoodGroupName;
             // 献立原材料用情報
             dr["使用量"] = oneItemMenuMeterialMaster.QuantityConsumed;
             // Worked example: a QuantityConsumed of 50 with a ScrapageRate of 20 gives 50 * (100 +
@@ -453,10 +453,10 @@ namespace NutritionCSV
             dr["パントテン酸(mg)"] = foodIngredientTomato.PantothenicAcid;
             dr["ビタミンC(mg)"] = foodIngredientTomato.VitaminC;
             dr["飽和脂肪酸(g)"] = foodIngredientTomato.FattyAcidSaturation;
-            dr["一価不飽和脂肪酸(g)"] = foodIngredientTomato.FattyAcidMonobalency;
-            dr["多価不飽和脂肪酸(g)"] = foodIngredientTomato.FattyAcidPolyvalence;
+            dr["一価不飽和脂肪酸(g)"] = foodIngredientFatty.FattyAcidMonobalency;
+            dr["多価不飽和脂肪酸(g)"] = foodIngredientFatty.FattyAcidPolyvalence;
             dr["コレステロール(mg)"] = foodIngredientTomato.Cholestrol;
-            dr["水溶性食物繊維(g)"] = foodIngredientTomato.DietaryFiberWaterSolubility;
+            dr["水溶性食物繊維(g)"] = foodIngredientTomato.Suiyousei;
             dr["不溶性食物繊維(g)"] = foodIngredientTomato.DietaryFiberInsolubility;
             dr["食物繊維総量(g)"] = foodIngredientTomato.DietaryFiberGross;
             dr["食塩相当量(g)"] = foodIngredientTomato.SaltSuitableQuantity;

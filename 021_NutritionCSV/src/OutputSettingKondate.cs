@@ -4,12 +4,6 @@ using System.Windows.Forms;
 
 using NutritionService.BObject;
 using NutritionService.BLogic;
-using NutritionService.Constant;
-using NutritionService.Connector;
-using NutritionService.DObject;
-using NutritionService.Global;
-using NutritionService.Message;
-using NutritionService.Utility;
 
 namespace NutritionCSV
 {

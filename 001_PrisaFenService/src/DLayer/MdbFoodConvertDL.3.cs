@@ -159,8 +159,10 @@ namespace PrisaFen.Service.DLayer
             List<PhotoData> photoData = new List<PhotoData>();
             int photoid = 0;
 
-            // 写真データはoppostplanfileでＤＢでなく画像フォルダに直接登録されているので「C:\ProgramData\GallaNia\食品マイスターV10\」直下からデータを取得する
-            string[] Files = System.IO.Directory.GetFiles(@"C:\ProgramData\GallaNia\食品マイスターV10\Images\", "*");
+            // 写真データはoppostplanfileでＤＢでなく画像フォルダに直接登録されているので画像フォルダ
+            // （App.config の FoodImageFolder、無ければ「C:\ProgramData\GallaNia\食品マイスターV10\Images\」）からデータを取得する
+            string imageFolder = System.Configuration.ConfigurationManager.AppSettings["FoodImageFolder"] ?? @"C:\ProgramData\GallaNia\食品マイスターV10\Images\";
+            string[] Files = System.IO.Directory.GetFiles(imageFolder, "*");
             foreach (string FileName in Files)
             {
                 //image登録されていた場合の判断
@@ -229,7 +231,7 @@ namespace PrisaFen.Service.DLayer
             //photo 登録
 
             PhotoFoodMasterDL setPhoto = new PhotoFoodMasterDL();
-            setPhoto.SetPhoto(photoData, OrgCode, pGroupCode, @"C:\ProgramData\GallaNia\食品マイスターV10\Images\");
+            setPhoto.SetPhoto(photoData, OrgCode, pGroupCode, imageFolder);
 
             return true;
         }

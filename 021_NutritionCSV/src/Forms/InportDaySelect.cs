@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using NutritionService;
-using NutritionService.Controls;
 using NutritionService.BObject;
 using C1.Win.C1FlexGrid;
 using GrapeCity.Win.Input.Interop;
-using NutritionService.Logic;
 using NutritionService.Enums;
 using NutritionService.Forms;
 

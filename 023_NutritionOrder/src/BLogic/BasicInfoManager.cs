@@ -1,9 +1,6 @@
 using System.Data.OleDb;
 using C1.Win.C1FlexGrid;
 using NutritionOrder.BObject;
-using NutritionService.NPGsql;
-using NutritionOrder.DSet;
-using NutritionOrder.DSet.DataSetWWTableAdapters;
 using NutritionService.Classes;
 using Npgsql;
 using System.Windows.Forms;

@@ -5,8 +5,6 @@ using NutritionOrder.BObject;
 using NutritionService.Classes;
 using NutritionService.BObject;
 using NutritionService.BLogic;
-using NutritionService.BLogic.Object;
-using NutritionService.BLogic.Class;
 
 namespace NutritionOrder.BLogic
 {

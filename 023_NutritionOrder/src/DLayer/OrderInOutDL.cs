@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using GrapeCity.Win.PlusPak;
 using GrapeCity.Win.Editors;
 using Npgsql;
 using System.Collections.Generic;
@@ -12,7 +11,6 @@ using System.Data.Common;
 using NutritionService.Classes;
 using NutritionService.Forms;
 using NutritionService.Enums;
-using NutritionService.Interfaces;
 using NutritionOrder.BObject;
 
 namespace NutritionOrder.DLayer

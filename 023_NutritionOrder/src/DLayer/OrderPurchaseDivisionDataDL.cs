@@ -33,17 +33,18 @@ namespace NutritionOrder.DLayer
             // Pivots one day's orders by diet category. Categories with SortId 1 to 5 each get a
             // name column, an amount column and a per-unit amount column.
             query = "SELECT OrFoodHatuInfo.HatuDate, OrFoodHatuInfo.ZaikoKbn, OrFoodHatuInfo.HatuKbn, OrShireMst.ShireId, OrShireMst.ShireName, OrFoodHatuInfo.ShireFoodName, OrFoodHatuInfo.ShireTani, OrFoodHatuInfo.Kikaku, OrFoodHatuInfo.FoodId, OrFoodHatuInfo.YoteiDate,";
-            // Each name comes from a scalar subquery, so OrKindKbnInfo must hold at most one row
-            // per SortId or PostgreSQL raises an error. A missing SortId gives a null name.
-            query = query + " (select KindKbnName From OrKindKbnInfo Where SortId = 1) AS KindKbnName1, SUM(CASE OrKindKbnInfo.SortId WHEN 1 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum1, ";
+            // Each name comes from a scalar subquery over the group's categories, so the group must
+            // hold at most one row per SortId or PostgreSQL raises an error. A missing SortId gives a
+            // null name.
+            query = query + " (select KindKbnName From OrKindKbnInfo Where SortId = 1 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName1, SUM(CASE OrKindKbnInfo.SortId WHEN 1 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum1, ";
             query = query + " sum( CASE OrKindKbnInfo.SortId WHEN 1 then HatuTani else 0 end) AS KindKbnNumTani1, ";
-            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 2) AS KindKbnName2, Sum(CASE OrKindKbnInfo.SortId WHEN 2 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum2,";
+            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 2 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName2, Sum(CASE OrKindKbnInfo.SortId WHEN 2 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum2,";
             query = query + " Sum(CASE OrKindKbnInfo.SortId WHEN 2 then HatuTani else 0 end) AS KindKbnNumTani2,";
-            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 3) AS KindKbnName3, Sum(CASE OrKindKbnInfo.SortId WHEN 3 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum3,";
+            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 3 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName3, Sum(CASE OrKindKbnInfo.SortId WHEN 3 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum3,";
             query = query + " Sum(CASE OrKindKbnInfo.SortId WHEN 3 then HatuTani else 0 end) AS KindKbnNumTani3,";
-            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 4) AS KindKbnName4, Sum(CASE OrKindKbnInfo.SortId WHEN 4 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum4,";
+            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 4 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName4, Sum(CASE OrKindKbnInfo.SortId WHEN 4 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum4,";
             query = query + " Sum(CASE OrKindKbnInfo.SortId WHEN 4 then HatuTani else 0 end) AS KindKbnNumTani4,";
-            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 5) AS KindKbnName5, Sum(CASE OrKindKbnInfo.SortId WHEN 5 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum5,";
+            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 5 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName5, Sum(CASE OrKindKbnInfo.SortId WHEN 5 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum5,";
             query = query + " Sum(CASE OrKindKbnInfo.SortId WHEN 5 then HatuTani else 0 end) AS KindKbnNumTani5,";
             // The totals cover every category, so an order in a category with SortId 6 or higher
             // counts in HatuTotal but in no numbered column. Example: SortId 1 with HatuNum 3 and

@@ -7,12 +7,6 @@ using System.Data.Sql;
 using System.Data.Common;
 using Npgsql;
 
-using RuleTypeName = NutritionService.Const.ApServiceRule;
-using PrmSTypes = NutritionService.PgServiceRule.RuleParamType;
-using CName = NutritionOrder.Const.ColumnNameConst;
-using TName = NutritionService.Const.TableName;
-using DBErrNum = NutritionService.Const.DBErrorCode;
-using TableName = NutritionService.Const.TableName;
 using MsgType = NutritionService.Enums.MessageType;
 using System.ComponentModel;
 using NutritionOrder.BObject;

@@ -99,7 +99,8 @@ namespace NutritionOrder.DLayer
                     }
                     else
                     {
-                        //  デフォルトでデータを作る
+                        //  デフォルトでデータを作る（読取りを閉じてから）
+                        dtrData.Close();
                         objOwnCompanyData = SaveData(pGroupCode, null);
                     }
 

@@ -121,11 +121,11 @@ namespace NutritionOrder.Forms
                 }
 
                 //消費期限スパン対応
-                if (itemDateFrom.Text.IndexOf("_") <= 0)
+                if (itemDateFrom.Text.IndexOf("_") < 0)
                 {
                     SearchOIM.DateFrom = (DateTime)itemDateFrom.Value;
                 }
-                if (itemDateTo.Text.IndexOf("_") <= 0)
+                if (itemDateTo.Text.IndexOf("_") < 0)
                 {
                     SearchOIM.DateTo = (DateTime)itemDateTo.Value;
                 }

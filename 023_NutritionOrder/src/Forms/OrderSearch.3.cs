@@ -1,14 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using NutritionService.Controls;
 using NutritionService.Classes;
 using NutritionService.Enums;
 using NutritionService.Forms;
-using NutritionService.Models.Database.uspm_MenuName;
 using C1.Win.C1FlexGrid;
-using NutritionSearchForm.MenuSearch;
-using NutritionService.Models.Database;
 
 namespace NutritionOrder.Forms
 {
@@ -196,9 +192,9 @@ namespace NutritionOrder.Forms
                     for (int ii = 1; ii < listDayMenu.Rows.Count; ii++)
                     {
                         rCount = ii;
-                        if ((listDayMenu.Rows[ii]["OneDayMenuID"] != null) && (listDayMenu.Rows[ii]["TimeZoneID"] != null))
+                        if ((listDayMenu.Rows[ii]["OneDayMenuID"] != null) && (listDayMenu.Rows[ii]["TimeZone"] != null))
                         {
-                            if (listDayMenu.Rows[ii]["OneDayMenuID"].ToString() == nMenuID.ToString() && listDayMenu.Rows[ii]["TimeZoneID"].ToString() == timeZone)
+                            if (listDayMenu.Rows[ii]["OneDayMenuID"].ToString() == nMenuID.ToString() && listDayMenu.Rows[ii]["TimeZone"].ToString() == timeZone)
                             {
                                 // When the row has a FoodKind, it must also equal the picked
                                 // meal-count category. On a mismatch the scan goes on to later
@@ -423,9 +419,9 @@ namespace NutritionOrder.Forms
                     // equal FoodKind, or a null FoodKind with an empty picked category.
                     for (int ii = 1; ii < listDayMenu.Rows.Count; ii++)
                     {
-                        if ((listDayMenu.Rows[ii]["OneDayMenuID"] != null) && (listDayMenu.Rows[ii]["TimeZoneID"] != null))
+                        if ((listDayMenu.Rows[ii]["OneDayMenuID"] != null) && (listDayMenu.Rows[ii]["TimeZone"] != null))
                         {
-                            if (listDayMenu.Rows[ii]["OneDayMenuID"].ToString() == nMenuID.ToString() && listDayMenu.Rows[ii]["TimeZoneID"].ToString() == timeZone)
+                            if (listDayMenu.Rows[ii]["OneDayMenuID"].ToString() == nMenuID.ToString() && listDayMenu.Rows[ii]["TimeZone"].ToString() == timeZone)
                             {
                                 if (listDayMenu.Rows[ii]["FoodKind"] != null)
                                 {

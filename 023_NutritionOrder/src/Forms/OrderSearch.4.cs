@@ -32,14 +32,14 @@ namespace NutritionOrder.Forms
             // as it was, possibly still null.
             switch (searchType)
             {
-                case SearchType.DayMenu:
+                case SearchType.ItemMenu:
                     if (rDT == null)
                     {
                         rDT = new DataTable();
                         DataColumn col = new DataColumn("Select", System.Type.GetType("System.Boolean"));
                         col.Caption = "選択";
                         rDT.Columns.Add(col);
-                        // For day menus SortKey comes before MenuID; for meal menus the order is
+                        // For dish menus SortKey comes before MenuID; for meal menus the order is
                         // swapped, so code that reads these columns by position rather than by
                         // name must tell the two apart.
                         col = new DataColumn("SortKey", System.Type.GetType("System.Int32"));
@@ -79,7 +79,7 @@ namespace NutritionOrder.Forms
                     break;
                 // The one-day table keeps both the IDs and their display texts (slip code and
                 // slip, food kind ID and food kind) so rows can be shown by name and saved by ID.
-                case SearchType.OneDayMenu:
+                case SearchType.DayMenu:
                     if (rDT == null)
                     {
                         rDT = new DataTable();

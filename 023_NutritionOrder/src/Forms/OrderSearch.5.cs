@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using NutritionService.Classes;
 using System.Drawing;
-using NutritionOrder.Properties;
 
 namespace NutritionOrder.Forms
 { 

@@ -16,7 +16,6 @@ using System.Runtime.InteropServices;
 using C1.Win.C1FlexGrid;
 using System.Threading;
 using NutritionControls.UserControlClasses;
-using C1.C1Excel;
 
 namespace NutritionOrder.UserControls
 {

@@ -142,7 +142,7 @@ namespace NutritionOrder.UserControls
                     }
                     // The whole list is always reloaded with no conditions. Filtering is applied
                     // afterward by FillFood on the DataView.
-                    ds.Tables.Add(NutritionOrder.BLogic.FoodStockDataManager.GetSettingListDT(GroupCode, "", "", -1, -1, ""));
+                    ds.Tables.Add(global::NutritionOrder.BLogic.FoodStockDataManager.GetSettingListDT(GroupCode, "", "", -1, -1, ""));
                     // Combos and grid are refreshed only while the shared change flag is set. It
                     // is cleared after both calls, so FillComboCompany still reads it as true.
                     if (NMService.isOrderSettingChanged == true)
@@ -169,7 +169,7 @@ namespace NutritionOrder.UserControls
         /// <summary>
         /// Filled and read only by ConvDS.
         /// </summary>
-        List<NutritionOrder.BObject.OrderSettingData> OrderSettingDataList = new List<NutritionOrder.BObject.OrderSettingData>();
+        List<global::NutritionOrder.BObject.OrderSettingData> OrderSettingDataList = new List<global::NutritionOrder.BObject.OrderSettingData>();
 
         //右クリックメニュー
         ContextMenu popUpMenu = new ContextMenu();
@@ -376,7 +376,7 @@ namespace NutritionOrder.UserControls
         /// グリッド行設定
         /// </summary>
         /// <param name="pGroupCode"></param>
-        private void SetOrderSettingList(string pGroupCode, List<NutritionOrder.BObject.OrderSettingData> orderSettingDataList)
+        private void SetOrderSettingList(string pGroupCode, List<global::NutritionOrder.BObject.OrderSettingData> orderSettingDataList)
         {
 
             grdFood.Rows.Count = 1;
@@ -390,12 +390,12 @@ namespace NutritionOrder.UserControls
             }
             int i = 1;
 
-            foreach (NutritionOrder.BObject.OrderSettingData orderSettingData in orderSettingDataList)
+            foreach (global::NutritionOrder.BObject.OrderSettingData orderSettingData in orderSettingDataList)
             {
                 grdFood.Rows[i]["仕入情報ID"] = orderSettingData.仕入情報ID;
                 grdFood.Rows[i]["食品番号"] = orderSettingData.食品番号;
                 grdFood.Rows[i]["ShireId"] = orderSettingData.ShireId;
-                grdFood.Rows[i]["業者"] = NutritionOrder.BLogic.CompanyDataManager.GetName(pGroupCode, orderSettingData.ShireId);
+                grdFood.Rows[i]["業者"] = global::NutritionOrder.BLogic.CompanyDataManager.GetName(pGroupCode, orderSettingData.ShireId);
                 grdFood.Rows[i]["仕入食品名"] = orderSettingData.仕入食品名;
                 grdFood.Rows[i]["仕入単位"] = orderSettingData.仕入単位;
                 grdFood.Rows[i]["仕入食品規格g"] = orderSettingData.仕入食品規格g;
@@ -763,9 +763,9 @@ namespace NutritionOrder.UserControls
                 //画面への登録
                 this.ds = new DataSet();
 
-               DataTable dtSettingList =  NutritionOrder.BLogic.FoodStockDataManager.GetOrderTable();
+               DataTable dtSettingList =  global::NutritionOrder.BLogic.FoodStockDataManager.GetOrderTable();
 
-                foreach (NutritionOrder.BObject.OrderSettingData orderSettingData in OrderSettingDataList)
+                foreach (global::NutritionOrder.BObject.OrderSettingData orderSettingData in OrderSettingDataList)
                 {
                     DataRow dr = dtSettingList.NewRow();
                             dr["仕入情報ID"]= orderSettingData.仕入情報ID;
@@ -807,7 +807,7 @@ namespace NutritionOrder.UserControls
             else
             {
                 //再読込
-                OrderSettingDataList = new List<NutritionOrder.BObject.OrderSettingData>();
+                OrderSettingDataList = new List<global::NutritionOrder.BObject.OrderSettingData>();
 
                 if (ds != null)
                 {
@@ -815,7 +815,7 @@ namespace NutritionOrder.UserControls
 
                     foreach (DataRow dr in dt.Rows)
                     {
-                        NutritionOrder.BObject.OrderSettingData orderSettingData = new NutritionOrder.BObject.OrderSettingData();
+                        global::NutritionOrder.BObject.OrderSettingData orderSettingData = new global::NutritionOrder.BObject.OrderSettingData();
                         // The casts assume the table's column types: int IDs, double quantities,
                         // bool flags and DateTime dates. Empty values become 0, false or
                         // DateTime.MinValue.
@@ -868,7 +868,7 @@ namespace NutritionOrder.UserControls
 
 
             //行データ取得
-            List<NutritionOrder.BObject.OrderSettingData> saveData = GetSaveData();
+            List<global::NutritionOrder.BObject.OrderSettingData> saveData = GetSaveData();
             // Nothing flagged 1 or 2 means there is nothing to save.
             if (saveData.Count == 0)
             {
@@ -1013,7 +1013,7 @@ namespace NutritionOrder.UserControls
                 {
                     ShireId = NMService.ConvertToInt(grdFood.Rows[grdFood.Row][(int)grdFoodCol.ShireId].ToString());
                 }
-                grdFood.Rows[grdFood.Row][(int)grdFoodCol.業者] = NutritionOrder.BLogic.CompanyDataManager.GetName(GroupCode, ShireId);
+                grdFood.Rows[grdFood.Row][(int)grdFoodCol.業者] = global::NutritionOrder.BLogic.CompanyDataManager.GetName(GroupCode, ShireId);
 
                 //工業者名があれば新規行
                 if (grdFood.Rows[grdFood.Row][(int)grdFoodCol.仕入情報ID] != null && NMService.ConvertToInt(grdFood.Rows[grdFood.Row][(int)grdFoodCol.仕入情報ID].ToString()) > 0
@@ -1048,7 +1048,7 @@ namespace NutritionOrder.UserControls
 
                 // GetID turns the chosen name back into a code. 0 means no match and is shown as
                 // an empty cell.
-                grdFood.Rows[grdFood.Row][(int)grdFoodCol.ShireId] = NutritionOrder.BLogic.CompanyDataManager.GetID(GroupCode, 業者名);
+                grdFood.Rows[grdFood.Row][(int)grdFoodCol.ShireId] = global::NutritionOrder.BLogic.CompanyDataManager.GetID(GroupCode, 業者名);
 
                 if (grdFood.Rows[grdFood.Row][(int)grdFoodCol.ShireId].ToString() == "0")
                 {
@@ -1252,9 +1252,9 @@ namespace NutritionOrder.UserControls
             }
         }
 
-        private List<NutritionOrder.BObject.OrderSettingData> GetSaveData()
+        private List<global::NutritionOrder.BObject.OrderSettingData> GetSaveData()
         {
-            List<NutritionOrder.BObject.OrderSettingData> saveData = new List<NutritionOrder.BObject.OrderSettingData>();
+            List<global::NutritionOrder.BObject.OrderSettingData> saveData = new List<global::NutritionOrder.BObject.OrderSettingData>();
 
             for (int i = 1; i < grdFood.Rows.Count; i++)
             {
@@ -1276,7 +1276,7 @@ namespace NutritionOrder.UserControls
                         continue;
                     }
 
-                    NutritionOrder.BObject.OrderSettingData orderSettingData = GetItem(i);
+                    global::NutritionOrder.BObject.OrderSettingData orderSettingData = GetItem(i);
 
                     // Flag 1 becomes a delete request. SaveOrderSetting deletes these rows and
                     // saves all the others.
@@ -1293,9 +1293,9 @@ namespace NutritionOrder.UserControls
             return saveData;
         }
 
-        private NutritionOrder.BObject.OrderSettingData GetItem(int rRow)
+        private global::NutritionOrder.BObject.OrderSettingData GetItem(int rRow)
         {
-            NutritionOrder.BObject.OrderSettingData OrderSettingData = new NutritionOrder.BObject.OrderSettingData();
+            global::NutritionOrder.BObject.OrderSettingData OrderSettingData = new global::NutritionOrder.BObject.OrderSettingData();
             #region
             // Reads one grid row. Empty cells leave the OrderSettingData defaults.
             if (grdFood.Rows[rRow][(int)grdFoodCol.仕入情報ID] != null)
@@ -1471,13 +1471,13 @@ namespace NutritionOrder.UserControls
             return OrderSettingData;
         }
 
-        private bool ErrCheck(string pGroupCode, List<NutritionOrder.BObject.OrderSettingData> saveData)
+        private bool ErrCheck(string pGroupCode, List<global::NutritionOrder.BObject.OrderSettingData> saveData)
         {
 
             // ss is the first grid row still worth comparing against the current item.
             int ss = 1;
 
-            foreach (NutritionOrder.BObject.OrderSettingData item1 in saveData)
+            foreach (global::NutritionOrder.BObject.OrderSettingData item1 in saveData)
             {
                 if (item1.削除選択 == false)
                 {
@@ -1489,7 +1489,7 @@ namespace NutritionOrder.UserControls
                     }
 
                     //仕入先情報
-                    if (NutritionOrder.BLogic.CompanyDataManager.GetName(pGroupCode, item1.ShireId).Length == 0)
+                    if (global::NutritionOrder.BLogic.CompanyDataManager.GetName(pGroupCode, item1.ShireId).Length == 0)
                     {
                         // With the option on, a ShireId that has no registered name stops the
                         // save.
@@ -1502,11 +1502,11 @@ namespace NutritionOrder.UserControls
                         {
 
                             //仕入先が登録されていなければflgだけonで、デフォ仕入れ先(1)で登録する
-                            NutritionOrder.BObject.CompanyData data = new NutritionOrder.BObject.CompanyData();
+                            global::NutritionOrder.BObject.CompanyData data = new global::NutritionOrder.BObject.CompanyData();
                             // With the option off, an unknown supplier does not stop the save. A
                             // supplier record with ShireId 1 is saved and checking goes on.
                             data.ShireId = 1;
-                            NutritionOrder.BLogic.CompanyDataManager.Save(GroupCode, data);
+                            global::NutritionOrder.BLogic.CompanyDataManager.Save(GroupCode, data);
                         }
                     }
 
@@ -1518,7 +1518,7 @@ namespace NutritionOrder.UserControls
                     // the scan. saveData is taken top to bottom, so ss never has to move back.
                     for (int k = ss; k < grdFood.Rows.Count; k++)
                     {
-                        NutritionOrder.BObject.OrderSettingData item2 = GetItem(k);
+                        global::NutritionOrder.BObject.OrderSettingData item2 = GetItem(k);
 
                         // CheckItem true means item2 matches item1 in every field, so item1 is not
                         // counted as its own duplicate. Example: two rows for food 01001 with
@@ -1548,7 +1548,7 @@ namespace NutritionOrder.UserControls
 
                     if (chk)
                     {
-                        DisplayMessage.ShowDialogMessage(0, "I3066", MessageType.OK, "食品番号：" + item1.食品番号 + "\r\n仕入先：" + NutritionOrder.BLogic.CompanyDataManager.GetName(pGroupCode, item1.ShireId));
+                        DisplayMessage.ShowDialogMessage(0, "I3066", MessageType.OK, "食品番号：" + item1.食品番号 + "\r\n仕入先：" + global::NutritionOrder.BLogic.CompanyDataManager.GetName(pGroupCode, item1.ShireId));
                         return false;
                     }
 
@@ -1559,7 +1559,7 @@ namespace NutritionOrder.UserControls
                         // Every row that is not a deletion needs a package size above zero. A
                         // typed 0 has already been emptied by AfterEdit, and an empty cell leaves
                         // the default value.
-                        DisplayMessage.ShowDialogMessage(0, "I3065", MessageType.OK, "食品番号：" + item1.食品番号 + "\r\n仕入先：" + NutritionOrder.BLogic.CompanyDataManager.GetName(pGroupCode, item1.ShireId));
+                        DisplayMessage.ShowDialogMessage(0, "I3065", MessageType.OK, "食品番号：" + item1.食品番号 + "\r\n仕入先：" + global::NutritionOrder.BLogic.CompanyDataManager.GetName(pGroupCode, item1.ShireId));
                         return false;
                     }
 
@@ -1568,23 +1568,23 @@ namespace NutritionOrder.UserControls
             return true;
         }
 
-        private bool SaveOrderSetting(List<NutritionOrder.BObject.OrderSettingData> saveData)
+        private bool SaveOrderSetting(List<global::NutritionOrder.BObject.OrderSettingData> saveData)
         {
 
             // All rows are written in one transaction. CommitTrans is reached only when every
             // delete and save has succeeded.
             NutritionService.Classes.DBService.BeginTrans();
 
-            foreach (NutritionOrder.BObject.OrderSettingData orderSettingData in saveData)
+            foreach (global::NutritionOrder.BObject.OrderSettingData orderSettingData in saveData)
             {
 
-                NutritionOrder.BObject.FoodStockData FoodStockData =  NutritionOrder.BLogic.FoodStockDataManager.GetData(orderSettingData);
-                NutritionOrder.BObject.FoodInfoData FoodInfoData = NutritionOrder.BLogic.FoodInfoDataManager.GetData(orderSettingData);
+                global::NutritionOrder.BObject.FoodStockData FoodStockData =  global::NutritionOrder.BLogic.FoodStockDataManager.GetData(orderSettingData);
+                global::NutritionOrder.BObject.FoodInfoData FoodInfoData = global::NutritionOrder.BLogic.FoodInfoDataManager.GetData(orderSettingData);
                 if (orderSettingData.削除選択)
                 {
                     // Delete signals failure with false and Save with null. Either one stops at
                     // the first failing row, with a message naming the food.
-                    if (NutritionOrder.BLogic.FoodStockDataManager.Delete(GroupCode, FoodStockData) == false) //削除)
+                    if (global::NutritionOrder.BLogic.FoodStockDataManager.Delete(GroupCode, FoodStockData) == false) //削除)
                     {
                         DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.OK, "食品仕入情報　削除:  " + FoodStockData.食品番号 + "　" + FoodInfoData.食品名);
                         return false;
@@ -1592,7 +1592,7 @@ namespace NutritionOrder.UserControls
                     continue;
                 }
 
-                if (NutritionOrder.BLogic.FoodStockDataManager.Save(GroupCode, FoodStockData) == null) //更新)
+                if (global::NutritionOrder.BLogic.FoodStockDataManager.Save(GroupCode, FoodStockData) == null) //更新)
                 {
                     DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.OK, "食品仕入情報　登録:  " + FoodStockData.食品番号 + "　" + FoodInfoData.食品名);
                     return false;
@@ -1612,7 +1612,7 @@ namespace NutritionOrder.UserControls
             return true;
         }
 
-        private bool CheckItem(NutritionOrder.BObject.OrderSettingData item1, NutritionOrder.BObject.OrderSettingData item2)
+        private bool CheckItem(global::NutritionOrder.BObject.OrderSettingData item1, global::NutritionOrder.BObject.OrderSettingData item2)
         {
             // Field-by-field equality over everything GetItem reads. ErrCheck uses it to recognise
             // a row as itself.
@@ -1802,7 +1802,7 @@ namespace NutritionOrder.UserControls
                 return;
             }
 
-            NutritionOrder.Forms.OrderCompanySearch frmForm = new NutritionOrder.Forms.OrderCompanySearch(GroupCode);
+            global::NutritionOrder.Forms.OrderCompanySearch frmForm = new global::NutritionOrder.Forms.OrderCompanySearch(GroupCode);
             frmForm.ShowDialog();
 
             // ShireId 0 or below means the search closed without a choice. Only a real pick
@@ -2076,7 +2076,7 @@ namespace NutritionOrder.UserControls
             Excel.Workbooks wk_Workbooks;
             Excel.Workbook wk_Workbook;
             Excel.Worksheet ws_Worksheet;
-            List<NutritionOrder.BObject.OrderCostInfoData> dataList;
+            List<global::NutritionOrder.BObject.OrderCostInfoData> dataList;
 
             //Excel起動
             try
@@ -2092,7 +2092,7 @@ namespace NutritionOrder.UserControls
             }
 
             //1件でもあれば作成する
-            dataList = NutritionOrder.BLogic.OrderCostInfoDataManager.GetList(sql);
+            dataList = global::NutritionOrder.BLogic.OrderCostInfoDataManager.GetList(sql);
 
             // テンプレートをもとに出力用作業ファイルを作る
             string Srcfenpath = NutritionService.Classes.PathService.DataRoot() + "template\\template_発注原価情報一覧.xls";
@@ -2159,7 +2159,7 @@ namespace NutritionOrder.UserControls
         }
 
 
-        private bool MakeExcel(List<NutritionOrder.BObject.OrderCostInfoData> DataList
+        private bool MakeExcel(List<global::NutritionOrder.BObject.OrderCostInfoData> DataList
                             , string FoodNumber
                             , string Furigana
                             , string Company
@@ -2225,7 +2225,7 @@ namespace NutritionOrder.UserControls
                 wk_Range.Value2 = Siire;
 
 
-                foreach (NutritionOrder.BObject.OrderCostInfoData item in DataList)
+                foreach (global::NutritionOrder.BObject.OrderCostInfoData item in DataList)
                 {
                     tblFoodNumber[i, 0] = item.食品番号;
                     tblFoodName[i, 0] = item.食品名;

@@ -1,13 +1,15 @@
-// Stand-in for ComponentOne's C1Chart (C1.Win.C1Chart), written from what the suite calls: the chart takes its whole
-// set-up and data from an XML property bag (LoadChartFromString / LoadChartFromFile), keeps it, draws it plainly with
-// GDI+ and writes it back with SaveChartToFile. It reads from the bag:
+// Stand-in for ComponentOne's C1Chart (C1.Win.C1Chart), written from what the suite calls: the chart takes its set-up
+// and data either from an XML property bag (LoadChartFromString / LoadChartFromFile / PropBag), which it keeps and
+// writes back with SaveChartToFile, or from the program through its object model (ChartGroups[0].ChartType and
+// ChartData.SeriesList, ChartArea axes and value labels); it draws them plainly with GDI+. It reads from the bag:
 //   ChartGroupsCollection/ChartGroup@ChartType     Radar or Pie (the first group holding data series is drawn)
 //   DataSeriesSerializer: SeriesLabel, X and Y ("1;2;3"), LineStyle@Color, SymbolStyle@Color, SymbolStyle@OutlineColor
 //   Axes/Axis@Compass South (X) and West (Y): Min, Max, AutoMin, AutoMax, UnitMajor, GridMajor (Visible, Spacing,
 //                                              Color), ValueLabels/ValueLabel (Text at Value)
 //   Legend@Visible, Legend@Compass                 the series labels, listed at that side
 // A radar chart puts the points on spokes in X order (labelled by the X axis' value labels) and scales Y on the Y axis,
-// with a ring at each grid spacing. A pie chart takes the first Y of each series as one slice.
+// with a ring at each grid spacing. A pie chart takes the first Y of each series as one slice. An XY plot joins each
+// series' points with lines inside the axes' ranges, with the X axis' value labels under it and grid lines across.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,8 +26,6 @@ namespace C1.Win.C1Chart
     public class C1Chart : Control, ISupportInitialize
     {
         string bag;
-        string chartType;
-        List<ChartDataSeries> series = new List<ChartDataSeries>();
         bool legendVisible;
         string legendCompass;
 
@@ -37,6 +37,43 @@ namespace C1.Win.C1Chart
 
         public Area ChartArea { get; private set; } = new Area();
         public Style Style { get; } = new Style();
+        public ChartGroupsCollection ChartGroups { get; private set; } = new ChartGroupsCollection();
+        public Title Header { get; private set; } = new Title();
+        public Title Footer { get; private set; } = new Title();
+        public bool UseAntiAliasedGraphics { get; set; } = true;
+        public bool UseAntiAliasedText { get; set; }
+
+        /// <summary>The property bag: setting a non-empty one loads it (as LoadChartFromString).</summary>
+        public string PropBag
+        {
+            get => bag;
+            set { if (!string.IsNullOrWhiteSpace(value)) LoadChartFromString(value); }
+        }
+
+        /// <summary>Back to an empty XY plot with automatic axes.</summary>
+        public void Reset()
+        {
+            ChartArea = new Area();
+            ChartGroups = new ChartGroupsCollection();
+            Header = new Title();
+            Footer = new Title();
+            legendVisible = false;
+            bag = null;
+            Invalidate();
+        }
+
+        /// <summary>The series drawn: those of the first group that holds any, with that group's type.</summary>
+        ChartGroup Drawn
+        {
+            get
+            {
+                for (int i = 0; i < ChartGroups.Count; i++)
+                    if (ChartGroups[i].ChartData.SeriesList.Count > 0) return ChartGroups[i];
+                return ChartGroups[0];
+            }
+        }
+
+        List<ChartDataSeries> series => Drawn.ChartData.SeriesList;
 
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }
@@ -45,16 +82,18 @@ namespace C1.Win.C1Chart
         {
             var root = XDocument.Parse(xml.Trim()).Root;
             var group = root.Descendants("ChartGroup").FirstOrDefault(gr => gr.Descendants("DataSeriesSerializer").Any());
-            chartType = (string)group?.Attribute("ChartType") ?? "XYPlot";
-            series = (group?.Descendants("DataSeriesSerializer") ?? Enumerable.Empty<XElement>()).Select(s => new ChartDataSeries
+            ChartGroups = new ChartGroupsCollection();
+            ChartGroups[0].ChartType = Enum.TryParse((string)group?.Attribute("ChartType"), out Chart2DTypeEnum type) ? type : Chart2DTypeEnum.XYPlot;
+            foreach (var s in group?.Descendants("DataSeriesSerializer") ?? Enumerable.Empty<XElement>())
             {
-                Label = (string)s.Element("SeriesLabel") ?? "",
-                LineColor = ColorOf((string)s.Element("LineStyle")?.Attribute("Color")),
-                SymbolColor = ColorOf((string)s.Element("SymbolStyle")?.Attribute("Color")),
-                OutlineColor = ColorOf((string)s.Element("SymbolStyle")?.Attribute("OutlineColor")),
-                X = Numbers((string)s.Element("X")),
-                Y = Numbers((string)s.Element("Y")),
-            }).ToList();
+                var one = ChartGroups[0].ChartData.SeriesList.AddNewSeries();
+                one.Label = (string)s.Element("SeriesLabel") ?? "";
+                one.LineStyle.Color = ColorOf((string)s.Element("LineStyle")?.Attribute("Color"));
+                one.SymbolStyle.Color = ColorOf((string)s.Element("SymbolStyle")?.Attribute("Color"));
+                one.SymbolStyle.OutlineColor = ColorOf((string)s.Element("SymbolStyle")?.Attribute("OutlineColor"));
+                one.X.Values = Numbers((string)s.Element("X"));
+                one.Y.Values = Numbers((string)s.Element("Y"));
+            }
             ChartArea = new Area();
             foreach (var a in root.Descendants("Axis"))
             {
@@ -68,7 +107,8 @@ namespace C1.Win.C1Chart
                 if (grid != null)
                 {
                     axis.GridMajor.Visible = IsTrue(grid, "Visible", false);
-                    axis.GridMajor.Spacing = IsTrue(grid, "AutoSpace", true) ? 0 : Num((string)grid.Attribute("Spacing"));
+                    axis.GridMajor.AutoSpace = IsTrue(grid, "AutoSpace", true);
+                    axis.GridMajor.Spacing = Num((string)grid.Attribute("Spacing"));
                     var c = ColorOf((string)grid.Element("Color"));
                     if (!c.IsEmpty) axis.GridMajor.Color = c;
                 }
@@ -104,18 +144,22 @@ namespace C1.Win.C1Chart
         protected override void OnPaint(PaintEventArgs e)
         {
             var g = e.Graphics;
-            g.Clear(BackColor);
-            g.SmoothingMode = SmoothingMode.AntiAlias;
+            g.Clear(Style.BackColor.IsEmpty ? BackColor : Style.BackColor);
+            g.SmoothingMode = UseAntiAliasedGraphics ? SmoothingMode.AntiAlias : SmoothingMode.Default;
             var area = Rectangle.Inflate(ClientRectangle, -4, -4);
+            if (!ChartArea.Style.BackColor.IsEmpty)
+                using (var b = new SolidBrush(ChartArea.Style.BackColor)) g.FillRectangle(b, area);
             if (legendVisible && series.Count > 0) area = DrawLegend(g, area);
-            if (chartType == "Radar") DrawRadar(g, area);
-            else if (chartType == "Pie") DrawPie(g, area);
-            if (!Style.Border.Color.IsEmpty)
+            var type = Drawn.ChartType;
+            if (type == Chart2DTypeEnum.Radar) DrawRadar(g, area);
+            else if (type == Chart2DTypeEnum.Pie) DrawPie(g, area);
+            else DrawXY(g, area);
+            if (!Style.Border.Color.IsEmpty && Style.Border.BorderStyle != BorderStyleEnum.None)
                 using (var pen = new Pen(Style.Border.Color)) g.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
             base.OnPaint(e);
         }
 
-        Color SeriesColor(ChartDataSeries s) => !s.SymbolColor.IsEmpty ? s.SymbolColor : !s.LineColor.IsEmpty ? s.LineColor : Color.SteelBlue;
+        Color SeriesColor(ChartDataSeries s) => !s.SymbolStyle.Color.IsEmpty ? s.SymbolStyle.Color : !s.LineStyle.Color.IsEmpty ? s.LineStyle.Color : Color.SteelBlue;
 
         Rectangle DrawLegend(Graphics g, Rectangle area)
         {
@@ -143,7 +187,7 @@ namespace C1.Win.C1Chart
 
         void DrawPie(Graphics g, Rectangle area)
         {
-            var values = series.Select(s => s.Y.Length > 0 ? Math.Max(0, s.Y[0]) : 0).ToList();
+            var values = series.Select(s => s.Y.Length > 0 ? Math.Max(0, s.Y.Values[0]) : 0).ToList();
             double total = values.Sum();
             float d = Math.Min(area.Width, area.Height);
             if (total <= 0 || d <= 4) return;
@@ -154,7 +198,7 @@ namespace C1.Win.C1Chart
                 float sweep = (float)(values[i] / total * 360);
                 if (sweep <= 0) continue;
                 using (var b = new SolidBrush(SeriesColor(series[i]))) g.FillPie(b, box.X, box.Y, box.Width, box.Height, start, sweep);
-                using (var pen = new Pen(series[i].OutlineColor.IsEmpty ? Color.Gray : series[i].OutlineColor))
+                using (var pen = new Pen(series[i].SymbolStyle.OutlineColor.IsEmpty ? Color.Gray : series[i].SymbolStyle.OutlineColor))
                     g.DrawPie(pen, box.X, box.Y, box.Width, box.Height, start, sweep);
                 start += sweep;
             }
@@ -167,10 +211,10 @@ namespace C1.Win.C1Chart
             if (n == 0) return;
             var ax = ChartArea.AxisX;
             var ay = ChartArea.AxisY;
-            var labels = s0.X.Take(n).Select(x => ax.ValueLabels.TryGetValue(x, out var t) ? t ?? "" : "").ToArray();
+            var labels = s0.X.Values.Take(n).Select(x => ax.ValueLabels.TryGetValue(x, out var t) ? t ?? "" : "").ToArray();
             int labelW = labels.Max(t => (int)g.MeasureString(t, Font).Width);
-            double lo = ay.AutoMin ? Math.Min(0, series.SelectMany(s => s.Y).Min()) : ay.Min;
-            double hi = ay.AutoMax ? series.SelectMany(s => s.Y).Max() : ay.Max;
+            double lo = ay.AutoMin ? Math.Min(0, series.SelectMany(s => s.Y.Values).DefaultIfEmpty(0).Min()) : ay.Min;
+            double hi = ay.AutoMax ? series.SelectMany(s => s.Y.Values).DefaultIfEmpty(0).Max() : ay.Max;
             if (hi <= lo) hi = lo + 1;
             float radius = Math.Min(area.Width - 2 * labelW, area.Height - 2 * Font.Height) / 2f - 6;
             if (radius <= 4) return;
@@ -181,7 +225,7 @@ namespace C1.Win.C1Chart
                 return new PointF(c.X + (float)(Math.Cos(a) * r), c.Y + (float)(Math.Sin(a) * r));
             };
             Func<double, double> scale = v => radius * (Math.Max(lo, Math.Min(hi, v)) - lo) / (hi - lo);
-            double spacing = ay.GridMajor.Spacing > 0 ? ay.GridMajor.Spacing : ay.UnitMajor > 0 ? ay.UnitMajor : (hi - lo) / 4;
+            double spacing = ay.GridMajor.Step > 0 ? ay.GridMajor.Step : ay.UnitMajor > 0 ? ay.UnitMajor : (hi - lo) / 4;
             if (ay.GridMajor.Visible && spacing > 0 && (hi - lo) / spacing <= 50)
                 using (var pen = new Pen(ay.GridMajor.Color))
                     for (double v = lo + spacing; v <= hi + spacing / 1000; v += spacing)
@@ -200,11 +244,74 @@ namespace C1.Win.C1Chart
                 }
             foreach (var s in series)
             {
-                var pts = Enumerable.Range(0, Math.Min(n, s.Y.Length)).Select(i => at(i, scale(s.Y[i]))).ToArray();
-                using (var pen = new Pen(s.LineColor.IsEmpty ? Color.SteelBlue : s.LineColor, 2))
+                var pts = Enumerable.Range(0, Math.Min(n, s.Y.Length)).Select(i => at(i, scale(s.Y.Values[i]))).ToArray();
+                using (var pen = new Pen(s.LineStyle.Color.IsEmpty ? Color.SteelBlue : s.LineStyle.Color, 2))
                     if (pts.Length >= 2) g.DrawPolygon(pen, pts);
                 using (var b = new SolidBrush(SeriesColor(s)))
                     foreach (var p in pts) g.FillEllipse(b, p.X - 3, p.Y - 3, 6, 6);
+            }
+        }
+    
+
+        void DrawXY(Graphics g, Rectangle area)
+        {
+            var drawn = series.Where(s => s.X.Length > 0 && s.Y.Length > 0).ToList();
+            if (drawn.Count == 0) return;
+            var ax = ChartArea.AxisX;
+            var ay = ChartArea.AxisY;
+            var xs = drawn.SelectMany(s => s.X.Values).Concat(ax.ValueLabels.All.Select(p => p.Key)).ToList();
+            var ys = drawn.SelectMany(s => s.Y.Values).ToList();
+            double xlo = ax.AutoMin ? xs.Min() - 0.5 : ax.Min, xhi = ax.AutoMax ? xs.Max() + 0.5 : ax.Max;
+            double ylo = ay.AutoMin ? Math.Min(0, ys.Min()) : ay.Min, yhi = ay.AutoMax ? ys.Max() : ay.Max;
+            if (xhi <= xlo) xhi = xlo + 1;
+            if (yhi <= ylo) yhi = ylo + 1;
+            var fontX = ax.Font ?? Font;
+            var fontY = ay.Font ?? Font;
+            bool yLabels = ay.TickLabels != TickLabelsEnum.None;
+            var yTexts = ay.AnnoMethod == AnnotationMethodEnum.ValueLabels
+                ? ay.ValueLabels.All.ToList()
+                : Enumerable.Range(0, 5).Select(i => ylo + (yhi - ylo) * i / 4).Select(v => new KeyValuePair<double, string>(v, v.ToString("0.##", CultureInfo.InvariantCulture))).ToList();
+            int leftW = yLabels && yTexts.Count > 0 ? yTexts.Max(t => (int)g.MeasureString(t.Value ?? "", fontY).Width) + 4 : 4;
+            var plot = Rectangle.FromLTRB(area.Left + leftW, area.Top + 4, area.Right - 6, area.Bottom - fontX.Height - 6);
+            if (plot.Width <= 4 || plot.Height <= 4) return;
+            if (!ChartArea.PlotArea.BackColor.IsEmpty)
+                using (var b = new SolidBrush(ChartArea.PlotArea.BackColor)) g.FillRectangle(b, plot);
+            Func<double, float> px = x => plot.Left + (float)((x - xlo) / (xhi - xlo) * plot.Width);
+            Func<double, float> py = y => plot.Bottom - (float)((Math.Max(ylo, Math.Min(yhi, y)) - ylo) / (yhi - ylo) * plot.Height);
+            foreach (var grid in new[] { ay.GridMinor, ay.GridMajor })
+            {
+                double step = grid.Step > 0 ? grid.Step : ay.UnitMajor > 0 ? ay.UnitMajor : (yhi - ylo) / 4;
+                if (!grid.Visible || step <= 0 || (yhi - ylo) / step > 100) continue;
+                using (var pen = new Pen(grid.Color))
+                    for (double v = ylo + step; v < yhi + step / 1000; v += step) g.DrawLine(pen, plot.Left, py(v), plot.Right, py(v));
+            }
+            using (var fore = new SolidBrush(ax.ForeColor))
+            using (var pen = new Pen(ax.GridMajor.Color))
+            using (var fmt = new StringFormat { Alignment = StringAlignment.Center })
+            {
+                var labels = ax.ValueLabels.Count > 0 ? ax.ValueLabels.All.ToList()
+                    : xs.Distinct().Select(x => new KeyValuePair<double, string>(x, x.ToString("0.##", CultureInfo.InvariantCulture))).ToList();
+                foreach (var label in labels.Where(l => l.Key >= xlo && l.Key <= xhi))
+                {
+                    if (ax.GridMajor.Visible) g.DrawLine(pen, px(label.Key), plot.Top, px(label.Key), plot.Bottom);
+                    g.DrawString(label.Value ?? "", fontX, fore, px(label.Key), plot.Bottom + 2, fmt);
+                }
+            }
+            if (yLabels)
+                using (var fore = new SolidBrush(ay.ForeColor))
+                using (var fmt = new StringFormat { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Center })
+                    foreach (var label in yTexts.Where(l => l.Key >= ylo && l.Key <= yhi))
+                        g.DrawString(label.Value ?? "", fontY, fore, plot.Left - 2, py(label.Key), fmt);
+            using (var pen = new Pen(Color.Gray)) g.DrawRectangle(pen, plot);
+            foreach (var s in drawn)
+            {
+                var pts = Enumerable.Range(0, Math.Min(s.X.Length, s.Y.Length)).Select(i => new PointF(px(s.X.Values[i]), py(s.Y.Values[i]))).ToArray();
+                if (s.LineStyle.Pattern != LinePatternEnum.None && pts.Length >= 2)
+                    using (var pen = new Pen(s.LineStyle.Color.IsEmpty ? Color.SteelBlue : s.LineStyle.Color, Math.Max(1, s.LineStyle.Thickness)))
+                        g.DrawLines(pen, pts);
+                if (s.SymbolStyle.Size > 0)
+                    using (var b = new SolidBrush(SeriesColor(s)))
+                        foreach (var p in pts) g.FillEllipse(b, p.X - s.SymbolStyle.Size / 2f, p.Y - s.SymbolStyle.Size / 2f, s.SymbolStyle.Size, s.SymbolStyle.Size);
             }
         }
     }

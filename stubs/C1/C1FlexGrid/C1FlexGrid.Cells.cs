@@ -19,6 +19,8 @@ namespace C1.Win.C1FlexGrid
         public event GridChangedEventHandler GridChanged;
         public event BeforeMouseDownEventHandler BeforeMouseDown;
         public event RangeEventHandler BeforeRowColChange;
+        /// <summary>Raised after BeforeRowColChange when the cursor (and so the selection) is about to move; can cancel.</summary>
+        public event RangeEventHandler BeforeSelChange;
         public event RowColEventHandler AfterCollapse;
         public event GetErrorInfoEventHandler GetCellErrorInfo;
         public event OwnerDrawCellEventHandler OwnerDrawCell;
@@ -153,9 +155,10 @@ namespace C1.Win.C1FlexGrid
 
         bool BeforeRowColChangeAllowed(int r, int c)
         {
-            if (BeforeRowColChange == null || r < 0 || c < 0) return true;
+            if ((BeforeRowColChange == null && BeforeSelChange == null) || r < 0 || c < 0) return true;
             var e = new RangeEventArgs(GetCellRange(Math.Max(row, 0), Math.Max(col, 0)), GetCellRange(r, c));
-            BeforeRowColChange(this, e);
+            BeforeRowColChange?.Invoke(this, e);
+            if (!e.Cancel) BeforeSelChange?.Invoke(this, e);
             return !e.Cancel;
         }
 

@@ -82,6 +82,12 @@ namespace C1.Win.C1FlexGrid
         public SelectionModeEnum SelectionMode { get; set; }
         public ScrollFlags ScrollOptions { get; set; }
         public bool AutoResize { get; set; }
+
+        /// <summary>Kept; the stand-in copies nothing to the clipboard by itself.</summary>
+        public bool AutoClipboard { get; set; }
+
+        /// <summary>False: a DataSource fills only the columns ColumnInfo named after its DataColumns, in their order.</summary>
+        public bool AutoGenerateColumns { get; set; } = true;
         public bool ExtendLastCol { get; set; }
         public bool AllowAddNew { get; set; }
         public bool AllowDelete { get; set; }
@@ -218,6 +224,13 @@ namespace C1.Win.C1FlexGrid
                 if (!string.IsNullOrEmpty(cols[i].Name)) named[cols[i].Name] = cols[i];
             int fc = cols.Fixed, fr = rows.Fixed;
             var table = boundTable;
+            if (!AutoGenerateColumns)
+            {
+                for (int i = fc; i < cols.Count; i++)
+                    if (table.Columns.Contains(cols[i].Name)) boundCols[cols[i]] = table.Columns[cols[i].Name];
+            }
+            else
+            {
             cols.Count = fc;
             cols.Count = fc + table.Columns.Count;
             for (int i = 0; i < table.Columns.Count; i++)
@@ -237,6 +250,7 @@ namespace C1.Win.C1FlexGrid
                 }
                 if (table.Columns[i].ColumnMapping == MappingType.Hidden) c.Visible = false;
                 boundCols[c] = table.Columns[i];
+            }
             }
             int keepRow = row, keepCol = col;
             rows.Count = fr;

@@ -49,6 +49,13 @@ namespace C1.Win.C1FlexGrid
         /// <summary>The width the column shows with (0 when hidden).</summary>
         public int WidthDisplay => Visible ? Width : 0;
 
+        /// <summary>Kept; the stand-in neither sorts nor drags columns by the mouse.</summary>
+        public bool AllowSorting { get; set; } = true;
+        public bool AllowDragging { get; set; } = true;
+
+        /// <summary>Any object the program keeps with the column.</summary>
+        public object UserData { get; set; }
+
         /// <summary>A selected column is drawn highlighted.</summary>
         public bool Selected { get => selected; set { selected = value; Grid.Invalidate(); } }
     }

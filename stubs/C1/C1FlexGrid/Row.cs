@@ -44,7 +44,7 @@ namespace C1.Win.C1FlexGrid
         public bool IsVisible => Visible;
 
         /// <summary>The height the row shows with (0 when hidden).</summary>
-        public int HeightDisplay => Visible ? Height : 0;
+        public int HeightDisplay { get => Visible ? Height : 0; set => Height = value; }
 
         /// <summary>Moves the row to another index (see C1FlexGrid.MoveRow).</summary>
         public void Move(int index) => Grid.MoveRow(Index, index);

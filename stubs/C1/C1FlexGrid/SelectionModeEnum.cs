@@ -2,5 +2,5 @@
 namespace C1.Win.C1FlexGrid
 {
     /// <summary>What a click selects: the cursor cell, a cell range, the cursor row, a row range, rows one by one (ListBox) or a column range.</summary>
-    public enum SelectionModeEnum { Default, Cell, Row, RowRange, ListBox, ColumnRange }
+    public enum SelectionModeEnum { Default, Cell, Row, RowRange, ListBox, ColumnRange, CellRange }
 }

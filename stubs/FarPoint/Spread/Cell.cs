@@ -25,6 +25,22 @@ namespace FarPoint.Win.Spread
             set { Set(d => { d.Value = value; d.Formula = null; }); }
         }
 
+        /// <summary>The top-left cell's formula; setting it sets it in every cell of the block (see SheetView.SetFormula).</summary>
+        public string Formula
+        {
+            get { return sheet.GetData(row, column)?.Formula; }
+            set
+            {
+                for (int r = row; r <= row2; r++)
+                {
+                    for (int c = column; c <= column2; c++)
+                    {
+                        sheet.SetFormula(r, c, value);
+                    }
+                }
+            }
+        }
+
         public IBorder Border
         {
             get { return sheet.GetData(row, column)?.Border; }

@@ -61,6 +61,21 @@ namespace FarPoint.Win.Spread
             return true;
         }
 
+        /// <summary>Loads every sheet of an Excel file (as OpenExcel(fileName)) and makes the named sheet active.</summary>
+        public bool OpenExcel(string fileName, string sheetName)
+        {
+            OpenExcel(fileName);
+            for (int i = 0; i < sheets.Count; i++)
+            {
+                if (sheets[i].SheetName == sheetName)
+                {
+                    ActiveSheetIndex = i;
+                }
+            }
+            SheetChanged();
+            return true;
+        }
+
         public SheetView ActiveSheet => sheets[ActiveSheetIndex];
 
         public int ActiveSheetIndex { get; set; }

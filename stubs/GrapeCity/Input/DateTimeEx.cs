@@ -14,6 +14,8 @@ namespace GrapeCity.Win.Input.Interop
 
         public override string ToString() => value.ToString();
 
+        public string ToString(string format) => value.ToString(format);
+
         public string ToShortDateString() => value.ToShortDateString();
 
         public static implicit operator DateTimeEx(DateTime value) => new DateTimeEx(value);

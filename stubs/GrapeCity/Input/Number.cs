@@ -1,5 +1,5 @@
 // Stand-in for the GrapeCity number control (GrapeCity.Win.Input.Interop.Number): a WinForms TextBox that holds a
-// number or nothing. Value is the number the text holds (null while the text is empty or no number), kept within
+// number or nothing. Value is the number (a decimal) the text holds (null while the text is empty or no number), kept within
 // MinValue..MaxValue; the text shows it in the Format's pattern.
 using System;
 using System.ComponentModel;
@@ -23,12 +23,15 @@ namespace GrapeCity.Win.Input.Interop
         public decimal MinValue { get; set; } = decimal.MinValue;
         public AlignHorizontal TextHAlign { get; set; }
 
-        public decimal? Value
+        public System.Drawing.Color NegativeColor { get; set; }
+
+        /// <summary>The number (a decimal), or null; any number set is kept within the bounds.</summary>
+        public object Value
         {
             get => value;
             set
             {
-                decimal? v = value == null ? (decimal?)null : Math.Min(MaxValue, Math.Max(MinValue, value.Value));
+                decimal? v = value == null ? (decimal?)null : Math.Min(MaxValue, Math.Max(MinValue, Convert.ToDecimal(value)));
                 bool changed = v != this.value;
                 this.value = v;
                 showing = true;

@@ -7,5 +7,6 @@ namespace Microsoft.Office.Interop.Excel
         bool PrintGridlines { get; set; }
         string LeftHeader { get; set; }
         string RightHeader { get; set; }
+        string CenterHeader { get; set; }
     }
 }

@@ -5,6 +5,8 @@ namespace Microsoft.Office.Interop.Excel
     {
         double Top { get; set; }
         double Left { get; set; }
+        double Width { get; set; }
+        double Height { get; set; }
         object Select(object Replace = null);
     }
 }

@@ -15,6 +15,11 @@ namespace Microsoft.Office.Interop.Excel
         object Left { get; }
         Font Font { get; }
         Borders Borders { get; }
+        /// <summary>The whole rows of the range.</summary>
+        Range EntireRow { get; }
+        object Hidden { get; set; }
+        /// <summary>A range relative to this one (the accessor of the indexed property Range).</summary>
+        Range get_Range(object Cell1, object Cell2 = null);
         object Copy(object Destination = null);
         object PasteSpecial(XlPasteType Paste = XlPasteType.xlPasteAll,
             XlPasteSpecialOperation Operation = XlPasteSpecialOperation.xlPasteSpecialOperationNone,

@@ -3,7 +3,8 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Sheets : System.Collections.IEnumerable
     {
-        object this[object Index] { get; }
+        /// <summary>A sheet: late-bound, as the embedded interop types give it.</summary>
+        dynamic this[object Index] { get; }
         int Count { get; }
     }
 }

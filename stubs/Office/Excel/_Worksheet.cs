@@ -13,6 +13,8 @@ namespace Microsoft.Office.Interop.Excel
         Range get_Range(object Cell1, object Cell2 = null, object Cell3 = null);
         /// <summary>The sheet's pictures (a Pictures collection), or one of them.</summary>
         object Pictures(object Index = null);
+        /// <summary>The sheet's charts (a ChartObjects collection), or one of them (a ChartObject): late-bound, as the embedded interop types give it.</summary>
+        dynamic ChartObjects(object Index = null);
         void Activate();
         void Copy(object Before = null, object After = null);
         void Delete();

@@ -1,0 +1,341 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using FarPoint.Win.Spread;
+using Microsoft.Win32;
+using NPOI.SS.UserModel;
+using NutritionOrder.Forms;
+using NutritionOrder.UserControls;
+using NutritionService.BObject;
+using NutritionService.Classes;
+using NutritionService.Enums;
+using NutritionService.Forms;
+using Suite.Tests;
+using Xunit;
+
+namespace NutritionOrder.Tests
+{
+    /// <summary>
+    /// The order screens on a form under Xvfb, as the main form hosts them, over group T023: the day menu 試験の一日
+    /// (2030-04-01, lunch 試験の昼: 試験のご飯 with 80 g of 試験の米 and 試験の卵焼き with 50 g of 試験の卵), whose food kind
+    /// 試験発注食 belongs to the division 一般食, and two suppliers, 試験商店 (rice, 1000 g bags at 500 yen) and 試験卵屋
+    /// (eggs, 50 g at 30 yen).
+    /// </summary>
+    [Collection("registry")]
+    public class NutritionOrderTests
+    {
+        const string Db = "eiyoudb";
+
+        static NutritionOrderTests()
+        {
+            var s = ConfigurationManager.AppSettings;
+            DBService.ConnStringSet(s["DbServer"], s["DbPort"], s["DbUser"], s["DbPassword"], s["DbName"]);
+            NMService.isGroupId = "T023";
+            if (NMService.isTimeZone.Count == 0)
+                foreach (var name in new[] { "朝食", "昼食", "夕食", "間食" }) NMService.isTimeZone.Add(new TimeZoneMaster { TimeName = name });
+        }
+
+        static void Seed()
+        {
+            string[] orTables = { "OrDayMenuInfo", "OrMealMenuInfo", "OrItemMenuInfo", "OrMenuFoodInfo", "OrFoodHatuInfo", "OrDayNumDen", "OrShireMst",
+                "OrFoodShireInfo", "OrFoodShireHistory", "OrKindKbnInfo", "OrKindInfo", "OrNumDenInfo", "OrBasicInfo" };
+            TestDb.Execute(Db, string.Concat(orTables.Select(t => $"DELETE FROM {t} WHERE groupcode = 'T023';")) +
+                "DELETE FROM onedaymenudata WHERE groupcode = 'T023'; DELETE FROM onemealmenudata WHERE groupcode = 'T023';" +
+                "DELETE FROM onemealmenumaster WHERE groupcode = 'T023'; DELETE FROM oneitemmenudata WHERE groupcode = 'T023';" +
+                "DELETE FROM oneitemmenumaster WHERE groupcode = 'T023'; DELETE FROM oneitemmenumaterialmaster WHERE groupcode = 'T023';" +
+                "DELETE FROM foodingredientchart WHERE foodid IN (902301, 902302); DELETE FROM foodkindmaster WHERE foodkindid = 9023;" +
+                "DELETE FROM foodgroup WHERE foodgroupid IN (2301, 2302);" +
+                "INSERT INTO foodgroup (foodgroupid, foodgroupname, sortid) VALUES (2301, '試験の穀類', 2301), (2302, '試験の卵類', 2302);" +
+                "INSERT INTO foodkindmaster (foodkindid, foodkindcode, foodkindname) VALUES (9023, 9023, '試験発注食');" +
+                "INSERT INTO foodingredientchart (foodid, indxno, foodnumber, foodname, ingredientname, foodgroupid) VALUES" +
+                " (902301, 902301, 'T023-01', '試験の米', '試験の米', 2301), (902302, 902302, 'T023-02', '試験の卵', '試験の卵', 2302);" +
+                "INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname, foodkind, displayflag, itemcreationdate) VALUES" +
+                " ('T023', 902301, '試験のご飯', 9023, true, '2030-04-01'), ('T023', 902302, '試験の卵焼き', 9023, true, '2030-04-01');" +
+                "INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber, ingredientname, quantityconsumed, standardunitid) VALUES" +
+                " ('T023', 902301, 902301, 1, 'T023-01', '試験の米', 80, 0), ('T023', 902302, 902302, 1, 'T023-02', '試験の卵', 50, 0);" +
+                "INSERT INTO onemealmenumaster (groupcode, mealmenumasterid, menudate, foodkindcode, menuname, displayflag) VALUES ('T023', 902301, '2030-04-01', 9023, '試験の昼', true);" +
+                "INSERT INTO oneitemmenudata (groupcode, itemmenuid, mealmenumasterid, oneitemmenumasterid, orderno) VALUES ('T023', 902301, 902301, 902301, 1), ('T023', 902302, 902301, 902302, 2);" +
+                "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname) VALUES ('T023', 902301, '2030-04-01', 9023, '試験の一日');" +
+                "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES ('T023', 902301, 902301, 2, 902301);" +
+                "DELETE FROM OrKindKbnInfo WHERE groupcode = 'T23X';" +   // another group's division of the same name
+                "INSERT INTO OrKindKbnInfo (groupcode, kindkbnid, sortid, kindkbnname) VALUES ('T023', 1, 1, '一般食'), ('T23X', 1, 1, '一般食');" +
+                "INSERT INTO OrKindInfo (groupcode, foodkindid, foodkindname, sortid, kbn1) VALUES ('T023', 9023, '試験発注食', 1, '◎');" +
+                "INSERT INTO OrNumDenInfo (groupcode, numdenid, sortid, numdenname) VALUES ('T023', 1, 1, '病棟A');" +
+                "INSERT INTO OrShireMst (groupcode, shireid, shirename, tel, fax) VALUES ('T023', 1, '試験商店', '03-0000-0001', ''), ('T023', 2, '試験卵屋', '', '');" +
+                "INSERT INTO OrFoodShireInfo (groupcode, shireinfoid, foodid, shireid, shirefoodname, shiretani, kikaku, tanka, hatutaisyoukbn, shirekbn, zaikokbn, deletekbn) VALUES" +
+                " ('T023', 1, 'T023-01', 1, '試験米', '袋', 1000, 500, true, 2301, false, false), ('T023', 2, 'T023-02', 2, '試験卵', '個', 50, 30, true, 2302, false, false);");
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static void Raise(Control control, string onEvent) =>
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null)
+                .Invoke(control, new object[] { EventArgs.Empty });
+
+        static T Show<T>(T screen) where T : Control
+        {
+            var form = new Form { Width = 1300, Height = 720 };
+            form.Controls.Add(screen);
+            form.Show();
+            Application.DoEvents();
+            return screen;
+        }
+
+        /// <summary>
+        /// Runs a click; each modal window it opens is handed to answer (which acts in it), and a message is
+        /// answered with its first button (OK, or yes). Returns the messages shown.
+        /// </summary>
+        static List<string> Run(Action click, Action<Form> answer = null)
+        {
+            var messages = new List<string>();
+            var done = new HashSet<Form>();
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
+                if (top == null) return;
+                done.Add(top);
+                if (top is DisplayMessage)
+                {
+                    messages.Add(Field<Label>(top, "lblMessage").Text);
+                    Field<Button>(top, "btnOk").PerformClick();
+                }
+                else if (answer != null) top.BeginInvoke(answer, top);   // after this tick: Mono's timer does not tick inside its own handler
+            };
+            timer.Start();
+            try { click(); }
+            finally { timer.Dispose(); }
+            return messages;
+        }
+
+        static int RowOf(C1FlexGrid grid, string column, object value) =>
+            Enumerable.Range(1, grid.Rows.Count - 1).First(r => Equals(grid[r, column]?.ToString(), value.ToString()));
+
+        /// <summary>In the 発注設定 dialog: picks 試験の一日 for 一般食 with 20 people and the slip 病棟A, then OK.</summary>
+        static void PickDayMenu(Form top)
+        {
+            var search = (OrderSearch)top;
+            var grid = Field<C1FlexGrid>(search, "grdDayMenu");
+            grid.Row = RowOf(grid, "OneDayMenuID", 902301);
+            Raise(grid, "OnDoubleClick");
+            Raise(grid, "OnDoubleClick");   // a second double-click takes the menu back out
+            Assert.Equal(1, Field<C1FlexGrid>(search, "listDayMenu").Rows.Count);
+            Raise(grid, "OnDoubleClick");
+            Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(search, "cmbDayNoOfPersons").SelectedIndex = 19;
+            Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(search, "cmbDayNoOfFood").SelectedIndex = 0;
+            Field<GrapeCity.Win.Input.Interop.Date>(search, "datDayOrder").Value = new DateTime(2030, 3, 25);
+            Field<Button>(search, "btnOK").PerformClick();
+        }
+
+        [Fact]
+        public void OrderingADayMenuListsItsFoodsByUnitAndOrdersTheTickedOnes()
+        {
+            Seed();
+            var order = Show(new NutritionOrder.UserControls.NutritionOrder());
+            List<string> messages = Run(() => Field<Button>(order, "btnSerch").PerformClick(), PickDayMenu);
+            Assert.Contains("保存しました。", messages);
+            var grid = Field<C1FlexGrid>(order, "grdFood");
+            int rice = RowOf(grid, "仕入食品名", "試験米");
+            Assert.Equal(1600.0, Convert.ToDouble(grid[rice, "必要量"]));   // 20 people × 80 g
+            Assert.Equal(2.0, Convert.ToDouble(grid[rice, "発注量"]));      // rounded up to 1000 g bags
+            Assert.Equal(1000.0, Convert.ToDouble(grid[rice, "発注額"]));
+
+            Field<DateTimePicker>(order, "dtDate").Value = new DateTime(2030, 3, 28);
+            Field<Button>(order, "btnSelectMenuAll").PerformClick();
+            Assert.Contains("発注しました。", Run(() => Field<Button>(order, "btnOK").PerformClick()));
+            Assert.Null(grid[1, "食品発注情報ID"]);   // nothing left to order
+            order.FindForm().Close();
+            Assert.Equal("2 2030-03-28 20 2030-03-28", string.Join(" ", new[] { "試験米", "試験卵" }.Select(food => TestDb.Scalar(Db,
+                $"SELECT hatutani || ' ' || to_char(hatudate, 'YYYY-MM-DD') FROM OrFoodHatuInfo WHERE groupcode = 'T023' AND shirefoodname = '{food}' AND hatukbn"))));
+        }
+
+        /// <summary>Orders placed on 2030-03-28 for delivery on 2030-04-01: 2 bags of rice and 20 eggs.</summary>
+        static void SeedOrders() => TestDb.Execute(Db,
+            "INSERT INTO OrFoodHatuInfo (groupcode, foodhatuid, shireid, shirename, shirefoodname, shiretani, kikaku, tanka, tax, hatunum, hatutani, hatukbn, yoteidate, hatudate, foodid, shirekbn, zaikokbn, kindid, deletekbn, syori) VALUES" +
+            " ('T023', 902301, 1, '試験商店', '試験米', '袋', 1000, 500, 8, 1600, 2, true, '2030-04-01', '2030-03-28', 'T023-01', '試験の穀類', false, 1, false, false)," +
+            " ('T023', 902302, 2, '試験卵屋', '試験卵', '個', 50, 30, 8, 1000, 20, true, '2030-04-01', '2030-03-28', 'T023-02', '試験の卵類', false, 1, false, false)");
+
+        static OrderPrint OpenPrintTab()
+        {
+            // The installer's key, spelled as PathService reads it: the templates are in the test's folder.
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\GallaNiaOnlineV90\").SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            OptionService.blOption[(int)OptionType.過去献立入力機能強化1] = true;
+            try { return Show(new OrderPrint()); }
+            finally { OptionService.blOption[(int)OptionType.過去献立入力機能強化1] = false; }
+        }
+
+        /// <summary>Picks the report button, then OK in the date input; each report dialog is handed to report and closed.</summary>
+        static List<string> PrintReport(OrderPrint tab, string button, Action<OrderSpPrint> report)
+        {
+            Button kind = tab.Controls.Find(button, true).OfType<Button>().Single();
+            List<string> messages = Run(() => kind.PerformClick());
+            var input = Field<NutritionSearchForm.UserControls.UsOrderDateInput>(tab, "usOrderDateInput1");
+            messages.AddRange(Run(() => Field<Button>(input, "btnOk").PerformClick(), top =>
+            {
+                if (top is OrderSpPrint sp)
+                {
+                    report(sp);
+                    Field<Button>(sp, "button1").PerformClick();
+                }
+                else if (top.GetType().FullName.EndsWith("CommonDialog+DialogForm"))   // Mono's SaveFileDialog
+                {
+                    FindAll<ComboBox>(top).First(b => b.Text.EndsWith(".xlsx")).Text = Path.Combine(Path.GetTempPath(), "T023-業者毎発注書.xlsx");
+                    FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
+                }
+            }));
+            return messages;
+        }
+
+        static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
+            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
+
+        [Fact]
+        public void TheOrderSheetOfADayHasASheetPerSupplierAndIsSavedAsAWorkbook()
+        {
+            Seed();
+            SeedOrders();
+            OrderPrint tab = OpenPrintTab();
+            string file = Path.Combine(Path.GetTempPath(), "T023-業者毎発注書.xlsx");
+            File.Delete(file);
+            bool refusedWithoutFile = false;
+            try
+            {
+                List<string> messages = PrintReport(tab, "btnPrintKind01", sp =>
+                {
+                    var spread = Field<FpSpread>(sp, "Spread1");
+                    Assert.Equal(2, spread.Sheets.Count);
+                    Assert.Equal("試験商店　様", spread.Sheets[0].Cells[3, 1].Value);
+                    Assert.Equal("試験米", spread.Sheets[0].Cells[9, 1].Value);
+                    Assert.Equal("2000g", spread.Sheets[0].Cells[9, 2].Value);
+                    Field<Button>(sp, "btnSave").PerformClick();   // the demo edition saves nothing
+                    refusedWithoutFile = !File.Exists(file);
+                    OptionService.blOption[(int)OptionType.Demo] = true;
+                    Field<Button>(sp, "btnSave").PerformClick();
+                });
+                Assert.Equal(new[] { "この機能はご利用いただけません。", "出力が完了しました。" }, messages);
+                Assert.True(refusedWithoutFile);
+            }
+            finally { OptionService.blOption[(int)OptionType.Demo] = false; }
+            tab.FindForm().Close();
+            IWorkbook book;
+            using (var stream = File.OpenRead(file)) book = WorkbookFactory.Create(stream);
+            File.Delete(file);
+            Assert.Equal(" 試験卵屋", book.GetSheetAt(1).SheetName);
+            Assert.Equal("20(個)", book.GetSheetAt(1).GetRow(9).GetCell(3).StringCellValue);
+        }
+
+        /// <summary>Types a value into a grid cell through the grid's editor, as a user does.</summary>
+        static void Edit(C1FlexGrid grid, int row, int col, string text)
+        {
+            grid.Row = row;
+            grid.Col = col;
+            grid.StartEditing(row, col);
+            grid.Editor.Text = text;
+            grid.FinishEditing();
+        }
+
+        [Fact]
+        public void TheHistoryListsTheOrdersOfADayAndDeletesThem()
+        {
+            Seed();
+            SeedOrders();
+            var history = Show(new NutritionOrderHistory());
+            Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(history, "cmbOrder").SelectedIndex = 0;   // 即日発注食品
+            Field<DateTimePicker>(history, "dtDate").Value = new DateTime(2030, 3, 28);
+            var grid = Field<C1FlexGrid>(history, "grdFood");
+            int eggs = RowOf(grid, "仕入れ食品名", "試験卵");
+            Assert.Equal("試験卵屋 20 1000 600", $"{grid[eggs, "業者"]} {grid[eggs, "発注量"]} {grid[eggs, "発注g数"]} {grid[eggs, "発注額"]}");
+
+            Assert.Contains("データを削除しました。", Run(() => Field<Button>(history, "btnDelete").PerformClick()));
+            history.FindForm().Close();
+            Assert.Equal(0L, TestDb.Scalar(Db, "SELECT count(*) FROM OrFoodHatuInfo WHERE groupcode = 'T023'"));
+        }
+
+        [Fact]
+        public void ACostEditedOnTheCostScreenIsRegistered()
+        {
+            Seed();
+            NMService.isOrderSettingChanged = true;   // as the main form leaves it after a supplier change
+            var setting = Show(new OrderSetting());
+            setting.IsLoad = true;
+            var grid = Field<C1FlexGrid>(setting, "grdFood");
+            int rice = RowOf(grid, "食品番号", "T023-01");
+            Edit(grid, rice, grid.Cols["単価"].Index, "600");
+            Assert.Contains("データを更新しました", string.Join(" ", Run(() => Field<Button>(setting, "btnRegister").PerformClick())));
+            setting.FindForm().Close();
+            Assert.Equal(600L, TestDb.Scalar(Db, "SELECT tanka FROM OrFoodShireInfo WHERE groupcode = 'T023' AND foodid = 'T023-01' AND NOT deletekbn"));
+        }
+
+        [Fact]
+        public void SuppliersAndTheOwnCompanyAreRegistered()
+        {
+            Seed();
+            var company = Show(new OrderCompany());
+            Run(() => Field<Button>(company, "btnSearch").PerformClick(), top =>
+            {
+                Field<TextBox>(top, "txtShireName").Text = "卵";   // the search lists the suppliers whose name holds it
+                Field<Button>(top, "btnOk").PerformClick();
+            });
+            Assert.Equal("試験卵屋", Field<TextBox>(company, "txtCompanyName").Text);
+            Field<Button>(company, "btnNew").PerformClick();
+            Assert.Equal("3", Field<TextBox>(company, "txtCompanyID").Text);
+            Field<TextBox>(company, "txtCompanyName").Text = "試験青果";
+            Field<TextBox>(company, "txtTel").Text = "03-0000-0003";
+            Assert.Contains("データを更新しました", string.Join(" ", Run(() => Field<Button>(company, "btnRegist").PerformClick())));
+            Assert.Equal("試験青果", Field<C1FlexGrid>(company, "grdCompany")[3, "ShireName"]);
+
+            Field<TextBox>(company, "txtOwnCompanyName").Text = "試験病院";
+            Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(company, "cmbFractions").SelectedValue = 3;
+            Run(() => Field<Button>(company, "btnOwnRegist").PerformClick());
+            company.FindForm().Close();
+            Assert.Equal("03-0000-0003", TestDb.Scalar(Db, "SELECT tel FROM OrShireMst WHERE groupcode = 'T023' AND shirename = '試験青果'"));
+            Assert.Equal("試験病院 3", TestDb.Scalar(Db, "SELECT companyname || ' ' || taxcalc FROM OrBasicInfo WHERE groupcode = 'T023'"));
+        }
+
+        [Fact]
+        public void FoodKindMarksAreOfferedOnlyWithTheOrderOptionAndRegistered()
+        {
+            Seed();
+            TestDb.Execute(Db, "UPDATE OrKindInfo SET kbn1 = '' WHERE groupcode = 'T023'");
+            var master = Show(new OrderSettingMaster());
+            var kinds = Field<C1FlexGrid>(master, "grdFoodKindInf");
+            int kind = RowOf(kinds, "食種ID", 9023);
+            kinds.Row = kind;
+            kinds.Col = 4;
+            Raise(kinds, "OnClick");
+            Assert.Equal("", kinds.Cols[4].ComboList);   // no order, cost or cooking option: no marks to choose
+            kinds.FinishEditing();
+
+            OptionService.blOption[(int)OptionType.Order] = true;
+            try
+            {
+                var master2 = Show(new OrderSettingMaster());
+                kinds = Field<C1FlexGrid>(master2, "grdFoodKindInf");
+                kinds.Row = kind;
+                kinds.Col = 4;
+                Raise(kinds, "OnClick");
+                Assert.Equal("◎|", kinds.Cols[4].ComboList);
+                kinds.Editor.Text = "◎";
+                kinds.FinishEditing();
+                Run(() => Field<Button>(master2, "btnFKInfRegister").PerformClick());
+                master2.FindForm().Close();
+            }
+            finally { OptionService.blOption[(int)OptionType.Order] = false; }
+            master.FindForm().Close();
+            Assert.Equal("◎", TestDb.Scalar(Db, "SELECT kbn1 FROM OrKindInfo WHERE groupcode = 'T023' AND foodkindid = 9023"));
+        }
+    }
+}
