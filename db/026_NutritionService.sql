@@ -331,3 +331,11 @@ INSERT INTO timezonemaster (timeid, timename) SELECT v.id, v.name FROM (VALUES (
 -- Access's IIf, which FoodKbnDataDL's ORDER BY uses.
 CREATE OR REPLACE FUNCTION iif(boolean, anycompatible, anycompatible) RETURNS anycompatible
   LANGUAGE sql IMMUTABLE AS $$ SELECT CASE WHEN $1 THEN $2 ELSE $3 END $$;
+
+-- The 18 food groups of the standard food composition tables (FoodGroup is the master every food,
+-- combo and group report reads; foods keep their group in foodingredientchart.foodgroupid).
+INSERT INTO foodgroup (foodgroupid, foodgroupname, sortid)
+SELECT v.id, v.name, v.id FROM (VALUES (1, '穀類'), (2, 'いも及びでん粉類'), (3, '砂糖及び甘味類'), (4, '豆類'), (5, '種実類'),
+  (6, '野菜類'), (7, '果実類'), (8, 'きのこ類'), (9, '藻類'), (10, '魚介類'), (11, '肉類'), (12, '卵類'), (13, '乳類'),
+  (14, '油脂類'), (15, '菓子類'), (16, 'し好飲料類'), (17, '調味料及び香辛料類'), (18, '調理済み流通食品類')) AS v(id, name)
+WHERE NOT EXISTS (SELECT 1 FROM foodgroup WHERE foodgroupid = v.id);

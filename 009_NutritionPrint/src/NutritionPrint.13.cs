@@ -1,21 +1,16 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GrapeCity.Win.PlusPak;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using C1.Win.C1FlexGrid;
 using System.Threading;
 using System.Drawing.Printing;
 
-using NutritionService.DataAccess.Accessor;
-using NutritionService.DataAccess.DataSet;
-using NutritionService.DataAccess.Model;
 using NutritionService.Classes;
 using NutritionService.Forms;
 using NutritionService.Enums;
 using NutritionSearchForm;
-using NutritionControl;
 using NutritionPrint.Forms;
 
 
@@ -258,7 +253,7 @@ public partial class NutritionPrint : UserControl
 		if (PrintName != "買い物リスト")
 		{
 			threadB = new Thread(new ThreadStart(ThreadB_Method));
-			frmMessage = new NutritionService.Forms.PrintMessages();
+			frmMessage = new NutritionAllergyInf.Forms.StatisticsMessages();
 			threadB.Start();
 		}
 		// Day menu IDs are checked first, then meal menus, then single items. Only the first
@@ -363,7 +358,7 @@ public partial class NutritionPrint : UserControl
 		// The progress message runs on a separate thread while the print data is loaded. Each
 		// print method aborts this thread just before its preview opens.
 		threadB = new Thread(new ThreadStart(ThreadB_Method));
-		frmMessage = new NutritionService.Forms.PrintMessages();
+		frmMessage = new NutritionAllergyInf.Forms.StatisticsMessages();
 		threadB.Start();
 
 		switch (PrintName)

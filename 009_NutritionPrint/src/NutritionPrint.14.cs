@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using C1.Win.C1FlexGrid;
 using FarPoint.Win.Spread.CellType;
-using C1.Win.C1Excel;
 using FarPoint.Win.Spread;
 using GrapeCity.Win.Editors;
 namespace NutritionPrint
@@ -21,7 +20,7 @@ namespace NutritionPrint
             // A new thread and message form are created on every call, replacing the references
             // from any earlier run.
             threadB = new System.Threading.Thread(new System.Threading.ThreadStart(ThreadB_Method));
-            frmMessage = new NutritionService.Forms.PrintMessages();
+            frmMessage = new NutritionAllergyInf.Forms.StatisticsMessages();
             threadB.Start();
 
             // RunName must exactly match one of these case labels. Any other value starts the

@@ -6,13 +6,7 @@ using Microsoft.Win32;
 using NutritionService;
 using GrapeCity.Win.Editors;
 using NutritionService.Forms;
-using NutritionService.Message;
-using NutritionService.Common;
-using NutritionService.Repository.ProdactCodeRepository;
 using NutritionPrint.Forms;
-using NutritionPrint.Repository;
-using NutritionPrint.Repository.ProdactCodeRepository;
-using NutritionService.Tables.Entity;
 #endregion
 
 namespace NutritionPrint
@@ -29,9 +23,10 @@ namespace NutritionPrint
 
         /// <summary>
         /// Starts null, unlike the two dialogs above, so the message window exists only once
-        /// something assigns it.
+        /// something assigns it. It is 007's progress window, which the worker thread runs as its
+        /// own window (a modal one on that thread would freeze the program under Mono once aborted).
         /// </summary>
-        private static PrintMessages frmMessage = null;
+        private static NutritionAllergyInf.Forms.StatisticsMessages frmMessage = null;
 
         /// <summary>
         /// A struct, so copying an entry copies every field and changing the copy leaves the

@@ -25,7 +25,6 @@ using NutritionService.BObject;
 using NutritionService.Classes;
 using NutritionService.Enums;
 using NutritionService.BLogic;
-using NutritionService.DAO;
 using NutritionService.Forms;
 using NutritionControls;
 using NutritionControls.UserControlClasses;
@@ -81,38 +80,7 @@ namespace NutritionPrint
         private DataSet ds;
         private DataTable dtMealMenuData;
 
-        private System.ComponentModel.IContainer components;
-        private Button btnPrintMenu01;
-        private Button btnPrintMenu02;
-        private Button btnPrintMenu03;
-        private Button btnPrintMenu04;
-        private Button btnPrintMenu05;
-        private Button btnPrintMenu06;
-        private Button btnZoomIn;
-        private Button btnZoomOut;
-        private Label lblZoom;
-        private Button button12;
-        private Button btnPrint;
-        private Label lblPath;
-        private Button btnPrintMenu07;
-        private Button btnDataConvert01;
-        private Button btnPrintMenu08;
-        private Button btnPrintMenu09;
-        private Button btnPrintMenu10;
         private AxOfficeViewer.AxOfficeViewer axOfficeViewer1;
-        private Button btnPrintMenu11;
-        private Button btnPrintTestFood;
-        private Button btnWeeklyMenu;
-        private Button ptnPrintNutritionReport;
-        private Button btnPrintMenu12;
-        private NutritionSearchForm.UserControls.UsSearchMealOnly usSearchMealOnly1;
-        private NutritionSearchForm.UserControls.UsStatisticsSearch usStatisticsSearch1;
-        private NutritionSearchForm.UserControls.UsWeekSearch usWeekSearch1;
-        private NutritionSearchForm.UserControls.UsWeekSearch usWeekSearch2;
-        private NutritionSearchForm.UserControls.UsWeekSearch usWeekSearch3;
-        private NutritionSearchForm.UserControls.UsWeekSearch usWeekSearch4;
-        private NutritionSearchForm.UserControls.UsWeekSearch usWeekSearch5;
-        private NutritionSearchForm.UserControls.UsWeekSearch usWeekSearch6;
 
         #endregion
 
@@ -692,7 +660,7 @@ namespace NutritionPrint
         private void Get_OneDayPrintData(int oneDayMenuId, ref DataTable dtMaster, ref DataTable dtBreakFast, ref DataTable dtLunch, ref DataTable dtDinner, ref DataTable dtMid, ref DataSet ds, ref OneDayMenuData oneDayMenuData)
         {
             //印刷対象のテーブルを作成する
-            ds = FoodMenuPlannerDayService.CreateTable(this.GroupCode, oneDayMenuId, ref oneDayMenuData);
+            ds = FoodMenuPlannerDayService.CreateTable(this.GroupCode, oneDayMenuId, out oneDayMenuData);
 
             // When the service returns null or an empty DataSet, every ref table keeps its
             // previous contents. This means data from an earlier menu can remain loaded.

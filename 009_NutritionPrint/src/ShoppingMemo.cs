@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using Npgsql;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing.Printing;
@@ -153,8 +153,8 @@ namespace NutritionPrint
         /// </summary>
         private List<NutritionService.BObject.OneItemMenuMaster> GetOneItemMenuList()
         {
-            OleDbDataReader dtrRecord;
-            MdbService service = new MdbService();
+            NpgsqlDataReader dtrRecord;
+            PosGreService service = new PosGreService();
             List<NutritionService.BObject.OneItemMenuMaster> lstTarget = null;
 
             lstTarget = new List<NutritionService.BObject.OneItemMenuMaster>();
@@ -188,7 +188,7 @@ namespace NutritionPrint
         /// </summary>
         /// <param name="r_dtrRecord"></param>
         /// <returns></returns>
-        private static NutritionService.BObject.OneItemMenuMaster FillDataGetOneItemMenuList(OleDbDataReader r_dtrRecord)
+        private static NutritionService.BObject.OneItemMenuMaster FillDataGetOneItemMenuList(NpgsqlDataReader r_dtrRecord)
         {
             // Null columns fall back to 0 or an empty name.
             return new OneItemMenuMaster
@@ -204,8 +204,8 @@ namespace NutritionPrint
         /// </summary>
         private void SetOneItemMenuToGrid()
         {
-			OleDbDataReader dtrRecord;
-			MdbService service = new MdbService();
+			NpgsqlDataReader dtrRecord;
+			PosGreService service = new PosGreService();
             string strParam1 = "";
             string strParam2 = "";
 
@@ -236,12 +236,12 @@ namespace NutritionPrint
             if (searchType == SearchType.OneDayMenuSingleSearch)
             { 
 				// The adjusted amount is sum / ((100 - ScrappageRate) / 100), rounded half up to
-				// two decimals by scaling by 100, adding 0.5 and truncating with Int. For example,
-				// a sum of 10 at a rate of 3 gives 10 / 0.97 = 10.3093, then Int(1030.93 + 0.5) =
+				// two decimals by scaling by 100, adding 0.5 and truncating with floor. For example,
+				// a sum of 10 at a rate of 3 gives 10 / 0.97 = 10.3093, then floor(1030.93 + 0.5) =
 				// 1031, then 10.31.
 				str = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName, " +
 				"cdbl(Sum(OneItemMenuMaterialMaster.QuantityConsumed)) AS " + strParam1 + ", FoodIngredientChart.ScrappageRate, " +
-				"cdbl((Int(((cdbl(Sum(QuantityConsumed))/((cdbl(100)-cdbl(ScrappageRate))/cdbl(100)))*cdbl(100))+cdbl(0.5)))/cdbl(100)) AS " + strParam2 + " ";
+				"cdbl((floor(((cdbl(Sum(QuantityConsumed))/((cdbl(100)-cdbl(ScrappageRate))/cdbl(100)))*cdbl(100))+cdbl(0.5)))/cdbl(100)) AS " + strParam2 + " ";
 				str = str + " FROM (OneItemMenuData RIGHT JOIN (OneItemMenuMaterialMaster INNER JOIN (FoodIngredientChart LEFT JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID) LEFT JOIN OneMealMenuData ON OneItemMenuData.MealMenuMasterID = OneMealMenuData.MealMenuMasterID ";
 				// A day reaches its dishes through OneMealMenuData.OneDayMenuID. Filtering on that
 				// column drops the rows that the outer joins would otherwise keep without a meal.
@@ -266,7 +266,7 @@ namespace NutritionPrint
 				// OneItemMenuData directly.
 				str = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName, " +
 				"cdbl(Sum(OneItemMenuMaterialMaster.QuantityConsumed)) AS " + strParam1 + ", FoodIngredientChart.ScrappageRate, " +
-				"cdbl((Int(((cdbl(Sum(QuantityConsumed))/((cdbl(100)-cdbl(ScrappageRate))/cdbl(100)))*cdbl(100))+cdbl(0.5)))/cdbl(100)) AS " + strParam2 + " ";
+				"cdbl((floor(((cdbl(Sum(QuantityConsumed))/((cdbl(100)-cdbl(ScrappageRate))/cdbl(100)))*cdbl(100))+cdbl(0.5)))/cdbl(100)) AS " + strParam2 + " ";
 				str = str + " FROM OneItemMenuData RIGHT JOIN (OneItemMenuMaterialMaster INNER JOIN (FoodIngredientChart LEFT JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID ";
 				str = str + " WHERE (OneItemMenuData.MealMenuMasterID) in (";
                 for (int i = 0; i < menuIdList.Count; i++)
@@ -287,7 +287,7 @@ namespace NutritionPrint
 				// themselves.
 				str = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName, " +
 				"cdbl(Sum(OneItemMenuMaterialMaster.QuantityConsumed)) AS " + strParam1 + ", FoodIngredientChart.ScrappageRate, " +
-				"cdbl((Int(((cdbl(Sum(QuantityConsumed))/((cdbl(100)-cdbl(ScrappageRate))/cdbl(100)))*cdbl(100))+cdbl(0.5)))/cdbl(100)) AS " + strParam2 + " ";
+				"cdbl((floor(((cdbl(Sum(QuantityConsumed))/((cdbl(100)-cdbl(ScrappageRate))/cdbl(100)))*cdbl(100))+cdbl(0.5)))/cdbl(100)) AS " + strParam2 + " ";
 				str = str + " FROM OneItemMenuMaterialMaster INNER JOIN (FoodIngredientChart LEFT JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber ";
 				str = str + " WHERE (OneItemMenuMaterialMaster.OneItemMenuMasterID) in (";
                 for (int i = 0; i < menuIdList.Count; i++)
@@ -360,8 +360,8 @@ namespace NutritionPrint
         /// </summary>
         private List<NutritionService.BObject.OneDayMenuData> GetOneDayMenuList()
         {
-            OleDbDataReader dtrRecord;
-            MdbService service = new MdbService();
+            NpgsqlDataReader dtrRecord;
+            PosGreService service = new PosGreService();
             List<NutritionService.BObject.OneDayMenuData> lstTarget = null;
 
             lstTarget = new List<NutritionService.BObject.OneDayMenuData>();
@@ -392,7 +392,7 @@ namespace NutritionPrint
         /// </summary>
         /// <param name="r_dtrRecord"></param>
         /// <returns></returns>
-        private static NutritionService.BObject.OneDayMenuData FillDataGetOneDayMenuList(OleDbDataReader r_dtrRecord)
+        private static NutritionService.BObject.OneDayMenuData FillDataGetOneDayMenuList(NpgsqlDataReader r_dtrRecord)
         {
             // A null MenuDate becomes today's date.
             return new OneDayMenuData
@@ -408,8 +408,8 @@ namespace NutritionPrint
         /// </summary>
         private List<NutritionService.BObject.OneMealMenuMaster> GetOneMealMenuList()
         {
-            OleDbDataReader dtrRecord;
-            MdbService service = new MdbService();
+            NpgsqlDataReader dtrRecord;
+            PosGreService service = new PosGreService();
             List<NutritionService.BObject.OneMealMenuMaster> lstTarget = null;
 
             lstTarget = new List<NutritionService.BObject.OneMealMenuMaster>();
@@ -441,7 +441,7 @@ namespace NutritionPrint
         /// </summary>
         /// <param name="r_dtrRecord"></param>
         /// <returns></returns>
-        private static NutritionService.BObject.OneMealMenuMaster FillDataGetMealMenuList(OleDbDataReader r_dtrRecord)
+        private static NutritionService.BObject.OneMealMenuMaster FillDataGetMealMenuList(NpgsqlDataReader r_dtrRecord)
         {
             return new OneMealMenuMaster
             {

@@ -186,8 +186,7 @@ namespace NutritionControls.Tests
         public void ANewFoodIsRegisteredWithItsNutrients()
         {
             TestDb.Execute("eiyoudb", "DELETE FROM foodingredientcharttomato WHERE foodid IN (SELECT foodid FROM foodingredientchart WHERE foodnumber = 'T019-08');" +
-                "DELETE FROM foodingredientchart WHERE foodnumber = 'T019-08';" +
-                "INSERT INTO foodgroup (foodgroupid, foodgroupname, sortid) SELECT 1, '穀類', 1 WHERE NOT EXISTS (SELECT 1 FROM foodgroup WHERE foodgroupid < 30)");
+                "DELETE FROM foodingredientchart WHERE foodnumber = 'T019-08'");
             using (var form = new Form())
             {
                 var page = Show(form, new FoodManagement());

@@ -10,6 +10,7 @@ using NutritionService.Classes;
 using NutritionService.Forms;
 using NutritionService.BObject;
 using NutritionService.BLogic;
+using NutritionService.Enums;
 using System.IO;
 
 using C1.Win.C1FlexGrid;

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using GrapeCity.Win.PlusPak;
 using System;
 using NutritionService.Classes;
 using NutritionService.BLogic;

@@ -1,7 +1,6 @@
 using FarPoint.Win.Spread.CellType;
 using NutritionService.BLogic;
 using NutritionService.BObject;
-using NutritionService.ChildForm;
 using NutritionService.Classes;
 using System;
 using System.Collections;

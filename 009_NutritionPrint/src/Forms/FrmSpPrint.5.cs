@@ -17,7 +17,6 @@ using Microsoft.Win32;
 using System.Linq;
 using NutritionService.Forms;
 using NutritionService.Enums;
-using NutritionControls.Classes;
 
 namespace NutritionPrint.Forms
 {

@@ -35,7 +35,7 @@ DataTable dataTable)
             double[] Denominator = new double[8];
             List<PrChange> prList = new List<PrChange>();
             List<int> chkList = new List<int>();
-            prList = NutritionService.BLogic.PrChangeManager.GetList(NMService.isGroupId, EnumClasses.PrChangeKbn.EiyouChange.ToString());
+            prList = NutritionService.BLogic.PrChangeManager.GetList(NMService.isGroupId, "EiyouChange");
             //　印字栄養素の名称と単位をセーブ
             int a = 0;
             // Slots start as empty strings so the later != "" checks can tell an unused slot from

@@ -9,8 +9,6 @@ using NutritionService.Forms;
 using NutritionService.Enums;
 using NutritionService.Classes;
 
-using NutritionAllergyInf.BObject;
-using NutritionAllergyInf.BLogic;
 using NutritionControls;
 using NutritionSearchForm.Forms;
 

@@ -323,7 +323,7 @@ namespace NutritionPrint.Forms
             // These flags are read here, but the conversion below reads them directly from
             // oneDayMenuData.
             var chkScrap = oneDayMenuData.ScrappageFlag;
-            bool chkWeight = oneDayMenuData.WeightchangeFlag;
+            var chkWeight = oneDayMenuData.WeightchangeFlag;
 
             string[,] itemArray = new string[5, 200];
             string[,] eiyouAdd = new string[5, 9];
@@ -667,7 +667,7 @@ namespace NutritionPrint.Forms
             // These flags are read here, but the conversion below reads them directly from
             // oneMealMenuMaster.
             var chkScrap = oneMealMenuMaster.ScrappageFlag;
-            bool chkWeight = oneMealMenuMaster.WeightchangeFlag;
+            var chkWeight = oneMealMenuMaster.WeightchangeFlag;
 
             string[,] itemArray = new string[5, 200];
             string[,] eiyouAdd = new string[5, 9];

@@ -615,11 +615,11 @@ namespace NutritionStatistics.Forms
             int iLen = 4 + KbnWeight.Count - 1;
             Spread1.ActiveSheet.RemoveColumns(iLen, maxlen - iLen);
             Spread1.ActiveSheet.ColumnCount = iLen + 1;
-            // Rows iLen2 to 99 are removed, so the nutrient block moves up by 100 − iLen2. For
-            // example, 10 groups move it from row 102 to row 17, which is still inside the 40 rows
-            // kept.
+            // Rows after the total row (iLen2) to 99 are removed, so the nutrient block moves up by
+            // 99 − iLen2. For example, 10 groups move it from row 102 to row 18, which is still
+            // inside the 40 rows kept.
             int iLen2 = FoodKbnMokuhyoList.Count + 5;
-            Spread1.ActiveSheet.RemoveRows(iLen2, 100 - iLen2);
+            Spread1.ActiveSheet.RemoveRows(iLen2 + 1, 100 - iLen2 - 1);
             Spread1.ActiveSheet.RowCount = 40;
         }
         /// <summary>
@@ -688,7 +688,7 @@ namespace NutritionStatistics.Forms
 
             Spread1.ActiveSheet.ColumnCount = 186;
             int iLen = FoodKbnMokuhyoList.Count + 8;
-            Spread1.ActiveSheet.RemoveRows(iLen, 100 - iLen - 1);
+            Spread1.ActiveSheet.RemoveRows(iLen + 1, 100 - iLen - 2);
             Spread1.ActiveSheet.RowCount = row + 2;
         }
         /// <summary>
@@ -1194,7 +1194,7 @@ namespace NutritionStatistics.Forms
                 cntOutRow--;
                 MenuCount++;
             }
-            Spread1.ActiveSheet.RemoveRows(MenuCount - 1, 5000 - MenuCount + 1);
+            Spread1.ActiveSheet.RemoveRows(MenuCount, 5000 - MenuCount);
             PrArea(0, 0, MenuCount + 1, 8);
             Spread1.ActiveSheet.RowCount = MenuCount + 1;
             Spread1.ActiveSheet.ColumnCount = 16;
@@ -2354,7 +2354,7 @@ namespace NutritionStatistics.Forms
                     // NoFlagsSet adds nothing, so the file is written in the OOXML (.xlsx) format.
                     // Any exception is caught and only the failure message is shown, without the
                     // exception details.
-                    Spread1.SaveExcel(TargetFileDialog.FileName, FarPoint.Excel.ExcelSaveFlags.NoFlagsSet + FarPoint.Excel.ExcelSaveFlags.UseOOXMLFormat);
+                    Spread1.SaveExcel(TargetFileDialog.FileName, FarPoint.Excel.ExcelSaveFlags.NoFlagsSet | FarPoint.Excel.ExcelSaveFlags.UseOOXMLFormat);
                     NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I3085", NutritionService.Enums.MessageType.Infomation);//Excel出力しました。
                 }
                 catch

@@ -1,14 +1,9 @@
-using static NutritionStatistics.ConstantClasses.StatisticsToolManagerConstant;
-using static NutritionStatistics.ConstantClasses.FormManagerConstant;
-using static NutritionStatistics.ConstantClasses.TypeDefinitions;
 using static NutritionService.Classes.DBService;
 
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Core;
-using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 
 using NutritionControls;
@@ -16,10 +11,7 @@ using NutritionService.Classes;
 using NutritionService.BObject;
 
 using NutritionService.BLogic;
-using NutritionSearchForm_Excel;
 using DataManager = NutritionService.Classes.DBService;
-using MessageManager = NutritionService.Classes.MessageManager;
-using StringClass = NutritionService.Classes.StringClass;
 namespace NutritionStatistics.StatisticsToolClasses
 {
     public partial class StatisticsToolManager : IDisposable

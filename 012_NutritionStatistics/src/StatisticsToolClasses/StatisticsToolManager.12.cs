@@ -1,11 +1,6 @@
 using System;
-using c1 = C1.Win.FlexChart;
-using Interop.OfficeViewer;
 using NutritionService;
 using NutritionService.BObject;
-using NutritionStatistics.StatisticsForms;
-using NutritionStatistics.StatisticsToolClasses.StatisticsPanels;
-using NutritionStatistics.NutritionStatisticsAnalyse;
 using System.Windows.Forms;
 using DataRow = System.Data.DataRow;
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using NutritionService.Classes;
 using NutritionService.BObject;
-using NutritionService.DService;
-using NutritionService.DObject;
 using FarPoint.Win.Spread;
 
 namespace NutritionStatistics.StatisticsToolClasses

@@ -1,12 +1,10 @@
 namespace NutritionStatistics.StatisticsToolClasses
 {
     using NutritionService.BLogic;
-    using NutritionService.DataService;
     using NutritionService.BObject;
     using System;
     using System.Windows.Forms;
     using NutritionService;
-    using NutritionService.Share;
 
     /// <summary>
     /// 集計ツール管理用クラス

@@ -392,12 +392,11 @@ namespace NutritionStatistics.StatisticsToolClasses
                     m_一品表.Add(PrItemMenu);
                     m_献立栄養.Add(PrList7);
 
-                    // Adds the per-day field accumulators into the period totals once for each
-                    // menu.
-                    Blc.FoodIngredientAminoManager.Sum(m_IngredientAmino_All, m_IngredientAmino_OneDay);
-                    Blc.FoodIngredientFattyManager.Sum(m_IngredientFatty_All, m_IngredientFatty_OneDay);
-                    Blc.FoodIngredientTomatoManager.Sum(m_IngredientTomato_All, m_IngredientTomato_OneDay);
-                    Blc.FoodIngredientCarManager.Sum(m_IngredientCar_All, m_IngredientCar_OneDay);
+                    // Adds this day's totals into the period totals once for each menu.
+                    Blc.FoodIngredientAminoManager.Sum(m_IngredientAmino_All, TotalAmino);
+                    Blc.FoodIngredientFattyManager.Sum(m_IngredientFatty_All, TotalFatty);
+                    Blc.FoodIngredientTomatoManager.Sum(m_IngredientTomato_All, TotalTomato);
+                    Blc.FoodIngredientCarManager.Sum(m_IngredientCar_All, TotalCar);
 
                     intE = 0;
                     for (; intE < FoodKbnMokuhyoList.Count; intE++)
@@ -566,12 +565,12 @@ namespace NutritionStatistics.StatisticsToolClasses
                 for (; mintB < ITEM.Rows.Count; mintB++)
                 {
                     dataRow = ITEM.Rows[mintB];
-                    otoko = (string)dataRow[3];
+                    otoko = (string)dataRow["FoodNumber"];
                     // A "★" row is a dish header and sets the dish name for the ingredient rows
                     // that follow. flag marks the first ingredient after it.
                     if (otoko.Trim() == "★")
                     {
-                        strKitchin = (string)dataRow[4];
+                        strKitchin = (string)dataRow["FoodName"];
                         flag = true;
                         continue;
                     }
@@ -581,8 +580,8 @@ namespace NutritionStatistics.StatisticsToolClasses
                     }
                     else
                     {
-                        temp_0 = "" + (string)dataRow[3];
-                        double temp_2 = Convert.ToDouble(dataRow[5]);
+                        temp_0 = "" + (string)dataRow["FoodNumber"];
+                        double temp_2 = Convert.ToDouble(dataRow["QuantityConsumed"]);
                         temp_3 = temp_2 * fraction;
                         // The group is always taken from the first two digits of the food number,
                         // and anything above 20 is capped at 20. Because totalWeight is indexed as
@@ -633,7 +632,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                             foodItem = foodIngredientList[k];
                             if (temp_0 == foodItem.FoodNumber)
                             {
-                                foodItem.Weight = Ccls.MathService.Round(temp_3, 2);
+                                foodItem.Weight = foodItem.Weight + Ccls.MathService.Round(temp_3, 2);
                                 bol = true;
                                 break;
                             }
@@ -663,8 +662,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                         prMenuMei.ItemMenu = strKitchin;
                         prMenuMei.FoodName = foodItem.FoodName;
                         prMenuMei.FoodId = foodItem.FoodNumber;
-                        // Reports the weight stored on the combined-list entry, not temp_3.
-                        prMenuMei.Weight = foodItem.Weight;
+                        prMenuMei.Weight = Ccls.MathService.Round(temp_3, 2);
                         prMenuMei.ScrapageRate = foodItem.ScrapageRate;
                         prMenuMei.EiyouData = NutritionStatistics.UserControlClasses.DataCalc.SetMenuEiyouData(foodItem.FoodName, Tomato, Fatty, Amino, Car);
                         PrMenu.MenuMei.Add(prMenuMei);
@@ -672,10 +670,10 @@ namespace NutritionStatistics.StatisticsToolClasses
                         prItemMenuMei.ItemMenu = strKitchin;
                         prItemMenuMei.FoodName = foodItem.FoodName;
                         prItemMenuMei.FoodId = foodItem.FoodNumber;
-                        prItemMenuMei.Weight = foodItem.Weight;
+                        prItemMenuMei.Weight = prMenuMei.Weight;
                         prItemMenuMei.ScrapageRate = foodItem.ScrapageRate;
                         // Weight including scrappage. For example, 40 g at a 25% rate gives 50 g.
-                        prItemMenuMei.ScrapageWeight = foodItem.Weight * (100d + foodItem.ScrapageRate) / 100d;
+                        prItemMenuMei.ScrapageWeight = prItemMenuMei.Weight * (100d + foodItem.ScrapageRate) / 100d;
                         PrItemMenu.MenuMei.Add(prItemMenuMei);
                         flag = false;
                         intC++;

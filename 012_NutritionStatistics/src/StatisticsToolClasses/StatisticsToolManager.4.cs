@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using NutritionService.BLogic.Excel;
 using NutritionService.BLogic;
 using NutritionService.BObject;
-using NutritionService.BObject.Excel;
 using NutritionService.Classes;
 using NutritionService.Enums;
 using NutritionStatistics.UserControlClasses;
@@ -138,17 +136,17 @@ namespace NutritionStatistics.StatisticsToolClasses
                 for (k = 0; k < dt.Rows.Count; k++)
                 {
                     dr = dt.Rows[k];
-                    foodKbncode = (string) dr[3];
+                    foodKbncode = (string) dr["FoodNumber"];
                     // Rows holding "★" are dish header rows and blank rows close a dish, as built
                     // by Get_OneMealData and Get_OneItemData. Only real ingredient rows are
                     // totalled.
                     if (foodKbncode.Trim() != "★" && foodKbncode.Trim() != "")
                     {
-                        strFoodNo = (string) dr[3];
+                        strFoodNo = (string) dr["FoodNumber"];
                         // Ingredient weight is scaled to one serving: with NoOfPersons 4 and a
                         // recorded 200 g, each serving counts 50 g. A count of 0 or 1 leaves the
                         // weight unscaled.
-                        dFoodWeight = Convert.ToDouble(dr[5])* PerPerson ;
+                        dFoodWeight = Convert.ToDouble(dr["QuantityConsumed"])* PerPerson ;
                         // The first two digits of the food number give the food group. Groups
                         // above 20 fold into group 20, so the per-group arrays need at least 20
                         // entries or the index below overruns.
@@ -200,14 +198,11 @@ namespace NutritionStatistics.StatisticsToolClasses
                         {
                             wFoodInfo = listFoodInfo[j];
 
-                            // The same food number already in the list only has its weight
-                            // overwritten with this row's weight, not added to it. The list
-                            // therefore holds the last-seen serving weight, not a sum.
+                            // The same food number already in the list has this row's weight
+                            // added to it, so the list holds each food's total.
                             if (strFoodNo == wFoodInfo.FoodNumber)
                             {
-                                // wFoodInfo is the entry already stored in listFoodInfo, so the
-                                // weight set here is the one stored in the list.
-                                wFoodInfo.Weight = MathService.Round(dFoodWeight, 2);
+                                wFoodInfo.Weight += MathService.Round(dFoodWeight, 2);
                                 bFind = true;
                                 break;
                             }
@@ -236,14 +231,12 @@ namespace NutritionStatistics.StatisticsToolClasses
                         //+++成分集計
                         Sf_一品献立_食品集計(ref iMenuCounter, ref strSyukeiDate, ref dblSyukeiDate, food, itemTomato, itemFatty  , itemAmino, itemCar, ref  strSyukeiAllData, ref strSyukeiScore, ref dblSyukeiScore, ref dblSyukeiScoreCItiValue);
 
-                        // When the food was found in the list, wFoodInfo is that list entry.
-                        // Otherwise it is the entry just inserted. Either way its weight equals
-                        // this row's serving weight.
+                        // The dish's rows show this row's serving weight.
                         var wIngredient = new PrMenuMei();
                         wIngredient.ItemMenu = ItemMenuMaster.Name;
                         wIngredient.FoodName = wFoodInfo.FoodName;
                         wIngredient.FoodId = wFoodInfo.FoodNumber;
-                        wIngredient.Weight = wFoodInfo.Weight;
+                        wIngredient.Weight = MathService.Round(dFoodWeight, 2);
                         wIngredient.ScrapageRate = wFoodInfo.ScrapageRate;
                         wIngredient.EiyouData = DataCalc.SetMenuEiyouData(wFoodInfo.FoodName, itemTomato,itemFatty ,itemAmino, itemCar);
                         myFoodMenuData.MenuMei.Add(wIngredient);
@@ -252,11 +245,11 @@ namespace NutritionStatistics.StatisticsToolClasses
                         wIngredient2.ItemMenu = ItemMenuMaster.Name;
                         wIngredient2.FoodName = wFoodInfo.FoodName;
                         wIngredient2.FoodId = wFoodInfo.FoodNumber;
-                        wIngredient2.Weight = wFoodInfo.Weight;
+                        wIngredient2.Weight = wIngredient.Weight;
                         wIngredient2.ScrapageRate = wFoodInfo.ScrapageRate;
                         // The scrapage rate is a percentage added on top of the weight. For
                         // example, 50 g at a rate of 10 gives 55 g.
-                        wIngredient2.ScrapageWeight = wFoodInfo.Weight * (100 + wFoodInfo.ScrapageRate) / 100;
+                        wIngredient2.ScrapageWeight = wIngredient2.Weight * (100 + wFoodInfo.ScrapageRate) / 100;
                         myFoodFItemMenuData.MenuMei.Add(wIngredient2);
 
                         iMenuCounter = iMenuCounter + 1;

@@ -3,13 +3,10 @@ using System.Linq;
 using System.Data;
 using Microsoft.Office.Interop.Excel;
 using NutritionService;
-using NutritionService.MObject;
 using NutritionService.Classes;
 using NutritionSearchForm;
 using NutritionControls;
 using NutritionService.BObject;
-using NutritionService.UseStatisticsToolClasses;
-using NutritionStatistics.FormClasses;
 
 namespace NutritionStatistics.StatisticsToolClasses
 {

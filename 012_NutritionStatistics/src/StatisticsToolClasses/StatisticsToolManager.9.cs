@@ -1,25 +1,10 @@
 using FarPoint.Excel;
 using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.CellType;
 using NutritionService;
 using NutritionService.BObject;
-using NutritionService.Data;
-using NutritionService.Data.KikakuMaster;
-using NutritionService.KikakuMasterBase;
-using NutritionService.MasterRead;
-using NutritionService.Statistics;
-using NutritionService.Statistics.Enum;
-using NutritionService.Util;
-using NutritionStatistics.Common;
-using NutritionStatistics.EvaluationClasses;
-using NutritionStatistics.Methods;
-using NutritionStatistics.XlsAndXlsxClasses;
-using NutritionStatistics.XlsTabs;
 using System;
 using System.Windows.Forms;
-using XLS = FarPoint.Excel.Workbook;
 using XLSX = FarPoint.Win.Spread.FpSpread;
-using OFFICEVIEWER = NutritionStatistics.Methods.XlsView;
 
 namespace NutritionStatistics.StatisticsToolClasses
 {

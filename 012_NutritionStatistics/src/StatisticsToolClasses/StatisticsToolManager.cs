@@ -2,7 +2,6 @@ using NutritionSearchForm;
 using NutritionService;
 using NutritionService.BObject;
 using NutritionService.Enums;
-using NutritionService.Finder;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,7 +10,6 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using FarPoint.Excel;
 using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.CellType;
 using NutritionControls;
 
 namespace NutritionStatistics.StatisticsToolClasses

@@ -1,9 +1,7 @@
 using System;
 using NutritionService;
 using NutritionService.BObject;
-using NutritionService.DBService;
 using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.CellType;
 
 namespace NutritionStatistics.StatisticsToolClasses
 {

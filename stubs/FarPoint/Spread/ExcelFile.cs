@@ -130,6 +130,23 @@ namespace FarPoint.Win.Spread
                 foreach (KeyValuePair<(int, int), CellData> p in view.AllData.OrderBy(p => p.Key))
                 {
                     CellData d = p.Value;
+                    if (d.Value is Image image)
+                    {
+                        // An ImageCellType cell becomes a picture over the cell or its merged block.
+                        CellRange at = view.GetSpan(p.Key.Item1, p.Key.Item2) ?? new CellRange(p.Key.Item1, p.Key.Item2, 1, 1);
+                        using (MemoryStream png = new MemoryStream())
+                        {
+                            image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                            int picture = book.AddPicture(png.ToArray(), PictureType.PNG);
+                            IClientAnchor anchor = book.GetCreationHelper().CreateClientAnchor();
+                            anchor.Row1 = at.Row;
+                            anchor.Col1 = at.Column;
+                            anchor.Row2 = at.Row + at.RowCount;
+                            anchor.Col2 = at.Column + at.ColumnCount;
+                            (sheet.DrawingPatriarch ?? sheet.CreateDrawingPatriarch()).CreatePicture(anchor, picture);
+                        }
+                        continue;
+                    }
                     IRow row = sheet.GetRow(p.Key.Item1) ?? sheet.CreateRow(p.Key.Item1);
                     ICell cell = row.CreateCell(p.Key.Item2);
                     if (d.Formula != null)
@@ -172,6 +189,17 @@ namespace FarPoint.Win.Spread
                 foreach (int r in view.PageBreaks.Where(r => r > 0))
                 {
                     sheet.SetRowBreak(r - 1);
+                }
+            }
+            // A hidden sheet is saved hidden, unless no sheet would show.
+            List<SheetView> views = sheets.ToList();
+            if (views.Any(v => v.Visible))
+            {
+                book.SetActiveSheet(views.FindIndex(v => v.Visible));
+                book.FirstVisibleTab = views.FindIndex(v => v.Visible);
+                for (int i = 0; i < views.Count; i++)
+                {
+                    book.SetSheetHidden(i, views[i].Visible ? SheetState.Visible : SheetState.Hidden);
                 }
             }
             // The file keeps each formula's result too, as Excel saves it.

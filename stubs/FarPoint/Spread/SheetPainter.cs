@@ -100,6 +100,13 @@ namespace FarPoint.Win.Spread
 
         private static void DrawText(Graphics g, CellData d, Rectangle rect, Font font)
         {
+            if (d.Value is Image image)
+            {
+                // An ImageCellType cell: the picture fitted into the cell (or its merged block).
+                float scale = Math.Min(rect.Width / (float)image.Width, rect.Height / (float)image.Height);
+                g.DrawImage(image, rect.X, rect.Y, image.Width * scale, image.Height * scale);
+                return;
+            }
             if (d.Value == null)
             {
                 return;
@@ -114,7 +121,9 @@ namespace FarPoint.Win.Spread
                 : d.HorizontalAlignment == CellHorizontalAlignment.Right ? StringAlignment.Far
                 : d.HorizontalAlignment == CellHorizontalAlignment.Left ? StringAlignment.Near
                 : number ? StringAlignment.Far : StringAlignment.Near;
-            using (StringFormat f = new StringFormat { Alignment = align, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.None })
+            StringAlignment line = d.VerticalAlignment == CellVerticalAlignment.Top ? StringAlignment.Near
+                : d.VerticalAlignment == CellVerticalAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
+            using (StringFormat f = new StringFormat { Alignment = align, LineAlignment = line, Trimming = StringTrimming.None })
             {
                 f.FormatFlags |= StringFormatFlags.NoWrap;
                 g.DrawString(text, font, Brushes.Black, new RectangleF(rect.X + 2, rect.Y, rect.Width - 4, rect.Height), f);

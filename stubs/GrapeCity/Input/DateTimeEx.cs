@@ -20,8 +20,7 @@ namespace GrapeCity.Win.Input.Interop
 
         public static implicit operator DateTimeEx(DateTime value) => new DateTimeEx(value);
 
-        /// <summary>Throws like an empty Nullable when there is no date.</summary>
-        public static implicit operator DateTime(DateTimeEx d) =>
-            d != null ? d.value : throw new InvalidOperationException("The date control holds no date.");
+        /// <summary>No date (an empty control) converts to DateTime.MinValue, which callers read as an open bound.</summary>
+        public static implicit operator DateTime(DateTimeEx d) => d != null ? d.value : DateTime.MinValue;
     }
 }

@@ -1,0 +1,268 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using FarPoint.Win.Spread;
+using Microsoft.Win32;
+using NPOI.SS.UserModel;
+using NutritionSearchForm.UserControls;
+using NutritionService.BObject;
+using NutritionService.Classes;
+using NutritionService.Enums;
+using NutritionService.Forms;
+using NutritionStatistics.Forms;
+using NutritionStatistics.StatisticsToolClasses;
+using Suite.Tests;
+using Xunit;
+
+namespace NutritionStatistics.Tests
+{
+    /// <summary>
+    /// The 統計 tab under Xvfb, over the menus of group T012 (per 100 g: 012精白米 350 kcal, group 1;
+    /// 012鶏卵 150 kcal, group 12): day A (2024-06-03) breakfast 白飯 160 g rice and 卵焼き 50 g egg, day B
+    /// (06-04) lunch, a meal for 2 persons of 白飯; the dish おにぎり holds 100 g rice.
+    /// </summary>
+    [Collection("registry")]
+    public class NutritionStatisticsTests
+    {
+        const int DayA = 901201, DayB = 901202, Lunch = 901202, Rice = 901201, RiceBall = 901203;
+
+        static NutritionStatisticsTests()
+        {
+            var s = ConfigurationManager.AppSettings;
+            DBService.ConnStringSet(s["DbServer"], s["DbPort"], s["DbUser"], s["DbPassword"], s["DbName"]);
+            NMService.isGroupId = "T012";
+            if (NMService.isTimeZone.Count == 0)
+                foreach (var name in new[] { "朝食", "昼食", "夕食", "間食" }) NMService.isTimeZone.Add(new TimeZoneMaster { TimeName = name });
+            string g = "groupcode = 'T012'";
+            TestDb.Execute(s["DbName"],
+                $"DELETE FROM onedaymenudata WHERE {g}; DELETE FROM onemealmenudata WHERE {g}; DELETE FROM onemealmenumaster WHERE {g};" +
+                $"DELETE FROM oneitemmenudata WHERE {g}; DELETE FROM oneitemmenumaster WHERE {g}; DELETE FROM oneitemmenumaterialmaster WHERE {g};" +
+                $"DELETE FROM foodkbnmokuhyo WHERE {g}; DELETE FROM foodkindmaster WHERE foodkindid = 9012;" +
+                "DELETE FROM foodingredientchart WHERE foodid IN (901201, 901202); DELETE FROM foodingredientcharttomato WHERE foodid IN (901201, 901202);" +
+                "DELETE FROM foodingredientchartcar WHERE foodid IN (901201, 901202); INSERT INTO foodingredientchartcar (foodid) VALUES (901201), (901202);" +
+                "INSERT INTO foodkbnmokuhyo (groupcode, foodkbngroupid, foodkbnid, mokuhyo) SELECT 'T012', 0, n, n * 10 FROM generate_series(1, 18) n;" +
+                "INSERT INTO foodkindmaster (foodkindid, foodkindcode, foodkindname) VALUES (9012, 9012, '012食');" +
+                "INSERT INTO foodingredientchart (foodid, indxno, foodnumber, foodname, foodgroupid, scrappagerate, weightchangerate) VALUES" +
+                " (901201, 901201, '01901', '012精白米', 1, 0, 100), (901202, 901202, '12901', '012鶏卵', 12, 15, 100);" +
+                "INSERT INTO foodingredientcharttomato (id, foodid, calorie, protein, fat, carbohydrate) VALUES (901201, 901201, 350, 6, 1, 77), (901202, 901202, 150, 12, 10, 0);" +
+                "INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname, foodkind, foodkindcode, displayflag, itemcreationdate, noofpersons) VALUES" +
+                " ('T012', 901201, '012の白飯', 9012, 9012, true, '2024-06-03', 1), ('T012', 901202, '012の卵焼き', 9012, 9012, true, '2024-06-03', 1)," +
+                " ('T012', 901203, '012のおにぎり', 9012, 9012, true, '2024-06-04', 1);" +
+                "INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber, ingredientname, quantityconsumed, standardunitid) VALUES" +
+                " ('T012', 901201, 901201, 1, '01901', '012精白米', 160, 0), ('T012', 901202, 901202, 1, '12901', '012鶏卵', 50, 0), ('T012', 901203, 901203, 1, '01901', '012精白米', 100, 0);" +
+                "INSERT INTO onemealmenumaster (groupcode, mealmenumasterid, menudate, foodkindcode, menuname, displayflag, noofpersons) VALUES" +
+                " ('T012', 901201, '2024-06-03', 9012, '012の朝', true, 1), ('T012', 901202, '2024-06-04', 9012, '012の昼', true, 2);" +
+                "INSERT INTO oneitemmenudata (groupcode, itemmenuid, mealmenumasterid, oneitemmenumasterid, orderno) VALUES" +
+                " ('T012', 901201, 901201, 901201, 1), ('T012', 901202, 901201, 901202, 2), ('T012', 901203, 901202, 901201, 1);" +
+                "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname, noofpersons) VALUES" +
+                " ('T012', 901201, '2024-06-03', 9012, '012の一日A', 1), ('T012', 901202, '2024-06-04', 9012, '012の一日B', 1);" +
+                "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES" +
+                " ('T012', 901201, 901201, 1, 901201), ('T012', 901202, 901202, 2, 901202);");
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>What a click showed: the message texts, the reports (their sheets) and whether a file dialog came.</summary>
+        class Shown
+        {
+            public List<string> Messages = new List<string>();
+            public List<SheetView> Sheets = new List<SheetView>();
+            public bool FileDialog;
+        }
+
+        /// <summary>Answers every message with OK; in a report presses EXCEL出力 when saveAs is given (saving there), then closes it.</summary>
+        static Shown Run(Action click, string saveAs = null)
+        {
+            var shown = new Shown();
+            var done = new HashSet<Form>();
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
+                if (top == null) return;
+                done.Add(top);
+                timer.Stop();
+                if (top is DisplayMessage)
+                {
+                    shown.Messages.Add(Field<Label>(top, "lblMessage").Text);
+                    Field<Button>(top, "btnOk").PerformClick();
+                }
+                else if (top is StaticsSpPrint report)
+                {
+                    shown.Sheets.Add(Field<FpSpread>(report, "Spread1").ActiveSheet);
+                    // Pressed after this tick, so that the timer answers the dialogs they open (Mono does not re-enter a tick).
+                    report.BeginInvoke((Action)(() =>
+                    {
+                        if (saveAs != null) Field<Button>(report, "btnSave").PerformClick();
+                        Field<Button>(report, "button1").PerformClick();
+                    }));
+                }
+                else if (top.GetType().Name == "DialogForm")
+                {
+                    shown.FileDialog = true;
+                    FindAll<ComboBox>(top).First(b => b.Text.EndsWith(".xlsx")).Text = saveAs;
+                    FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
+                }
+                timer.Start();
+            };
+            timer.Start();
+            try { click(); }
+            finally { timer.Dispose(); }
+            return shown;
+        }
+
+        static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
+            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
+
+        /// <summary>The tab in a window; the templates are read from the program's folder.</summary>
+        static NutritionStatisticsTool OpenTab()
+        {
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\GallaNiaOnlineV90\").SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            var form = new Form { Width = 1300, Height = 650 };
+            var tab = new NutritionStatisticsTool();
+            form.Controls.Add(tab);
+            form.Show();
+            Application.DoEvents();
+            return tab;
+        }
+
+        /// <summary>Marks the menus of a kind (its button in the panel) from June 2024 and presses OK, with the option given.</summary>
+        static Shown Total(NutritionStatisticsTool tab, string kind, bool option, params int[] ids)
+        {
+            var panel = Field<UsStatisticsSearch>(tab, "usStatisticsSearch1");
+            panel.DateFrom = new DateTime(2024, 6, 1);
+            panel.InitDsp();
+            Field<Button>(panel, kind).PerformClick();
+            var grid = Field<C1FlexGrid>(panel, "grdMenu");
+            for (int r = 1; r < grid.Rows.Count; r++) if (ids.Contains(Convert.ToInt32(grid[r, 1]))) grid[r, 0] = "●";
+            OptionService.blOption[(int)OptionType.StatisticsTool] = option;
+            try { return Run(() => Field<Button>(panel, "btnOk").PerformClick()); }
+            finally { OptionService.blOption[(int)OptionType.StatisticsTool] = false; }
+        }
+
+        static StatisticsToolManager Totals(NutritionStatisticsTool tab) => Field<StatisticsToolManager>(tab, "totals");
+
+        static Button Report(NutritionStatisticsTool tab, string name) => Field<Button[]>(tab, "btnReports").First(b => b.Text == name);
+
+        static (int, int) Find(SheetView sheet, object value)
+        {
+            for (int r = 0; r < sheet.RowCount; r++)
+                for (int c = 0; c < sheet.ColumnCount; c++)
+                    if (Equals(sheet.Cells[r, c].Value, value)) return (r, c);
+            throw new Xunit.Sdk.XunitException(value + " is not on the sheet");
+        }
+
+        [Fact]
+        public void DayMenusAreTotalledOnceEachIntoNutrientsFoodGroupsAndFoods()
+        {
+            NutritionStatisticsTool tab = OpenTab();
+            Shown shown = Total(tab, "btnDay", true, DayA, DayB);
+
+            Assert.Equal("一日献立を集計してもよろしいですか？", Assert.Single(shown.Messages));
+            StatisticsToolManager totals = Totals(tab);
+            Assert.Equal(1195, totals.TomatoAll.Calorie, 6);
+            Assert.Equal(320, totals.FoodKbnData[0].AllWeight, 6);
+            Assert.Equal(50, totals.FoodKbnData[11].AllWeight, 6);
+            Assert.Equal(new[] { "012鶏卵:50", "012精白米:320" }, totals.PrFoodList.Select(f => f.FoodName + ":" + f.Weight));
+            Assert.Equal(new DateTime(2024, 6, 3), totals.StartDate);
+            Assert.Equal(new DateTime(2024, 6, 4), totals.ToDate);
+            Assert.Equal(new[] { 560.0, 635.0 }, totals.MenuEiyouData.Select(m => m.Calorie).OrderBy(c => c));
+            Assert.True(Report(tab, "一食毎人数指定食品集計表").Enabled);
+
+            // 食品群別使用量集計表: one column per day, the groups' rows, then the grand total.
+            SheetView usage = Assert.Single(Run(() => Report(tab, "食品群別使用量集計表").PerformClick()).Sheets);
+            int total = Find(usage, "総計(g)").Item1, dayA = Find(usage, "012の一日A").Item2;
+            Assert.Equal(160.0, usage.Cells[5, dayA].Value);
+            Assert.Equal(210.0, usage.Cells[total, dayA].Value);
+            Assert.Equal(370.0, usage.Cells[total, usage.ColumnCount - 1].Value);
+            SheetView nutrients = Assert.Single(Run(() => Report(tab, "食品群別栄養量表").PerformClick()).Sheets);
+            Assert.Equal(370.0, nutrients.Cells[Find(nutrients, "総合計").Item1, 3].Value);
+            // 食品群別荷重平均成分表: per 100 g of each group as used, e.g. rice alone gives its own 350 kcal.
+            SheetView composition = Assert.Single(Run(() => Report(tab, "食品群別荷重平均成分表").PerformClick()).Sheets);
+            Assert.Equal(350.0, composition.Cells[7, 3].Value);
+            tab.FindForm().Close();
+        }
+
+        [Fact]
+        public void MealsCountPerPersonAndDishesSumAFoodUsedInBoth()
+        {
+            NutritionStatisticsTool tab = OpenTab();
+            Assert.Equal("一食献立を集計してもよろしいですか？", Assert.Single(Total(tab, "btnMeal", true, Lunch).Messages));
+            Assert.Equal(280, Totals(tab).TomatoAll.Calorie, 6);
+            Assert.Equal(80, Assert.Single(Totals(tab).PrFoodList).Weight, 6);
+            SheetView perMeal = Assert.Single(Run(() => Report(tab, "一食毎人数指定食品集計表").PerformClick()).Sheets);
+            Assert.Equal("一食毎人数指定食品集計表一食", perMeal.SheetName);
+            Assert.Equal(80.0, perMeal.Cells[Find(perMeal, "012精白米").Item1, 4].Value);
+
+            Total(tab, "btnItem", true, Rice, RiceBall);
+            StatisticsToolManager totals = Totals(tab);
+            Assert.Equal(910, totals.TomatoAll.Calorie, 6);
+            Assert.Equal(260, Assert.Single(totals.PrFoodList).Weight, 6);
+            Assert.Equal(new[] { 100.0, 160.0 }, totals.PrItem.Select(i => i.MenuMei.Single().Weight).OrderBy(w => w));
+            Assert.False(Report(tab, "一食毎人数指定食品集計表").Enabled);
+            tab.FindForm().Close();
+        }
+
+        [Fact]
+        public void ReportsSaveTheFiguresAndTheChartsAsImages()
+        {
+            NutritionStatisticsTool tab = OpenTab();
+            Total(tab, "btnDay", true, DayA, DayB);
+            string file = Path.Combine(Path.GetTempPath(), "stat-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            OptionService.blOption[(int)OptionType.Demo] = true;
+            Shown shown;
+            try { shown = Run(() => Report(tab, "食品別使用量集計表").PerformClick(), file); }
+            finally { OptionService.blOption[(int)OptionType.Demo] = false; }
+            Assert.Contains("出力が完了しました。", shown.Messages);
+
+            ISheet sheet;
+            using (var stream = File.OpenRead(file)) sheet = WorkbookFactory.Create(stream).GetSheetAt(0);
+            File.Delete(file);
+            IRow rice = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).First(r => r?.GetCell(2)?.StringCellValue == "012精白米");
+            Assert.Equal(320, rice.GetCell(3).NumericCellValue, 6);
+            Assert.Equal(CellType.Formula, rice.GetCell(4).CellType);
+            Assert.Equal(320, rice.GetCell(4).NumericCellValue, 6);
+            Assert.Contains(Enumerable.Range(0, sheet.LastRowNum + 1), r => sheet.GetRow(r)?.GetCell(2)?.StringCellValue == "012鶏卵");
+
+            // The nutrient charts: the PFC radar and two pies are drawn to images.
+            SheetView graph = Assert.Single(Run(() => Report(tab, "栄養成分統計グラフ").PerformClick()).Sheets);
+            Assert.Equal(new DateTime(2024, 6, 3), graph.Cells[3, 13].Value);
+            string[] images = Directory.GetFiles(Path.GetTempPath(), "ReaderGrah1*.jpg").Where(f => File.GetLastWriteTime(f) >= before).ToArray();
+            Assert.Equal(3, images.Select(f => Path.GetFileName(f).Substring(0, 13)).Distinct().Count());
+            foreach (string image in images)
+                using (var picture = System.Drawing.Image.FromFile(image)) Assert.True(picture.Width >= 326);
+            tab.FindForm().Close();
+        }
+
+        [Fact]
+        public void TotalsNeedTheStatisticsOptionAndSavingTheDemoOption()
+        {
+            NutritionStatisticsTool tab = OpenTab();
+            Shown refused = Total(tab, "btnDay", false, DayA);
+            Assert.Equal("この機能はご利用いただけません。", Assert.Single(refused.Messages));
+            Assert.Null(Totals(tab));
+            Assert.False(Report(tab, "献立表").Enabled);
+
+            Total(tab, "btnDay", true, DayA);
+            Shown unsaved = Run(() => Report(tab, "献立表").PerformClick(), "unused.xlsx");
+            Assert.Equal("この機能はご利用いただけません。", Assert.Single(unsaved.Messages));
+            Assert.False(unsaved.FileDialog);
+            Assert.Equal("012の卵焼き", unsaved.Sheets.Single().Cells[5, 2].Value);
+            tab.FindForm().Close();
+        }
+    }
+}
