@@ -151,25 +151,27 @@ namespace NutritionControlsBalance.UserControls
         }
 
         /// <summary>
-        /// Element i-1 holds the state of grid row i. Refresh runs first so pending grid changes
-        /// are shown before the markers are read.
+        /// The 37-slot layout: element i-1 holds the state of grid row i for rows 1 to 13 and element
+        /// i for rows 14 to 36; element 13 (niacin equivalents) follows the niacin row. Refresh runs
+        /// first so pending grid changes are shown before the markers are read.
         /// </summary>
         public bool[] GetSelect()
         {
             this.c1FlexGrid1.Refresh();
-            bool[] okFlag = new bool[ROWNUM];
+            bool[] okFlag = new bool[ROWNUM + 1];
             for (int i = 1; i <= ROWNUM; i++)
             {
                 if (this.c1FlexGrid1[i,1] == "●" )
                 {
-                    okFlag[i - 1] = true;
+                    okFlag[i < 14 ? i - 1 : i] = true;
                 }
                 else
                 {
-                    okFlag[i - 1] = false;
+                    okFlag[i < 14 ? i - 1 : i] = false;
                 }
 
             }
+            okFlag[13] = okFlag[12];
             return okFlag;
         }
 

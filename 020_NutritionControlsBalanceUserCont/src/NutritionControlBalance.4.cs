@@ -539,13 +539,14 @@ namespace NutritionControlsBalance.UserControls
         /// <param name="Select">選択行チェックリスト</param>
         public void setSelect(bool[] Select)
         {
-            // Select[j] marks grid row j + 1, and Select needs at least ROWNUM entries.
-            // Select_Data is left unchanged.
+            // The 37-slot layout of GetSelect: Select[j] marks grid row j + 1 for j up to 12 and row j
+            // for j from 14 (Select[13], niacin equivalents, has no row of its own). Select_Data is
+            // left unchanged.
             int i = 1;
             int j = 0;
             for (j = 0; j < ROWNUM; j++)
             {
-                if (Select[j])
+                if (Select[j < 13 ? j : j + 1])
                 {
                     c1FlexGrid1[i, 1] = "●";
                 }

@@ -46,8 +46,8 @@ namespace NutritionControlsBalance.UserControls
                     if (controlBalanceData.労作区分 >= 3)
                         controlBalanceData.労作区分 = 2;
                     controlBalanceData.BMI = NMService.CalcBmi(controlBalanceData.身長, controlBalanceData.体重);
-                    // Rows 1 to 36 of column 5 map in order to 目標値00 to 目標値35 (row = index + 1).
-                    // An empty cell saves as 0.
+                    // Rows 1 to 13 of column 5 map to 目標値00 to 目標値12 and rows 14 to 36 to 目標値14 to
+                    // 目標値36 (the 37-slot layout, 13 being niacin equivalents). An empty cell saves as 0.
                     controlBalanceData.目標値00 = this.c1FlexGrid1.GetData(1, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(1, 5).ToString());
                     controlBalanceData.目標値01 = this.c1FlexGrid1.GetData(2, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(2, 5).ToString());
                     controlBalanceData.目標値02 = this.c1FlexGrid1.GetData(3, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(3, 5).ToString());
@@ -62,29 +62,31 @@ namespace NutritionControlsBalance.UserControls
                     controlBalanceData.目標値10 = this.c1FlexGrid1.GetData(11, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(11, 5).ToString());
                     controlBalanceData.目標値11 = this.c1FlexGrid1.GetData(12, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(12, 5).ToString());
                     controlBalanceData.目標値12 = this.c1FlexGrid1.GetData(13, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(13, 5).ToString());
-                    controlBalanceData.目標値13 = this.c1FlexGrid1.GetData(14, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(14, 5).ToString());
-                    controlBalanceData.目標値14 = this.c1FlexGrid1.GetData(15, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(15, 5).ToString());
-                    controlBalanceData.目標値15 = this.c1FlexGrid1.GetData(16, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(16, 5).ToString());
-                    controlBalanceData.目標値16 = this.c1FlexGrid1.GetData(17, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(17, 5).ToString());
-                    controlBalanceData.目標値17 = this.c1FlexGrid1.GetData(18, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(18, 5).ToString());
-                    controlBalanceData.目標値18 = this.c1FlexGrid1.GetData(19, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(19, 5).ToString());
-                    controlBalanceData.目標値19 = this.c1FlexGrid1.GetData(20, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(20, 5).ToString());
-                    controlBalanceData.目標値20 = this.c1FlexGrid1.GetData(21, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(21, 5).ToString());
-                    controlBalanceData.目標値21 = this.c1FlexGrid1.GetData(22, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(22, 5).ToString());
-                    controlBalanceData.目標値22 = this.c1FlexGrid1.GetData(23, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(23, 5).ToString());
-                    controlBalanceData.目標値23 = this.c1FlexGrid1.GetData(24, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(24, 5).ToString());
-                    controlBalanceData.目標値24 = this.c1FlexGrid1.GetData(25, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(25, 5).ToString());
-                    controlBalanceData.目標値25 = this.c1FlexGrid1.GetData(26, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(26, 5).ToString());
-                    controlBalanceData.目標値26 = this.c1FlexGrid1.GetData(27, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(27, 5).ToString());
-                    controlBalanceData.目標値27 = this.c1FlexGrid1.GetData(28, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(28, 5).ToString());
-                    controlBalanceData.目標値28 = this.c1FlexGrid1.GetData(29, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(29, 5).ToString());
-                    controlBalanceData.目標値29 = this.c1FlexGrid1.GetData(30, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(30, 5).ToString());
-                    controlBalanceData.目標値30 = this.c1FlexGrid1.GetData(31, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(31, 5).ToString());
-                    controlBalanceData.目標値31 = this.c1FlexGrid1.GetData(32, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(32, 5).ToString());
-                    controlBalanceData.目標値32 = this.c1FlexGrid1.GetData(33, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(33, 5).ToString());
-                    controlBalanceData.目標値33 = this.c1FlexGrid1.GetData(34, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(34, 5).ToString());
-                    controlBalanceData.目標値34 = this.c1FlexGrid1.GetData(35, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(35, 5).ToString());
-                    controlBalanceData.目標値35 = this.c1FlexGrid1.GetData(36, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(36, 5).ToString());
+                    // The niacin row holds niacin equivalents, which also fill slot 13 of the 37-slot layout.
+                    controlBalanceData.目標値13 = controlBalanceData.目標値12;
+                    controlBalanceData.目標値14 = this.c1FlexGrid1.GetData(14, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(14, 5).ToString());
+                    controlBalanceData.目標値15 = this.c1FlexGrid1.GetData(15, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(15, 5).ToString());
+                    controlBalanceData.目標値16 = this.c1FlexGrid1.GetData(16, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(16, 5).ToString());
+                    controlBalanceData.目標値17 = this.c1FlexGrid1.GetData(17, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(17, 5).ToString());
+                    controlBalanceData.目標値18 = this.c1FlexGrid1.GetData(18, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(18, 5).ToString());
+                    controlBalanceData.目標値19 = this.c1FlexGrid1.GetData(19, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(19, 5).ToString());
+                    controlBalanceData.目標値20 = this.c1FlexGrid1.GetData(20, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(20, 5).ToString());
+                    controlBalanceData.目標値21 = this.c1FlexGrid1.GetData(21, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(21, 5).ToString());
+                    controlBalanceData.目標値22 = this.c1FlexGrid1.GetData(22, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(22, 5).ToString());
+                    controlBalanceData.目標値23 = this.c1FlexGrid1.GetData(23, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(23, 5).ToString());
+                    controlBalanceData.目標値24 = this.c1FlexGrid1.GetData(24, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(24, 5).ToString());
+                    controlBalanceData.目標値25 = this.c1FlexGrid1.GetData(25, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(25, 5).ToString());
+                    controlBalanceData.目標値26 = this.c1FlexGrid1.GetData(26, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(26, 5).ToString());
+                    controlBalanceData.目標値27 = this.c1FlexGrid1.GetData(27, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(27, 5).ToString());
+                    controlBalanceData.目標値28 = this.c1FlexGrid1.GetData(28, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(28, 5).ToString());
+                    controlBalanceData.目標値29 = this.c1FlexGrid1.GetData(29, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(29, 5).ToString());
+                    controlBalanceData.目標値30 = this.c1FlexGrid1.GetData(30, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(30, 5).ToString());
+                    controlBalanceData.目標値31 = this.c1FlexGrid1.GetData(31, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(31, 5).ToString());
+                    controlBalanceData.目標値32 = this.c1FlexGrid1.GetData(32, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(32, 5).ToString());
+                    controlBalanceData.目標値33 = this.c1FlexGrid1.GetData(33, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(33, 5).ToString());
+                    controlBalanceData.目標値34 = this.c1FlexGrid1.GetData(34, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(34, 5).ToString());
+                    controlBalanceData.目標値35 = this.c1FlexGrid1.GetData(35, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(35, 5).ToString());
+                    controlBalanceData.目標値36 = this.c1FlexGrid1.GetData(36, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(36, 5).ToString());
                     // Confirmation comes only after every value has been read, so a No answer
                     // drops the built record and nothing is stored.
                     if (!DisplayMessage.ShowDialogMessage("C3024", MessageType.YesNo))
@@ -138,8 +140,8 @@ namespace NutritionControlsBalance.UserControls
                 this.Target_Height = controlBalanceData.身長;
                 this.Target_Weight = controlBalanceData.体重;
                 this.Target_ElaborationKbn = controlBalanceData.労作区分;
-                // The Target fields follow the grid row order, from 目標値00 on row 1 to 目標値35 on row
-                // 36.
+                // The Target fields follow the grid row order in the 37-slot layout: 目標値00 to 目標値12 on
+                // rows 1 to 13 and 目標値14 to 目標値36 on rows 14 to 36 (目標値13 is niacin equivalents).
                 this.Target_Calorie = controlBalanceData.目標値00;
                 this.Target_Moisture = controlBalanceData.目標値01;
                 this.Target_Protein = controlBalanceData.目標値02;
@@ -153,29 +155,29 @@ namespace NutritionControlsBalance.UserControls
                 this.Target_VitaminB1 = controlBalanceData.目標値10;
                 this.Target_VitaminB2 = controlBalanceData.目標値11;
                 this.Target_Niacin = controlBalanceData.目標値12;
-                this.Target_VitaminB6 = controlBalanceData.目標値13;
-                this.Target_FolicAcid = controlBalanceData.目標値14;
-                this.Target_VitaminB12 = controlBalanceData.目標値15;
-                this.Target_Biotin = controlBalanceData.目標値16;
-                this.Target_PantothenicAcid = controlBalanceData.目標値17;
-                this.Target_VitaminC = controlBalanceData.目標値18;
-                this.Target_RetinolEquivalence = controlBalanceData.目標値19;
-                this.Target_VitaminE = controlBalanceData.目標値20;
-                this.Target_VitaminD = controlBalanceData.目標値21;
-                this.Target_VitaminK = controlBalanceData.目標値22;
-                this.Target_Magnesium = controlBalanceData.目標値23;
-                this.Target_Calcium = controlBalanceData.目標値24;
-                this.Target_Phosphorus = controlBalanceData.目標値25;
-                this.Target_Chromium = controlBalanceData.目標値26;
-                this.Target_Molybdenum = controlBalanceData.目標値27;
-                this.Target_Manganese = controlBalanceData.目標値28;
-                this.Target_Iron = controlBalanceData.目標値29;
-                this.Target_Copper = controlBalanceData.目標値30;
-                this.Target_Zinc = controlBalanceData.目標値31;
-                this.Target_Ceric = controlBalanceData.目標値32;
-                this.Target_Iodine = controlBalanceData.目標値33;
-                this.Target_Sodium = controlBalanceData.目標値34;
-                this.Target_Potassium = controlBalanceData.目標値35;
+                this.Target_VitaminB6 = controlBalanceData.目標値14;
+                this.Target_FolicAcid = controlBalanceData.目標値15;
+                this.Target_VitaminB12 = controlBalanceData.目標値16;
+                this.Target_Biotin = controlBalanceData.目標値17;
+                this.Target_PantothenicAcid = controlBalanceData.目標値18;
+                this.Target_VitaminC = controlBalanceData.目標値19;
+                this.Target_RetinolEquivalence = controlBalanceData.目標値20;
+                this.Target_VitaminE = controlBalanceData.目標値21;
+                this.Target_VitaminD = controlBalanceData.目標値22;
+                this.Target_VitaminK = controlBalanceData.目標値23;
+                this.Target_Magnesium = controlBalanceData.目標値24;
+                this.Target_Calcium = controlBalanceData.目標値25;
+                this.Target_Phosphorus = controlBalanceData.目標値26;
+                this.Target_Chromium = controlBalanceData.目標値27;
+                this.Target_Molybdenum = controlBalanceData.目標値28;
+                this.Target_Manganese = controlBalanceData.目標値29;
+                this.Target_Iron = controlBalanceData.目標値30;
+                this.Target_Copper = controlBalanceData.目標値31;
+                this.Target_Zinc = controlBalanceData.目標値32;
+                this.Target_Ceric = controlBalanceData.目標値33;
+                this.Target_Iodine = controlBalanceData.目標値34;
+                this.Target_Sodium = controlBalanceData.目標値35;
+                this.Target_Potassium = controlBalanceData.目標値36;
                 flag = true;
             }
             else

@@ -102,10 +102,14 @@ namespace NutritionControlsBalance.Tests
                 var panel = Show(form, new NutritionControlBalance());
                 EnterPerson(panel, 1, 30, 1, 170, 65);
                 Find<C1FlexGrid>(panel, "c1FlexGrid1")[1, 5] = 2222;   // the user overrides the energy target
+                Find<C1FlexGrid>(panel, "c1FlexGrid1")[36, 5] = 3333;  // and the last row's, saved in the 37-slot layout
                 Click(panel, "btnRegist", true);
             }
             Assert.Equal(2222.0, TestDb.Scalar("eiyoudb", "SELECT Target0 FROM ControlBalanceData WHERE GroupCode = '" + Group + "'"));
             Assert.Equal(170.0, TestDb.Scalar("eiyoudb", "SELECT Height FROM ControlBalanceData WHERE GroupCode = '" + Group + "'"));
+            Assert.Equal(3333.0, TestDb.Scalar("eiyoudb", "SELECT Target36 FROM ControlBalanceData WHERE GroupCode = '" + Group + "'"));
+            Assert.Equal(TestDb.Scalar("eiyoudb", "SELECT Target12 FROM ControlBalanceData WHERE GroupCode = '" + Group + "'"),
+                TestDb.Scalar("eiyoudb", "SELECT Target13 FROM ControlBalanceData WHERE GroupCode = '" + Group + "'"));
 
             using (var form = new Form())
             {
@@ -113,6 +117,7 @@ namespace NutritionControlsBalance.Tests
                 panel.MokuhyouDsp();
                 Assert.Equal(2222, panel.GetMokuhyou()[0]);
                 Assert.Equal(60, panel.GetMokuhyou()[2]);
+                Assert.Equal(3333, panel.GetMokuhyou()[35]);
                 Assert.Equal(170, panel.Mask_Tall);
                 Assert.Equal(65, panel.Mask_Weight);
                 Assert.Equal(30, panel.Combo_Age);
@@ -168,6 +173,7 @@ namespace NutritionControlsBalance.Tests
                 Assert.Equal(50.0, Convert.ToDouble(grid[9, 7]));
                 Assert.Equal("300", Find<Label>(panel, "labelCholesterol").Text);
 
+                Assert.Equal(37, panel.GetSelect().Length);
                 panel.getTargetMokuhyou();
                 Assert.Equal(600, panel.MokuCholestrol);
                 Assert.Equal(2000, panel.MokuCalorie);

@@ -189,7 +189,7 @@ namespace NutritionPrint.Tests
             Shown shown = Print("btnPrintMenu01", null, DayMenu);
             Assert.Equal("献立表", Assert.Single(shown.Reports).Text);
             SheetView sheet = Sheet(shown);
-            Assert.Equal(" 試験の一日", sheet.Cells[0, 1].Value);
+            Assert.Equal("009食 試験の一日", sheet.Cells[0, 1].Value);
             (int, int) rice = Find(sheet, "試験の精白米");
             Assert.Equal("試験のごはん", sheet.Cells[rice.Item1, 1].Value);
             Assert.Equal("150", sheet.Cells[rice.Item1, 32].Value);
@@ -225,6 +225,21 @@ namespace NutritionPrint.Tests
             (int, int) total = Find(sheet, "合計");
             Assert.Equal("280", sheet.Cells[total.Item1, 4].Value);
             Assert.Equal("601", sheet.Cells[total.Item1, 5].Value);
+        }
+
+        [Fact]
+        public void NutrientDetailOfAMealMenuGivesEachDishItsFoods()
+        {
+            SheetView sheet = Sheet(Print("btnPrintMenu03", "btnMeal", Breakfast));
+            Assert.Equal("試験の卵焼き", sheet.Cells[Find(sheet, "試験の鶏卵").Item1, 2].Value);
+        }
+
+        [Fact]
+        public void RecipeMaterialsOfADishPrintItsRecipe()
+        {
+            SheetView sheet = Spread(Assert.Single(Print("btnPrintMenu04", "btnItem", Omelette).Reports)).Sheets[0];
+            // The dish's recipe heads its materials.
+            Assert.Equal(Find(sheet, "試験の鶏卵").Item1 - 1, Find(sheet, "焼く").Item1);
         }
 
         [Fact]
@@ -341,6 +356,19 @@ namespace NutritionPrint.Tests
                 Assert.Equal("試験の朝", sheet.Cells[3, 2].Value);
                 // 150 g of rice at 1 serving/100 g is 1.5 (staple); 50 g of egg at 2/100 g is 1 (main dish).
                 Assert.Equal(new object[] { 1.5, 0.0, 1.0, 0.0, 0.0 }, Enumerable.Range(14, 5).Select(r => sheet.Cells[r, 4].Value));
+            }
+            finally { OptionService.blOption[(int)OptionType.LUNCHCARD] = OptionService.blOption[(int)OptionType.PbService157] = false; }
+        }
+
+        [Fact]
+        public void BalanceGuideOfADayMenuScoresTheServingsOfAllItsMeals()
+        {
+            OptionService.blOption[(int)OptionType.LUNCHCARD] = OptionService.blOption[(int)OptionType.PbService157] = true;
+            try
+            {
+                SheetView sheet = Sheet(Print("btnPrintMenu10", "btnDay", DayMenu));
+                // Lunch's 80 g of cabbage at 1 serving/100 g counts 1 side dish beside breakfast's servings.
+                Assert.Equal(new object[] { 1.5, 1.0, 1.0, 0.0, 0.0 }, Enumerable.Range(14, 5).Select(r => sheet.Cells[r, 4].Value));
             }
             finally { OptionService.blOption[(int)OptionType.LUNCHCARD] = OptionService.blOption[(int)OptionType.PbService157] = false; }
         }

@@ -565,12 +565,12 @@ namespace NutritionStatistics.StatisticsToolClasses
                 for (; mintB < ITEM.Rows.Count; mintB++)
                 {
                     dataRow = ITEM.Rows[mintB];
-                    otoko = (string)dataRow["FoodNumber"];
+                    otoko = (string)dataRow[3];
                     // A "★" row is a dish header and sets the dish name for the ingredient rows
                     // that follow. flag marks the first ingredient after it.
                     if (otoko.Trim() == "★")
                     {
-                        strKitchin = (string)dataRow["FoodName"];
+                        strKitchin = (string)dataRow[4];
                         flag = true;
                         continue;
                     }
@@ -580,8 +580,8 @@ namespace NutritionStatistics.StatisticsToolClasses
                     }
                     else
                     {
-                        temp_0 = "" + (string)dataRow["FoodNumber"];
-                        double temp_2 = Convert.ToDouble(dataRow["QuantityConsumed"]);
+                        temp_0 = "" + (string)dataRow[3];
+                        double temp_2 = Convert.ToDouble(dataRow[5]);
                         temp_3 = temp_2 * fraction;
                         // The group is always taken from the first two digits of the food number,
                         // and anything above 20 is capped at 20. Because totalWeight is indexed as

@@ -136,17 +136,17 @@ namespace NutritionStatistics.StatisticsToolClasses
                 for (k = 0; k < dt.Rows.Count; k++)
                 {
                     dr = dt.Rows[k];
-                    foodKbncode = (string) dr["FoodNumber"];
+                    foodKbncode = (string) dr[3];
                     // Rows holding "★" are dish header rows and blank rows close a dish, as built
                     // by Get_OneMealData and Get_OneItemData. Only real ingredient rows are
                     // totalled.
                     if (foodKbncode.Trim() != "★" && foodKbncode.Trim() != "")
                     {
-                        strFoodNo = (string) dr["FoodNumber"];
+                        strFoodNo = (string) dr[3];
                         // Ingredient weight is scaled to one serving: with NoOfPersons 4 and a
                         // recorded 200 g, each serving counts 50 g. A count of 0 or 1 leaves the
                         // weight unscaled.
-                        dFoodWeight = Convert.ToDouble(dr["QuantityConsumed"])* PerPerson ;
+                        dFoodWeight = Convert.ToDouble(dr[5])* PerPerson ;
                         // The first two digits of the food number give the food group. Groups
                         // above 20 fold into group 20, so the per-group arrays need at least 20
                         // entries or the index below overruns.

@@ -26,6 +26,12 @@ namespace NutritionControlsBalance.UserControlClasses
         /// </summary>
         public int 妊婦区分 { get; set; }
 
+        /// <summary>性別、年齢、労作、妊婦区分（同じ値の別名）</summary>
+        public int Sex { get { return 性別; } set { 性別 = value; } }
+        public int Age { get { return 年齢; } set { 年齢 = value; } }
+        public int Rousa { get { return 労作; } set { 労作 = value; } }
+        public int Pregnant { get { return 妊婦区分; } set { 妊婦区分 = value; } }
+
         /// <summary>
         /// 性別、年齢、労作から目標値を計算する。
         /// </summary>
@@ -50,6 +56,7 @@ namespace NutritionControlsBalance.UserControlClasses
         public double たんぱく質 { get { return Target(3); } }
         public double 脂質 { get { return Target(4); } }
         public double 炭水化物 { get { return Target(5); } }
+        public double 飽和脂肪酸 { get { return Target(6); } }
         public double n6系脂肪酸 { get { return Target(7); } }
         public double n3系脂肪酸 { get { return Target(8); } }
         public double ｺﾚｽﾃﾛｰﾙ { get { return Target(9); } }

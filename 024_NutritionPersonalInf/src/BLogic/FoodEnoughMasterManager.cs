@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NutritionPersonalInf;
 using NutritionPersonalInf.DLayer;
 using NutritionPersonalInf.BObject;
-using NutritionService.Commons;
 using NutritionService.Classes;
 
 namespace NutritionPersonalInf.BLogic

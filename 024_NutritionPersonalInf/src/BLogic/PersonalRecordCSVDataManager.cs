@@ -2095,7 +2095,7 @@ namespace NutritionPersonalInf.BLogic
                 {
                     // 履歴データID is read from objHistoryData after Save, which this code relies on to
                     // fill it in.
-                    objDataYakusokuSyokujiSenData.履歴データID = (long)objHistoryData.履歴データID;
+                    objDataYakusokuSyokujiSenData.履歴データID = objHistoryData.履歴データID;
                     using (BLogic.YakusokuSyokujiSenDataManager Manager = new YakusokuSyokujiSenDataManager())
                     {
                         if (!Manager.Save(pGroupCode, objDataYakusokuSyokujiSenData))
@@ -2108,7 +2108,7 @@ namespace NutritionPersonalInf.BLogic
                 
                 if (objTmpDataEiyoTargetData != null)
                 {
-                    objTmpDataEiyoTargetData.履歴データID = (long)objHistoryData.履歴データID;
+                    objTmpDataEiyoTargetData.履歴データID = objHistoryData.履歴データID;
                     using (BLogic.EiyoTargetDataManager Manager = new EiyoTargetDataManager())
                     {
                         if (!Manager.Save(pGroupCode, objTmpDataEiyoTargetData))
@@ -2215,7 +2215,7 @@ namespace NutritionPersonalInf.BLogic
 
                     using (BLogic.EatingHabitsDataManager Manager = new EatingHabitsDataManager())
                     {
-                        if (!Manager.Save((long)objHistoryData.履歴データID, lstEatingHabitsData))
+                        if (!Manager.Save(objHistoryData.履歴データID, lstEatingHabitsData))
                         {
                             DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.Information);
                             return;
@@ -2228,7 +2228,7 @@ namespace NutritionPersonalInf.BLogic
                 {
                     using (BLogic.PersonalAllergyDataManager Manager = new PersonalAllergyDataManager())
                     {
-                        if (!Manager.Save(pGroupCode, (long)objHistoryData.履歴データID, IOdata.lstPersonalAllergyData))
+                        if (!Manager.Save(pGroupCode, objHistoryData.履歴データID, IOdata.lstPersonalAllergyData))
                         {
                             DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.Information);
                             return;

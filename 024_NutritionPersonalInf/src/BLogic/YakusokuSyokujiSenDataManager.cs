@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using NutritionService.Classes;
 using System.Windows.Forms;
-using NutritionService.Messages;
-using NutritionService.Resources;
 using Npgsql;
 using NutritionPersonalInf.DLayer;
 using NutritionPersonalInf.BObject;

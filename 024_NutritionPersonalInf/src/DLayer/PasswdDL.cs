@@ -155,7 +155,7 @@ namespace NutritionPersonalInf.DLayer
 
                 // The UPDATE has no WHERE clause, so every stored row gets the new value.
                 if (count > 0) strSQL = "UPDATE PrPasswdTable SET Passwd = '" + StringService.SQLInjection(angou) + "'" + DBService.GetSqlUpdateAdd();
-                else strSQL = "INSERT INTO PrPasswdTable (" + DBService.GetSqlGroupCodeName() + " Passwd) VALUES (" + DBService.GetSqlGroupCode() + "'" + StringService.SQLInjection(angou) + "'" + DBService.GetSqlInsertAdd() + ");";
+                else strSQL = "INSERT INTO PrPasswdTable (" + DBService.GetSqlGroupCodeName() + " Passwd" + DBService.GetSqlInsertName() + ") VALUES (" + DBService.GetSqlGroupCode() + "'" + StringService.SQLInjection(angou) + "'" + DBService.GetSqlInsertAdd() + ");";
 
                 using (NpgsqlCommand posGreCommand = posGre.GetCommand(strSQL))
                 {

@@ -28,6 +28,20 @@ namespace NutritionPersonalInf.DLayer
         {
             List<PersonalAllergyData> returnList = new List<PersonalAllergyData>();
 
+            // The foods of the group (all foods for ""), each flagged when it is saved as
+            // prohibited for this history.
+            List<string> saved = GetSavedFoodNumbers(rID);
+            foreach (FoodIngredient food in FoodIngredientManager.GetList(sFoodGroup) ?? new List<FoodIngredient>())
+            {
+                PersonalAllergyData data = new PersonalAllergyData();
+                data.食品ID = food.FoodID;
+                data.食品群ID = food.FoodGroupID;
+                data.食品番号 = food.FoodNumber;
+                data.食品名称 = food.FoodName;
+                data.禁止フラグ = saved.Contains(food.FoodNumber) ? 1 : 0;
+                returnList.Add(data);
+            }
+
             return returnList;
         }
 
@@ -40,7 +54,38 @@ namespace NutritionPersonalInf.DLayer
         {
             List<PersonalAllergyData> returnList = new List<PersonalAllergyData>();
 
+            // Every saved entry of the history as it was saved (the check boxes match them by
+            // their item names).
+            foreach (string foodNumber in GetSavedFoodNumbers(rID))
+            {
+                PersonalAllergyData data = new PersonalAllergyData();
+                data.食品番号 = foodNumber;
+                data.食品名称 = foodNumber;
+                data.禁止フラグ = 1;
+                returnList.Add(data);
+            }
+
             return returnList;
+        }
+
+        /// <summary>
+        /// 履歴に保存された禁止食品の食品番号（品目名）
+        /// </summary>
+        private List<string> GetSavedFoodNumbers(long rID)
+        {
+            List<string> list = new List<string>();
+            using (NpgsqlCommand command = new PosGreService().GetCommand("SELECT FoodId FROM prnotfooddata WHERE " + DBService.GetWhereGroupCode() + " AND HistoryId = @id ORDER BY NotFoodId"))
+            {
+                command.Parameters.AddWithValue("@id", rID);
+                using (NpgsqlDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        list.Add(DBService.GetString("FoodId", "", reader));
+                    }
+                }
+            }
+            return list;
         }
 
         /// <summary>

@@ -1436,9 +1436,9 @@ namespace NutritionPersonalInf.DLayer
 			string strCMD = string.Empty;
 
 			strCMD = "DELETE  FROM PrLaboratoryData a";
-			strCMD += " INNER JOIN PrInspectionDateData b ON a.LaboratoryDateId = b.InspectionDateId AND a.groupcode = b.groupcode";
+			strCMD += " USING PrInspectionDateData b";
 			strCMD += r_strWhere;
-			strCMD += " AND " + DBService.GetWhereGroupCode("a");
+			strCMD += " AND a.LaboratoryDateId = b.InspectionDateId AND a.groupcode = b.groupcode AND " + DBService.GetWhereGroupCode("a");
 			
 			using (dbCommand = new PosGreService().GetCommand(strCMD))
 			{
@@ -1478,9 +1478,9 @@ namespace NutritionPersonalInf.DLayer
 			string strCMD = string.Empty;
 
 			strCMD = "DELETE  FROM PrInspectionStatisticsDetailData a";
-			strCMD += " INNER JOIN PrInspectionStatisticsData b ON a.InspectionStatisticsId = b.InspectionStatisticsId AND a.grupcode = b.groupcode ";
+			strCMD += " USING PrInspectionStatisticsData b ";
 			strCMD += r_strWhere;
-			strCMD += " AND " + DBService.GetWhereGroupCode("a");
+			strCMD += " AND a.InspectionStatisticsId = b.InspectionStatisticsId AND a.groupcode = b.groupcode AND " + DBService.GetWhereGroupCode("a");
 
 			using (dbCommand = new PosGreService().GetCommand(strCMD))
 			{

@@ -725,7 +725,7 @@ namespace NutritionPersonalInf.DLayer
         {
             var PosGre = new PosGreService();					//PosGreDBオブジェクト
             // 現在の履歴データIDが登録してあるレコードを削除
-            string sql = "DELETE " + " FROM " + "PrBalanceSelectData WHERE HistoryId = " + HistoryId;
+            string sql = "DELETE " + " FROM " + "PrBalanceSelectData WHERE HistoryId = " + HistoryId + " AND groupcode = '" + StringService.SQLInjection(pGroupCode) + "'";
             try
             {
                 var cmd = PosGre.GetCommand(sql);
@@ -820,7 +820,7 @@ namespace NutritionPersonalInf.DLayer
         {
             var PosGre = new PosGreService();					//PosGreDBオブジェクト
             // 現在の履歴データIDが登録してあるレコードを削除
-            string sql = "DELETE " + " FROM " + "PrBalanceTargetData WHERE HistoryId = " + HistoryId;
+            string sql = "DELETE " + " FROM " + "PrBalanceTargetData WHERE HistoryId = " + HistoryId + " AND groupcode = '" + StringService.SQLInjection(pGroupCode) + "'";
             try
             {
                 var cmd = PosGre.GetCommand(sql);

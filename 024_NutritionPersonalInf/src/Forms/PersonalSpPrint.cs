@@ -14,7 +14,6 @@ using NutritionControls.UserControlClasses;
 using NutritionControlsBalance.UserControlClasses;
 using NutritionPersonalInf.BLogic;
 using NutritionPersonalInf.BObject;
-using NutritionPersonalInf.Modules;
 using NutritionPersonalInf.UserControls;
 using NutritionService.BLogic;
 using NutritionService.BObject;

@@ -122,6 +122,16 @@ namespace NutritionPersonalInf.UserControls
             return nutritionControlBalance1.GetMokuhyou();
         }
 
+        /// <summary>
+        /// 表示中の日の選択と目標値を、その日の SelectData と MokuhyouData に書き戻す（日を切り替えるときと同じ）。
+        /// </summary>
+        public void StoreDay()
+        {
+            getSelectData(this.nutritionControlBalance1.GetSelect());
+            this.nutritionControlBalance1.getTargetMokuhyou();
+            getMokuhyouData();
+        }
+
         #endregion
 
         #region プライベートメソッド

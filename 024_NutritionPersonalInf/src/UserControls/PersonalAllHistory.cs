@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using NutritionSearchForm;
-using NutritionControls.ControlClass;
 using NutritionPersonalInf.BLogic;
 using NutritionPersonalInf.BObject;
 using NutritionPersonalInf.Forms;

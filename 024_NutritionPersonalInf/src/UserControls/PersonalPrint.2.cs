@@ -7,14 +7,9 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using OPWCtrl = AxDSOFramer.AxOpenPrintWWL;  // .Net識別用
 using Excel = Microsoft.Office.Interop.Excel; //Excel用
-using PowerPoint = Microsoft.Office.Interop.PowerPoint; //PowerPoint用
-using Microsoft.Office.Core; //Excel,PowerPoint共通
 
 using NutritionService.Classes;
-using NutritionService.Controls;
-using PlusPakCtrl = GrapeCity.Win.PlusPak;
 using NutritionPersonalInf.BObject;
 
 using Microsoft.VisualBasic;
@@ -24,12 +19,6 @@ namespace NutritionPersonalInf.UserControls
 {
     public partial class PersonalPrint : UserControl
     {
-        //▼▼▼▼▼▼▼▼▼ プライベート変数 ▼▼▼▼▼▼▼▼▼
-        private BObject.PrintPersonalData m_個人情報データ = null;
-
-        //施設名
-        private String m_str施設名 = "";
-        //▲▲▲▲▲▲▲▲▲ プライベート変数 ▲▲▲▲▲▲▲▲▲
 
 
         /// <summery>*****************************************************</summery>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using NutritionService;
-using NutritionService.Const;
 using NutritionService.Enums;
 using NutritionService.Forms;
 using NutritionService.Classes;
@@ -20,36 +19,6 @@ namespace NutritionPersonalInf.UserControls
     /// </summary>
     public partial class PersonalPrint : System.Windows.Forms.UserControl
     {
-        #region メンバ変数
-        /// <summary>
-        /// 施設名（任意ヘッダー）
-        /// </summary>
-        string m_str施設名;
-
-        /// <summary>
-        /// 個人情報データ
-        /// </summary>
-        PrintPersonalData m_個人情報データ;
-
-        /// <summary>
-        /// 検査値統計情報データ
-        /// </summary>
-        InspectionTokeiData m_検査値統計;
-        #endregion
-
-        #region Get-Setterプロパティ
-
-        /// <summary>
-        /// 履歴DID
-        /// </summary>
-        public long 履歴データID { get; set; }
-
-        /// <summary>
-        /// 履歴一覧リスト
-        /// </summary>
-        List<PrintHistoryList> m_履歴一覧;
-        #endregion
-
         #region 印刷（個人情報出力）
         #region Excel印刷（個人情報出力）処理
         /// <summary>

@@ -12,7 +12,6 @@ using System.Drawing;
 using NutritionControlsBalance.UserControlClasses;
 using NutritionPersonalInf.BLogic;
 using NutritionPersonalInf.BObject;
-using NutritionPersonalInf.Dac;
 using NutritionPersonalInf.Forms;
 using NutritionSearchForm.BObject;
 using NutritionService.BObject;

@@ -249,7 +249,7 @@ namespace NutritionPersonalInf.UserControls
                             // instead of adding a second one.
                             personalNew.個人情報データID = preSelectedValue;
                         }
-                        int? result = PersonalInfoDataManager.Save(GroupCode, personalNew);
+                        var result = PersonalInfoDataManager.Save(GroupCode, personalNew);
                         // A null result means the save failed. The combo keeps the typed text and
                         // the flag stays set, so the next change is handled normally.
                         if (result == null)
@@ -337,7 +337,7 @@ namespace NutritionPersonalInf.UserControls
                                 // occupation.
                                 personalOccupationNew.職業ID = preSelectedValue;
                             }
-                            int? result = PersonalOccupationDataManager.Save(GroupCode, personalOccupationNew);
+                            var result = PersonalOccupationDataManager.Save(GroupCode, personalOccupationNew);
                             if (result == null)
                             {
                                 DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.Information);
@@ -418,7 +418,7 @@ namespace NutritionPersonalInf.UserControls
                                 // existing family type is updated in place.
                                 personalMainFamilyNew.家族ID = preSelectedValue;
                             }
-                            int? result = PersonalMainFamilyDataManager.Save(GroupCode, personalMainFamilyNew);
+                            var result = PersonalMainFamilyDataManager.Save(GroupCode, personalMainFamilyNew);
                             if (result == null)
                             {
                                 DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.Information);
@@ -499,7 +499,7 @@ namespace NutritionPersonalInf.UserControls
                                 // a new disease.
                                 personalMainDiseaseNew.病名ID = preSelectedValue;
                             }
-                            int? result = PersonalMainDiseaseDataManager.Save(GroupCode, personalMainDiseaseNew);
+                            var result = PersonalMainDiseaseDataManager.Save(GroupCode, personalMainDiseaseNew);
                             if (result == null)
                             {
                                 DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.Information);
@@ -586,7 +586,7 @@ namespace NutritionPersonalInf.UserControls
                                 // past-history disease.
                                 personalPreDiseaseNew.病名ID = preSelectedValue;
                             }
-                            int? result = PersonalPreDiseaseDataManager.Save(GroupCode, personalPreDiseaseNew);
+                            var result = PersonalPreDiseaseDataManager.Save(GroupCode, personalPreDiseaseNew);
                             if (result == null)
                             {
                                 DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.Information);
@@ -671,7 +671,7 @@ namespace NutritionPersonalInf.UserControls
                                 // The previous doctor ID is kept so the save updates that doctor.
                                 personalDoctorNew.医師ID = preSelectedValue;
                             }
-                            int? result = PersonalDoctorDataManager.Save(GroupCode, personalDoctorNew);
+                            var result = PersonalDoctorDataManager.Save(GroupCode, personalDoctorNew);
                             if (result == null)
                             {
                                 DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.Information);
@@ -752,7 +752,7 @@ namespace NutritionPersonalInf.UserControls
                                 // facility.
                                 personalFacilitiesNameNew.施設ID = preSelectedValue;
                             }
-                            int? result = PersonalFacilitiesNameDataManager.Save(GroupCode, personalFacilitiesNameNew);
+                            var result = PersonalFacilitiesNameDataManager.Save(GroupCode, personalFacilitiesNameNew);
                             if (result == null)
                             {
                                 DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.Information);
@@ -833,7 +833,7 @@ namespace NutritionPersonalInf.UserControls
                                 // instead of adding one.
                                 personalSickBuildingNew.病棟ID = preSelectedValue;
                             }
-                            int? result = PersonalSickBuildingDataManager.Save(GroupCode, personalSickBuildingNew);
+                            var result = PersonalSickBuildingDataManager.Save(GroupCode, personalSickBuildingNew);
                             if (result == null)
                             {
                                 DisplayMessage.ShowDialogMessage(0, "I2001", MessageType.Information);

@@ -652,7 +652,7 @@ namespace NutritionPersonalInf.UserControls
                         if (cboRousaku.SelectedValue != null && rdbAutoSet.Checked)
                         {
                             // Reapplies the current work-intensity value under the new meal order.
-                            PersonalDataRousaChanged(NutritionService.Classes.NMService.ConvertToInt(cboRousaku.SelectedValue.ToString()));
+                            PersonalDataRousaChanged?.Invoke(NutritionService.Classes.NMService.ConvertToInt(cboRousaku.SelectedValue.ToString()));
 
                         }
                     }
@@ -687,7 +687,7 @@ namespace NutritionPersonalInf.UserControls
             CalcPersonalCalorieAndInstrucionData();
 
             // The age value passed here is fixed at 20 rather than taken from the patient.
-            PersonalDataAgeChanged(20);
+            PersonalDataAgeChanged?.Invoke(20);
             blnEditFlg = true;
         }
         /// <summary>

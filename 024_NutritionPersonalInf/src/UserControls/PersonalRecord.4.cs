@@ -657,7 +657,7 @@ namespace NutritionPersonalInf.UserControls
 			if (Convert.ToString(this.cboBYear.SelectedValue) != " " && Convert.ToString(this.cboBMonth.SelectedValue) != " " && Convert.ToString(this.cboBDay.SelectedValue) != " ")
 			{
 				// 年齢計算（歳）
-				this.txtAge.Text = this.CalcAge(Convert.ToString(this.cboBYear.SelectedValue), Convert.ToString(this.cboBMonth.SelectedValue), Convert.ToString(this.cboBDay.SelectedValue), this.dtGuidanceDate.Value);
+				this.txtAge.Text = CalcAge(Convert.ToString(this.cboBYear.SelectedValue), Convert.ToString(this.cboBMonth.SelectedValue), Convert.ToString(this.cboBDay.SelectedValue), this.dtGuidanceDate.Value);
 
 				if (PersonalDataAgeChanged != null)
 					PersonalDataAgeChanged(Convert.ToInt32(this.txtAge.Text));

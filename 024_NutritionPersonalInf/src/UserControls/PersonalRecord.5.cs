@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using NutritionService.Classes;
-using NutritionService.Components;
 using NutritionService.Forms;
-using NutritionService.Idf.FormController;
 using NutritionCSV;
 using FarPoint.Win.Spread;
 using NutritionPersonalInf.BObject;
@@ -13,7 +11,6 @@ using NutritionPersonalInf.Properties;
 using NutritionPersonalInf.BLogic;
 using C1.Win.C1FlexGrid;
 using NutritionService.Enums;
-using NutritionService.Extensions;
 using C1.Win.C1FlexGrid.Util;
 
 namespace NutritionPersonalInf.UserControls

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using NutritionPersonalInf.BObject;
 using NutritionPersonalInf.BLogic;
-using NutritionPersonalInf.Common;
 using NutritionService.Classes;
 using NutritionService.Enums;
 
@@ -445,7 +444,7 @@ namespace NutritionPersonalInf.UserControls
                 string[] splitParam = personalHistoryData.生年月日.Split(separetor);
 
                 // The age is the age on the guidance date, not today's age.
-                this.txtAge.Text = this.CalcAge(splitParam[0], splitParam[1], splitParam[2], this.dtGuidanceDate.Value);
+                this.txtAge.Text = CalcAge(splitParam[0], splitParam[1], splitParam[2], this.dtGuidanceDate.Value);
 
                 // 計算された年齢を共有オブジェクトに反映
                 if (PersonalDataAgeChanged != null)

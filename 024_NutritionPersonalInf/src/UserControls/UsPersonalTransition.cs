@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using NutritionService.Logic;
-using NutritionService.Service;
 using NutritionService.Classes;
 using NutritionService.Forms;
 using NutritionService.Enums;
-using NutritionService.Object;
 using C1.Win.C1FlexGrid;
 using NutritionPersonalInf.BLogic;
 using NutritionPersonalInf.BObject;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using NutritionPersonalInf.BObject;
 using NutritionPersonalInf.BLogic;
-using NutritionService.Clients;
 using NutritionService.Classes;
 
 namespace NutritionPersonalInf.UserControls

@@ -49,13 +49,21 @@ namespace NutritionControls.UserControlClasses
         /// <summary>最後に CreateTable で読み込んだ一日献立</summary>
         public static OneDayMenuData ObjOneDayMenuData;
 
+        /// <summary>
+        /// The columns of an ingredient table, in the order its readers index them: 1 the dish (the recipe's key
+        /// on a ★ row), 3 food number, 4 food name, 5 quantity, 8 parenthesis, 9 group name.
+        /// </summary>
+        static readonly string[] ItemColumns = { "TimeID:int", "OneItemMenuMasterID:int", "OneItemMenuMaterialMasterID:int", "FoodNumber", "FoodName",
+            "QuantityConsumed", "StandardQty", "StandardUnit", "Parenthesis", "GroupName", "EditStatus:int", "ItemMenuID:int",
+            "FoodId:int", "DispUnit", "PerUnit", "Order:int", "Scrappage:double", "WeightChange:double" };
+
         static readonly string[] NutrientNames = { "Calorie", "Protein", "Fat", "Carbohydrate", "Sodium" };
         static readonly string[] NutrientCaptions = { "ｴﾈﾙｷﾞｰ", "たんぱく質", "脂質", "炭水化物", "塩分" };
 
         /// <summary>
         /// The tables of a day menu: "MealMenuData" (table 0) and "PhotoData" (table 5), with "" and 0 in
-        /// blank cells; any other name gives an ingredient table "ItemMenuData", in the column order of the
-        /// dish planner's grid, whose blank cells are empty.
+        /// blank cells; any other name gives an ingredient table "ItemMenuData" (ItemColumns), whose blank
+        /// cells are empty.
         /// </summary>
         public static DataTable CreateTable(string tableName)
         {
@@ -70,24 +78,19 @@ namespace NutritionControls.UserControlClasses
                     AddColumns(table, true, "TimeID:int", "ImageName", "PhotoId:int");
                     break;
                 default:
-                    AddColumns(table, false, "TimeID:int", "OneItemMenuMaterialMasterID:int", "OneItemMenuMasterID:int", "Order:int", "FoodNumber",
-                        "FoodName", "QuantityConsumed", "StandardQty", "StandardUnit", "Parenthesis", "GroupName", "EditStatus:int", "ItemMenuID:int",
-                        "FoodId:int", "DispUnit", "PerUnit", "Scrappage:double", "WeightChange:double");
+                    AddColumns(table, false, ItemColumns);
                     break;
             }
             return Captioned(table);
         }
 
         /// <summary>
-        /// The ingredient table of one meal time of a day, in the column order of the day planner's food
-        /// grid, with "" and 0 in blank cells.
+        /// The ingredient table of one meal time of a day (ItemColumns), with "" and 0 in blank cells.
         /// </summary>
         static DataTable DayItemTable(int timeID)
         {
             DataTable table = new DataTable("ItemMenuData" + timeID);
-            AddColumns(table, true, "TimeID:int", "OneItemMenuMaterialMasterID:int", "OneItemMenuMasterID:int", "FoodNumber", "FoodName",
-                "QuantityConsumed", "StandardQty", "StandardUnit", "Parenthesis", "GroupName", "EditStatus:int", "ItemMenuID:int",
-                "FoodId:int", "DispUnit", "PerUnit", "Order:int", "Scrappage:double", "WeightChange:double");
+            AddColumns(table, true, ItemColumns);
             return Captioned(table);
         }
 
@@ -134,7 +137,7 @@ namespace NutritionControls.UserControlClasses
         /// <summary>一日献立を表に展開する（献立の見出しは oneDayMenuData に返す）</summary>
         public static DataSet CreateTable(string pGroupCode, int oneDayMenuId, out OneDayMenuData oneDayMenuData)
         {
-            oneDayMenuData = OneDayMenuDataManager.GetItem(pGroupCode, oneDayMenuId, false);
+            oneDayMenuData = OneDayMenuDataManager.GetItem(pGroupCode, oneDayMenuId, true) ?? OneDayMenuDataManager.GetItem(pGroupCode, oneDayMenuId, false);
             ObjOneDayMenuData = oneDayMenuData;
             if (oneDayMenuData == null || oneDayMenuData.OneDayMenuID <= 0)
             {

@@ -1,4 +1,4 @@
-namespace EiyouV90OnlinePath.Service.Data
+namespace NutritionPersonalInf.BObject
 {
     class PrHistory
     {

@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using EiyouV90OnlinePath.Service.Data;
+using NutritionPersonalInf.BObject;
+using NutritionService.Classes;
+using AngouName = NutritionPersonalInf.Classes.Angou;
 
-namespace EiyouV90OnlinePath.Service.Classes
+namespace NutritionPersonalInf.DLayer
 {
     /// <summary>
     /// 氏名・住所の代理データ作成
@@ -1400,6 +1402,79 @@ namespace EiyouV90OnlinePath.Service.Classes
             }
 
         }
+        /// <summary>
+        /// 患者情報の代理データ保存（1件）：その患者の行を作り直す
+        /// </summary>
+        public Boolean SaveInfoConvert(string pGroupCode, int PersonalInfoId, string name, string furigana)
+        {
+            if (!DeleteConvert("prinfonameconvet", pGroupCode, PersonalInfoId)) return false;
+            PrInfo info = new PrInfo();
+            info.GroupCode = pGroupCode;
+            info.PersonalInfoId = PersonalInfoId;
+            info.Name = name ?? "";
+            info.Furigana = furigana ?? "";
+            return SaveInfoConvert(new List<PrInfo> { info });
+        }
+
+        /// <summary>
+        /// 履歴データの代理データ保存（1件）：その履歴の行を作り直す
+        /// </summary>
+        public Boolean SaveHistryConvert(string pGroupCode, int PersonalInfoId, string postno, string adr, string umare, string tel, string mobiletel, string fax, string mail)
+        {
+            if (!DeleteConvert("prhistrynameconvet", pGroupCode, PersonalInfoId)) return false;
+            PrHistory history = new PrHistory();
+            history.GroupCode = pGroupCode;
+            history.PersonalInfoId = PersonalInfoId;
+            history.Postno = postno ?? "";
+            history.Adr = adr ?? "";
+            history.Umare = umare ?? "";
+            history.Tel = tel ?? "";
+            history.Mobiletel = mobiletel ?? "";
+            history.Fax = fax ?? "";
+            history.Mail = mail ?? "";
+            return SaveHistryConvert(new List<PrHistory> { history });
+        }
+
+        /// <summary>
+        /// 患者の最新の履歴（指導日の最も新しいもの）の代理データを取り出す
+        /// </summary>
+        public Boolean GetHistryNameConvert(string pGroupCode, int PersonalInfoId, ref string postno, ref string adr, ref string umare, ref string tel, ref string mobiletel, ref string fax, ref string mail)
+        {
+            object historyId;
+            Npgsql.NpgsqlCommand cmd = new PosGreService().GetCommand("SELECT historyid FROM " + SetSchema(OrgCode) + "prhistorydata WHERE groupcode = @groupcode AND personalinfoid = @id ORDER BY guidancedate DESC, historyid DESC LIMIT 1");
+            cmd.Parameters.AddWithValue("@groupcode", pGroupCode ?? "");
+            cmd.Parameters.AddWithValue("@id", PersonalInfoId);
+            try
+            {
+                historyId = cmd.ExecuteScalar();
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            if (historyId == null || historyId == DBNull.Value) return false;
+            return GetHistryConvert(pGroupCode, Convert.ToInt32(historyId), ref postno, ref adr, ref umare, ref tel, ref mobiletel, ref fax, ref mail);
+        }
+
+        /// <summary>
+        /// 代理データの行を消す
+        /// </summary>
+        private Boolean DeleteConvert(string table, string pGroupCode, int id)
+        {
+            Npgsql.NpgsqlCommand cmd = new PosGreService().GetCommand("DELETE FROM " + SetSchema(OrgCode) + table + " WHERE groupcode = @groupcode AND id = @id");
+            cmd.Parameters.AddWithValue("@groupcode", pGroupCode ?? "");
+            cmd.Parameters.AddWithValue("@id", id);
+            try
+            {
+                cmd.ExecuteNonQuery();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         #endregion
 
         #region Private Methods

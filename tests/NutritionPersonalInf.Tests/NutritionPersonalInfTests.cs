@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GrapeCity.Win.Input.Interop;
+using Microsoft.Win32;
+using NPOI.SS.UserModel;
+using NutritionPersonalInf.BLogic;
+using NutritionPersonalInf.BObject;
+using NutritionPersonalInf.Forms;
+using NutritionPersonalInf.UserControls;
+using NutritionService.BLogic;
+using NutritionService.Classes;
+using NutritionService.Enums;
+using NutritionService.Forms;
+using Suite.Tests;
+using Xunit;
+
+namespace NutritionPersonalInf.Tests
+{
+    /// <summary>
+    /// The personal screens under Xvfb (group T024), over the disease 糖尿病 (902401) in the master.
+    /// </summary>
+    [Collection("registry")]
+    public class NutritionPersonalInfTests
+    {
+        const string Db = "eiyoudb";
+
+        static NutritionPersonalInfTests()
+        {
+            var s = ConfigurationManager.AppSettings;
+            DBService.ConnStringSet(s["DbServer"], s["DbPort"], s["DbUser"], s["DbPassword"], s["DbName"]);
+            NMService.isGroupId = "T024";
+            TimeZoneManager.GetList();
+        }
+
+        public NutritionPersonalInfTests()
+        {
+            string[] tables = { "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet", "prdiseasemaster", "prnotfooddata",
+                "prpromisemealdata", "prtagetdata", "prpasswdtable", "prguidancecommentselectdata", "prguidancecommentgroupmaster",
+                "prguidancecommentmaster", "prbalanceselectdata", "prbalancetargetdata", "prinspectiondatedata", "prlaboratorydata" };
+            TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = 'T024';")) +
+                "INSERT INTO prdiseasemaster (groupcode, diseaseid, diseasename, deleteflg, nyukaflg) VALUES ('T024', 902401, '糖尿病', false, false);");
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+        }
+
+        static void Call(object owner, string method, params object[] args) =>
+            owner.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(owner, args);
+
+        static void Click(object owner, string handler) => Call(owner, handler, null, EventArgs.Empty);
+
+        static object Scalar(string sql) => TestDb.Scalar(Db, sql);
+
+        static T Show<T>(T panel) where T : Control
+        {
+            var form = new Form { Width = 1220, Height = 760 };
+            form.Controls.Add(panel);
+            form.Show();
+            Application.DoEvents();
+            return panel;
+        }
+
+        static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
+            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
+
+        /// <summary>
+        /// Clicks, answering every message with OK (yes), a password box with the given password, and a report by
+        /// pressing its save button (the file goes to saveAs) and closing it; returns the messages shown.
+        /// </summary>
+        static List<string> Run(Action click, string password = null, string saveAs = null)
+        {
+            var shown = new List<string>();
+            var done = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
+                if (top == null) return;
+                done.Add(top);
+                timer.Stop();
+                if (top is DisplayMessage)
+                {
+                    shown.Add(Field<Label>(top, "lblMessage").Text);
+                    Field<Button>(top, "btnOk").PerformClick();
+                }
+                else if (top is NewPasswd || top is PasswdBox)
+                {
+                    foreach (TextBox box in FindAll<TextBox>(top)) box.Text = password;
+                    top.BeginInvoke((Action)(() => Field<Button>(top, "btnOK").PerformClick()));
+                    done.Remove(top);
+                }
+                else if (top is PersonalSpPrint report)
+                {
+                    shown.Add(report.Text);
+                    report.BeginInvoke((Action)(() =>
+                    {
+                        Field<Button>(report, "btnSave").PerformClick();
+                        Field<Button>(report, "button1").PerformClick();
+                    }));
+                }
+                else if (top.GetType().FullName.Contains("DialogForm"))
+                {
+                    FindAll<ComboBox>(top).First(b => b.Text.EndsWith(".xlsx")).Text = saveAs;
+                    FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
+                }
+                timer.Start();
+            };
+            timer.Start();
+            try { click(); }
+            finally { timer.Dispose(); }
+            return shown;
+        }
+
+        /// <summary>A person (山田太郎, male, born 1970/4/1) with a history of the given guidance date, saved through the managers.</summary>
+        static int[] Seed(DateTime guidance)
+        {
+            var person = PersonalInfoDataManager.Save("T024", new PersonalInfoData { 氏名 = "山田太郎", ふりがな = "やまだたろう" });
+            var history = PersonalHistoryDataManager.Save("T024", new PersonalHistoryData
+            {
+                個人情報データID = person.個人情報データID, 指導日付 = guidance, 指導回数 = 1, 性別 = 1, 生年月日 = "1970/4/1", 主病名ID = 902401,
+                身長 = 170, 体重 = 65, 労作区分 = 2, Adr = "大阪市北区", EN設定区分 = 2
+            });
+            return new[] { person.個人情報データID, history.履歴データID };
+        }
+
+        static ISheet Saved(string file, string sheet)
+        {
+            using (var stream = File.OpenRead(file)) return WorkbookFactory.Create(stream).GetSheet(sheet);
+        }
+
+        /// <summary>Types a new name into a master list as the user does, and leaves it.</summary>
+        static List<string> TypeNew(PersonalRecord rec, string combo, string text)
+        {
+            var box = Field<ClassicComboBox>(rec, combo);
+            Call(rec, combo + "_TextChanging", box, new TextChangingEventArgs());
+            box.Text = text;
+            Call(rec, combo + "_KeyDown", box, new KeyEventArgs(Keys.A));
+            return Run(() => Call(rec, combo + "_Leave", box, EventArgs.Empty));
+        }
+
+        [Fact]
+        public void APersonIsRegisteredWithAGuidanceHistoryAndReadBack()
+        {
+            var rec = Show(new PersonalRecord());
+            rec.IsLoad = true;
+            List<string> named = TypeNew(rec, "cboName", "山田花子");
+            Assert.Equal(new[] { "入力した名前を新しく登録してもよろしいですか？", "データを更新しました。" }, named);
+            object person = Scalar("SELECT personalinfoid FROM prpersonalinfodata WHERE groupcode = 'T024'");
+            Assert.Equal(Convert.ToInt32(person), Field<ClassicComboBox>(rec, "cboName").SelectedValue);
+            Assert.Equal(DBNull.Value, Scalar("SELECT name FROM prpersonalinfodata WHERE groupcode = 'T024'"));
+
+            Field<TextBox>(rec, "txtFurigana").Text = "やまだはなこ";
+            Field<RadioButton>(rec, "rdbWoman").Checked = true;
+            Field<ClassicComboBox>(rec, "cboBYear").SelectedValue = "1980";
+            Field<ClassicComboBox>(rec, "cboBMonth").SelectedValue = "5";
+            Field<ClassicComboBox>(rec, "cboBDay").SelectedValue = "3";
+            Field<ClassicComboBox>(rec, "cboMainDisease").SelectedValue = 902401;
+            Field<TextBox>(rec, "txtIptPersonalHeight").Text = "160";
+            Field<TextBox>(rec, "txtIptPersonalWeight").Text = "58.5";
+            Call(rec, "txtIptPersonalHeight_Validating", null, new System.ComponentModel.CancelEventArgs());
+            Field<ClassicComboBox>(rec, "cboRousaku").SelectedValue = 2;
+            Field<TextBox>(rec, "txtAddress1").Text = "東京都千代田区1-2-3";
+            Field<TextBox>(rec, "txtTel").Text = "03-1234-5678";
+            Click(rec, "btnFoodIntakeInput_Click");
+            Assert.Equal("56.3", Field<TextBox>(rec, "txtIptPersonalWeightStandard").Text);
+            Assert.Equal("22.9", Field<TextBox>(rec, "txtIptPersonalBmi").Text);
+
+            List<string> saved = Run(() => Click(rec, "btnRegistration_Click"));
+            Assert.Equal(new[] { "新しい履歴として登録してもよろしいですか？", "データを更新しました。" }, saved);
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM prhistorydata WHERE groupcode = 'T024'"));
+            Assert.Equal(DBNull.Value, Scalar("SELECT adr FROM prhistorydata WHERE groupcode = 'T024'"));
+
+            // Read back through a fresh screen: the person and the latest history.
+            rec.FindForm().Close();
+            rec = Show(new PersonalRecord());
+            rec.IsLoad = true;
+            Field<ClassicComboBox>(rec, "cboName").SelectedValue = Convert.ToInt32(person);
+            Assert.Equal("やまだはなこ", Field<TextBox>(rec, "txtFurigana").Text);
+            Assert.Equal("東京都千代田区1-2-3", Field<TextBox>(rec, "txtAddress1").Text);
+            Assert.Equal("03-1234-5678", Field<TextBox>(rec, "txtTel").Text);
+            Assert.Equal("1980", Field<ClassicComboBox>(rec, "cboBYear").SelectedValue);
+            Assert.Equal("58.5", Field<TextBox>(rec, "txtIptPersonalWeight").Text);
+            Assert.Equal("2", Field<Number>(rec, "txtIptGuidanceTimes").Text);
+            Assert.True(Field<RadioButton>(rec, "rdbFoodIntake").Checked);
+            rec.FindForm().Close();
+        }
+    
+
+        [Fact]
+        public void HistoriesAreListedWithTheirPersonAndDeletedOnlyWithThePersonalOption()
+        {
+            int[] ids = Seed(DateTime.Today);
+            var list = Show(new PersonalAllHistory());
+            list.IsLoad = true;
+            var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(list, "grdHistory");
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("山田太郎", grid[1, "患者"]);
+            Assert.Equal(ids[1], Convert.ToInt32(grid[1, "履歴データID"]));
+
+            OptionService.blOption[(int)OptionType.PersonalInfo] = false;
+            Run(() => Click(list, "btnDelete_Click"));
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM prhistorydata WHERE groupcode = 'T024'"));
+            OptionService.blOption[(int)OptionType.PersonalInfo] = true;
+            try { Assert.Contains("データを削除しました。", Run(() => Click(list, "btnDelete_Click"))); }
+            finally { OptionService.blOption[(int)OptionType.PersonalInfo] = false; }
+            Assert.Equal(0L, Scalar("SELECT count(*) FROM prhistorydata WHERE groupcode = 'T024'"));
+            list.FindForm().Close();
+        }
+
+        [Fact]
+        public void ThePasswordIsSetOnceAndThenAsked()
+        {
+            using (var manager = new PasswdManager())
+            {
+                Assert.True(RunAuth(manager, "abc123"));
+                Assert.NotEqual("abc123", Scalar("SELECT passwd FROM prpasswdtable"));
+                Assert.Equal("abc123", manager.GetItem().Passwd);
+                Assert.True(RunAuth(manager, "abc123"));
+            }
+        }
+
+        static bool RunAuth(PasswdManager manager, string password)
+        {
+            bool ok = false;
+            Run(() => ok = manager.Auth(), password);
+            return ok;
+        }
+
+        [Fact]
+        public void CommentsAndBalanceTargetsOfAHistoryAreSavedInTheReportAndReadBack()
+        {
+            int[] ids = Seed(DateTime.Today);
+            var report = Show(new PersonalReport { Sex = 1, Rousaku = 2 });
+            report.IsLoad = true;
+            report.tab_履歴データID = ids[1];
+            Field<ComboBox[]>(report, "cboGroup")[0].Text = "食事";
+            Field<ComboBox[]>(report, "cboComment")[0].Text = "塩分を控えましょう";
+            var balance = Field<NutritionControlsBalance.UserControls.cboBalanseSet>(Field<InfoBalance>(report, "infoBalance1"), "nutritionControlBalance1");
+            var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(balance, "c1FlexGrid1");
+            grid[36, 5] = "2800";
+            Assert.Contains("データを更新しました。", Run(() => Click(report, "btnRegistration_Click")));
+            Assert.Equal("塩分を控えましょう", Scalar("SELECT comment FROM prguidancecommentselectdata WHERE groupcode = 'T024' AND largekbn = 0"));
+            Assert.Equal(2800.0, Scalar("SELECT target36 FROM prbalancetargetdata WHERE groupcode = 'T024' AND historydateid = 0"));
+            report.FindForm().Close();
+
+            report = Show(new PersonalReport { Sex = 1, Rousaku = 2, Instruction = 1 }); // 指示値: the saved targets
+            report.IsLoad = true;
+            report.tab_履歴データID = ids[1];
+            Assert.Equal("食事", Field<ComboBox[]>(report, "cboGroup")[0].Text);
+            Assert.Equal(2800.0, report.MokuhyouData[0].目標値36);
+            report.FindForm().Close();
+        }
+
+        [Fact]
+        public void APersonalReportIsWrittenAsAFileOnlyWithTheDemoOption()
+        {
+            int[] ids = Seed(new DateTime(2024, 6, 1));
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\GallaNiaOnlineV90\").SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            var print = Show(new PersonalPrint { 履歴データID = ids[1], 個人情報ID = ids[0] });
+            string file = Path.Combine(Path.GetTempPath(), "personal-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            OptionService.blOption[(int)OptionType.Demo] = false;
+            Assert.Contains("この機能はご利用いただけません。", Run(() => Field<Button>(print, "btnPrintMenu02").PerformClick(), saveAs: file));
+            Assert.False(File.Exists(file));
+            OptionService.blOption[(int)OptionType.Demo] = true;
+            try { Assert.Contains("出力が完了しました。", Run(() => Field<Button>(print, "btnPrintMenu02").PerformClick(), saveAs: file)); }
+            finally { OptionService.blOption[(int)OptionType.Demo] = false; }
+            ISheet sheet = Saved(file, "個人情報一覧");
+            File.Delete(file);
+            var cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()).ToList();
+            Assert.Contains("山田太郎", cells);
+            Assert.Contains("大阪市北区", cells);
+            print.FindForm().Close();
+        }
+
+        [Fact]
+        public void LabValuesOfAnInspectionDateAreSaved()
+        {
+            int[] ids = Seed(DateTime.Today);
+            using (var form = new PersonalInspection { int履歴データID = ids[1] })
+            {
+                form.Show();
+                Application.DoEvents();
+                var items = (System.Data.DataTable)Field<DataGridView>(form, "grdInspection").DataSource;
+                items.Rows[0]["項目名"] = "HbA1c";
+                items.Rows[0]["単位"] = "%";
+                items.Rows[0]["検査値"] = "6.2";
+                items.Rows[0]["反映"] = true;
+                Assert.Contains("データを更新しました。", Run(() => Click(form, "btnRegistration_Click")));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal("6.2", Scalar("SELECT laborator1 FROM prlaboratorydata l JOIN prinspectiondatedata d ON d.inspectiondateid = l.laboratorydateid"
+                + " WHERE d.groupcode = 'T024' AND d.historyid = " + ids[1] + " ORDER BY l.laboratoryid LIMIT 1"));
+        }
+    }
+}
