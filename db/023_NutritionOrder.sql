@@ -39,3 +39,7 @@ INSERT INTO allcodetable (codekbn, id, name) SELECT v.k, v.i, v.n FROM (VALUES (
   ('taxcalc', 3, '切り捨て'), ('scrappage', 0, '考慮しない'), ('scrappage', 1, '考慮する'), ('decimalpoint', 0, '整数'),
   ('decimalpoint', 1, '小数第1位'), ('decimalpoint', 2, '小数第2位'), ('kindkbn', 1, '◎')) AS v(k, i, n)
   WHERE NOT EXISTS (SELECT 1 FROM allcodetable a WHERE a.codekbn = v.k AND a.id = v.i);
+-- The cost list's Excel export (OrderSetting.ExcelFileOutput) is Access SQL: IsNull(x), and IIf without its false
+-- part (Null then); they stand here as PostgreSQL functions of those names.
+CREATE OR REPLACE FUNCTION isnull(anycompatible) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 IS NULL';
+CREATE OR REPLACE FUNCTION iif(boolean, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 THEN $2 END';

@@ -190,13 +190,17 @@ namespace NutritionOrder.Tests
                     report(sp);
                     Field<Button>(sp, "button1").PerformClick();
                 }
-                else if (top.GetType().FullName.EndsWith("CommonDialog+DialogForm"))   // Mono's SaveFileDialog
-                {
-                    FindAll<ComboBox>(top).First(b => b.Text.EndsWith(".xlsx")).Text = Path.Combine(Path.GetTempPath(), "T023-業者毎発注書.xlsx");
-                    FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
-                }
+                else SaveAs(top, Path.Combine(Path.GetTempPath(), "T023-業者毎発注書.xlsx"));
             }));
             return messages;
+        }
+
+        /// <summary>In Mono's SaveFileDialog: the file name (in place of the suggested one of the same kind), then Save.</summary>
+        static void SaveAs(Form top, string file)
+        {
+            if (!top.GetType().FullName.EndsWith("CommonDialog+DialogForm")) return;
+            FindAll<ComboBox>(top).First(b => b.Text.EndsWith(Path.GetExtension(file))).Text = file;
+            FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
         }
 
         static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
@@ -277,6 +281,41 @@ namespace NutritionOrder.Tests
             Assert.Contains("データを更新しました", string.Join(" ", Run(() => Field<Button>(setting, "btnRegister").PerformClick())));
             setting.FindForm().Close();
             Assert.Equal(600L, TestDb.Scalar(Db, "SELECT tanka FROM OrFoodShireInfo WHERE groupcode = 'T023' AND foodid = 'T023-01' AND NOT deletekbn"));
+        }
+
+        [Fact]
+        public void TheCostListIsExportedIntoItsExcelTemplate()
+        {
+            Seed();
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\GallaNiaOnlineV90\").SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            string file = Path.Combine(Path.GetTempPath(), "T023-発注原価情報一覧.xls");
+            File.Delete(file);
+            NMService.isExcelOut = true;   // the button shows only then
+            OptionService.blOption[(int)OptionType.Excel] = true;
+            List<string> messages;
+            try
+            {
+                var setting = Show(new OrderSetting());
+                setting.IsLoad = true;
+                Field<TextBox>(setting, "txtFoodNumber").Text = "T023";
+                messages = Run(() => Field<Button>(setting, "btnExcelOutput").PerformClick(), top => SaveAs(top, file));
+                setting.FindForm().Close();
+            }
+            finally
+            {
+                NMService.isExcelOut = false;
+                OptionService.blOption[(int)OptionType.Excel] = false;
+            }
+            Assert.Equal(new[] { "出力が完了しました。" }, messages);
+            IWorkbook book;
+            using (var stream = File.OpenRead(file)) book = WorkbookFactory.Create(stream);
+            File.Delete(file);
+            ISheet sheet = book.GetSheetAt(0);
+            Func<int, string> row = r => string.Join("|", sheet.GetRow(r).Cells.Select(c => c.ToString()));
+            Assert.Equal("食品番号|T023|食品名||業者|", row(1));
+            Assert.Equal("T023-01|試験の米|1|試験商店|試験米|500|袋|1000||○||0|0", row(5));
+            Assert.Equal("T023-02|試験の卵|2|試験卵屋|試験卵|30|個|50||○||0|0", row(6));
+            Assert.Equal(NPOI.SS.UserModel.BorderStyle.Double, sheet.GetRow(6).GetCell(12).CellStyle.BorderBottom);
         }
 
         [Fact]

@@ -2082,7 +2082,7 @@ namespace NutritionOrder.UserControls
             try
             {
                 // Any failure to start Excel ends the export with E0303.
-                ap_Excel = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                ap_Excel = new Excel.Application();
             }
             catch
             {
@@ -2329,6 +2329,10 @@ namespace NutritionOrder.UserControls
             {
                 // The sheet passed in is released here, so the caller must not use it afterward.
                 // EXCEL_Dospose releases it again inside its own catch.
+                // There is no COM here: the Office stand-in's objects are no COM objects, so ReleaseComObject refuses
+                // them (ArgumentException), as EXCEL_Dospose's catches already allow.
+                try
+                {
                 if (wk_Range != null)
                 {
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(wk_Range);
@@ -2341,6 +2345,10 @@ namespace NutritionOrder.UserControls
                 if (r_Sheet != null)
                 {
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(r_Sheet);
+                }
+                }
+                catch (ArgumentException)
+                {
                 }
             }
 

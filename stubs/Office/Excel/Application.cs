@@ -1,11 +1,23 @@
-// Stand-in for Microsoft.Office.Interop.Excel.Application (COM interop; compile-only, see Office.csproj).
+// Stand-in for Microsoft.Office.Interop.Excel.Application: an Excel without COM, created with `new`, whose
+// workbooks are NPOI workbooks (see Workbooks). ActiveWindow only compiles (no job reaches it).
 namespace Microsoft.Office.Interop.Excel
 {
-    public interface Application
+    public class Application
     {
-        bool DisplayAlerts { get; set; }
-        Workbooks Workbooks { get; }
-        Window ActiveWindow { get; }
-        void Quit();
+        public Application()
+        {
+            Workbooks = new Workbooks();
+        }
+
+        /// <summary>Whether Excel asks before it overwrites or drops anything; it asks nothing here.</summary>
+        public bool DisplayAlerts { get; set; }
+        public Workbooks Workbooks { get; }
+        public Window ActiveWindow => throw Npoi.NoExcel();
+
+        /// <summary>Closes the workbooks still open, unsaved.</summary>
+        public void Quit()
+        {
+            Workbooks.Close();
+        }
     }
 }
