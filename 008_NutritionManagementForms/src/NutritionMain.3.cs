@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using GrapeCity.Win.Editors;
-using GrapeCity.Win.PlusPak;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using NutritionPersonalInf.Forms;

@@ -95,6 +95,8 @@ namespace NutritionManagement.Forms
 
         #endregion
 
+        // This Dispose repeats the one in NutritionMain.Designer.cs; that copy is the one built.
+#if NUTRITIONMAIN_REPEAT
         /// <summary>
         /// 使用中のリソースをすべてクリーンアップします。
         /// </summary>
@@ -106,6 +108,7 @@ namespace NutritionManagement.Forms
             }
             base.Dispose(disposing);
         }
+#endif
         
         /// <summary>
         /// 1品献立Load

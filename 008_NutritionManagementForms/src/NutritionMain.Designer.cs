@@ -9,13 +9,6 @@ using NutritionMenuExpand.UserControls;
 using NutritionOrder.UserControls;
 using NutritionPersonalInf.UserControls;
 using NutritionPrint;
-using NutritionService.Dao;
-using NutritionService.Dao.Allergy;
-using NutritionService.Dao.WeekMenu;
-using NutritionService.DB;
-using NutritionService.Logic;
-using NutritionService.Logic.Allergy;
-using NutritionService.Utility;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -772,6 +765,11 @@ namespace NutritionManagement.Forms
             // 
             // foodMenuPlannerItem1
             // 
+            this.foodMenuPlannerItem1.GridRowClicked += new NutritionControls.UserControls.FoodMenuPlannerItem.GridRowClickedEventHandler(this.foodMenuPlannerItem1_GridRowClicked);
+            this.foodMenuPlannerItem1.GridItemMenuSelected += new NutritionControls.UserControls.FoodMenuPlannerItem.GridItemMenuSelectedEventHandler(this.foodMenuPlannerItem1_GridItemMenuSelected);
+            this.foodMenuPlannerItem1.PictureClicked += new NutritionControls.UserControls.FoodMenuPlannerItem.PictureClickedEventHandler(this.foodMenuPlannerItem1_PictureClicked);
+            this.foodMenuPlannerItem1.GridAfterEdit += new NutritionControls.UserControls.FoodMenuPlannerItem.GridAfterEditEventHandler(this.foodMenuPlannerItem1_GridAfterEdit);
+            this.foodMenuPlannerItem1.Change += new NutritionControls.UserControls.FoodMenuPlannerItem.ChangeEventHandler(this.foodMenuPlannerItem1_Change);
             this.foodMenuPlannerItem1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(249)))), ((int)(((byte)(179)))));
             this.foodMenuPlannerItem1.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F);
             this.foodMenuPlannerItem1.FoodId = -1;
@@ -792,6 +790,15 @@ namespace NutritionManagement.Forms
             // 
             // foodMenuPlannerDay1
             // 
+            this.foodMenuPlannerDay1.GridRowClicked += new NutritionControls.UserControls.FoodMenuPlannerDay.GridRowClickedEventHandler(this.foodMenuPlannerDay1_GridRowClicked);
+            this.foodMenuPlannerDay1.PictureClicked += new NutritionControls.UserControls.FoodMenuPlannerDay.PictureClickedEventHandler(this.foodMenuPlannerDay1_PictureClicked);
+            this.foodMenuPlannerDay1.GridDaySelected += new NutritionControls.UserControls.FoodMenuPlannerDay.GridDaySelectedEventHandler(this.foodMenuPlannerDay1_GridDaySelected);
+            this.foodMenuPlannerDay1.GridMealSelected += new NutritionControls.UserControls.FoodMenuPlannerDay.GridMealSelectedEventHandler(this.foodMenuPlannerDay1_GridMealSelected);
+            this.foodMenuPlannerDay1.GridItemSelected += new NutritionControls.UserControls.FoodMenuPlannerDay.GridItemSelectedEventHandler(this.foodMenuPlannerDay1_GridItemSelected);
+            this.foodMenuPlannerDay1.GridItemMatSelected += new NutritionControls.UserControls.FoodMenuPlannerDay.GridItemMatSelectedEventHandler(this.foodMenuPlannerDay1_GridItemMatSelected);
+            this.foodMenuPlannerDay1.GridAfterEdit += new NutritionControls.UserControls.FoodMenuPlannerDay.GridAfterEditEventHandler(this.foodMenuPlannerDay1_GridAfterEdit);
+            this.foodMenuPlannerDay1.Change += new NutritionControls.UserControls.FoodMenuPlannerDay.ChangeEventHandler(this.foodMenuPlannerDay1_Change);
+            this.foodMenuPlannerDay1.DisplayMenu += new NutritionControls.UserControls.FoodMenuPlannerDay.DisplayMenuEventHandler(this.foodMenuPlannerDay1_Display_Menu);
             this.foodMenuPlannerDay1.AutoScroll = true;
             this.foodMenuPlannerDay1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(243)))), ((int)(((byte)(170)))));
             this.foodMenuPlannerDay1.BalansGroupCode = 0;
@@ -821,6 +828,13 @@ namespace NutritionManagement.Forms
             // 
             // foodMenuPlannerMeal1
             // 
+            this.foodMenuPlannerMeal1.Change += new NutritionControls.UserControls.FoodMenuPlannerMeal.ChangeEventHandler(this.foodMenuPlannerMeal1_Change);
+            this.foodMenuPlannerMeal1.GridAfterEdit += new NutritionControls.UserControls.FoodMenuPlannerMeal.GridAfterEditEventHandler(this.foodMenuPlannerMeal1_GridAfterEdit);
+            this.foodMenuPlannerMeal1.GridItemMasterClicked += new NutritionControls.UserControls.FoodMenuPlannerMeal.GridItemMasterClickedEventHandler(this.foodMenuPlannerMeal1_GridItemMasterClicked);
+            this.foodMenuPlannerMeal1.GridItemMasterItemSelected += new NutritionControls.UserControls.FoodMenuPlannerMeal.GridItemMasterItemSelectedEventHandler(this.foodMenuPlannerMeal1_GridItemMasterItemSelected);
+            this.foodMenuPlannerMeal1.GridItemMenuMaterialSelected += new NutritionControls.UserControls.FoodMenuPlannerMeal.GridItemMenuMaterialSelectedEventHandler(this.foodMenuPlannerMeal1_GridItemMenuMaterialSelected);
+            this.foodMenuPlannerMeal1.PictureClicked += new NutritionControls.UserControls.FoodMenuPlannerMeal.PictureClickedEventHandler(this.foodMenuPlannerMeal1_PictureClicked);
+            this.foodMenuPlannerMeal1.DisplayMenu += new NutritionControls.UserControls.FoodMenuPlannerMeal.DisplayMenuEventHandler(this.foodMenuPlannerMeal1_Display_Menu);
             this.foodMenuPlannerMeal1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(243)))), ((int)(((byte)(170)))));
             this.foodMenuPlannerMeal1.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.foodMenuPlannerMeal1.FoodId = -1;
@@ -977,6 +991,7 @@ namespace NutritionManagement.Forms
             // 
             // nutritionCSVcontrol1
             // 
+            this.nutritionCSVcontrol1.outputPersonalRecordClicked += new NutritionCSV.NutritionCSVcontrol.OutputPersonalRecordHandler(this.nutritionCSVcontrol1_PersonalRecordOutput);
             this.nutritionCSVcontrol1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(144)))), ((int)(((byte)(248)))), ((int)(((byte)(187)))));
             this.nutritionCSVcontrol1.Location = new System.Drawing.Point(-101, -26);
             this.nutritionCSVcontrol1.Name = "nutritionCSVcontrol1";

@@ -2,7 +2,7 @@ using C1.Win.C1FlexGrid;
 using GrapeCity.Win.Containers;
 using NutritionControls.UserControlClasses;
 using NutritionControls.UserControls;
-using NutritionManagement.BObject;
+using NutritionOrder.BObject;
 using NutritionManagement.Classes.Forms;
 using NutritionMenuExpand.BObject;
 using NutritionMenuExpand.Blogic;
@@ -251,6 +251,7 @@ namespace NutritionManagement.Forms
                 personalRecord1.IsLoad = true;
                 personalAllHistory1.IsLoad = true;
                 personalReport1.IsLoad = true;
+                btnFunction.Visible = true;
             }
 
             // One search dialog is created here and reused by every handler below. Its properties

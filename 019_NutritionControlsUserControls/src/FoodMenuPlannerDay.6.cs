@@ -510,9 +510,9 @@ namespace NutritionControls.UserControls
                     {
                         imageName = PathService.NoImagePath();
                     }
-                    // A name with no colon is taken as relative to the image root. Names with a
-                    // drive letter are used as they are.
-                    if (imageName.IndexOf(":") < 0)
+                    // A name that is not rooted is taken as relative to the image root. Rooted
+                    // names are used as they are.
+                    if (!System.IO.Path.IsPathRooted(imageName))
                     {
                         imageName = PathService.ImageRoot() + imageName; 
                     }

@@ -293,6 +293,9 @@ namespace NutritionService.Tests
                 Assert.Equal(dir, PathService.DataRoot());
                 Assert.Equal(dir + "Pictures\\USER\\", PathService.UploadImagePath());
                 Assert.Equal(dir + "Noimage.jpg", PathService.NoImagePath());
+                // A picture name is under the picture folder; a full path (here without a drive) stays as it is.
+                Assert.Equal(dir + "Pictures\\a.jpg", PathService.FullImageFile("a.jpg"));
+                Assert.Equal(PathService.NoImagePath(), PathService.FullImageFile(PathService.NoImagePath()));
             }
             finally { TestRegistry.Remove("SOFTWARE\\GallaNiaOnlineV90"); }
         }

@@ -674,9 +674,9 @@ namespace NutritionWeekMenu.Forms
                     if (FilePath.Length == 0 || FilePath.IndexOf(PathService.NoImageName()) > 0)
                         FilePath = PathService.NoImagePath();
 
-                    // A path without a drive colon is treated as relative and placed under the
+                    // A path that is not rooted is treated as relative and placed under the
                     // image root.
-                    if (FilePath.IndexOf(":") < 0)
+                    if (!System.IO.Path.IsPathRooted(FilePath))
                         FilePath = PathService.ImageRoot() + FilePath;
 
                     if (FilePath != "" && FilePath.Trim().Length > 0)

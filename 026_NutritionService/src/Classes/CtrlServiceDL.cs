@@ -39,8 +39,8 @@ namespace NutritionService.Classes
 			// as it is.
 			if (!noImageDispFlg && filePath.IndexOf(PathService.NoImageName()) > 0) return;
 
-			// A path without a drive colon is taken as relative to the image root.
-			if (filePath.IndexOf(":") < 0)
+			// A path that is not rooted is taken as relative to the image root.
+			if (!Path.IsPathRooted(filePath))
 			{
 				filePath = PathService.ImageRoot() + filePath;
 			}

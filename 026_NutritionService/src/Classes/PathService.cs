@@ -147,7 +147,7 @@ namespace NutritionService.Classes
     {
 		string strVal = Convert.ToString(strImageFileName);
 
-		if (strVal.IndexOf(":") < 0)
+		if (!Path.IsPathRooted(strVal))
 		{
 			strVal = ImageRoot() + strVal;
 		}
