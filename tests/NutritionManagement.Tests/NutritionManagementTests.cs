@@ -93,8 +93,9 @@ namespace NutritionManagement.Tests
             finally
             {
                 main.Dispose();
-                // A personal password set by the test is read by every group: it goes with the test.
-                TestDb.Execute(Db, "DELETE FROM prpasswdtable WHERE groupcode = 'T008'");
+                // The personal password and records a test made are read across groups: they go with the test.
+                TestDb.Execute(Db, string.Concat(new[] { "prpasswdtable", "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet" }
+                    .Select(t => $"DELETE FROM {t} WHERE groupcode = '{Group}';")));
             }
         }
 
@@ -418,11 +419,18 @@ namespace NutritionManagement.Tests
             });
         }
 
-        /// <summary>Types the password into a password dialog and presses its OK (after this tick: a wrong one shows a message).</summary>
+        /// <summary>
+        /// Types the password into a password dialog and presses its OK (after this tick: a wrong one shows a message,
+        /// and the dialog is then cancelled, so that the test fails instead of waiting).
+        /// </summary>
         static void Password(Form f)
         {
             foreach (TextBox box in f.Controls.OfType<TextBox>()) box.Text = "t008pw";
-            f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));
+            f.BeginInvoke((Action)(() =>
+            {
+                Field<Button>(f, "btnOK").PerformClick();
+                if (f.DialogResult == DialogResult.None) f.Close();
+            }));
         }
 
         /// <summary>Chooses a folder in the folder dialog and presses its OK.</summary>
@@ -523,6 +531,7 @@ namespace NutritionManagement.Tests
                     if (f is MenuAllergy) { allergy = (MenuAllergy)f; f.Close(); }
                     else Password(f);
                 }));
+                Assert.NotNull(allergy);
                 Assert.Equal("008親子丼", allergy.MenuName);
                 Assert.Equal(new[] { "T008-01", "T008-02" }, allergy.MeterialMasterList.Select(m => m.FoodNumber));
 
@@ -558,6 +567,39 @@ namespace NutritionManagement.Tests
                     " JOIN oneitemmenudata i ON i.groupcode = d.groupcode AND i.mealmenumasterid = md.mealmenumasterid JOIN oneitemmenumaterialmaster m ON m.groupcode = d.groupcode AND m.oneitemmenumasterid = i.oneitemmenumasterid" +
                     $" WHERE d.groupcode = 'T008' AND d.onedaymenuid = {copy}")));
             });
+        }
+
+        [Fact]
+        public void ThePersonalButtonsOpenTheRecordFormsOfTheHistoryChosen()
+        {
+            var person = PersonalInfoDataManager.Save(Group, new PersonalInfoData { 氏名 = "008花子", ふりがな = "はなこ" });
+            var history = PersonalHistoryDataManager.Save(Group, new PersonalHistoryData
+            {
+                個人情報データID = person.個人情報データID, 指導日付 = DateTime.Today, 指導回数 = 1, 性別 = 2, 生年月日 = "1980/5/1", 身長 = 160, 体重 = 50, 労作区分 = 2
+            });
+            With(main =>
+            {
+                var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
+                Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
+                var record = Field<NutritionPersonalInf.UserControls.PersonalRecord>(main, "personalRecord1");
+                Assert.Equal(new[] { "履歴データを選択してください。" }, Run(() => Click(main, "btnPersonal01")));
+
+                var opened = new List<string>();
+                // The person, then the history (the new guidance the person's choice starts is dropped).
+                Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboName").SelectedValue = person.個人情報データID;
+                Run(() => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboHistory").SelectedValue = history.履歴データID);
+                Assert.Equal(history.履歴データID, record.int履歴データID);
+                // Each button opens its form on the history, with no message.
+                foreach (string button in new[] { "btnPersonal01", "btnPersonal02", "btnPersonal03", "btnPersonal04" })
+                {
+                    opened.AddRange(Run(() => Click(main, button), f =>
+                    {
+                        opened.Add(f.GetType().Name + " " + f.GetType().GetProperty("int履歴データID").GetValue(f));
+                        f.Close();
+                    }));
+                }
+                Assert.Equal(new[] { "IntakeRecord", "EatingHabits", "PersonalInspection", "InspectionTokei" }.Select(n => n + " " + history.履歴データID), opened);
+            }, OptionType.Privacy);
         }
 
         [Fact]

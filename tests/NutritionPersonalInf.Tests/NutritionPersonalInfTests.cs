@@ -229,6 +229,8 @@ namespace NutritionPersonalInf.Tests
                 Assert.Equal("abc123", manager.GetItem().Passwd);
                 Assert.True(RunAuth(manager, "abc123"));
             }
+            // The password is read from any group's row: none is left for the other parts' tests.
+            TestDb.Execute(Db, "DELETE FROM prpasswdtable WHERE groupcode = 'T024'");
         }
 
         static bool RunAuth(PasswdManager manager, string password)

@@ -134,7 +134,10 @@ namespace NutritionControls.UserControlClasses
             return CreateTable(pGroupCode, oneDayMenuId, out OneDayMenuData oneDayMenuData);
         }
 
-        /// <summary>一日献立を表に展開する（献立の見出しは oneDayMenuData に返す）</summary>
+        /// <summary>
+        /// 一日献立を表に展開する（献立の見出しは oneDayMenuData に返す）。No ID (-1, as the intake record starts its
+        /// five days) gives the empty day; an ID not found gives null.
+        /// </summary>
         public static DataSet CreateTable(string pGroupCode, int oneDayMenuId, out OneDayMenuData oneDayMenuData)
         {
             oneDayMenuData = OneDayMenuDataManager.GetItem(pGroupCode, oneDayMenuId, true) ?? OneDayMenuDataManager.GetItem(pGroupCode, oneDayMenuId, false);
@@ -142,7 +145,7 @@ namespace NutritionControls.UserControlClasses
             if (oneDayMenuData == null || oneDayMenuData.OneDayMenuID <= 0)
             {
                 oneDayMenuData = null;
-                return null;
+                return oneDayMenuId > 0 ? null : DayTables(pGroupCode, null);
             }
 
             return DayTables(pGroupCode, oneDayMenuData);
