@@ -19,6 +19,7 @@ using NutritionService.Enums;
 using NutritionService.Forms;
 using Suite.Tests;
 using Xunit;
+using static Suite.Tests.TestForms;
 
 namespace NutritionAllergyInf.Tests
 {
@@ -60,16 +61,6 @@ namespace NutritionAllergyInf.Tests
                 "INSERT INTO oneitemmenudata (groupcode, itemmenuid, mealmenumasterid, oneitemmenumasterid, orderno) VALUES ('T007', 900701, 900701, 900701, 1), ('T007', 900702, 900701, 900702, 2);" +
                 "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname) VALUES ('T007', 900701, '2024-05-01', 9007, '試験の一日');" +
                 "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES ('T007', 900701, 900701, 2, 900701);");
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(name);
         }
 
         static void Raise(Control control, string onEvent) =>

@@ -17,6 +17,7 @@ using NutritionService.Enums;
 using NutritionService.Forms;
 using Suite.Tests;
 using Xunit;
+using static Suite.Tests.TestForms;
 
 namespace NutritionManagement.Tests
 {
@@ -60,12 +61,6 @@ namespace NutritionManagement.Tests
                 " (900801, 900801, 350, 6, 1, 77, 0), (900802, 900802, 150, 12, 10, 0.3, 0.4);" +
                 "INSERT INTO foodingredientchartcar (foodid) VALUES (900801), (900802);");
         }
-
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-
-        static void Call(object owner, string method, params object[] args) =>
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
 
         static void Click(NutritionMain main, string button) => Field<Button>(main, button).PerformClick();
 

@@ -17,6 +17,7 @@ using NutritionService.Enums;
 using NutritionService.Forms;
 using Suite.Tests;
 using Xunit;
+using static Suite.Tests.TestForms;
 
 namespace NutritionOrder.Tests
 {
@@ -69,16 +70,6 @@ namespace NutritionOrder.Tests
                 "INSERT INTO OrShireMst (groupcode, shireid, shirename, tel, fax) VALUES ('T023', 1, '試験商店', '03-0000-0001', ''), ('T023', 2, '試験卵屋', '', '');" +
                 "INSERT INTO OrFoodShireInfo (groupcode, shireinfoid, foodid, shireid, shirefoodname, shiretani, kikaku, tanka, hatutaisyoukbn, shirekbn, zaikokbn, deletekbn) VALUES" +
                 " ('T023', 1, 'T023-01', 1, '試験米', '袋', 1000, 500, true, 2301, false, false), ('T023', 2, 'T023-02', 2, '試験卵', '個', 50, 30, true, 2302, false, false);");
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(name);
         }
 
         static void Raise(Control control, string onEvent) =>

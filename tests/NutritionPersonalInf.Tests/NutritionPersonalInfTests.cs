@@ -18,6 +18,7 @@ using NutritionService.Enums;
 using NutritionService.Forms;
 using Suite.Tests;
 using Xunit;
+using static Suite.Tests.TestForms;
 
 namespace NutritionPersonalInf.Tests
 {
@@ -44,15 +45,6 @@ namespace NutritionPersonalInf.Tests
                 "prguidancecommentmaster", "prbalanceselectdata", "prbalancetargetdata", "prinspectiondatedata", "prlaboratorydata" };
             TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = 'T024';")) +
                 "INSERT INTO prdiseasemaster (groupcode, diseaseid, diseasename, deleteflg, nyukaflg) VALUES ('T024', 902401, '糖尿病', false, false);");
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(owner);
-            }
         }
 
         static void Call(object owner, string method, params object[] args) =>

@@ -22,6 +22,7 @@ using NutritionService.Enums;
 using NutritionService.Forms;
 using Suite.Tests;
 using Xunit;
+using static Suite.Tests.TestForms;
 
 namespace NutritionPrint.Tests
 {
@@ -70,16 +71,6 @@ namespace NutritionPrint.Tests
                 "INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber, ingredientname, quantityconsumed) VALUES" +
                 " ('T009', 900901, 900901, 1, 'T009-01', '試験の精白米', 150), ('T009', 900902, 900902, 1, 'T009-02', '試験の鶏卵', 50), ('T009', 900903, 900903, 1, 'T009-03', '試験のキャベツ', 80);" +
                 "INSERT INTO eiyouchange (groupcode, prno, prkbn, ename, unitname) VALUES ('T009', 1, true, 'エネルギー', 'kcal'), ('T009', 5, true, 'たんぱく質', 'g'), ('T009', 8, false, '脂質', 'g');");
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(name);
         }
 
         /// <summary>What a run of a job showed: the message texts and the reports.</summary>

@@ -10,6 +10,7 @@ using NutritionService.Classes;
 using NutritionService.Enums;
 using Suite.Tests;
 using Xunit;
+using static Suite.Tests.TestForms;
 
 namespace NutritionSearchForm.Tests
 {
@@ -47,9 +48,6 @@ namespace NutritionSearchForm.Tests
                 "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname) VALUES ('T025', 902501, '2024-05-01', 9025, '試験の一日');" +
                 "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES ('T025', 902501, 902501, 1, 902501);");
         }
-
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
         /// <summary>Raises a control event the way the user's action does (OnLeave, OnKeyUp, ...).</summary>
         static void Raise(Control control, string onEvent, EventArgs e) =>

@@ -18,6 +18,7 @@ using NutritionStatistics.Forms;
 using NutritionStatistics.StatisticsToolClasses;
 using Suite.Tests;
 using Xunit;
+using static Suite.Tests.TestForms;
 
 namespace NutritionStatistics.Tests
 {
@@ -63,16 +64,6 @@ namespace NutritionStatistics.Tests
                 " ('T012', 901201, '2024-06-03', 9012, '012の一日A', 1), ('T012', 901202, '2024-06-04', 9012, '012の一日B', 1);" +
                 "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES" +
                 " ('T012', 901201, 901201, 1, 901201), ('T012', 901202, 901202, 2, 901202);");
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(name);
         }
 
         /// <summary>What a click showed: the message texts, the reports (their sheets) and whether a file dialog came.</summary>

@@ -18,6 +18,7 @@ using NutritionWeekMenu.Forms;
 using NutritionWeekMenu.UserControls;
 using Suite.Tests;
 using Xunit;
+using static Suite.Tests.TestForms;
 
 namespace NutritionWeekMenu.Tests
 {
@@ -71,12 +72,6 @@ namespace NutritionWeekMenu.Tests
                 "INSERT INTO weekmenumaster (groupcode, weekmenumastergroupid, menuadddate, weekname) VALUES ('T010', 901001, CURRENT_DATE + 1, '試験の週');" +
                 "INSERT INTO weekmenudata (groupcode, weekmenumastergroupid, daymenuid) VALUES ('T010', 901001, 901002), ('T010', 901001, 901001);");
         }
-
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-
-        static void Call(object owner, string method, params object[] args) =>
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
 
         static void Click(object owner, string handler) => Call(owner, handler, null, EventArgs.Empty);
 
