@@ -83,19 +83,8 @@ namespace NutritionAllergyInf.Tests
         static Shown Run(Action click, string[] reportButtons = null, string saveAs = null)
         {
             var shown = new Shown();
-            var done = new HashSet<Form>();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                if (top == null) return;
-                done.Add(top);
-                // Answered from the dialog's own loop, so that the timer is free for the dialogs this one opens.
-                top.BeginInvoke((Action)(() => Answer(top, shown, reportButtons, saveAs)));
-            };
-            timer.Start();
-            try { click(); }
-            finally { timer.Dispose(); }
+            // Answered from the dialog's own loop, so that the timer is free for the dialogs this one opens.
+            WhileModal(click, top => top.BeginInvoke((Action)(() => Answer(top, shown, reportButtons, saveAs))));
             return shown;
         }
 
@@ -129,13 +118,9 @@ namespace NutritionAllergyInf.Tests
             else if (FindAll<ComboBox>(top).Any(b => b.Text.EndsWith(".xlsx")))   // the save file dialog
             {
                 shown.FileDialog = true;
-                FindAll<ComboBox>(top).First(b => b.Text.EndsWith(".xlsx")).Text = saveAs;
-                FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
+                SaveAs(top, saveAs);
             }
         }
-
-        static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
-            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
 
         /// <summary>The allergy tab in a window, after its first search (the search lists every day menu since 2021).</summary>
         static AllergyPrint OpenTab()

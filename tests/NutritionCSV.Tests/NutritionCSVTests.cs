@@ -14,6 +14,7 @@ using NutritionService.Enums;
 using NutritionService.Forms;
 using Suite.Tests;
 using Xunit;
+using static Suite.Tests.TestForms;
 
 namespace NutritionCSV.Tests
 {
@@ -66,9 +67,6 @@ namespace NutritionCSV.Tests
 
         static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
 
-        static IEnumerable<T> All<T>(Control parent) where T : Control =>
-            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(All<T>(c)));
-
         /// <summary>What a click showed: the message texts, the overwrite prompts and whether a file dialog opened.</summary>
         class Shown
         {
@@ -87,13 +85,8 @@ namespace NutritionCSV.Tests
         {
             var shown = new Shown();
             var next = new Queue<string>(answers);
-            var done = new HashSet<Form>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            WhileModal(() => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Button>(panel, button), new object[] { EventArgs.Empty }), top =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                if (top == null) return;
-                done.Add(top);
                 if (top is DisplayMessage)
                 {
                     shown.Messages.Add(Find<Label>(top, "lblMessage").Text);
@@ -107,12 +100,12 @@ namespace NutritionCSV.Tests
                 else if (top is InportDaySelect) Find<Button>(top, "buttonOK").PerformClick();
                 else if (top is StatisticsSearch)
                 {
-                    All<Button>(top).First(b => b.Text == "全選択").PerformClick();
-                    All<Button>(top).First(b => b.Text == "OK").PerformClick();
+                    FindAll<Button>(top).First(b => b.Text == "全選択").PerformClick();
+                    FindAll<Button>(top).First(b => b.Text == "OK").PerformClick();
                 }
                 else if (top is NutritionSearchFkCSV || top is FoodStandardUnitCSV)
                 {
-                    C1FlexGrid grid = All<C1FlexGrid>(top).Single();
+                    C1FlexGrid grid = FindAll<C1FlexGrid>(top).Single();
                     string key = top is NutritionSearchFkCSV ? "FoodKindName" : "FoodNumber";
                     for (int r = 1; r < grid.Rows.Count; r++)
                         if (Convert.ToString(grid[r, key]).StartsWith(top is NutritionSearchFkCSV ? "021" : "T21")) grid[r, "Selected"] = "●";
@@ -126,16 +119,10 @@ namespace NutritionCSV.Tests
                 else if (top.GetType().FullName.Contains("CommonDialog"))
                 {
                     shown.FileDialog = true;
-                    All<ComboBox>(top).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    FindAll<ComboBox>(top).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                     ((Button)top.AcceptButton).PerformClick();
                 }
-            };
-            timer.Start();
-            try
-            {
-                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Button>(panel, button), new object[] { EventArgs.Empty });
-            }
-            finally { timer.Dispose(); }
+            });
             return shown;
         }
 

@@ -112,13 +112,8 @@ namespace NutritionManagement.Tests
         static List<string> Run(Action action, Action<Form> dialog, bool yes = true, params int[] pick)
         {
             var messages = new List<string>();
-            var done = new HashSet<Form>();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
+            WhileModal(action, top =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                if (top == null) return;
-                done.Add(top);
                 if (top is DisplayMessage)
                 {
                     messages.Add(Field<Label>(top, "lblMessage").Text);
@@ -150,10 +145,7 @@ namespace NutritionManagement.Tests
                 {
                     top.Close();
                 }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
+            });
             return messages;
         }
 

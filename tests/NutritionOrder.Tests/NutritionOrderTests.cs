@@ -92,23 +92,15 @@ namespace NutritionOrder.Tests
         static List<string> Run(Action click, Action<Form> answer = null)
         {
             var messages = new List<string>();
-            var done = new HashSet<Form>();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
+            WhileModal(click, top =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                if (top == null) return;
-                done.Add(top);
                 if (top is DisplayMessage)
                 {
                     messages.Add(Field<Label>(top, "lblMessage").Text);
                     Field<Button>(top, "btnOk").PerformClick();
                 }
                 else if (answer != null) top.BeginInvoke(answer, top);   // after this tick: Mono's timer does not tick inside its own handler
-            };
-            timer.Start();
-            try { click(); }
-            finally { timer.Dispose(); }
+            });
             return messages;
         }
 
@@ -186,16 +178,6 @@ namespace NutritionOrder.Tests
             return messages;
         }
 
-        /// <summary>In Mono's SaveFileDialog: the file name (in place of the suggested one of the same kind), then Save.</summary>
-        static void SaveAs(Form top, string file)
-        {
-            if (!top.GetType().FullName.EndsWith("CommonDialog+DialogForm")) return;
-            FindAll<ComboBox>(top).First(b => b.Text.EndsWith(Path.GetExtension(file))).Text = file;
-            FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
-        }
-
-        static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
-            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
 
         [Fact]
         public void TheOrderSheetOfADayHasASheetPerSupplierAndIsSavedAsAWorkbook()

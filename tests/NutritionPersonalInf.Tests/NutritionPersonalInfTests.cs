@@ -64,9 +64,6 @@ namespace NutritionPersonalInf.Tests
             return panel;
         }
 
-        static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
-            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
-
         /// <summary>
         /// Clicks, answering every message with OK (yes), a password box with the given password, and a report by
         /// pressing its save button (the file goes to saveAs) and closing it; returns the messages shown.
@@ -74,14 +71,8 @@ namespace NutritionPersonalInf.Tests
         static List<string> Run(Action click, string password = null, string saveAs = null)
         {
             var shown = new List<string>();
-            var done = new HashSet<Form>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            WhileModal(click, top =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                if (top == null) return;
-                done.Add(top);
-                timer.Stop();
                 if (top is DisplayMessage)
                 {
                     shown.Add(Field<Label>(top, "lblMessage").Text);
@@ -91,7 +82,7 @@ namespace NutritionPersonalInf.Tests
                 {
                     foreach (TextBox box in FindAll<TextBox>(top)) box.Text = password;
                     top.BeginInvoke((Action)(() => Field<Button>(top, "btnOK").PerformClick()));
-                    done.Remove(top);
+                    return false;
                 }
                 else if (top is PersonalSpPrint report)
                 {
@@ -102,16 +93,9 @@ namespace NutritionPersonalInf.Tests
                         Field<Button>(report, "button1").PerformClick();
                     }));
                 }
-                else if (top.GetType().FullName.Contains("DialogForm"))
-                {
-                    FindAll<ComboBox>(top).First(b => b.Text.EndsWith(".xlsx")).Text = saveAs;
-                    FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
-                }
-                timer.Start();
-            };
-            timer.Start();
-            try { click(); }
-            finally { timer.Dispose(); }
+                else SaveAs(top, saveAs);
+                return true;
+            });
             return shown;
         }
 

@@ -88,14 +88,7 @@ namespace NutritionPrint.Tests
         static Shown Run(Action click, Action<Form> answer = null)
         {
             var shown = new Shown();
-            var done = new HashSet<Form>();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                if (top == null) return;
-                done.Add(top);
-                top.BeginInvoke((Action)(() =>
+            WhileModal(click, top => top.BeginInvoke((Action)(() =>
                 {
                     shown.Dialogs.Add(top);
                     if (top is DisplayMessage)
@@ -107,11 +100,7 @@ namespace NutritionPrint.Tests
                     if (top is FrmSpPrint report) shown.Reports.Add(report);
                     answer?.Invoke(top);
                     if (top is FrmSpPrint) Field<Button>(top, "button1").PerformClick();
-                }));
-            };
-            timer.Start();
-            try { click(); }
-            finally { timer.Dispose(); }
+                })));
             return shown;
         }
 
@@ -451,15 +440,7 @@ namespace NutritionPrint.Tests
             Action<Form> save = f =>
             {
                 if (f is FrmSpPrint) Field<Button>(f, "btnSave").PerformClick();
-                else
-                {
-                    List<Control> all = new List<Control>();
-                    Action<Control> walk = null;
-                    walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
-                    walk(f);
-                    all.OfType<ComboBox>().First(b => b.Text.EndsWith(".xlsx")).Text = file;
-                    all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
-                }
+                else SaveAs(f, file);
             };
             Shown refused = Print("btnPrintMenu04", "btnDay", DayMenu, save);
             Assert.Contains("この機能はご利用いただけません。", refused.Messages);

@@ -78,14 +78,8 @@ namespace NutritionStatistics.Tests
         static Shown Run(Action click, string saveAs = null)
         {
             var shown = new Shown();
-            var done = new HashSet<Form>();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
+            WhileModal(click, top =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                if (top == null) return;
-                done.Add(top);
-                timer.Stop();
                 if (top is DisplayMessage)
                 {
                     shown.Messages.Add(Field<Label>(top, "lblMessage").Text);
@@ -104,19 +98,11 @@ namespace NutritionStatistics.Tests
                 else if (top.GetType().Name == "DialogForm")
                 {
                     shown.FileDialog = true;
-                    FindAll<ComboBox>(top).First(b => b.Text.EndsWith(".xlsx")).Text = saveAs;
-                    FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
+                    SaveAs(top, saveAs);
                 }
-                timer.Start();
-            };
-            timer.Start();
-            try { click(); }
-            finally { timer.Dispose(); }
+            });
             return shown;
         }
-
-        static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
-            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
 
         /// <summary>The tab in a window; the templates are read from the program's folder.</summary>
         static NutritionStatisticsTool OpenTab()

@@ -75,9 +75,6 @@ namespace NutritionWeekMenu.Tests
 
         static void Click(object owner, string handler) => Call(owner, handler, null, EventArgs.Empty);
 
-        static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
-            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
-
         /// <summary>Moves the grid to the row holding the ID (in column 0, or the given one).</summary>
         static void PickRow(C1FlexGrid grid, int id, int col = 0)
         {
@@ -101,14 +98,8 @@ namespace NutritionWeekMenu.Tests
         static Shown Run(Action click, int pick = 0, string[] reportButtons = null, string saveAs = null)
         {
             var shown = new Shown();
-            var done = new HashSet<Form>();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
+            WhileModal(click, top =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                if (top == null) return;
-                done.Add(top);
-                timer.Stop();
                 if (top is DisplayMessage)
                 {
                     shown.Messages.Add(Field<Label>(top, "lblMessage").Text);
@@ -142,14 +133,9 @@ namespace NutritionWeekMenu.Tests
                 else if (top.GetType().FullName.Contains("DialogForm"))
                 {
                     shown.FileDialog = true;
-                    FindAll<ComboBox>(top).First(b => b.Text.EndsWith(".xlsx")).Text = saveAs;
-                    FindAll<Button>(top).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
+                    SaveAs(top, saveAs);
                 }
-                timer.Start();
-            };
-            timer.Start();
-            try { click(); }
-            finally { timer.Dispose(); }
+            });
             return shown;
         }
 

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace Suite.Tests
 {
@@ -20,5 +23,41 @@ namespace Suite.Tests
         /// <summary>Calls an instance method of the object's own class, public or not.</summary>
         public static void Call(object owner, string method, params object[] args) =>
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+
+        /// <summary>The controls of a type anywhere under the parent.</summary>
+        public static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
+            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
+
+        /// <summary>In Mono's save file dialog (other windows are left): the file name in place of the suggested one of the same kind, then Save.</summary>
+        public static void SaveAs(Form dialog, string file)
+        {
+            if (!dialog.GetType().FullName.EndsWith("CommonDialog+DialogForm")) return;
+            FindAll<ComboBox>(dialog).First(b => b.Text.EndsWith(System.IO.Path.GetExtension(file))).Text = file;
+            FindAll<Button>(dialog).First(b => b.Text == "Save" || b.Text == "保存").PerformClick();
+        }
+
+        /// <summary>
+        /// Does the action while a timer hands each modal window it opens, the newest first and each once, to
+        /// answer. Mono's timer does not tick while its handler runs, so an answer that opens another dialog
+        /// presses its buttons through BeginInvoke.
+        /// </summary>
+        public static void WhileModal(Action action, Action<Form> answer) => WhileModal(action, f => { answer(f); return true; });
+
+        /// <summary>As above; a window for which answer returns false is handed to it again when it is on top later.</summary>
+        public static void WhileModal(Action action, Func<Form, bool> answer)
+        {
+            var done = new HashSet<Form>();
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
+                if (top == null) return;
+                done.Add(top);
+                if (!answer(top)) done.Remove(top);
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
     }
 }
