@@ -3417,7 +3417,7 @@ namespace NutritionPersonalInf.Forms
 
             using (PersonalReportDataManager evalSerect = new PersonalReportDataManager())
             {
-                cPersonalBalanceSelectData = evalSerect.GetSelectData((int)NMService.isGroupId, (int)r_ID, 0, cPersonalBalanceSelectData);
+                cPersonalBalanceSelectData = evalSerect.GetSelectData(NMService.isGroupId, (int)r_ID, 0, cPersonalBalanceSelectData);
             }
 
             return cPersonalBalanceSelectData;
@@ -3568,7 +3568,7 @@ namespace NutritionPersonalInf.Forms
             {
                 // The values built above are passed to GetMokuhyouData with the group and history
                 // IDs.
-                cPersonalBalanceMokuhyouData = evalMokuhyou.GetMokuhyouData((int)NMService.isGroupId, (int)r_ID, 0, cPersonalBalanceMokuhyouData);
+                cPersonalBalanceMokuhyouData = evalMokuhyou.GetMokuhyouData(NMService.isGroupId, (int)r_ID, 0, cPersonalBalanceMokuhyouData);
             }
 
             return cPersonalBalanceMokuhyouData;

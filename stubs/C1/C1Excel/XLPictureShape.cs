@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace C1.C1Excel
 {
-    public class XLPictureShape
+    public class XLPictureShape : XLShape
     {
         /// <summary>A picture; the position and size are in twips (kept, the picture fills its anchor cell).</summary>
         public XLPictureShape(Image image, int x, int y, int width, int height)
@@ -19,7 +19,5 @@ namespace C1.C1Excel
         }
 
         public Image Image { get; }
-        public int Row { get; set; }
-        public int Column { get; set; }
     }
 }

@@ -8,7 +8,7 @@ using C1.C1Excel;
 using GrapeCity.Win.Buttons;
 using GrapeCity.Win.Editors;
 
-namespace NutritionWeekMenu.Forms
+namespace NutritionService.Forms
 {
     /// <summary>
     /// Ｃ１ＦｌｅｘＧｒｉｄの拡張メソッド群
