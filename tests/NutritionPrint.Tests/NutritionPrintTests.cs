@@ -194,6 +194,18 @@ namespace NutritionPrint.Tests
         }
 
         [Fact]
+        public void MenuNutritionOkWithNoMenuChosenPrintsNothing()
+        {
+            NutritionPrint tab = OpenTab();
+            Field<Button>(tab, "btnPrintMenu02").PerformClick();
+            var panel = Field<UsSearchMealOnly>(tab, "usSearchMealOnly1");
+            Field<TextBox>(panel, "txtMenuName").Text = "該当する献立なし";
+            Search(panel);
+            Assert.Empty(Run(() => Field<Button>(panel, "btnOk").PerformClick()).Dialogs);
+            tab.FindForm().Close();
+        }
+
+        [Fact]
         public void NutrientDetailGivesEachFoodItsWeightAndNutrientsWithMealAndDayTotals()
         {
             SheetView sheet = Sheet(Print("btnPrintMenu03", "btnDay", DayMenu));

@@ -234,16 +234,19 @@ namespace NutritionSearchForm.UserControls
             FoodKindCode = cmbFoodKind.SelectedValue != null ? Convert.ToInt32(cmbFoodKind.SelectedValue) : -1;
             FoodKindItem = cmbFoodKind.Text;
             MenuName = txtMenuName.Text;
-            TakeChoice();
+            if (!TakeChoice()) return;
             if (OnOk != null) OnOk(this, EventArgs.Empty);
         }
 
-        protected virtual void TakeChoice()
+        /// <summary>False when no menu row is chosen: OK then does nothing, as the double click.</summary>
+        protected virtual bool TakeChoice()
         {
             int id = RowId(grdMenu.Row);
+            if (id <= 0) return false;
             DayMenuID = WSearchMenuType == SearchType.DayMenu ? id : -1;
             MealMenuMasterID = WSearchMenuType == SearchType.MealMenu ? id : -1;
             OneItemMenuId = WSearchMenuType == SearchType.OneItemMenu ? id : -1;
+            return true;
         }
     }
 }

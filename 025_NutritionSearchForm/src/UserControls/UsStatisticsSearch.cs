@@ -92,7 +92,7 @@ namespace NutritionSearchForm.UserControls
         }
 
         /// <summary>The marked menus (the current one when none is marked) go into the list of their kind.</summary>
-        protected override void TakeChoice()
+        protected override bool TakeChoice()
         {
             List<int> ids = new List<int>();
             for (int r = 1; r < grdMenu.Rows.Count; r++) if (Convert.ToString(grdMenu[r, COL_MARK]) == "●" && RowId(r) > 0) ids.Add(RowId(r));
@@ -105,6 +105,7 @@ namespace NutritionSearchForm.UserControls
             DayMenuIDList = WSearchMenuType == SearchType.DayMenu ? ids : new List<int>();
             MealMenuMasterIDList = WSearchMenuType == SearchType.MealMenu ? ids : new List<int>();
             OneItemMenuIdList = WSearchMenuType == SearchType.OneItemMenu ? ids : new List<int>();
+            return true;
         }
     }
 }
