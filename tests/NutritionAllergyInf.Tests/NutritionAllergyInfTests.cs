@@ -53,8 +53,8 @@ namespace NutritionAllergyInf.Tests
                 "INSERT INTO foodallergydata (foodid, allergycategory) VALUES (900701, 'T701'), (900702, 'T702');" +
                 "INSERT INTO kobetuallergydata (menukbn, menuid, foodid) VALUES (1, 900701, 900703);" +
                 "INSERT INTO foodkindmaster (foodkindid, foodkindcode, foodkindname) VALUES (9007, 9007, '試験食');" +
-                "INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname, foodkind, displayflag, itemcreationdate) VALUES" +
-                " ('T007', 900701, '試験の卵焼き', 9007, true, '2024-05-01'), ('T007', 900702, '試験の白飯', 9007, true, '2024-05-01');" +
+                "INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname, foodkind, foodkindcode, displayflag, itemcreationdate) VALUES" +
+                " ('T007', 900701, '試験の卵焼き', 9007, 9007, true, '2024-05-01'), ('T007', 900702, '試験の白飯', 9007, 9007, true, '2024-05-01');" +
                 "INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber, ingredientname, quantityconsumed, standardunitid) VALUES" +
                 " ('T007', 900701, 900701, 1, 'T007-01', '試験の鶏卵', 30, 0), ('T007', 900702, 900701, 2, 'T007-03', '試験の塩', 1, 0), ('T007', 900703, 900702, 1, 'T007-02', '試験の精白米', 150, 0);" +
                 "INSERT INTO onemealmenumaster (groupcode, mealmenumasterid, menudate, foodkindcode, menuname, displayflag) VALUES ('T007', 900701, '2024-05-01', 9007, '試験の昼', true);" +
@@ -215,6 +215,23 @@ namespace NutritionAllergyInf.Tests
             Assert.Equal("◎", menu.Cells[egg.Item1, egg.Item2 - 1].Value);
             Assert.Equal(30.0, menu.Cells[egg.Item1, egg.Item2 + 1].Value);
             Assert.Equal("昼食", menu.Cells[Find(menu, "試験の卵焼き").Item1, 1].Value);
+            tab.FindForm().Close();
+        }
+
+        [Fact]
+        public void TheSimpleDishSheetListsEachDishWithItsAllergenFoods()
+        {
+            AllergyPrint tab = OpenTab();
+            var panel = Field<UsStatisticsSearch>(tab, "usStatisticsSearch1");
+            Field<Button>(panel, "btnItem").PerformClick();
+            var grid = Field<C1FlexGrid>(panel, "grdMenu");
+            for (int r = 1; r < grid.Rows.Count; r++) if (Equals(grid[r, 1], 900701)) grid[r, 0] = "●";
+            Run(() => Field<Button>(panel, "btnOk").PerformClick());
+
+            AllergySpPrint report = Assert.Single(Run(() => Field<Button>(tab, "btnSimplicityItem").PerformClick()).Reports);
+            Assert.Equal("アレルギー食品簡易一品", report.Text);
+            SheetView sheet = Sheet(report);
+            Assert.Equal("試験の鶏卵", sheet.Cells[Find(sheet, "試験の卵焼き").Item1, 2].Value);
             tab.FindForm().Close();
         }
 

@@ -1475,7 +1475,6 @@ namespace NutritionAllergyInf.Forms
                         {
                         }
                     }
-                    row = 0;
                     col21 = 2;
                     Spread1.ActiveSheet.RemoveRows(row + 3, 10000 - row - 4);
                     break;
