@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -128,6 +129,65 @@ namespace PrisaFen.Tests
 
             Assert.Equal(39, key.Length);
             Assert.Equal("\"AB1230405\" \"1000101000100000\" \"V90\" \"\" \"2\" \"0\"", Call(service.FullName, "GetParam", key, 0));
+        }
+
+        [Theory]
+        [InlineData(0, "NutritionManagement.exe")]
+        [InlineData(1, "MeisterManagement.exe")]
+        public void AValidKeyStartsTheProductBesideTheLauncher(int job, string program)
+        {
+            // What Program does once the key is valid: GetPg's program from the launcher's folder, GetParam's arguments.
+            string key = (string)Call("PrisaFen.Service.Classes.Angou", "SetAngou", 0, "AB1234567", 1, 1, 1, 1, 1, 1, 1, 1, 1, "80", "1234567", 0, 1);
+            Type service = Program.GetType("PrisaFen.Service.Classes.NinsyouService");
+            service.GetField("Job").SetValue(null, job);
+            service.GetField("Ver").SetValue(null, "V80");
+            string pg = (string)Call(service.FullName, "GetPg", "V80");
+
+            Assert.Equal(program, Path.GetFileName(pg));
+            using (Process p = Process.Start(new ProcessStartInfo { FileName = pg, Arguments = (string)Call(service.FullName, "GetParam", key, 0) }))
+            {
+                try { Assert.False(p.WaitForExit(10000)); }
+                finally { if (!p.HasExited) p.Kill(); }
+            }
+        }
+
+        [Theory]
+        [InlineData("V80", "tmp8080")]
+        [InlineData("V90", "tmp9090")]
+        public void TrialRegistrationFillsTheTrialsTablesFromItsVersionsTemplates(string ver, string trialId)
+        {
+            TestDb.Execute("eiyoudb", "INSERT INTO tempuser (userid, adddate, status) VALUES ('" + trialId + "', now(), 0);"
+                + "INSERT INTO balancetargetdata_def (groupcode, balancetargetcode, name, calorie) VALUES ('0000', 991, '成人', 2650);"
+                + "INSERT INTO foodingredientchartcar_def (id, foodid, water) VALUES (991, 991, 14.9);"
+                + "INSERT INTO foodingredientchartfattyacid_def (id, foodid, butyricacid) VALUES (991, 991, 0.1);"
+                + "INSERT INTO foodingredientcharttomato_def (id, foodid, calorie, comment1) VALUES (991, 991, 356, 'こめ')");
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey("SOFTWARE\\KtuMeisterOnline")) k.SetValue("KtuMeisterOnline", trialId);
+            try
+            {
+                var seen = Run((f, visit) =>
+                {
+                    if (visit > 1) { f.BeginInvoke((Action)f.Close); return; }
+                    f.Controls.Find("txtMail", true)[0].Text = "trial@example.com";
+                    f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("btnTrial", true)[0]).PerformClick()));
+                }, "2", ver, "O");
+
+                Assert.Equal(new[] { "Form1: 認証（パソコン登録）", "MessageBoxForm: 体験版を登録しました。\nユーザーID：" + trialId }, seen);
+                // Every template was copied, the group code stamped and the schema granted to its role (CreateTbl's last step).
+                Assert.Equal("成人:" + trialId + ":3:true", TestDb.Scalar("eiyoudb", "SELECT b.name || ':' || b.groupcode || ':' || ((SELECT count(*) FROM "
+                    + trialId + ".foodingredientchartcar WHERE id = 991) + (SELECT count(*) FROM " + trialId + ".foodingredientchartfattyacid WHERE id = 991)"
+                    + " + (SELECT count(*) FROM " + trialId + ".foodingredientcharttomato WHERE comment1 = 'こめ')) || ':' || has_schema_privilege('" + trialId
+                    + "', '" + trialId + "', 'USAGE') FROM " + trialId + ".balancetargetdata b WHERE b.balancetargetcode = 991"));
+            }
+            finally
+            {
+                TestRegistry.Remove("SOFTWARE\\KtuMeisterOnline");
+                TestDb.Execute("eiyoudb", "DROP SCHEMA IF EXISTS " + trialId + " CASCADE;"
+                    + "DO $$ BEGIN IF EXISTS (SELECT FROM pg_roles WHERE rolname = '" + trialId + "') THEN DROP OWNED BY " + trialId + "; DROP ROLE " + trialId + "; END IF; END $$;"
+                    + "DELETE FROM tempuser WHERE userid = '" + trialId + "'; DELETE FROM olgroupmaster WHERE userid = '" + trialId + "';"
+                    + "DELETE FROM olorgmaster WHERE orgcode = '" + trialId + "'; DELETE FROM olcustomerinfo WHERE userid = '" + trialId + "';"
+                    + "DELETE FROM balancetargetdata_def WHERE balancetargetcode = 991; DELETE FROM foodingredientchartcar_def WHERE id = 991;"
+                    + "DELETE FROM foodingredientchartfattyacid_def WHERE id = 991; DELETE FROM foodingredientcharttomato_def WHERE id = 991");
+            }
         }
 
         [Fact]

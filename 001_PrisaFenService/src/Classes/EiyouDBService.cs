@@ -1,3 +1,5 @@
+using Npgsql;
+
 namespace PrisaFen.Service.Classes
 {
     /// <summary>
@@ -5,9 +7,14 @@ namespace PrisaFen.Service.Classes
     /// </summary>
     class EiyouDBService : DBService
     {
+        /// <summary>
+        /// V80 の接続。V80 の表は V80 の並びの雛形（スキーマ v80 の *_def、db/001）から作るので、開いた接続はそれを public より先に探す。
+        /// </summary>
         public static new bool GetConnection()
         {
-            return GetConnection(false);
+            bool ret = GetConnection(false);
+            if (ret) new NpgsqlCommand("SET search_path TO v80, public", conPosGre).ExecuteNonQuery();
+            return ret;
         }
 
         /// <summary>

@@ -139,7 +139,7 @@ namespace PrisaFen.Service.Forms
             }
 
             int ret;
-            bool IsDBInitFg = job == 3 ? EiyouDBService.GetFoodConnection(ver) : EiyouDBService.GetConnection();
+            bool IsDBInitFg = job == 3 ? EiyouDBService.GetFoodConnection(ver) : IsV90 ? V90EiyouDBService.GetConnection() : EiyouDBService.GetConnection();
             if (job == 3)
             {
                 using (FoodDL dl = new FoodDL()) ret = dl.Insert(trialId, txtMail.Text.Trim(), ver);
