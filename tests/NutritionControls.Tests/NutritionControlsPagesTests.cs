@@ -154,7 +154,8 @@ namespace NutritionControls.Tests
         public void AFoodOfADishIsMarkedAndUnmarkedAsItsAllergy()
         {
             Dish(901910, "019個別用", 9019);
-            TestDb.Execute("eiyoudb", "DELETE FROM kobetuallergydata WHERE menuid = 901910");
+            // A day menu of the same ID has the egg marked.
+            TestDb.Execute("eiyoudb", "DELETE FROM kobetuallergydata WHERE menuid = 901910; INSERT INTO kobetuallergydata (menukbn, menuid, foodid) VALUES (1, 901910, 901902)");
             using (var form = new Form())
             {
                 var page = Show(form, new AllergyKobetuSet());
@@ -179,7 +180,7 @@ namespace NutritionControls.Tests
                 ClickGrid(foods, RowOf(foods, "Col2", "T019-01"), 1);
                 Answering(true, () => Click(page, "btnRegist"));
             }
-            Assert.Equal(0L, TestDb.Scalar("eiyoudb", "SELECT COUNT(*) FROM kobetuallergydata WHERE menuid = 901910"));
+            Assert.Equal(0L, TestDb.Scalar("eiyoudb", "SELECT COUNT(*) FROM kobetuallergydata WHERE menukbn = 3 AND menuid = 901910"));
         }
 
         [Fact]

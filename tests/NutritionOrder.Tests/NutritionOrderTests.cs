@@ -214,6 +214,22 @@ namespace NutritionOrder.Tests
             Assert.Equal("20(個)", book.GetSheetAt(1).GetRow(9).GetCell(3).StringCellValue);
         }
 
+        [Fact]
+        public void TheDivisionOrderSheetSumsTheOrdersOfTheGroupsOwnDivisions()
+        {
+            Seed();   // another group also has a division with SortId 1
+            SeedOrders();
+            OrderPrint tab = OpenPrintTab();
+            PrintReport(tab, "btnPrintKind02", sp =>
+            {
+                SheetView sheet = Field<FpSpread>(sp, "Spread1").Sheets[0];
+                int rice = Enumerable.Range(0, sheet.RowCount).First(r => Equals(sheet.Cells[r, 1].Value, "試験米"));
+                Assert.Equal("2000g", sheet.Cells[rice, 2].Value);
+                Assert.Equal("2袋", sheet.Cells[rice, 13].Value);
+            });
+            tab.FindForm().Close();
+        }
+
         /// <summary>Types a value into a grid cell through the grid's editor, as a user does.</summary>
         static void Edit(C1FlexGrid grid, int row, int col, string text)
         {

@@ -220,6 +220,10 @@ namespace NutritionPersonalInf.Tests
         public void CommentsAndBalanceTargetsOfAHistoryAreSavedInTheReportAndReadBack()
         {
             int[] ids = Seed(DateTime.Today);
+            // Another group's history of the same ID keeps its balance rows.
+            TestDb.Execute(Db, "DELETE FROM prbalanceselectdata WHERE groupcode = 'T24X'; DELETE FROM prbalancetargetdata WHERE groupcode = 'T24X';" +
+                $"INSERT INTO prbalanceselectdata (groupcode, balanceselectid, historyid) VALUES ('T24X', 1, {ids[1]});" +
+                $"INSERT INTO prbalancetargetdata (groupcode, balancetargetid, historyid) VALUES ('T24X', 1, {ids[1]})");
             var report = Show(new PersonalReport { Sex = 1, Rousaku = 2 });
             report.IsLoad = true;
             report.tab_履歴データID = ids[1];
@@ -231,6 +235,7 @@ namespace NutritionPersonalInf.Tests
             Assert.Contains("データを更新しました。", Run(() => Click(report, "btnRegistration_Click")));
             Assert.Equal("塩分を控えましょう", Scalar("SELECT comment FROM prguidancecommentselectdata WHERE groupcode = 'T024' AND largekbn = 0"));
             Assert.Equal(2800.0, Scalar("SELECT target36 FROM prbalancetargetdata WHERE groupcode = 'T024' AND historydateid = 0"));
+            Assert.Equal(2L, Scalar("SELECT (SELECT count(*) FROM prbalanceselectdata WHERE groupcode = 'T24X') + (SELECT count(*) FROM prbalancetargetdata WHERE groupcode = 'T24X')"));
             report.FindForm().Close();
 
             report = Show(new PersonalReport { Sex = 1, Rousaku = 2, Instruction = 1 }); // 指示値: the saved targets

@@ -68,7 +68,7 @@ namespace PrisaFen.Service.Classes
         /// </summary>
         public static new string GetSqlInsertAdd()
         {
-            return "'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "', '" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "'";
+            return "LOCALTIMESTAMP(0), LOCALTIMESTAMP(0)";
         }
 
         // using static DBService（MdbConvertDL）で読めるよう、ここにも置く（継承したものは取り込まれない）

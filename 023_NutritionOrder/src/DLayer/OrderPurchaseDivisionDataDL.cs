@@ -36,15 +36,15 @@ namespace NutritionOrder.DLayer
             // Each name comes from a scalar subquery over the group's categories, so the group must
             // hold at most one row per SortId or PostgreSQL raises an error. A missing SortId gives a
             // null name.
-            query = query + " (select KindKbnName From OrKindKbnInfo Where SortId = 1 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName1, SUM(CASE OrKindKbnInfo.SortId WHEN 1 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum1, ";
+            query = query + " (select KindKbnName From OrKindKbnInfo Where SortId = 1 AND groupcode = @GroupCode) AS KindKbnName1, SUM(CASE OrKindKbnInfo.SortId WHEN 1 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum1, ";
             query = query + " sum( CASE OrKindKbnInfo.SortId WHEN 1 then HatuTani else 0 end) AS KindKbnNumTani1, ";
-            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 2 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName2, Sum(CASE OrKindKbnInfo.SortId WHEN 2 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum2,";
+            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 2 AND groupcode = @GroupCode) AS KindKbnName2, Sum(CASE OrKindKbnInfo.SortId WHEN 2 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum2,";
             query = query + " Sum(CASE OrKindKbnInfo.SortId WHEN 2 then HatuTani else 0 end) AS KindKbnNumTani2,";
-            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 3 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName3, Sum(CASE OrKindKbnInfo.SortId WHEN 3 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum3,";
+            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 3 AND groupcode = @GroupCode) AS KindKbnName3, Sum(CASE OrKindKbnInfo.SortId WHEN 3 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum3,";
             query = query + " Sum(CASE OrKindKbnInfo.SortId WHEN 3 then HatuTani else 0 end) AS KindKbnNumTani3,";
-            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 4 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName4, Sum(CASE OrKindKbnInfo.SortId WHEN 4 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum4,";
+            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 4 AND groupcode = @GroupCode) AS KindKbnName4, Sum(CASE OrKindKbnInfo.SortId WHEN 4 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum4,";
             query = query + " Sum(CASE OrKindKbnInfo.SortId WHEN 4 then HatuTani else 0 end) AS KindKbnNumTani4,";
-            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 5 AND " + DBService.SetWhereGroupCode(pGroupCode) + ") AS KindKbnName5, Sum(CASE OrKindKbnInfo.SortId WHEN 5 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum5,";
+            query = query + "  (select KindKbnName From OrKindKbnInfo Where SortId = 5 AND groupcode = @GroupCode) AS KindKbnName5, Sum(CASE OrKindKbnInfo.SortId WHEN 5 then OrFoodHatuInfo.HatuNum else 0 END) AS KindKbnNum5,";
             query = query + " Sum(CASE OrKindKbnInfo.SortId WHEN 5 then HatuTani else 0 end) AS KindKbnNumTani5,";
             // The totals cover every category, so an order in a category with SortId 6 or higher
             // counts in HatuTotal but in no numbered column. Example: SortId 1 with HatuNum 3 and
@@ -59,7 +59,9 @@ namespace NutritionOrder.DLayer
             // row order is not fixed.
             query = query + "  GROUP BY OrFoodHatuInfo.HatuDate, OrFoodHatuInfo.ZaikoKbn, OrFoodHatuInfo.HatuKbn, OrShireMst.ShireId, OrShireMst.ShireName, OrFoodHatuInfo.ShireFoodName, OrFoodHatuInfo.ShireTani, OrFoodHatuInfo.Kikaku, OrFoodHatuInfo.FoodId, OrFoodHatuInfo.YoteiDate";
 
-            using (NpgsqlCommand listCommand = objPos.GetCommand(query))
+            NpgsqlCommand listCommand = objPos.GetCommand(query);
+            listCommand.Parameters.AddWithValue("@GroupCode", pGroupCode);
+            using (listCommand)
             using (NpgsqlDataReader dtrRecord = listCommand.ExecuteReader())
             {
                 if (dtrRecord.HasRows)

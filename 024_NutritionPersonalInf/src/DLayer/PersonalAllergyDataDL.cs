@@ -74,8 +74,9 @@ namespace NutritionPersonalInf.DLayer
         private List<string> GetSavedFoodNumbers(long rID)
         {
             List<string> list = new List<string>();
-            using (NpgsqlCommand command = new PosGreService().GetCommand("SELECT FoodId FROM prnotfooddata WHERE " + DBService.GetWhereGroupCode() + " AND HistoryId = @id ORDER BY NotFoodId"))
+            using (NpgsqlCommand command = new PosGreService().GetCommand("SELECT FoodId FROM prnotfooddata WHERE groupcode = @group AND HistoryId = @id ORDER BY NotFoodId"))
             {
+                command.Parameters.AddWithValue("@group", NMService.isGroupId);
                 command.Parameters.AddWithValue("@id", rID);
                 using (NpgsqlDataReader reader = command.ExecuteReader())
                 {

@@ -87,18 +87,21 @@ namespace NutritionPersonalInf.DLayer
                 if (count == 0)
                 {
                     key = ContlorManager.GetContolor(pGroupCode, "PrPersonalInfoData", "PersonalInfoId");
-                    sql = "INSERT INTO PrPersonalInfoData (" + DBService.GetSqlGroupCodeName() + " PersonalInfoId, DeleteFlg" + DBService.GetSqlInsertName() + ")"
-                        + " VALUES (" + DBService.GetSqlGroupCode(pGroupCode) + " @id, @deleteflg" + DBService.GetSqlInsertAdd() + ")";
+                    sql = "INSERT INTO PrPersonalInfoData (GroupCode, PersonalInfoId, DeleteFlg, UpdateDate, UpdateUser, AddDate, AddUser)"
+                        + " VALUES (@group, @id, @deleteflg, @date, @user, @date, @user)";
                 }
                 else
                 {
-                    sql = "UPDATE PrPersonalInfoData SET DeleteFlg = @deleteflg" + DBService.GetSqlUpdateAdd() + " WHERE PersonalInfoId = @id";
+                    sql = "UPDATE PrPersonalInfoData SET DeleteFlg = @deleteflg, UpdateDate = @date, UpdateUser = @user WHERE PersonalInfoId = @id";
                 }
 
                 using (NpgsqlCommand command = pgsService.GetCommand(sql))
                 {
+                    command.Parameters.AddWithValue("@group", pGroupCode);
                     command.Parameters.AddWithValue("@id", key);
                     command.Parameters.AddWithValue("@deleteflg", rPersonalInfoData.削除フラグ);
+                    command.Parameters.AddWithValue("@date", DateTime.Now);
+                    command.Parameters.AddWithValue("@user", NMService.isUserId);
                     if (command.ExecuteNonQuery() != 1) return null;
                 }
 
@@ -143,8 +146,10 @@ namespace NutritionPersonalInf.DLayer
         private List<PersonalInfoData> GetList()
         {
             List<PersonalInfoData> list = new List<PersonalInfoData>();
-            string sql = "SELECT * FROM PrPersonalInfoData WHERE " + DBService.GetWhereGroupCode() + " AND DeleteFlg = false ORDER BY PersonalInfoId";
-            using (NpgsqlCommand command = new PosGreService().GetCommand(sql))
+            string sql = "SELECT * FROM PrPersonalInfoData WHERE groupcode = @group AND DeleteFlg = false ORDER BY PersonalInfoId";
+            NpgsqlCommand command = new PosGreService().GetCommand(sql);
+            command.Parameters.AddWithValue("@group", NMService.isGroupId);
+            using (command)
             using (NpgsqlDataReader reader = command.ExecuteReader())
             {
                 while (reader.Read())

@@ -725,10 +725,11 @@ namespace NutritionPersonalInf.DLayer
         {
             var PosGre = new PosGreService();					//PosGreDBオブジェクト
             // 現在の履歴データIDが登録してあるレコードを削除
-            string sql = "DELETE " + " FROM " + "PrBalanceSelectData WHERE HistoryId = " + HistoryId + " AND groupcode = '" + StringService.SQLInjection(pGroupCode) + "'";
+            string sql = "DELETE " + " FROM " + "PrBalanceSelectData WHERE HistoryId = " + HistoryId + " AND groupcode = @GroupCode";
             try
             {
                 var cmd = PosGre.GetCommand(sql);
+                cmd.Parameters.AddWithValue("@GroupCode", pGroupCode);
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
                 string key;
@@ -820,10 +821,11 @@ namespace NutritionPersonalInf.DLayer
         {
             var PosGre = new PosGreService();					//PosGreDBオブジェクト
             // 現在の履歴データIDが登録してあるレコードを削除
-            string sql = "DELETE " + " FROM " + "PrBalanceTargetData WHERE HistoryId = " + HistoryId + " AND groupcode = '" + StringService.SQLInjection(pGroupCode) + "'";
+            string sql = "DELETE " + " FROM " + "PrBalanceTargetData WHERE HistoryId = " + HistoryId + " AND groupcode = @GroupCode";
             try
             {
                 var cmd = PosGre.GetCommand(sql);
+                cmd.Parameters.AddWithValue("@GroupCode", pGroupCode);
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
                 string key;
