@@ -251,7 +251,6 @@ namespace NutritionManagement.Forms
                 personalRecord1.IsLoad = true;
                 personalAllHistory1.IsLoad = true;
                 personalReport1.IsLoad = true;
-                btnFunction.Visible = true;
             }
 
             // One search dialog is created here and reused by every handler below. Its properties

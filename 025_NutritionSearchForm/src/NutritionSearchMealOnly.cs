@@ -24,7 +24,7 @@ namespace NutritionSearchForm
 
         protected NutritionSearchMealOnly(UsSearchMealOnly panel, SearchType type)
         {
-            Text = "栄養マイスター - 献立検索";
+            Text = "献立検索";
             ClientSize = new Size(820, 500);
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = ShowInTaskbar = false;

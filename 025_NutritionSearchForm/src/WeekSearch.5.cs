@@ -183,7 +183,7 @@ namespace NutritionSearchForm
             ShowIcon = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "栄養マイスター - カレンダー検索";
+            Text = "カレンダー検索";
             ResumeLayout(false);
         }
 

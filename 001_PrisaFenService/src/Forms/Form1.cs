@@ -12,8 +12,8 @@ namespace PrisaFen.Service.Forms
 {
     public partial class Form1 : Form
     {
-        //'栄養マイスター 0, 食品マイスター 1
-        //'栄養マイスター（ＷＥＢ版） 2, 食品マイスター（ＷＥＢ版） 3
+        //'栄養 0, 食品 1
+        //'栄養（ＷＥＢ版） 2, 食品（ＷＥＢ版） 3
         private int job;
         private string ver;
         private string Knm;

@@ -1,14 +1,13 @@
+using System.Windows.Forms;
 using Microsoft.Win32;
 
 namespace NutritionManagement
 {
     /// <summary>
-    /// レジストリ操作：Windows の版（オープン区分）と、印刷画面を初期表示するかの設定
+    /// レジストリ操作：Windows の版（オープン区分）と、印刷画面を初期表示するかの設定（このプログラムのキー、Application.CommonAppDataRegistry）
     /// </summary>
     public class RegMnt
     {
-        /// <summary>製品のキー（PathService.DataRoot と同じ）</summary>
-        private const string ProductKey = @"SOFTWARE\GallaNiaOnlineV90\";
         /// <summary>印刷画面初期表示の値の名前</summary>
         private const string PrintDefName = "PrintDef";
 
@@ -29,9 +28,9 @@ namespace NutritionManagement
         /// </summary>
         public int RegGetPrintDef()
         {
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(ProductKey))
+            using (RegistryKey key = Application.CommonAppDataRegistry)
             {
-                object value = key != null ? key.GetValue(PrintDefName) : null;
+                object value = key.GetValue(PrintDefName);
                 return value is int ? (int)value : 0;
             }
         }
@@ -41,7 +40,7 @@ namespace NutritionManagement
         /// </summary>
         public void RegSetPrintDef(int value)
         {
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ProductKey))
+            using (RegistryKey key = Application.CommonAppDataRegistry)
             {
                 key.SetValue(PrintDefName, value);
             }

@@ -45,7 +45,7 @@ namespace NutritionManagement.Forms
             this.MinimizeBox = false;
             this.Name = "NutritionMenu";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "栄養マイスター メニュー";
+            this.Text = "メニュー";
             this.ResumeLayout(false);
         }
 

@@ -1,36 +1,24 @@
 using System;
 using System.IO;
-using Microsoft.Win32;
 
 namespace AltaLor.Classes
 {
     /// <summary>
-    /// パスサービスクラス: データと画像のフォルダは HKLM\SOFTWARE\GallaNiaFoodMeisterV10 の DB / Pictures。
-    /// 値がなければアプリケーションのフォルダ (画像はその Pictures)。テンプレートはデータフォルダの Template。
+    /// パスサービスクラス: データのフォルダはアプリケーションのフォルダ、画像はその Pictures。
+    /// テンプレートはデータフォルダの Template。
     /// </summary>
     public class PathService
     {
-        private const string KeyName = @"SOFTWARE\GallaNiaFoodMeisterV10\";
-
-        private static string Root(string pathname, string subFolder)
-        {
-            using (RegistryKey keys = Registry.LocalMachine.OpenSubKey(KeyName))
-            {
-                string path = keys == null ? null : (string)keys.GetValue(pathname);
-                return path ?? AppRoot() + subFolder;
-            }
-        }
-
         /// <summary>データパス</summary>
         public static string DataRoot()
         {
-            return Root("DB", "");
+            return AppRoot();
         }
 
         /// <summary>画像登録パス</summary>
         public static string ImageRoot()
         {
-            return Root("Pictures", "Pictures" + Path.DirectorySeparatorChar);
+            return AppRoot() + "Pictures" + Path.DirectorySeparatorChar;
         }
 
         /// <summary>Excelテンプレートのパス</summary>

@@ -20,7 +20,7 @@ namespace NutritionSearchForm.Forms
 
         public CopySearch() : base(new UsSearchMealOnly(), SearchType.DayMenuOnly)
         {
-            Text = "栄養マイスター - 献立コピー";
+            Text = "献立コピー";
             Panel pnlCopy = new Panel { Dock = DockStyle.Bottom, Height = 34, BackColor = Color.Honeydew };
             pnlCopy.Controls.AddRange(new Control[] { new Label { Text = "コピー先", Location = new Point(8, 10), Width = 70 }, dtCopyTo });
             Controls.Add(pnlCopy);
