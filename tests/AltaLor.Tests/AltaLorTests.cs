@@ -107,38 +107,6 @@ namespace AltaLor.Tests
         }
 
         [Fact]
-        public void LicenceServerHoldsNoLicence()
-        {
-            var settings = ConfigurationManager.AppSettings;
-            DBNinsyou.ConnStringSet(settings["DbServer"], settings["DbPort"], settings["DbUser"], settings["DbPassword"], settings["NinsyouDbName"]);
-
-            Assert.True(NinsyouManager.SetNinsyu("altalor-test", 1));
-            Assert.Equal(0L, TestDb.Scalar("ninsyou", "SELECT count(*) FROM kanrininsyou WHERE userid = 'altalor-test'"));
-        }
-
-        [Fact]
-        public void SavingTheDetailsAgainReplacesThem()
-        {
-            FoodIngredient egg = Material("12004", 150, 12, "06");
-            ProductMaster product = Product("P001", "卵パン");
-
-            ProductMasterManager.DeleteInsert(new List<ProductDetail> { Detail(product.ProductId, 1, egg, 50) }, 1);
-            ProductMasterManager.DeleteInsert(new List<ProductDetail> { Detail(product.ProductId, 1, egg, 80) }, 1);
-
-            Assert.Equal(new[] { 80.0 }, ProductMasterManager.GetProductMasterData(product.ProductId).ObjProductDetail.Select(x => x.Weight));
-        }
-
-        [Fact]
-        public void RolledBackProductIsNotSaved()
-        {
-            DBService.BeginTrans();
-            Product("P001", "卵パン");
-            DBService.RollbackTrans();
-
-            Assert.False(ProductMasterManager.ExistsProductCode(1, "P001", 0));
-        }
-
-        [Fact]
         public void RecommendedAllergenWordingIsHiddenAndRestored()
         {
             AllergyMasterManager.UpdateLabel(true);

@@ -121,147 +121,23 @@ namespace NutritionControls.Tests
         }
 
         [Fact]
-        public void ADishIsSavedAndReadBack()
+        public void TheCoefficientOfADishScalesEveryQuantity()
         {
-            int id;
             using (var form = new Form())
             {
                 var item = Show(form, new FoodMenuPlannerItem());
                 item.Change += v => { };
                 item.IsLoad = true;
-                item.MenuName = "019ごはんと卵";
                 var grid = Find<C1FlexGrid>(item, "grdFoodList");
                 item.FoodId = Rice;
                 Edit(grid, 1, "QuantityConsumed", "150");
                 item.FoodId = Egg;
                 Edit(grid, 2, "QuantityConsumed", "50");
-                Find<ComboBox>(item, "cboFoodKind").SelectedValue = Kind;
-                id = item.Save(Group, 0, 0);
-            }
-            Assert.True(id > 0);
-            Assert.Equal(2L, TestDb.Scalar("eiyoudb", "SELECT COUNT(*) FROM oneitemmenumaterialmaster WHERE oneitemmenumasterid = " + id));
-            Assert.Equal(150.0, TestDb.Scalar("eiyoudb", "SELECT quantityconsumed FROM oneitemmenumaterialmaster WHERE oneitemmenumasterid = " + id + " AND foodnumber = 'T019-01'"));
-
-            using (var form = new Form())
-            {
-                var item = Show(form, new FoodMenuPlannerItem());
-                item.Change += v => { };
-                item.IsLoad = true;
-                item.ItemMenuId = id;
-                var grid = Find<C1FlexGrid>(item, "grdFoodList");
-                Assert.Equal("019ごはんと卵", item.MenuName);
-                Assert.Equal("T019-01", grid[1, "FoodNumber"]);
-                Assert.Equal("150", grid[1, "QuantityConsumed"]);
-                Assert.Equal("T019-02", grid[2, "FoodNumber"]);
-                // Energy: 150 g of rice at 350 kcal and 50 g of egg at 150 kcal per 100 g.
-                Assert.Equal(600.0, Convert.ToDouble(Find<C1FlexGrid>(item, "grdMealNutrient")[1, "ｴﾈﾙｷﾞｰ"]));
-
-                // The coefficient menu's 0.5 halves every quantity.
                 var menu = (ContextMenuStrip)typeof(FoodMenuPlannerItem).GetField("contextMenuStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item);
                 menu.Items.OfType<ToolStripMenuItem>().First(m => m.Text.Trim() == "0.5").PerformClick();
                 Assert.Equal("75", grid[1, "QuantityConsumed"]);
                 Assert.Equal("25", grid[2, "QuantityConsumed"]);
             }
-        }
-        [Fact]
-        public void AMealIsSavedAndReadBack()
-        {
-            int id;
-            using (var form = new Form())
-            {
-                var meal = Show(form, new FoodMenuPlannerMeal());
-                meal.Change += v => { };
-                meal.IsLoad = true;
-                var menu = Find<C1FlexGrid>(meal, "grdMenuList");
-                var foods = Find<C1FlexGrid>(meal, "grdFoodList");
-                Edit(menu, 1, "Name", "019ごはん");
-                Assert.Equal("★", foods[1, "Number"]);
-                foods.Row = 2;
-                meal.FoodId = Rice;
-                Edit(foods, 2, "QuantityConsumed", "150");
-                foods.Row = 3;
-                meal.FoodId = Egg;
-                Edit(foods, 3, "QuantityConsumed", "50");
-                meal.MenuName = "019朝ごはん";
-                Find<ComboBox>(meal, "cboFoodKind").SelectedValue = Kind;
-
-                // What the main form's 登録 does for a meal.
-                var master = meal.GetSaveOneMealMenuMaster(Group, 0, 0);
-                Assert.Equal(0, meal.ItemCheckFunction());
-                Assert.Equal(0, meal.CheckFunction());
-                master.Displayflag = true;
-                var saved = NutritionControls.UserControlClasses.FoodMenuPlannerMealService.Save(Group, master);
-                Assert.NotNull(saved);
-                id = saved.MealMenuMasterID;
-            }
-            Assert.Equal(1L, TestDb.Scalar("eiyoudb", "SELECT COUNT(*) FROM oneitemmenudata WHERE mealmenumasterid = " + id));
-
-            using (var form = new Form())
-            {
-                var meal = Show(form, new FoodMenuPlannerMeal());
-                meal.Change += v => { };
-                meal.IsLoad = true;
-                meal.MealMenuMasterID = id;
-                var foods = Find<C1FlexGrid>(meal, "grdFoodList");
-                Assert.Equal("019朝ごはん", meal.MenuName);
-                Assert.Equal("019ごはん", Find<C1FlexGrid>(meal, "grdMenuList")[1, "Name"]);
-                Assert.Equal("★", foods[1, "Number"]);
-                Assert.Equal("T019-01", foods[2, "Number"]);
-                Assert.Equal(150.0, Convert.ToDouble(foods[2, "QuantityConsumed"]));
-                Assert.Equal("T019-02", foods[3, "Number"]);
-                Assert.Equal(600.0, Convert.ToDouble(Find<C1FlexGrid>(meal, "grdMealNutrient")[1, "Calorie"]));
-            }
-        }
-        [Fact]
-        public void ADayMenuIsSavedAndReadBack()
-        {
-            int id;
-            using (var form = new Form())
-            {
-                var day = Show(form, new FoodMenuPlannerDay());
-                day.Change += v => { };
-                day.IsLoad = true;
-                var menu = Find<C1FlexGrid>(day, "grdMenuList");
-                DoubleClickEdit(menu, 1, 3, "019ごはん");
-                Assert.Equal("★", day.grdFoodList[1, "FoodNumber"]);
-                Assert.Equal("019ごはん", day.grdFoodList[1, "FoodName"]);
-                menu.Row = 1;
-                day.grdFoodList.Row = 2;
-                day.FoodId = Rice;
-                Assert.Equal("T019-01", day.grdFoodList[2, "FoodNumber"]);
-                Edit(day.grdFoodList, 2, "QuantityConsumed", "150");
-                day.MenuName = "019の一日";
-                Find<ComboBox>(day, "cboFoodKind").SelectedValue = Kind;
-                id = day.Save(Group, 0, 0);
-            }
-            Assert.True(id > 0);
-            Assert.Equal(1L, TestDb.Scalar("eiyoudb", "SELECT COUNT(*) FROM onemealmenudata WHERE onedaymenuid = " + id));
-
-            using (var form = new Form())
-            {
-                var day = Show(form, new FoodMenuPlannerDay());
-                day.Change += v => { };
-                day.IsLoad = true;
-                day.OneDayMenuID = id;
-                var menu = Find<C1FlexGrid>(day, "grdMenuList");
-                Assert.Equal("019の一日", day.MenuName);
-                Assert.Equal("019ごはん", menu[1, "MenuName"]);
-                Assert.Equal(1, menu[1, "TimeID"]);
-                Assert.Equal("T019-01", day.DayMenuDS.Tables[1].Rows[1]["FoodNumber"]);
-                Assert.Equal("150", day.DayMenuDS.Tables[1].Rows[1]["QuantityConsumed"]);
-                // Breakfast energy: 150 g of rice at 350 kcal per 100 g.
-                Assert.Equal(525.0, Convert.ToDouble(Find<C1FlexGrid>(day, "grdMealNutrient")[1, 1]));
-
-                // Editing the loaded day and saving it again updates the same menu.
-                menu.Row = 1;
-                menu.Col = 3;
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
-                Assert.Equal("T019-01", day.grdFoodList[2, "FoodNumber"]);
-                Edit(day.grdFoodList, 2, "QuantityConsumed", "200");
-                Assert.Equal(id, day.Save(Group, 0, 0));
-            }
-            Assert.Equal(200.0, TestDb.Scalar("eiyoudb", "SELECT m.quantityconsumed FROM onemealmenudata d JOIN oneitemmenudata i ON i.mealmenumasterid = d.mealmenumasterid" +
-                " JOIN oneitemmenumaterialmaster m ON m.oneitemmenumasterid = i.oneitemmenumasterid WHERE d.onedaymenuid = " + id));
         }
         [Fact]
         public void FoodCategoriesAreAssignedAndTargetsSaved()

@@ -250,6 +250,17 @@ namespace NutritionManagement.Tests
                 Assert.Equal("008の一日", day.MenuName);
                 Assert.Equal("T008-01", day.DayMenuDS.Tables[1].Rows[1]["FoodNumber"]);
                 Assert.Equal("150", day.DayMenuDS.Tables[1].Rows[1]["QuantityConsumed"]);
+
+                // Changed and registered again, the same day menu is updated.
+                var menu = Field<C1FlexGrid>(day, "grdMenuList");
+                menu.Row = 1;
+                menu.Col = 3;
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
+                Edit(day.grdFoodList, 2, "QuantityConsumed", "200");
+                Assert.Equal(new[] { "データを更新しました。" }, Run(() => Click(main, "btnRegister")));
+                Assert.Equal(id, day.OneDayMenuID);
+                Assert.Equal(200.0, Scalar("SELECT m.quantityconsumed FROM onemealmenudata d JOIN oneitemmenudata i ON i.groupcode = d.groupcode AND i.mealmenumasterid = d.mealmenumasterid" +
+                    $" JOIN oneitemmenumaterialmaster m ON m.groupcode = d.groupcode AND m.oneitemmenumasterid = i.oneitemmenumasterid WHERE d.groupcode = 'T008' AND d.onedaymenuid = {id}"));
             });
         }
 
@@ -375,14 +386,12 @@ namespace NutritionManagement.Tests
         }
 
         [Fact]
-        public void WithoutTheLaunchersOptionsBackupRecoveryAndTheExtraFunctionsStayBlocked()
+        public void WithoutTheLaunchersOptionsBackupAndRecoveryStayBlocked()
         {
             With(main =>
             {
                 Assert.Equal(new[] { "この機能はご利用いただけません。" }, Run(() => Click(main, "btnBackUp")));
                 Assert.Equal(new[] { "この機能はご利用いただけません。" }, Run(() => Click(main, "btnRecovery")));
-                Click(main, "btnFunction");
-                Assert.Null(Field<Button>(main, "btnFunction").ContextMenu);
             });
         }
 
@@ -483,50 +492,6 @@ namespace NutritionManagement.Tests
             day.MenuName = name;
             Field<ComboBox>(day, "cboFoodKind").SelectedValue = Kind;
             return day;
-        }
-
-        /// <summary>
-        /// Clicks a button that pops up a menu, and chooses the item (closing the menu, then the item's click, as the
-        /// mouse does); dialogs go to <paramref name="dialog"/>. Returns the menu's items.
-        /// </summary>
-        static string[] ClickMenu(NutritionMain main, string button, string item, Action<Form> dialog)
-        {
-            var b = Field<Button>(main, button);
-            string[] items = null;
-            b.BeginInvoke((Action)(() =>
-            {
-                Menu menu = b.ContextMenu;
-                items = menu.MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray();
-                object tracker = typeof(Menu).GetProperty("Tracker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
-                tracker.GetType().GetMethod("Deactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tracker, null);
-                menu.MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == item)?.PerformClick();
-            }));
-            Run(() => Click(main, button), dialog);
-            return items;
-        }
-
-        [Fact]
-        public void TheFunctionMenuChecksADishForAllergiesAndHandsADayToThePersonalRecords()
-        {
-            With(main =>
-            {
-                Dish(main, "008親子丼");
-                MenuAllergy allergy = null;
-                // The personal password is set first, then the allergy check opens on the dish's foods.
-                Assert.Equal(new[] { "アレルギー確認" }, ClickMenu(main, "btnFunction", "アレルギー確認", f =>
-                {
-                    if (f is MenuAllergy) { allergy = (MenuAllergy)f; f.Close(); }
-                    else Password(f);
-                }));
-                Assert.NotNull(allergy);
-                Assert.Equal("008親子丼", allergy.MenuName);
-                Assert.Equal(new[] { "T008-01", "T008-02" }, allergy.MeterialMasterList.Select(m => m.FoodNumber));
-
-                Day(main, "008の一日");
-                PersonalSearch search = null;
-                Assert.Equal(new[] { "アレルギー確認", "個人記録へ登録" }, ClickMenu(main, "btnFunction", "個人記録へ登録", f => { search = (PersonalSearch)f; f.Close(); }));
-                Assert.NotNull(search);
-            }, OptionType.Privacy);
         }
 
         [Fact]

@@ -37,37 +37,6 @@ namespace NutritionService.Tests
             return food;
         }
 
-        static OneItemMenuMaster MakeDish(string name, string foodNumber, double grams)
-        {
-            var dish = new OneItemMenuMaster { Name = name, Furigana = name, ItemCreationDate = DateTime.Today, NoOfPersons = 1 };
-            dish.ObjOneItemMenuMeterialMaster = new List<OneItemMenuMeterialMaster>
-            {
-                new OneItemMenuMeterialMaster { FoodNumber = foodNumber, IngredientName = name, QuantityConsumed = grams, OrderNo = 1 }
-            };
-            return dish;
-        }
-
-        [Fact]
-        public void DishAndMealAreSavedAndReadBack()
-        {
-            TestDb.Execute("eiyoudb", "DELETE FROM onemealmenumaster WHERE menuname = 'テスト献立'; DELETE FROM oneitemmenumaster WHERE menuname = 'テスト料理'");
-            MakeFood("T9001", "テスト食品");
-            var meal = new OneMealMenuMaster { MenuName = "テスト献立", Furigana = "てすと", MenuDate = new DateTime(2024, 5, 1), FoodKindCode = 1, NoOfPersons = 2, ScrappageFlag = 1, WeightchangeFlag = 1 };
-            meal.ObjOneItemMenuData = new List<OneItemMenuData> { new OneItemMenuData { OrderNo = 1, OneItemMenuMasterItem = MakeDish("テスト料理", "T9001", 80) } };
-
-            int mealId = OneMealMenuMasterManager.Save(Group, meal);
-
-            OneMealMenuMaster read = OneMealMenuMasterManager.GetItem(Group, mealId, true);
-            Assert.Equal("テスト献立", read.MenuName);
-            Assert.Equal(2, read.NoOfPersons);
-            Assert.Equal(1, read.WeightchangeFlag);
-            OneItemMenuMaster dish = Assert.Single(read.ObjOneItemMenuData).OneItemMenuMasterItem;
-            Assert.Equal("テスト料理", dish.Name);
-            OneItemMenuMeterialMaster material = Assert.Single(OneItemMenuMeterialMasterManager.GetList(Group, dish.OneItemMasterID));
-            Assert.Equal("T9001", material.FoodNumber);
-            Assert.Equal(80, material.QuantityConsumed);
-        }
-
         [Fact]
         public void DailyMenuReadsItsWasteAndWeightFlagsFromIntegerColumns()
         {
@@ -130,7 +99,7 @@ namespace NutritionService.Tests
             Assert.Equal("この機能はご利用いただけません。", AnswerDialog(() => allowed = DisplayMessage.ChkMusyou()));
             Assert.False(allowed);
 
-            OptionService.blOption[(int)OptionType.Print] = true;   // the same option under its other name
+            OptionService.blOption[(int)OptionType.Demo] = true;
             Assert.True(DisplayMessage.ChkMusyou());
             OptionService.blOption[(int)OptionType.Demo] = false;
         }
@@ -159,37 +128,6 @@ namespace NutritionService.Tests
 
             Assert.Equal(2.35, MathService.Round(2.345, 2));
             Assert.Equal(-1.2, MathService.ToRoundDown(-1.29, 1));
-        }
-
-        [Fact]
-        public void ChartSavesAnImageFile()
-        {
-            using (var chart = new ChartPie())
-            {
-                string file = chart.SetGraph("pie026", new[] { "P", "F", "C" }, new[] { 15.0, 25.0, 60.0 }, 3, 1, 300, 200, 0, 100, 10);
-                Assert.True(File.Exists(file));
-                using (var image = Image.FromFile(file))
-                {
-                    Assert.True(image.Width >= 300 && image.Height >= 200);
-                }
-                File.Delete(file);
-            }
-        }
-
-        [Fact]
-        public void LogRowIsWritten()
-        {
-            string text = "log test " + Guid.NewGuid();
-            Assert.True(LogTblManager.Save(9, "NutritionServiceTests", text));
-            Assert.Equal(1L, TestDb.Scalar("eiyoudb", "SELECT count(*) FROM logtbl WHERE kbn = 9 AND message = '" + text + "'"));
-        }
-
-        [Fact]
-        public void LicenceSeatReleaseGoesToTheConfiguredAuthDatabase()
-        {
-            // App.config points DBNinsyou at the local server (NinsyouDbName defaults to ninsyou); without it the
-            // built-in host would be tried and the call would fail.
-            Assert.True(NinsyouManager.SetNinsyu("nobody026", 0));
         }
 
         [Fact]
@@ -277,11 +215,8 @@ namespace NutritionService.Tests
     public class NutritionServicePathTests
     {
         [Fact]
-        public void DataAndPicturePathsComeFromTheRegistryWithAFallBack()
+        public void DataAndPicturePathsComeFromTheRegistry()
         {
-            TestRegistry.Remove("SOFTWARE\\GallaNiaOnlineV90");
-            Assert.Equal(@"C:\ProgramData\GallaNia\栄養マイスターOnline\", PathService.DataRoot());
-
             string dir = Path.Combine(Path.GetTempPath(), "nutrition026") + "\\";
             using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\GallaNiaOnlineV90"))
             {

@@ -30,9 +30,7 @@ namespace C1.Win.C1FlexGrid
         }
 
         public int TopRow => r1;
-        public int BottomRow => r2;
         public int LeftCol => c1;
-        public int RightCol => c2;
         public bool IsSingleCell => r1 == r2 && c1 == c2;
 
         /// <summary>The first cell's user data; setting it sets every cell's.</summary>

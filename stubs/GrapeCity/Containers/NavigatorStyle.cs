@@ -1,4 +1,4 @@
-// Stand-in for GrapeCity's NavigatorStyle (GrapeCity.Win.Containers): the tab scroll buttons' looks, kept.
+// Stand-in for GrapeCity's NavigatorStyle (GrapeCity.Win.Containers): the tab scroll buttons' looks, as the designers give them.
 using System.Drawing;
 
 namespace GrapeCity.Win.Containers
@@ -8,9 +8,6 @@ namespace GrapeCity.Win.Containers
         public NavigatorStyle(Color backColor, Color foreColor, VisualStyle visualStyle, TabNavigatorType navigatorType,
             Size buttonSize, string firstToolTip, string previousToolTip, string nextToolTip, string lastToolTip)
         {
-            NavigatorType = navigatorType;
         }
-
-        public TabNavigatorType NavigatorType { get; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for GrapeCity's TabNavigatorType (GrapeCity.Win.Containers): kept by NavigatorStyle.
+// Stand-in for GrapeCity's TabNavigatorType (GrapeCity.Win.Containers): given to NavigatorStyle.
 namespace GrapeCity.Win.Containers
 {
     [System.Flags]

@@ -4,7 +4,6 @@ namespace GrapeCity.Win.Editors
     public class GridLinesSettings
     {
         public Line VerticalLines { get; } = new Line();
-        public Line HorizontalLines { get; } = new Line();
 
         public class Line
         {

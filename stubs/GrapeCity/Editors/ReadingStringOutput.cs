@@ -10,11 +10,9 @@ namespace GrapeCity.Win.Editors
         {
             Target = target;
             Mode = mode;
-            Katakana = katakana;
         }
 
         public Control Target { get; }
         public ReadingStringOutputMode Mode { get; }
-        public bool Katakana { get; }
     }
 }
