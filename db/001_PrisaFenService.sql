@@ -114,6 +114,36 @@ CREATE TABLE IF NOT EXISTS prhistrynameconvet_def (groupcode varchar(10), id int
 CREATE TABLE IF NOT EXISTS prinfonameconvet_def (groupcode varchar(10), id int4, item1 varchar(40), item2 varchar(40), item3 varchar(40), item4 varchar(40), item5 varchar(40), item6 varchar(40), item7 varchar(40), item8 varchar(40), item9 varchar(40), item10 varchar(40), item11 varchar(40), item12 varchar(40), item13 varchar(40), item14 varchar(40), item15 varchar(40), item16 varchar(40), item17 varchar(40), item18 varchar(40), item19 varchar(40), item20 varchar(40), updatedate timestamp, updateuser varchar(10), adddate timestamp, adduser varchar(10));
 CREATE TABLE IF NOT EXISTS timezonemaster_def (timeid int8, timename varchar(20), updatedate timestamp, updateuser varchar(10), adddate timestamp, adduser varchar(10));
 CREATE TABLE IF NOT EXISTS vermnt_def (dt timestamp, rev varchar(10), bikou varchar(255), updatedate timestamp, updateuser varchar(10), adddate timestamp, adduser varchar(10));
+-- The rows a new tenant needs in the tables the code only updates or only reads (as db/026 gives the program's own
+-- group; the copy sets each table's group code): the settings row Id 1, the 20 food-group classifications, the targets
+-- per standard food group, the frailty targets per sex, age band and activity level, the allergens the reports mark,
+-- the meal times, the revision row and the CSV column settings (as db/021).
+INSERT INTO basic_def (id, name, messageshow1, messageshow2, messageshow3, messageshow4, messageshow5, sunitdsp, navidsp, pretreatmentdsp, keisudsp, schmax)
+SELECT 1, '', false, false, false, false, false, true, false, false, false, 1000 WHERE NOT EXISTS (SELECT 1 FROM basic_def);
+INSERT INTO foodkbngroupmaster_def (foodkbngroupid, foodkbngroupname) SELECT n, '' FROM generate_series(1, 20) n WHERE NOT EXISTS (SELECT 1 FROM foodkbngroupmaster_def);
+INSERT INTO foodkbnmokuhyo_def (foodkbngroupid, foodkbnid, mokuhyo) SELECT 0, n, 0 FROM generate_series(1, 18) n WHERE NOT EXISTS (SELECT 1 FROM foodkbnmokuhyo_def);
+INSERT INTO flailtargetdata_def (flailtargetcode, sex, age, elaborationkbn, name)
+SELECT (s - 1) * 6 + a * 3 + e, s, a, e, '' FROM generate_series(1, 2) s, generate_series(0, 1) a, generate_series(1, 3) e
+WHERE NOT EXISTS (SELECT 1 FROM flailtargetdata_def);
+INSERT INTO allergymaster_def (allergycategory, allergykbn, allergyname, shortname, sort)
+SELECT v.c, v.k, v.n, v.s, v.c::int FROM (VALUES ('01', 1, 'えび', 'えび'), ('02', 1, 'かに', 'かに'), ('03', 1, 'くるみ', 'くるみ'),
+  ('04', 1, '小麦', '小麦'), ('05', 1, 'そば', 'そば'), ('06', 1, '卵', '卵'), ('07', 1, '乳', '乳'), ('08', 1, '落花生', '落花生'),
+  ('09', 2, 'アーモンド', 'アーモンド'), ('10', 2, 'あわび', 'あわび'), ('11', 2, 'いか', 'いか'), ('12', 2, 'いくら', 'いくら'),
+  ('13', 2, 'オレンジ', 'オレンジ'), ('14', 2, 'カシューナッツ', 'カシュー'), ('15', 2, 'キウイフルーツ', 'キウイ'), ('16', 2, '牛肉', '牛肉'),
+  ('17', 2, 'ごま', 'ごま'), ('18', 2, 'さけ', 'さけ'), ('19', 2, 'さば', 'さば'), ('20', 2, '大豆', '大豆'), ('21', 2, '鶏肉', '鶏肉'),
+  ('22', 2, 'バナナ', 'バナナ'), ('23', 2, '豚肉', '豚肉'), ('24', 2, 'マカダミアナッツ', 'マカダミア'), ('25', 2, 'もも', 'もも'),
+  ('26', 2, 'やまいも', 'やまいも'), ('27', 2, 'りんご', 'りんご'), ('28', 2, 'ゼラチン', 'ゼラチン')) AS v(c, k, n, s)
+WHERE NOT EXISTS (SELECT 1 FROM allergymaster_def);
+INSERT INTO timezonemaster_def (timeid, timename) SELECT v.id, v.name FROM (VALUES (1, '朝食'), (2, '昼食'), (3, '夕食'), (4, '間食')) AS v(id, name)
+WHERE NOT EXISTS (SELECT 1 FROM timezonemaster_def);
+INSERT INTO vermnt_def (rev) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM vermnt_def);
+INSERT INTO outputcsvmaster_def (menukind, masterid, outputflag, initialflag)
+SELECT k, m, true, true
+FROM generate_series(1, 4) k,
+  (SELECT generate_series(101, 108) UNION ALL SELECT generate_series(151, 183) UNION ALL SELECT generate_series(201, 255)
+   UNION ALL SELECT unnest(ARRAY[301, 401, 411, 601]) UNION ALL SELECT generate_series(501, 509)
+   UNION ALL SELECT generate_series(621, 627)) ids(m)
+WHERE NOT EXISTS (SELECT 1 FROM outputcsvmaster_def);
 \endif
 \if :is_food
 CREATE TABLE IF NOT EXISTS allergymaster_def (allergycategory varchar(10), allergykbn int8, allergyname varchar(50), shortname varchar(6), dispingredient varchar(50), dispadditive varchar(50), sort int8, defdispingredient varchar(50), defdispadditive varchar(50), updatedate timestamp, updateuser varchar(10), adddate timestamp, adduser varchar(10));
@@ -139,4 +169,12 @@ CREATE TABLE IF NOT EXISTS photomaster_def (groupcode varchar(10), productid int
 CREATE TABLE IF NOT EXISTS productdetail_def (groupcode varchar(10), productid int8, detailno int8, childproducttype int8, childproductid int8, foodid int8, foodnumber varchar(100), weight float8, origin varchar(100), usagename varchar(100), gmo int4, disporder int8, updatedate timestamp, updateuser varchar(10), adddate timestamp, adduser varchar(10), anbunkbn bool, anbunoya int8);
 CREATE TABLE IF NOT EXISTS productgroupmaster_def (groupcode varchar(10), producttype int8, groupid int8, groupname varchar(100), disporder int8, updatedate timestamp, updateuser varchar(10), adddate timestamp, adduser varchar(10));
 CREATE TABLE IF NOT EXISTS productmaster_def (groupcode varchar(10), productid int8, producttype int8, productcode varchar(20), productname varchar(100), productdisp varchar(100), productkana varchar(100), productgroup int8, creationdate timestamp, expirationtype int8, expirationdate timestamp, expirationtext varchar(100), capacityvalue float8, capacityunit varchar(100), contaminationshow bool, contaminationtext varchar(100), storageprocedure varchar(100), labelweighttext varchar(100), labelweightvalue float8, label text, sellerid int8, processorid int8, importerId int8, manufacturerid int8, recipe text, remarks text, updatedate timestamp, updateuser varchar(10), adddate timestamp, adduser varchar(10), assortment bool, nutritionlabelindx int8);
+-- The label lines of a new tenant's labelling data, as 017_AltaLor/data/AltaLor.sql ships them.
+INSERT INTO foodlabelitem_def (itemcode, itemname, dispname, disporderdefault, disporder, labelshow)
+SELECT v.c, v.n, v.d, v.o, v.o, true FROM (VALUES ('Name', '名称', '名    称：', 1), ('Ingredient', '原材料名', '原材料名：', 2),
+  ('Additive', '添加物', '添 加 物：', 3), ('Origin', '原料原産地名', '原料原産地名', 4), ('Capacity', '内容量', '内 容 量：', 5),
+  ('ExpirationDate', '消費期限', '消費期限：', 6), ('BestByDate', '賞味期限', '賞味期限：', 7), ('StorageProcedure', '保存方法', '保存方法：', 8),
+  ('Contamination', 'コンタミネーション', '', 9), ('Seller', '販売者', '販 売 者：', 10), ('Processor', '加工者', '加 工 者：', 11),
+  ('Importer', '輸入者', '輸 入 者：', 12), ('Manufacturer', '製造者', '製 造 者：', 13), ('Nutrition', '栄養成分表示', '栄養成分表示：', 14)) AS v(c, n, d, o)
+WHERE NOT EXISTS (SELECT 1 FROM foodlabelitem_def);
 \endif

@@ -339,3 +339,44 @@ SELECT v.id, v.name, v.id FROM (VALUES (1, '穀類'), (2, 'いも及びでん粉
   (6, '野菜類'), (7, '果実類'), (8, 'きのこ類'), (9, '藻類'), (10, '魚介類'), (11, '肉類'), (12, '卵類'), (13, '乳類'),
   (14, '油脂類'), (15, '菓子類'), (16, 'し好飲料類'), (17, '調味料及び香辛料類'), (18, '調理済み流通食品類')) AS v(id, name)
 WHERE NOT EXISTS (SELECT 1 FROM foodgroup WHERE foodgroupid = v.id);
+
+-- What a new install needs in the tables the code only updates or only reads, for the program's own group '0000'
+-- (NMService.isGroupId when the launcher names no user). db/001 puts the same rows in the *_def templates a
+-- trial copies.
+-- 各種設定 → 表示設定 updates the row Id 1 only (BasicDL.Update): the switches and search limit the program starts
+-- with (NMService.isSunitDsp, isNaviDsp, isPretreatmentDsp, isKeisuDsp, SearchMax).
+INSERT INTO basic (groupcode, id, name, messageshow1, messageshow2, messageshow3, messageshow4, messageshow5, sunitdsp, navidsp,
+  pretreatmentdsp, keisudsp, schmax)
+SELECT '0000', 1, '', false, false, false, false, false, true, false, false, false, 1000 WHERE NOT EXISTS (SELECT 1 FROM basic WHERE id = 1);
+-- The 20 food-group classifications the 食品群設定 page lists and renames (FoodKbnGroupMasterDL saves a list by
+-- UPDATE only); the user names them.
+INSERT INTO foodkbngroupmaster (groupcode, foodkbngroupid, foodkbngroupname)
+SELECT '0000', n, '' FROM generate_series(1, 20) n
+WHERE NOT EXISTS (SELECT 1 FROM foodkbngroupmaster WHERE groupcode = '0000' AND foodkbngroupid = n);
+-- The targets per standard food group (classification 0), which the statistics total sizes its food-group sums by
+-- (FoodKbnMokuhyoDL.GetGroupList); FoodKbnMokuhyoDL.Save keeps these rows and never writes them.
+INSERT INTO foodkbnmokuhyo (groupcode, foodkbngroupid, foodkbnid, mokuhyo)
+SELECT '0000', 0, g.foodgroupid, 0 FROM foodgroup g
+WHERE NOT EXISTS (SELECT 1 FROM foodkbnmokuhyo WHERE groupcode = '0000' AND foodkbngroupid = 0 AND foodkbnid = g.foodgroupid);
+-- The frailty targets the フレイル page lists and changes and the personal screens look up by sex (1, 2), age band
+-- (0 under 75, 1 from 75) and activity level (1-3) (FlailTargetDataManager.GetItem); the user enters the values.
+INSERT INTO flailtargetdata (groupcode, flailtargetcode, sex, age, elaborationkbn, name)
+SELECT '0000', (s - 1) * 6 + a * 3 + e, s, a, e, '' FROM generate_series(1, 2) s, generate_series(0, 1) a, generate_series(1, 3) e
+WHERE NOT EXISTS (SELECT 1 FROM flailtargetdata WHERE groupcode = '0000');
+-- The five dish groups of the food balance guide, whose servings SV1-SV5 count (FoodGuideMasterDL reads IDs below 6).
+INSERT INTO foodguidemaster (foodguidemasterid, foodguidename)
+SELECT v.id, v.name FROM (VALUES (1, '主食'), (2, '副菜'), (3, '主菜'), (4, '牛乳・乳製品'), (5, '果物')) AS v(id, name)
+WHERE NOT EXISTS (SELECT 1 FROM foodguidemaster WHERE foodguidemasterid = v.id);
+-- The allergens the allergy reports mark (AllergySpPrint: kind 1 the specified raw materials, kind 2 those recommended
+-- to be shown; the allergy master page adds a user's own under kind 9, from code 101).
+INSERT INTO allergymaster (allergycategory, allergykbn, allergyname, shortname, sort)
+SELECT v.c, v.k, v.n, v.s, v.c::int FROM (VALUES ('01', 1, 'えび', 'えび'), ('02', 1, 'かに', 'かに'), ('03', 1, 'くるみ', 'くるみ'),
+  ('04', 1, '小麦', '小麦'), ('05', 1, 'そば', 'そば'), ('06', 1, '卵', '卵'), ('07', 1, '乳', '乳'), ('08', 1, '落花生', '落花生'),
+  ('09', 2, 'アーモンド', 'アーモンド'), ('10', 2, 'あわび', 'あわび'), ('11', 2, 'いか', 'いか'), ('12', 2, 'いくら', 'いくら'),
+  ('13', 2, 'オレンジ', 'オレンジ'), ('14', 2, 'カシューナッツ', 'カシュー'), ('15', 2, 'キウイフルーツ', 'キウイ'), ('16', 2, '牛肉', '牛肉'),
+  ('17', 2, 'ごま', 'ごま'), ('18', 2, 'さけ', 'さけ'), ('19', 2, 'さば', 'さば'), ('20', 2, '大豆', '大豆'), ('21', 2, '鶏肉', '鶏肉'),
+  ('22', 2, 'バナナ', 'バナナ'), ('23', 2, '豚肉', '豚肉'), ('24', 2, 'マカダミアナッツ', 'マカダミア'), ('25', 2, 'もも', 'もも'),
+  ('26', 2, 'やまいも', 'やまいも'), ('27', 2, 'りんご', 'りんご'), ('28', 2, 'ゼラチン', 'ゼラチン')) AS v(c, k, n, s)
+WHERE NOT EXISTS (SELECT 1 FROM allergymaster WHERE allergycategory = v.c);
+-- The revision row the main form's start updates (VerMntDL.Update).
+INSERT INTO vermnt (rev) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM vermnt);

@@ -185,6 +185,27 @@ namespace NutritionAllergyInf.Tests
         }
 
         [Fact]
+        public void AFoodTiedToAShippedAllergenIsMarkedUnderIt()
+        {
+            // The egg tied to 卵, a specified raw material (kind 1) of the allergen list the schema ships.
+            string egg = "(SELECT allergycategory FROM allergymaster WHERE allergykbn = 1 AND allergyname = '卵')";
+            TestDb.Execute("eiyoudb", "INSERT INTO foodallergydata (foodid, allergycategory) SELECT 900701, " + egg);
+            try
+            {
+                AllergyPrint tab = OpenTab();
+                SheetView sheet = Sheet(Assert.Single(TotalDayMenu(tab).Reports));
+                (int, int) column = Find(sheet, "卵");
+                Assert.Equal("●", sheet.Cells[Find(sheet, "試験の卵焼き").Item1, column.Item2].Value);
+                Assert.Null(sheet.Cells[Find(sheet, "試験の白飯").Item1, column.Item2].Value);
+                tab.FindForm().Close();
+            }
+            finally
+            {
+                TestDb.Execute("eiyoudb", "DELETE FROM foodallergydata WHERE foodid = 900701 AND allergycategory = " + egg);
+            }
+        }
+
+        [Fact]
         public void AnUncheckedAllergyGroupLeavesItsColumnAndMarksOut()
         {
             AllergyPrint tab = OpenTab();

@@ -226,6 +226,36 @@ namespace NutritionStatistics.Tests
         }
 
         [Fact]
+        public void ANewInstallsOwnGroupTotalsByTheStandardFoodGroupsItShipsWith()
+        {
+            // A day of 160 g rice under the program's own group 0000, which holds only the food-group targets of db/026.
+            const string ids = "901291";
+            string clear = string.Concat(new[] { "onedaymenudata WHERE onedaymenuid", "onemealmenudata WHERE mealmenudataid", "onemealmenumaster WHERE mealmenumasterid",
+                "oneitemmenudata WHERE itemmenuid", "oneitemmenumaster WHERE oneitemmenumasterid", "oneitemmenumaterialmaster WHERE oneitemmenumaterialmasterid" }
+                .Select(t => $"DELETE FROM {t} = {ids} AND groupcode = '0000';"));
+            TestDb.Execute("eiyoudb", clear +
+                "INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname, foodkind, foodkindcode, displayflag, itemcreationdate, noofpersons) VALUES ('0000', 901291, '012新規の白飯', 9012, 9012, true, '2024-06-05', 1);" +
+                "INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber, ingredientname, quantityconsumed, standardunitid) VALUES ('0000', 901291, 901291, 1, '01901', '012精白米', 160, 0);" +
+                "INSERT INTO onemealmenumaster (groupcode, mealmenumasterid, menudate, foodkindcode, menuname, displayflag, noofpersons) VALUES ('0000', 901291, '2024-06-05', 9012, '012新規の朝', true, 1);" +
+                "INSERT INTO oneitemmenudata (groupcode, itemmenuid, mealmenumasterid, oneitemmenumasterid, orderno) VALUES ('0000', 901291, 901291, 901291, 1);" +
+                "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname, noofpersons) VALUES ('0000', 901291, '2024-06-05', 9012, '012新規の一日', 1);" +
+                "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES ('0000', 901291, 901291, 1, 901291);");
+            NMService.isGroupId = "0000";
+            try
+            {
+                NutritionStatisticsTool tab = OpenTab();
+                Total(tab, "btnDay", true, 901291);
+                Assert.Equal(160, Totals(tab).FoodKbnData[0].AllWeight, 6);
+                tab.FindForm().Close();
+            }
+            finally
+            {
+                NMService.isGroupId = "T012";
+                TestDb.Execute("eiyoudb", clear);
+            }
+        }
+
+        [Fact]
         public void TotalsNeedTheStatisticsOptionAndSavingTheDemoOption()
         {
             NutritionStatisticsTool tab = OpenTab();
