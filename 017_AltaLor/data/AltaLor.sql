@@ -121,12 +121,24 @@ INSERT INTO FoodUsageMaster (UsageId, UsageName, DispType, DispOrder) VALUES
 (20, '乳化剤', 2, 20),
 (21, 'pH調整剤', 2, 21),
 (22, '膨脹剤', 2, 22);
--- The label lines (ItemCode as the label code reads it).
+-- The label lines: every ItemCode ProductManagement.GetFoodLabel writes, in label order. DispName starts its line
+-- (the origin line adds a space after it), under the headings ProductLabel.LabelSch splits a saved label by
+-- (名    称：, 原材料名：, 添 加 物：, 内 容 量：, 消費期限：, 賞味期限：, 保存方法：, 製 造 者：, 栄養成分表示：).
 INSERT INTO FoodLabelItem (ItemCode, ItemName, DispName, DispOrderDefault, DispOrder, LabelShow) VALUES
-('Name', '名称', '名称', 1, 1, 1),
-('Ingredient', '原材料名', '原材料名', 2, 2, 1),
-('Additive', '添加物', '添加物', 3, 3, 1),
-('Origin', '原料原産地名', '原料原産地名', 4, 4, 1);
+('Name', '名称', '名    称：', 1, 1, 1),
+('Ingredient', '原材料名', '原材料名：', 2, 2, 1),
+('Additive', '添加物', '添 加 物：', 3, 3, 1),
+('Origin', '原料原産地名', '原料原産地名', 4, 4, 1),
+('Capacity', '内容量', '内 容 量：', 5, 5, 1),
+('ExpirationDate', '消費期限', '消費期限：', 6, 6, 1),
+('BestByDate', '賞味期限', '賞味期限：', 7, 7, 1),
+('StorageProcedure', '保存方法', '保存方法：', 8, 8, 1),
+('Contamination', 'コンタミネーション', '', 9, 9, 1),
+('Seller', '販売者', '販 売 者：', 10, 10, 1),
+('Processor', '加工者', '加 工 者：', 11, 11, 1),
+('Importer', '輸入者', '輸 入 者：', 12, 12, 1),
+('Manufacturer', '製造者', '製 造 者：', 13, 13, 1),
+('Nutrition', '栄養成分表示', '栄養成分表示：', 14, 14, 1);
 -- The nutrients shown for a material and on a label: ItemType 1 the general nutrients (ItemCode the
 -- FoodIngredientTomato property, ItemName its name), the label ones the five a nutrition label must give.
 INSERT INTO NutritionItem (ItemId, ItemType, ItemCode, ItemName, DispName, Unit, DecimalDigit, DispRow, DispCol, DispStyle, DispOrder, DispOrderDefault, IsEditable, IsShowLabel) VALUES

@@ -84,6 +84,42 @@ namespace MeisterManagement.Tests
         }
 
         [Fact]
+        public void ALabelMadeOnTheProductScreenIsSplitIntoItsItemsByTheHorizontalLabelData()
+        {
+            using (var main = Main())
+            {
+                // The label the product screen builds from the label items of the data file.
+                var product = Screen<ProductManagement>(main, "productManagement1");
+                Enter(product, "txtProductCode", "P002");
+                Enter(product, "txtProductName", "食パン");
+                ProductTests.AppendFoods(product, "小麦粉");
+                var list = Find<C1FlexGrid>(product, "flexFoodList");
+                Edit(list, RowOf(list, "FoodName", "小麦粉"), "Weight", "200");
+                Enter(product, "numCapacityValue", "300");
+                Enter(product, "txtStorageProcedure", "直射日光を避けて保存");
+                var grids = Find<MeisterControls.UserControls.IngradientGrids>(main, "ingradientGrids1");
+                string[] lines = Find<Control>(grids, "txtLabelDisp").Text.Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.None);
+                Assert.Equal(new[] { "名    称：食パン", "原材料名：小麦粉、（一部に小麦を含む）", "内 容 量：300", "保存方法：直射日光を避けて保存" }, lines);
+                // Taken into the label box as it holds lines on Windows (CRLF, which LabelSch splits by), and saved.
+                Click(grids, "btnLabelCopy");
+                var edit = Find<Control>(grids, "txtLabelEdit");
+                edit.Text = string.Join("\r\n", lines) + "\r\n";
+                Assert.Equal("製品を登録しました。", Answering(true, () => Click(main, "cmdRegist")).Last());
+
+                var screen = Screen<ProductLabel>(main, "productLabel1");
+                Enter(screen, "txtProductCode", "P002");
+                Click(screen, "btnSelect");
+                Preview(screen, "btnPreviewYoko", (preview, flex) =>
+                {
+                    int row = Enumerable.Range(0, flex.Rows.Count).Single(r => Equals(flex[r, 0], "食パン"));
+                    Assert.Equal("小麦粉、（一部に小麦を含む）", flex[row, 1]);
+                    Assert.Equal("300", flex[row, 3]);
+                    Assert.Equal("直射日光を避けて保存", flex[row, 6]);
+                });
+            }
+        }
+
+        [Fact]
         public void PrintScreenListsTheProductAndDetailsItsNutrientsAndAllergens()
         {
             using (var main = Main())

@@ -21,7 +21,7 @@ namespace MeisterManagement.Tests
         }
 
         /// <summary>Picks foods in the search dialog the product screen opens from its first empty row.</summary>
-        static void AppendFoods(ProductManagement screen, params string[] names)
+        internal static void AppendFoods(ProductManagement screen, params string[] names)
         {
             var list = Find<C1FlexGrid>(screen, "flexFoodList");
             int empty = RowOf(list, "ChildProductType", 0);

@@ -180,6 +180,16 @@ namespace NutritionManagement.Tests
             });
         }
 
+        [Fact]
+        public void ADishWithoutANameIsRefusedWithAMessageAskingForIt()
+        {
+            With(main =>
+            {
+                Field<FoodMenuPlannerItem>(main, "foodMenuPlannerItem1").MenuName = "";
+                Assert.Equal(new[] { "献立名を入力してください。" }, Run(() => Click(main, "btnRegister")));
+            });
+        }
+
         /// <summary>Double-clicks a grid cell and types a value into the editor it opens.</summary>
         static void DoubleClickEdit(C1FlexGrid grid, int row, int col, string text)
         {

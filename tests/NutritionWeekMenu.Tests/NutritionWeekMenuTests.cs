@@ -226,7 +226,7 @@ namespace NutritionWeekMenu.Tests
             WeekMenuFrm editor = OpenWeek();
             var name = Field<TextBox>(editor, "txtWeekMenuName");
             name.Text = "";
-            Assert.StartsWith("献立名が入力されていません。", Assert.Single(Run(() => Click(editor, "btnGroupAdd_Click")).Messages));
+            Assert.StartsWith("献立の入力内容を確認してください。", Assert.Single(Run(() => Click(editor, "btnGroupAdd_Click")).Messages));
             name.Text = "試験の週";
             Field<TextBox>(editor, "txtMenuName2").Text = "火曜の献立（未保存）";
             Assert.StartsWith("一日献立が保存されていません。", Assert.Single(Run(() => Click(editor, "btnGroupAdd_Click")).Messages));
