@@ -354,7 +354,7 @@ INSERT INTO foodkbngroupmaster (groupcode, foodkbngroupid, foodkbngroupname)
 SELECT '0000', n, '' FROM generate_series(1, 20) n
 WHERE NOT EXISTS (SELECT 1 FROM foodkbngroupmaster WHERE groupcode = '0000' AND foodkbngroupid = n);
 -- The targets per standard food group (classification 0), which the statistics total sizes its food-group sums by
--- (FoodKbnMokuhyoDL.GetGroupList); FoodKbnMokuhyoDL.Save keeps these rows and never writes them.
+-- (FoodKbnGroupMokuhyoDL.GetGroupList); its Save keeps these rows and never writes them.
 INSERT INTO foodkbnmokuhyo (groupcode, foodkbngroupid, foodkbnid, mokuhyo)
 SELECT '0000', 0, g.foodgroupid, 0 FROM foodgroup g
 WHERE NOT EXISTS (SELECT 1 FROM foodkbnmokuhyo WHERE groupcode = '0000' AND foodkbngroupid = 0 AND foodkbnid = g.foodgroupid);
