@@ -127,12 +127,12 @@ CREATE OR REPLACE VIEW v80.foodingredientcharttomato_def AS SELECT t.id, t.foodi
 -- group; the copy sets each table's group code): the settings row Id 1, the 20 food-group classifications, the targets
 -- per standard food group, the frailty targets per sex, age band and activity level, the allergens the reports mark,
 -- the meal times, the revision row and the CSV column settings (as db/021).
-INSERT INTO basic_def (id, name, messageshow1, messageshow2, messageshow3, messageshow4, messageshow5, sunitdsp, navidsp, pretreatmentdsp, keisudsp, schmax)
-SELECT 1, '', false, false, false, false, false, true, false, false, false, 1000 WHERE NOT EXISTS (SELECT 1 FROM basic_def);
-INSERT INTO foodkbngroupmaster_def (foodkbngroupid, foodkbngroupname) SELECT n, '' FROM generate_series(1, 20) n WHERE NOT EXISTS (SELECT 1 FROM foodkbngroupmaster_def);
-INSERT INTO foodkbnmokuhyo_def (foodkbngroupid, foodkbnid, mokuhyo) SELECT 0, n, 0 FROM generate_series(1, 18) n WHERE NOT EXISTS (SELECT 1 FROM foodkbnmokuhyo_def);
-INSERT INTO flailtargetdata_def (flailtargetcode, sex, age, elaborationkbn, name)
-SELECT (s - 1) * 6 + a * 3 + e, s, a, e, '' FROM generate_series(1, 2) s, generate_series(0, 1) a, generate_series(1, 3) e
+INSERT INTO basic_def (groupcode, id, name, messageshow1, messageshow2, messageshow3, messageshow4, messageshow5, sunitdsp, navidsp, pretreatmentdsp, keisudsp, schmax)
+SELECT '0000', 1, '', false, false, false, false, false, true, false, false, false, 1000 WHERE NOT EXISTS (SELECT 1 FROM basic_def);
+INSERT INTO foodkbngroupmaster_def (groupcode, foodkbngroupid, foodkbngroupname) SELECT '0000', n, '' FROM generate_series(1, 20) n WHERE NOT EXISTS (SELECT 1 FROM foodkbngroupmaster_def);
+INSERT INTO foodkbnmokuhyo_def (groupcode, foodkbngroupid, foodkbnid, mokuhyo) SELECT '0000', 0, n, 0 FROM generate_series(1, 18) n WHERE NOT EXISTS (SELECT 1 FROM foodkbnmokuhyo_def);
+INSERT INTO flailtargetdata_def (groupcode, flailtargetcode, sex, age, elaborationkbn, name)
+SELECT '0000', (s - 1) * 6 + a * 3 + e, s, a, e, '' FROM generate_series(1, 2) s, generate_series(0, 1) a, generate_series(1, 3) e
 WHERE NOT EXISTS (SELECT 1 FROM flailtargetdata_def);
 INSERT INTO allergymaster_def (allergycategory, allergykbn, allergyname, shortname, sort)
 SELECT v.c, v.k, v.n, v.s, v.c::int FROM (VALUES ('01', 1, 'えび', 'えび'), ('02', 1, 'かに', 'かに'), ('03', 1, 'くるみ', 'くるみ'),
@@ -146,8 +146,8 @@ WHERE NOT EXISTS (SELECT 1 FROM allergymaster_def);
 INSERT INTO timezonemaster_def (timeid, timename) SELECT v.id, v.name FROM (VALUES (1, '朝食'), (2, '昼食'), (3, '夕食'), (4, '間食')) AS v(id, name)
 WHERE NOT EXISTS (SELECT 1 FROM timezonemaster_def);
 INSERT INTO vermnt_def (rev) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM vermnt_def);
-INSERT INTO outputcsvmaster_def (menukind, masterid, outputflag, initialflag)
-SELECT k, m, true, true
+INSERT INTO outputcsvmaster_def (groupcode, menukind, masterid, outputflag, initialflag)
+SELECT '0000', k, m, true, true
 FROM generate_series(1, 4) k,
   (SELECT generate_series(101, 108) UNION ALL SELECT generate_series(151, 183) UNION ALL SELECT generate_series(201, 255)
    UNION ALL SELECT unnest(ARRAY[301, 401, 411, 601]) UNION ALL SELECT generate_series(501, 509)
