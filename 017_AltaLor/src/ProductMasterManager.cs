@@ -153,7 +153,8 @@ namespace AltaLor
         }
 
         /// <summary>
-        /// 製品詳細の入れ替え: 明細に現れる製品ごとに既存の明細を削除してから、明細を追加する
+        /// 製品詳細の入れ替え: 明細を書き直す製品ごとに既存の明細を削除してから、明細を追加する
+        /// (製品 (type 1) では DetailInsert が最上位の行だけを書くので、中の半製品・仕込品の明細はそのまま)
         /// </summary>
         public static int DeleteInsert(List<ProductDetail> productDetailList, int type)
         {
@@ -161,7 +162,7 @@ namespace AltaLor
             bool retGetCon = DBService.GetConnection();
             using (var dl = new ProductMasterDL())
             {
-                foreach (int productId in productDetailList.Select(d => d.ProductId).Distinct())
+                foreach (int productId in productDetailList.Where(d => type != 1 || d.ProductLevel == 0).Select(d => d.ProductId).Distinct())
                 {
                     dl.DeleteDetail(productId);
                 }

@@ -127,5 +127,21 @@ namespace MeisterManagement.Tests
             Assert.Equal(new[] { "100袋", "1パン類" }, saved.Select(x => x.ProductType + x.GroupName).OrderBy(x => x));
             Assert.False(FoodLabelItemManager.GetFoodLabelItemList().Single(x => x.ItemCode == "Origin").LabelShow);
         }
+
+        [Fact]
+        public void NameTypedIntoOneClassificationGridStaysInThatGrid()
+        {
+            using (var main = Main())
+            {
+                var screen = Screen<ConfigManagement>(main, "configManagement1");
+                var grids = new[] { "flexGroup1", "flexGroup2", "flexGroup3" }.Select(name => Find<C1FlexGrid>(screen, name)).ToList();
+                var products = grids[0];
+                products.StartEditing(products.Rows.Fixed, products.Cols["Name"].Index);
+                products.Editor.Text = "Bakery";
+                Raise(products.Editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Equal(new[] { "Bakery", "", "" }, grids.Select(g => System.Convert.ToString(g[g.Rows.Fixed, "Name"])));
+                Assert.False(Find<Button>(screen, "btnRegistGroup2").Enabled);
+            }
+        }
     }
 }

@@ -68,6 +68,62 @@ namespace MeisterManagement.Tests
             Assert.Equal(new[] { "04", "06" }, saved.ObjProductAllergy.OrderBy(x => x));
         }
 
+        /// <summary>Opens a saved product, semi-product or prepared item of the kind the New button starts.</summary>
+        static void Open(Form main, string newButton, string name)
+        {
+            Click(main, newButton);
+            Dialog<FoodSearch>(search =>
+            {
+                Enter(search, "txtItemName", name);
+                var found = Find<C1FlexGrid>(search, "flexItemSearchList");
+                found.Row = RowOf(found, "FoodName", name);
+                Raise(found, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 25, 0));
+            }, () => Click(main, "cmdOpen"));
+        }
+
+        [Fact]
+        public void ProductSavedWithASemiProductLeavesTheSemiProductsRecipe()
+        {
+            Food(8, "13003", "牛乳", 113, 60, 3);
+            Food(8, "01015", "小麦粉", 101, 350, 8);
+            using (var main = Main())
+            {
+                var screen = Screen<ProductManagement>(main, "productManagement1");
+                var list = Find<C1FlexGrid>(screen, "flexFoodList");
+                Click(main, "cmdNewHanseihin");
+                Enter(screen, "txtProductCode", "H001");
+                Enter(screen, "txtProductName", "ミルク液");
+                AppendFoods(screen, "牛乳");
+                Edit(list, RowOf(list, "FoodName", "牛乳"), "Weight", "50");
+                Assert.Equal("半製品を登録しました。", Answering(true, () => Click(main, "cmdRegist")).Last());
+
+                Click(main, "cmdNewSeihin");
+                Enter(screen, "txtProductCode", "P004");
+                Enter(screen, "txtProductName", "ミルクパン");
+                list.Select(RowOf(list, "ChildProductType", 0), list.Cols["FoodName"].Index);
+                Dialog<FoodSearch>(search =>
+                {
+                    Find<RadioButton>(search, "radioHanseihin").PerformClick();
+                    Enter(search, "txtItemName", "ミルク液");
+                    var found = Find<C1FlexGrid>(search, "flexItemSearchList");
+                    found.Row = RowOf(found, "FoodName", "ミルク液");
+                    Raise(found, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 25, 0));
+                    Find<Button>(search, "btnOK").PerformClick();
+                }, () => Raise(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 25, 0)));
+                AppendFoods(screen, "小麦粉");
+                Edit(list, RowOf(list, "FoodName", "小麦粉"), "Weight", "100");
+                Assert.Equal(60 * 0.5 + 350, screen.AllFoodTomato.Calorie, 6);
+                Assert.Equal("製品を登録しました。", Answering(true, () => Click(main, "cmdRegist")).Last());
+
+                Open(main, "cmdNewHanseihin", "ミルク液");
+                Assert.Equal(new object[] { "牛乳" }, Column(list, "FoodName"));
+                Assert.Equal(50.0, list[RowOf(list, "FoodName", "牛乳"), "Weight"]);
+                Open(main, "cmdNewSeihin", "ミルクパン");
+                Assert.Equal(new object[] { "ミルク液", "牛乳", "小麦粉" }, Column(list, "FoodName"));
+                Assert.Equal(60 * 0.5 + 350, screen.AllFoodTomato.Calorie, 6);
+            }
+        }
+
         static ProductMaster Product(string code, string name, FoodIngredient food, double weight)
         {
             var product = new ProductMaster { ProductType = 1, ProductCode = code, ProductName = name, ProductDisp = name, CreationDate = new System.DateTime(2024, 4, 1) };

@@ -183,11 +183,15 @@ namespace C1.Win.C1FlexGrid
             return false;
         }
 
-        /// <summary>The control a StartEdit handler set as Editor, placed over the cell with the cell's text.</summary>
+        /// <summary>
+        /// The control a StartEdit handler set as Editor, placed over the cell with the cell's text; another grid
+        /// with an edit open in that control finishes it first, so an edit stays with the grid that opened it.
+        /// </summary>
         Control TakeCustomEditor(int r, int c)
         {
             var control = customEditor;
             customEditor = null;
+            if (control.Parent is C1FlexGrid owner && owner != this && owner.editRow >= 0 && owner.activeEditor == control) owner.FinishEditing();
             if (hookedEditors.Add(control))
             {
                 control.Visible = false;
