@@ -778,6 +778,16 @@ namespace NutritionManagement.Forms
         #endregion
 
         #region 個人情報群
+        /// <summary>
+        /// 個人記録で履歴を選んだ・登録した：その個人と履歴を印刷とレポートに渡す
+        /// </summary>
+        private void personalRecord1_PersonalDataChanged(int PersonalID, int HistoryID, int Instruction, NutritionPersonalInf.BObject.YakusokuSyokujiSenData pYakusokuData, NutritionPersonalInf.BObject.EiyoTargetData pEiyoTargetData, bool pMokuhyouIn)
+        {
+            this.personalPrint1.個人情報ID = PersonalID;
+            this.personalPrint1.履歴データID = HistoryID;
+            this.personalReport1.tab_履歴データID = HistoryID;
+        }
+
         private void gctPersonalInfo_SelectedIndexChanged(object sender, EventArgs e)
         {
             switch (this.gctPersonalInfo.SelectedTab.Name)

@@ -1301,6 +1301,8 @@ namespace NutritionManagement.Forms
             this.personalRecord1.Size = new System.Drawing.Size(790, 607);
             this.personalRecord1.TabIndex = 0;
             this.personalRecord1.YakusokuData = null;
+            this.personalRecord1.PersonalDataChanged += new NutritionPersonalInf.UserControls.PersonalRecord.PersonalDataChangedHandler(this.personalRecord1_PersonalDataChanged);
+            this.personalRecord1.PersonalDataRegisted += new NutritionPersonalInf.UserControls.PersonalRecord.PersonalDataRegistedHandler(this.personalRecord1_PersonalDataChanged);
             // 
             // tbpPersonalHistory
             // 

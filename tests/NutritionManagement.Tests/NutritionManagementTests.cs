@@ -48,7 +48,8 @@ namespace NutritionManagement.Tests
             Array.Clear(OptionService.blOption, 0, OptionService.blOption.Length);
             NMService.isPersonalAuth = false;
             string[] tables = { "onedaymenudata", "onemealmenudata", "onemealmenumaster", "oneitemmenudata", "oneitemmenumaster", "oneitemmenumaterialmaster",
-                "prpasswdtable", "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet" };
+                "prpasswdtable", "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet", "prguidancecommentselectdata",
+                "prguidancecommentgroupmaster", "prguidancecommentmaster", "prbalanceselectdata", "prbalancetargetdata", "orfoodshireinfo", "orkindkbninfo" };
             TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = '{Group}';")) +
                 "DELETE FROM foodkindmaster WHERE foodkindid = 9008;" +
                 "DELETE FROM foodingredientchart WHERE foodid IN (900801, 900802) OR foodnumber LIKE 'T008%';" +
@@ -556,26 +557,49 @@ namespace NutritionManagement.Tests
             });
         }
 
-        [Fact]
-        public void ThePersonalButtonsOpenTheRecordFormsOfTheHistoryChosen()
+        /// <summary>The person 008花子 with one guidance history of today.</summary>
+        static PersonalHistoryData History()
         {
             var person = PersonalInfoDataManager.Save(Group, new PersonalInfoData { 氏名 = "008花子", ふりがな = "はなこ" });
-            var history = PersonalHistoryDataManager.Save(Group, new PersonalHistoryData
+            return PersonalHistoryDataManager.Save(Group, new PersonalHistoryData
             {
                 個人情報データID = person.個人情報データID, 指導日付 = DateTime.Today, 指導回数 = 1, 性別 = 2, 生年月日 = "1980/5/1", 身長 = 160, 体重 = 50, 労作区分 = 2
             });
+        }
+
+        /// <summary>Opens 個人管理 (with the personal password) and chooses the person, then the history, in 個人記録.</summary>
+        static void ChooseHistory(NutritionMain main, PersonalHistoryData history)
+        {
+            var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
+            Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
+            var record = Field<NutritionPersonalInf.UserControls.PersonalRecord>(main, "personalRecord1");
+            // The person, then the history (the new guidance the person's choice starts is dropped).
+            Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboName").SelectedValue = history.個人情報データID;
+            Run(() => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboHistory").SelectedValue = history.履歴データID);
+            Assert.Equal(history.履歴データID, record.int履歴データID);
+        }
+
+        /// <summary>Shows a page of 個人管理.</summary>
+        static T PersonalPage<T>(NutritionMain main, string page, string control)
+        {
+            var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctPersonalInfo");
+            tabs.SelectedTab = tabs.TabPages[page];
+            Application.DoEvents();
+            return Field<T>(main, control);
+        }
+
+        [Fact]
+        public void ThePersonalButtonsOpenTheRecordFormsOfTheHistoryChosen()
+        {
+            var history = History();
             With(main =>
             {
                 var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
                 Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
-                var record = Field<NutritionPersonalInf.UserControls.PersonalRecord>(main, "personalRecord1");
                 Assert.Equal(new[] { "履歴データを選択してください。" }, Run(() => Click(main, "btnPersonal01")));
 
                 var opened = new List<string>();
-                // The person, then the history (the new guidance the person's choice starts is dropped).
-                Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboName").SelectedValue = person.個人情報データID;
-                Run(() => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboHistory").SelectedValue = history.履歴データID);
-                Assert.Equal(history.履歴データID, record.int履歴データID);
+                ChooseHistory(main, history);
                 // Each button opens its form on the history, with no message.
                 foreach (string button in new[] { "btnPersonal01", "btnPersonal02", "btnPersonal03", "btnPersonal04" })
                 {
@@ -607,6 +631,137 @@ namespace NutritionManagement.Tests
                 Assert.False(main.Visible);
             }
             Assert.Null(error);
+        }
+
+        [Fact]
+        public void ThePersonalPrintsAreOfThePersonAndHistoryChosenInTheRecords()
+        {
+            var history = History();
+            const string Key = @"SOFTWARE\GallaNiaOnlineV90";
+            // The installer's key: the report templates are in the test's folder.
+            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            try
+            {
+                With(main =>
+                {
+                    ChooseHistory(main, history);
+                    var print = PersonalPage<NutritionPersonalInf.UserControls.PersonalPrint>(main, "tbpPersonalPrint", "personalPrint1");
+                    object name = null;
+                    Assert.Empty(Run(() => Field<Button>(print, "btnPrintMenu02").PerformClick(), f =>
+                    {
+                        name = Field<FarPoint.Win.Spread.FpSpread>(f, "Spread1").ActiveSheet.Cells[6, 7].Value;   // 患者名 of 個人情報一覧
+                        f.Close();
+                    }));
+                    Assert.Equal("008花子", name);
+                    // 個人記録の推移 shows the person's records.
+                    Assert.Empty(Run(() => Field<Button>(print, "btnPrintMenu06").PerformClick()));
+                    Assert.Equal(history.個人情報データID, Field<NutritionPersonalInf.UserControls.UsPersonalTransition>(print, "usPersonalTransition1").個人情報ID);
+                }, OptionType.Privacy);
+            }
+            finally { Suite.Tests.TestRegistry.Remove(Key); }
+        }
+
+        [Fact]
+        public void TheReportIsOfTheHistoryChosenInTheRecords()
+        {
+            var history = History();
+            With(main =>
+            {
+                ChooseHistory(main, history);
+                var report = PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1");
+                Field<ComboBox[]>(report, "cboGroup")[0].Text = "008食事";
+                Field<ComboBox[]>(report, "cboComment")[0].Text = "008塩分を控えましょう";
+                Assert.Contains("データを更新しました。", Run(() => Call(report, "btnRegistration_Click", null, EventArgs.Empty)));
+                Assert.Equal("008塩分を控えましょう", Scalar($"SELECT comment FROM prguidancecommentselectdata WHERE groupcode = 'T008' AND historyid = {history.履歴データID}"));
+            }, OptionType.Privacy);
+        }
+
+        /// <summary>Shows a page of 発注.</summary>
+        static T OrderPage<T>(NutritionMain main, string page, string control)
+        {
+            var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
+            tabs.SelectedTab = tabs.TabPages["tbpPOrder"];
+            var order = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctOrder");
+            order.SelectedTab = order.TabPages[page];
+            Application.DoEvents();
+            return Field<T>(main, control);
+        }
+
+        [Fact]
+        public void ThePastDayMenuCostsAreTotalledOverThePeriodOfTheMenus()
+        {
+            // Two day menus, on 2030-05-01 and 2030-05-02, of 80 g of rice at lunch; rice costs 500 yen a 1000 g bag.
+            TestDb.Execute(Db, "INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname, foodkind, displayflag) VALUES ('T008', 900801, '008ごはん', 9008, false);" +
+                "INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber, ingredientname, quantityconsumed) VALUES ('T008', 900801, 900801, 1, 'T008-01', '008精白米', 80);" +
+                "INSERT INTO onemealmenumaster (groupcode, mealmenumasterid, menudate, foodkindcode, menuname, displayflag) VALUES ('T008', 900801, '2030-05-01', 9008, '008昼', false);" +
+                "INSERT INTO oneitemmenudata (groupcode, itemmenuid, mealmenumasterid, oneitemmenumasterid, orderno) VALUES ('T008', 900801, 900801, 900801, 1);" +
+                "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname, noofpersons) VALUES ('T008', 900801, '2030-05-01', 9008, '008一日目', 1), ('T008', 900802, '2030-05-02', 9008, '008二日目', 1);" +
+                "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES ('T008', 900801, 900801, 2, 900801), ('T008', 900802, 900802, 2, 900801);" +
+                "INSERT INTO OrFoodShireInfo (groupcode, shireinfoid, foodid, shireid, shirefoodname, shiretani, kikaku, tanka, hatutaisyoukbn, shirekbn, zaikokbn, deletekbn) VALUES" +
+                " ('T008', 1, 'T008-01', 1, '008米', '袋', 1000, 500, true, 1, false, false)");
+            const string Key = @"SOFTWARE\GallaNiaOnlineV90";
+            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            try
+            {
+                With(main =>
+                {
+                    var print = OrderPage<NutritionOrder.UserControls.OrderPrint>(main, "tbpOrderPrint", "orderPrint1");
+                    Assert.Empty(Run(() => Field<Button>(print, "btnPrintKind12").PerformClick()));
+                    // The period offered runs from the first menu's day to the last one's.
+                    var period = Field<NutritionSearchForm.UserControls.UsOrderDatePeriodInput>(print, "usOrderDatePeriodInput1");
+                    var days = new List<string>();
+                    Assert.Empty(Run(() => Field<Button>(period, "btnOk").PerformClick(), f =>
+                    {
+                        var sheet = Field<FarPoint.Win.Spread.FpSpread>(f, "Spread1").ActiveSheet;
+                        days.AddRange(new[] { 3, 4 }.Select(r => sheet.Cells[r, 1].Value + " " + sheet.Cells[r, 3].Value + " " + sheet.Cells[r, 5].Value));
+                        f.Close();
+                    }));
+                    Assert.Equal(new[] { "2030年5月1日 008一日目 40", "2030年5月2日 008二日目 40" }, days);
+                }, OptionType.Order);
+            }
+            finally { Suite.Tests.TestRegistry.Remove(Key); }
+        }
+
+        [Fact]
+        public void ADivisionTypedIntoTheFirstRowOfAnEmptyListIsSaved()
+        {
+            With(main =>
+            {
+                var master = OrderPage<NutritionOrder.UserControls.OrderSettingMaster>(main, "tbpOrderInfo3", "orderSettingMaster1");
+                var grid = Field<C1FlexGrid>(master, "grdFoodKindDev");
+                grid.Row = 1;
+                Edit(grid, 1, "食種区分名", "008一般食");
+                Assert.Equal(new[] { "登録してもよろしいですか？", "データを更新しました。" }, Run(() => Field<Button>(master, "btnFKDevRegister").PerformClick()));
+                Assert.Equal("1 008一般食", Scalar("SELECT kindkbnid || ' ' || kindkbnname FROM orkindkbninfo WHERE groupcode = 'T008'"));
+            }, OptionType.Order);
+        }
+
+        [Fact]
+        public void BackupWorksOnTheDataFolderAsTheBuildLeavesIt()
+        {
+            string target = Path.Combine(Path.GetTempPath(), "t008fresh");
+            if (Directory.Exists(target)) Directory.Delete(target, true);
+            Directory.CreateDirectory(target);
+            const string Key = @"SOFTWARE\GallaNiaOnlineV90";
+            // The install step: the data folder is the program's folder.
+            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            try
+            {
+                With(main =>
+                {
+                    OptionService.blOption[(int)OptionType.BackupRecovery] = true;
+                    Assert.Equal(new[] { "バックアップが完了しました。" }, Run(() => Click(main, "btnBackUp"), f => ChooseFolder(f, target)));
+                    string saved = Path.Combine(target, "MeisterBackup_" + DateTime.Today.ToString("yyyyMMdd"));
+                    Assert.True(File.Exists(Path.Combine(saved, "MeisterV90.mdb")));
+                    Assert.True(Directory.Exists(Path.Combine(saved, "Pictures", "USER")));
+                    Assert.True(File.Exists(Path.Combine(saved, "template90", "template_個人情報一覧.xlsx")));
+                });
+            }
+            finally
+            {
+                Suite.Tests.TestRegistry.Remove(Key);
+                Directory.Delete(target, true);
+            }
         }
     }
 }

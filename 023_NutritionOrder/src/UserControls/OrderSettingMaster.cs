@@ -215,7 +215,7 @@ namespace NutritionOrder.UserControls
 
         private void grdFoodKindDev_AfterEdit(object sender, RowColEventArgs e)
         {
-            if (this.grdFoodKindDev.Row > 1)
+            if (this.grdFoodKindDev.Row >= 1)
             {
                 if (this.grdFoodKindDev.Rows[this.grdFoodKindDev.Row]["食種区分ID"] == null)
                 {

@@ -32,13 +32,14 @@ namespace NutritionSearchForm.UserControls
             set { endDate = value; if (dateList.Contains(value)) cmbEnd.SelectedIndex = dateList.IndexOf(value); }
         }
 
-        /// <summary>The first date starts the period and the last one ends it.</summary>
+        /// <summary>The dates come newest first: the last (oldest) starts the period and the first ends it.</summary>
         protected override void ShowDates()
         {
             base.ShowDates();
             cmbEnd.Items.Clear();
             foreach (object item in dtDate.Items) cmbEnd.Items.Add(item);
-            cmbEnd.SelectedIndex = cmbEnd.Items.Count - 1;
+            dtDate.SelectedIndex = dtDate.Items.Count - 1;
+            cmbEnd.SelectedIndex = Math.Min(0, cmbEnd.Items.Count - 1);
         }
     }
 }
