@@ -717,6 +717,8 @@ namespace NutritionManagement.Tests
                         f.Close();
                     }));
                     Assert.Equal(new[] { "2030年5月1日 008一日目 40", "2030年5月2日 008二日目 40" }, days);
+                    // The report's wait message has left the main form usable.
+                    Assert.True(main.Enabled);
                 }, OptionType.Order);
             }
             finally { Suite.Tests.TestRegistry.Remove(Key); }

@@ -52,11 +52,12 @@ namespace NutritionOrder.UserControls
         // メッセージフォーム表示メソッド
         static void ThreadB_Method()
         {
-            // The form runs its modal loop on this thread until it is closed or the thread is
-            // aborted. Any failure there closes the form instead of escaping the thread.
+            // The form runs as this thread's own window until it is closed or the thread is
+            // aborted (not modal: a modal loop disables the main form, and the abort would leave it
+            // so). Any failure there closes the form instead of escaping the thread.
             try
             {
-                frmMessage.ShowDialog();
+                Application.Run(frmMessage);
             }
             catch
             {
