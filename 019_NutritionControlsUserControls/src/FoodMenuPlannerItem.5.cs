@@ -393,7 +393,6 @@ namespace NutritionControls.UserControls
             }
 
             OneItemMenuMaster item = new OneItemMenuMaster();
-            item.OneItemMasterID = id;
             item.Name = txtMenuName.Text.Trim();
             item.Furigana = txtFurigana.Text;
             item.Keyword = txtKeyword.Text;

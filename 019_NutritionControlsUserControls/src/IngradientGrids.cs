@@ -58,6 +58,7 @@ namespace NutritionControls.UserControls
         private List<KobetuAllergyData> mealKobetuAllergyList;
         private int balansGroupCode;
         private int mokuhyoGroupCode = 1;
+        private int itemId;
         private BalanceTargetData balanceTarget;
 
         public IngradientGrids()
@@ -288,7 +289,16 @@ namespace NutritionControls.UserControls
             set { lblMealMessage.Text = value ?? ""; }
         }
 
-        public int ItemId { get; set; }
+        /// <summary>一品献立のID：設定すると、その献立の材料一覧を読んで表示する</summary>
+        public int ItemId
+        {
+            get { return itemId; }
+            set
+            {
+                itemId = value;
+                if (value > 0) ItemMeterial = OneItemMenuMeterialMasterManager.GetList(NMService.isGroupId, value);
+            }
+        }
         public int MenuItemId { get; set; }
         public int MenuMealId { get; set; }
         public int MenuDayId { get; set; }

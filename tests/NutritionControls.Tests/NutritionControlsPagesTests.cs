@@ -221,7 +221,11 @@ namespace NutritionControls.Tests
                 int row = RowOf(grid, "FoodNumber", "");
                 Edit(grid, row, "FoodNumber", "T019-02");
                 Assert.Equal("019鶏卵", grid[row, "FoodName"]);
-                Edit(grid, row, "Unit", "1 019個");
+                // The unit is chosen from the column's list of the registered units.
+                Assert.True(grid.StartEditing(row, grid.Cols["Unit"].Index));
+                var units = Assert.IsAssignableFrom<ComboBox>(grid.Editor);
+                units.SelectedIndex = units.FindStringExact("1 019個");
+                Assert.True(grid.FinishEditing());
                 Edit(grid, row, "StandardQuantity", "50");
                 Assert.True(page.EditFlg);
                 Answering(true, () => Click(page, "btnRegist"));
@@ -342,6 +346,58 @@ namespace NutritionControls.Tests
                 Answering(true, () => Click(page, "btnFoodKindRegist"));
             }
             Assert.Equal(0L, TestDb.Scalar("eiyoudb", "SELECT COUNT(*) FROM foodkindmaster WHERE foodkindname LIKE '019新%'"));
+        }
+
+        [Fact]
+        public void AMenuClassificationIsAdded()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM itemclassification WHERE itemclassificationname LIKE '019%'");
+            using (var form = new Form())
+            {
+                var page = Show(form, new VariousSetting());
+                page.IsLoad = true;
+                var grid = Find<C1FlexGrid>(page, "grdClassification");
+                Edit(grid, RowOf(grid, "ItemClassificationName", ""), "ItemClassificationName", "019煮物");
+                Edit(grid, RowOf(grid, "ItemClassificationName", ""), "ItemClassificationName", "019焼物");
+                Answering(true, () => Click(page, "btnClassificationRegist"));
+                Assert.NotEqual(-1, RowOf(grid, "ItemClassificationName", "019煮物"));
+            }
+            // Each new row is numbered after the last one of its kind.
+            Assert.Equal(1, Convert.ToInt32(TestDb.Scalar("eiyoudb", "SELECT MAX(CASE WHEN itemclassificationname = '019焼物' THEN orderno END) - MAX(CASE WHEN itemclassificationname = '019煮物' THEN orderno END)" +
+                " FROM itemclassification WHERE itemclassificationtype = 1")));
+            TestDb.Execute("eiyoudb", "DELETE FROM itemclassification WHERE itemclassificationname LIKE '019%'");
+        }
+
+        [Fact]
+        public void TheReferenceValuesPageOpensWithWhatWasRegistered()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM controlbalancedata WHERE groupcode = 'T019'");
+            try
+            {
+                using (var form = new Form())
+                {
+                    var page = Show(form, new FoodBalanceSet());
+                    page.Check_Sex = 2;
+                    page.Combo_Age = 40;
+                    page.Mask_Tall = 160;
+                    page.Mask_Weight = 56;
+                    Answering(true, () => Click(page, "btnRegist"));
+                }
+                using (var form = new Form())
+                {
+                    var page = Show(form, new FoodBalanceSet());
+                    Assert.Equal(2, page.Check_Sex);
+                    Assert.Equal(40, page.Combo_Age);
+                    Assert.Equal(160, page.Mask_Tall);
+                    Assert.Equal(56, page.Mask_Weight);
+                    // The energy target of a woman of 40 at activity level II.
+                    Assert.Equal(2000, page.GetMokuhyou()[0]);
+                }
+            }
+            finally
+            {
+                TestDb.Execute("eiyoudb", "DELETE FROM controlbalancedata WHERE groupcode = 'T019'");
+            }
         }
     }
 }

@@ -121,6 +121,8 @@ namespace NutritionManagement.Tests
                 }
                 else if (top is NutritionSearch search)
                 {
+                    // A panel other than the one the search opens on is chosen first.
+                    dialog?.Invoke(search);
                     string[] grids = { "grdItemMenu", "grdMealMenu", "grdDayMenu", "grdFoodW", "grdItemWMenu" };
                     var grid = grids.Select(g => Field<C1FlexGrid>(search, g)).First(g => g.Parent.Visible);
                     if (grid.Name == "grdFoodW")
@@ -180,6 +182,27 @@ namespace NutritionManagement.Tests
             });
         }
 
+        [Fact]
+        public void AReopenedDishIsUpdatedWhereItIsStored()
+        {
+            With(main =>
+            {
+                var item = Dish(main, "008親子丼");
+                Run(() => Click(main, "btnRegister"));
+                int id = item.ItemMenuId;
+                Click(main, "btnClear");
+                Run(() => Click(main, "btnSearch"), true, id);
+
+                // 80 g of egg instead of 50: the dish's row and its foods are written again under the same ID.
+                Edit(Field<C1FlexGrid>(item, "grdFoodList"), 2, "QuantityConsumed", "80");
+                Assert.Equal(new[] { "データを更新しました。" }, Run(() => Click(main, "btnRegister")));
+                Assert.Equal(id, item.ItemMenuId);
+                Assert.Equal(80.0, Scalar($"SELECT quantityconsumed FROM oneitemmenumaterialmaster WHERE oneitemmenumasterid = {id} AND foodnumber = 'T008-02'"));
+                Assert.Equal(150 * 3.5 + 80 * 1.5, Convert.ToDouble(Scalar($"SELECT calorie FROM oneitemmenumaster WHERE oneitemmenumasterid = {id}")), 1);
+                Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM oneitemmenumaster WHERE groupcode = 'T008' AND menuname = '008親子丼'"));
+            });
+        }
+
         /// <summary>Double-clicks a grid cell and types a value into the editor it opens.</summary>
         static void DoubleClickEdit(C1FlexGrid grid, int row, int col, string text)
         {
@@ -221,35 +244,63 @@ namespace NutritionManagement.Tests
             });
         }
 
+        /// <summary>Clicks a grid cell with the mouse (down, click, up), as a user picks a row.</summary>
+        static void ClickCell(C1FlexGrid grid, int row, int col)
+        {
+            var cell = grid.GetCellRect(row, col);
+            var mouse = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 3, cell.Y + 3, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { mouse });
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { mouse });
+        }
+
         [Fact]
-        public void ADayMadeOnTheMainFormIsSavedAndFoundAgain()
+        public void ADayIsBuiltFromADishAndFoodsInEachMealSavedAndFoundAgain()
         {
             With(main =>
             {
+                var item = Dish(main, "008親子丼");
+                Run(() => Click(main, "btnRegister"));
+                int dish = item.ItemMenuId;
+
                 Click(main, "btnDay");
                 var day = Field<FoodMenuPlannerDay>(main, "foodMenuPlannerDay1");
-                Assert.True(day.Visible);
-                Assert.Equal(1, Field<int>(main, "DispType"));
-                DoubleClickEdit(Field<C1FlexGrid>(day, "grdMenuList"), 1, 3, "008ごはん");
-                day.grdFoodList.Row = 2;
-                object[] calc = { false };
-                Run(() => Call(main, "foodMenuPlannerDay1_GridRowClicked", calc), true, Rice);
-                Assert.True((bool)calc[0]);
-                Edit(day.grdFoodList, 2, "QuantityConsumed", "150");
+                var menus = Field<C1FlexGrid>(day, "grdMenuList");
+                var totals = Field<C1FlexGrid>(day, "grdMealNutrient");
+                for (int time = 1; time <= 4; time++)
+                {
+                    // The meal's blank row, then 検索 → 一品献立: the saved dish (600 kcal) goes into the meal.
+                    ClickCell(menus, Enumerable.Range(1, menus.Rows.Count - 1).Last(r => Convert.ToInt32(menus[r, "TimeID"]) == time), 3);
+                    Run(() => Click(main, "btnSearch"), f => Field<Button>(f, "btnItemMenu").PerformClick(), true, dish);
+                    // The blank row under its foods opens the food search: rice and egg, picked together, join the dish.
+                    var foods = day.grdFoodList;
+                    int blank = Enumerable.Range(2, foods.Rows.Count - 2).First(r => Convert.ToString(foods[r, "FoodNumber"]) == "" && Convert.ToString(foods[r - 1, "FoodNumber"]) == "T008-02");
+                    Run(() => ClickCell(foods, blank, 3), true, Rice, Egg);
+                    Edit(foods, blank, "QuantityConsumed", "100");
+                    Edit(foods, blank + 1, "QuantityConsumed", "100");
+                    // The meal's total follows at once: 600 kcal, 100 g of rice (350) and 100 g of egg (150).
+                    Assert.Equal(1100.0, Convert.ToDouble(totals[time, 1]));
+                }
+                Assert.Equal(4400.0, Convert.ToDouble(totals[5, 1]));
                 day.MenuName = "008の一日";
                 Field<ComboBox>(day, "cboFoodKind").SelectedValue = Kind;
 
                 Assert.Equal(new[] { "データを更新しました。" }, Run(() => Click(main, "btnRegister")));
                 int id = Convert.ToInt32(Scalar("SELECT onedaymenuid FROM onedaymenudata WHERE groupcode = 'T008' AND menuname = '008の一日'"));
                 Assert.Equal(id, day.OneDayMenuID);
-                Assert.False(Field<bool>(main, "DayEditFlg"));
 
                 Click(main, "btnClear");
                 Assert.Equal("", day.MenuName);
                 Run(() => Click(main, "btnSearch"), true, id);
                 Assert.Equal("008の一日", day.MenuName);
-                Assert.Equal("T008-01", day.DayMenuDS.Tables[1].Rows[1]["FoodNumber"]);
-                Assert.Equal("150", day.DayMenuDS.Tables[1].Rows[1]["QuantityConsumed"]);
+                for (int time = 1; time <= 4; time++)
+                {
+                    Assert.Equal(new[] { 150.0, 50, 100, 100 }, day.DayMenuDS.Tables[time].Rows.Cast<System.Data.DataRow>()
+                        .Where(r => Convert.ToString(r["FoodNumber"]).StartsWith("T008")).Select(r => Convert.ToDouble(r["QuantityConsumed"])));
+                }
+                Assert.Equal(4400.0, Convert.ToDouble(totals[5, 1]));
+                // The dish taken from the register keeps its own two foods.
+                Assert.Equal(2L, Scalar($"SELECT COUNT(*) FROM oneitemmenumaterialmaster WHERE oneitemmenumasterid = {dish}"));
             });
         }
 
@@ -391,7 +442,13 @@ namespace NutritionManagement.Tests
         {
             With(main =>
             {
-                Dish(main, "008親子煮");
+                var item = Dish(main, "008親子煮");
+                Run(() => Click(main, "btnRegister"));
+                int id = item.ItemMenuId;
+                // Reopened from the search, the dish's nutrients are in the pane before any edit.
+                Click(main, "btnClear");
+                Run(() => Click(main, "btnSearch"), true, id);
+                Assert.Equal(600.0, Field<IngradientGrids>(main, "ingradientGrids1").IngredientTomato.Calorie, 1);
                 var messages = Run(() => Click(main, "btnItemSave"), f =>
                 {
                     Field<TextBox>(f, "txtFoodNumber").Text = "T008-09";

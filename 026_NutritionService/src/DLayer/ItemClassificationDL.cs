@@ -167,7 +167,7 @@ namespace NutritionService.DLayer
             // the same type, so OrderNo is numbered per type. Both values are written back into
             // the caller's object.
             items.ItemClassificationID = DBService.GetMaxID("ItemClassification", "ItemClassificationID");
-            items.OrderNo = DBService.GetMaxID("ItemClassification", "OrderNo", "where ItemClassificationType=" + items.ItemClassificationType);
+            items.OrderNo = DBService.GetMaxID("ItemClassification", "OrderNo", " where ItemClassificationType=" + items.ItemClassificationType);
 
             // Values go in by position: ID, name, type, OrderNo, SortID, then the GetSqlInsertAdd
             // columns. This must match the table's column order.

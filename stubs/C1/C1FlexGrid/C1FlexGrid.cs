@@ -223,6 +223,8 @@ namespace C1.Win.C1FlexGrid
             for (int i = 0; i < cols.Count; i++)
                 if (!string.IsNullOrEmpty(cols[i].Name)) named[cols[i].Name] = cols[i];
             int fc = cols.Fixed, fr = rows.Fixed;
+            // The cursor is taken before the columns are made again, which moves it off them.
+            int keepRow = row, keepCol = col;
             var table = boundTable;
             if (!AutoGenerateColumns)
             {
@@ -247,12 +249,12 @@ namespace C1.Win.C1FlexGrid
                     c.Style = old.Style;
                     c.AlignFixed = old.AlignFixed;
                     c.AllowEditing = old.AllowEditing;
+                    c.ComboList = old.ComboList;
                 }
                 if (table.Columns[i].ColumnMapping == MappingType.Hidden) c.Visible = false;
                 boundCols[c] = table.Columns[i];
             }
             }
-            int keepRow = row, keepCol = col;
             rows.Count = fr;
             table.RowChanged += BoundTableChanged;
             table.RowDeleted += BoundTableChanged;

@@ -355,10 +355,10 @@ namespace NutritionControls.UserControlClasses
             return NMService.isTimeZone[r_intTimeZoneID - 1].TimeName;
         }
 
-        /// <summary>その食事区分で使われていない、次の料理の番号</summary>
+        /// <summary>その食事区分で使われていない、次の料理の番号（未登録の料理は 0 から下へ -1, -2, … と数える）</summary>
         public static int GetNewItemMenuID(DataTable table, int timeID)
         {
-            int max = 0;
+            int min = 0;
             foreach (DataRow dr in table.Rows)
             {
                 if (dr.RowState == DataRowState.Deleted || dr.RowState == DataRowState.Detached)
@@ -367,10 +367,10 @@ namespace NutritionControls.UserControlClasses
                 }
                 if (NMService.ConvertToInt(Convert.ToString(dr["TimeID"])) == timeID)
                 {
-                    max = Math.Max(max, NMService.ConvertToInt(Convert.ToString(dr["OneItemMenuMasterID"])));
+                    min = Math.Min(min, NMService.ConvertToInt(Convert.ToString(dr["OneItemMenuMasterID"])));
                 }
             }
-            return max + 1;
+            return min - 1;
         }
 
         /// <summary>献立一覧を表示する</summary>
@@ -493,7 +493,7 @@ namespace NutritionControls.UserControlClasses
                 else
                 {
                     bool blank = Convert.ToString(dr["FoodNumber"]).Trim().Length == 0;
-                    bool previousBlank = i > 0 && rows[i - 1].RowState != DataRowState.Deleted
+                    bool previousBlank = i > 0 && rows[i - 1].RowState != DataRowState.Deleted && rows[i - 1].RowState != DataRowState.Detached
                         && Convert.ToString(rows[i - 1]["FoodNumber"]).Trim().Length == 0;
                     if (blank && previousBlank && NMService.ConvertToInt(Convert.ToString(dr["OneItemMenuMasterID"])) != newItemKey)
                     {
