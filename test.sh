@@ -4,6 +4,8 @@
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# The designers' Japanese fonts are the IPA fonts (fonts.conf)
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 export DISPLAY=${DISPLAY_NUM:-:99}
 Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
 XVFB=$!
