@@ -33,10 +33,10 @@ namespace NutritionControls.UserControls
                 + "2{Name:FoodName;Caption:食品名;Width:300;AllowEditing:False;}\t3{Name:SV1;Caption:SV1;Format:0.0#;}\t4{Name:SV2;Caption:SV2;Format:0.0#;}\t"
                 + "5{Name:SV3;Caption:SV3;Format:0.0#;}\t6{Name:SV4;Caption:SV4;Format:0.0#;}\t7{Name:SV5;Caption:SV5;Format:0.0#;}\t";
             this.grdFoodGuide.Location = new System.Drawing.Point(10, 40);
-            this.grdFoodGuide.Size = new System.Drawing.Size(760, 560);
+            this.grdFoodGuide.Size = new System.Drawing.Size(706, 494);
             this.grdFoodGuide.Rows.Count = 1;
             this.grdFoodGuide.Name = "grdFoodGuide";
-            this.btnRegist.Location = new System.Drawing.Point(780, 40);
+            this.btnRegist.Location = new System.Drawing.Point(626, 6);
             this.btnRegist.Size = new System.Drawing.Size(90, 28);
             this.btnRegist.Name = "btnRegist";
             this.btnRegist.Text = "登録";

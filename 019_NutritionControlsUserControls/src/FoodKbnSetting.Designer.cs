@@ -432,7 +432,7 @@ namespace NutritionControls.UserControls
             this.btnUpdate.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnUpdate.Enabled = false;
             this.btnUpdate.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnUpdate.Location = new System.Drawing.Point(602, 533);
+            this.btnUpdate.Location = new System.Drawing.Point(602, 530);
             this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new System.Drawing.Size(55, 23);
             this.btnUpdate.TabIndex = 150;
@@ -446,7 +446,7 @@ namespace NutritionControls.UserControls
             this.btnOK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnOK.Location = new System.Drawing.Point(537, 533);
+            this.btnOK.Location = new System.Drawing.Point(537, 530);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(55, 23);
             this.btnOK.TabIndex = 149;
@@ -519,7 +519,7 @@ namespace NutritionControls.UserControls
             this.pnlBord.Controls.Add(this.grdGroup01);
             this.pnlBord.Location = new System.Drawing.Point(0, 1);
             this.pnlBord.Name = "pnlBord";
-            this.pnlBord.Size = new System.Drawing.Size(1210, 526);
+            this.pnlBord.Size = new System.Drawing.Size(1169, 526);
             this.pnlBord.TabIndex = 1;
             // 
             // lblName20
@@ -1345,7 +1345,7 @@ namespace NutritionControls.UserControls
             // FoodKbnSetting
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.gcTabControl1);
             this.Name = "FoodKbnSetting";
             this.Size = new System.Drawing.Size(1200, 600);

@@ -37,7 +37,7 @@ namespace NutritionControls.UserControls
             this.grdFoodSetting.Rows.Count = 1;
             this.grdFoodSetting.Name = "grdFoodSetting";
             this.grdFoodSetting.AfterEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.grdFoodSetting_AfterEdit);
-            this.btnRegist.Location = new System.Drawing.Point(620, 40);
+            this.btnRegist.Location = new System.Drawing.Point(520, 6);
             this.btnRegist.Size = new System.Drawing.Size(90, 28);
             this.btnRegist.Name = "btnRegist";
             this.btnRegist.Text = "登録";

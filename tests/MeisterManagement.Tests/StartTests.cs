@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using AltaLor.Classes;
@@ -6,6 +7,7 @@ using C1.Win.C1FlexGrid;
 using GrapeCity.Win.Editors;
 using MeisterManagement.UserControls;
 using Xunit;
+using static Suite.Tests.TestForms;
 using static MeisterManagement.Tests.Labelling;
 
 namespace MeisterManagement.Tests
@@ -49,6 +51,23 @@ namespace MeisterManagement.Tests
                 Assert.Same(material.Parent, Find<TabControl>(main, "tabMain").SelectedTab);
                 Assert.Equal("鶏卵", Find<GcTextBox>(material, "txtFoodName").Text);
                 Assert.Equal("12004", Find<GcTextBox>(material, "txtFoodNumber").Text);
+            }
+        }
+
+        [Fact]
+        public void EveryButtonOfEveryScreenIsInsideTheWindowAndUncovered()
+        {
+            NewDataFile();
+            using (var main = Main())
+            {
+                var tabs = Find<TabControl>(main, "tabMain");
+                foreach (TabPage page in tabs.TabPages)
+                {
+                    tabs.SelectedTab = page;
+                    Application.DoEvents();
+                    foreach (var button in FindAll<Button>(page).Where(b => b.Visible))
+                        Assert.True(InSight(main, button), page.Text + ": " + button.Name);
+                }
             }
         }
     }

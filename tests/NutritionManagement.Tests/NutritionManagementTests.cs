@@ -339,6 +339,27 @@ namespace NutritionManagement.Tests
         }
 
         [Fact]
+        public void EveryButtonOfTheSettingsPagesIsInsideTheWindowAndUncovered()
+        {
+            With(main =>
+            {
+                Field<TabControl>(main, "gctAllrgey").SelectedTab = Field<TabPage>(main, "tabPMaster");
+                var settings = Field<TabControl>(main, "gctMaster");
+                // Each page and inner page (食品群設定 with its 食品群分類設定 and 食品群目標) as the user brings it forward.
+                foreach (TabPage page in FindAll<TabPage>(settings).ToList())
+                {
+                    Run(() =>
+                    {
+                        for (Control c = page; c != settings.Parent; c = c.Parent) if (c is TabPage p) ((TabControl)p.Parent).SelectedTab = p;
+                        Application.DoEvents();
+                    });
+                    foreach (var button in FindAll<Button>(page).Where(b => b.Visible))
+                        Assert.True(InSight(main, button), page.Text + ": " + button.Name);
+                }
+            });
+        }
+
+        [Fact]
         public void ADishStillServedIsNotDeletedAndAnUnusedOneIs()
         {
             With(main =>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -27,6 +28,22 @@ namespace Suite.Tests
         /// <summary>The controls of a type anywhere under the parent.</summary>
         public static IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
             parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
+
+        /// <summary>
+        /// Whether the control lies inside the visible area of each parent up to the form (a scrolling panel scrolled to
+        /// it first, as a user does) and is the control found at its centre, so that a click there reaches it.
+        /// </summary>
+        public static bool InSight(Form form, Control control)
+        {
+            for (Control p = control.Parent; p != form; p = p.Parent)
+                if (p is Panel panel && !(p is TabPage) && panel.AutoScroll) panel.ScrollControlIntoView(control);
+            Rectangle bounds = control.RectangleToScreen(control.ClientRectangle), view = form.RectangleToScreen(form.ClientRectangle);
+            for (Control p = control.Parent; p != form; p = p.Parent) view.Intersect(p.RectangleToScreen(p.ClientRectangle));
+            var centre = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+            Control hit = form;
+            for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(centre), GetChildAtPointSkip.Invisible)) != null;) hit = child;
+            return view.Contains(bounds) && hit == control;
+        }
 
         /// <summary>In Mono's save file dialog (other windows are left): the file name in place of the suggested one of the same kind, then Save.</summary>
         public static void SaveAs(Form dialog, string file)

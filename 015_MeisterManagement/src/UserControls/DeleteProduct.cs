@@ -14,11 +14,13 @@ namespace MeisterManagement.UserControls
     public class DeleteProduct : UserControl
     {
         private readonly ProductSelect selectProduct1 = new ProductSelect { Name = "selectProduct1", Location = new System.Drawing.Point(0, 0) };
-        private readonly Button btnDelete = new Button { Name = "btnDelete", Text = "削除", Location = new System.Drawing.Point(1120, 610), Size = new System.Drawing.Size(96, 28), Enabled = false };
+        private readonly Button btnDelete = new Button { Name = "btnDelete", Text = "削除", Size = new System.Drawing.Size(96, 28), Enabled = false };
 
         public DeleteProduct()
         {
-            Size = new System.Drawing.Size(1220, 645);
+            // 削除ボタンは製品選択の下 (製品選択の大きさはフォントに合わせて変わります)
+            btnDelete.Location = new System.Drawing.Point(1120, selectProduct1.Bottom + 3);
+            Size = new System.Drawing.Size(1220, btnDelete.Bottom + 7);
             Controls.Add(selectProduct1);
             Controls.Add(btnDelete);
             selectProduct1.NoticeProductSelectedChanged += count => btnDelete.Enabled = count > 0;
