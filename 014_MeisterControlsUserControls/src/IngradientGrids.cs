@@ -214,7 +214,8 @@ namespace MeisterControls.UserControls {
 
         /// 商品ラベル作成情報の編集内容を取得する
 		public string GetFoodLabelEdit() {
-			return txtLabelEdit.Text;
+			// Lines end in CRLF as on Windows (Mono's box ends them in LF), which the label output splits on.
+			return String.Join("\r\n", txtLabelEdit.Lines);
 		}
 
 

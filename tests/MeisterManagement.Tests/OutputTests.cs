@@ -100,10 +100,8 @@ namespace MeisterManagement.Tests
                 var grids = Find<MeisterControls.UserControls.IngradientGrids>(main, "ingradientGrids1");
                 string[] lines = Find<Control>(grids, "txtLabelDisp").Text.Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.None);
                 Assert.Equal(new[] { "名    称：食パン", "原材料名：小麦粉、（一部に小麦を含む）", "内 容 量：300", "保存方法：直射日光を避けて保存" }, lines);
-                // Taken into the label box as it holds lines on Windows (CRLF, which LabelSch splits by), and saved.
+                // Taken into the label box with its button, and saved.
                 Click(grids, "btnLabelCopy");
-                var edit = Find<Control>(grids, "txtLabelEdit");
-                edit.Text = string.Join("\r\n", lines) + "\r\n";
                 Assert.Equal("製品を登録しました。", Answering(true, () => Click(main, "cmdRegist")).Last());
 
                 var screen = Screen<ProductLabel>(main, "productLabel1");
