@@ -329,10 +329,9 @@ namespace MeisterManagement.UserControls
                 double Cost = 0;
                 double Compounding = 0;
 
-                // MaterialListProduct and MaterialListHalfProduct rows are left out of these
-                // totals, even at the top level.
                 if ((int)ChildProductType == (int)ProductType.MaterialListWorkgroup
                     || (int)ChildProductType == (int)ProductType.MaterialListReceipe
+                    || (int)ChildProductType == (int)ProductType.MaterialListHalfProduct
                     || (int)ChildProductType == (int)ProductType.FoodIngredient
                     || (int)ChildProductType == (int)ProductType.FoodAdditive)
                 {
