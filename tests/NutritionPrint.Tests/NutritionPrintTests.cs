@@ -275,6 +275,8 @@ namespace NutritionPrint.Tests
         {
             TestDb.Execute(Db, "DELETE FROM foodunitmaster; INSERT INTO foodunitmaster (foodunitmasterid, foodunitname) VALUES (1, '表1'), (2, '表3');" +
                 "INSERT INTO foodunitdata (foodunitmasterid, foodid) VALUES (1, 900901), (2, 900902);");
+            // One unit is 80 kcal, saved as the food-unit settings page saves it.
+            Assert.True(NameMasterManager.BaseUnitSave(80));
             try
             {
                 SheetView sheet = Sheet(Print("btnPrintMenu08", "btnDay", DayMenu));
