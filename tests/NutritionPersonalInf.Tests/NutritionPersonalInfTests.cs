@@ -286,5 +286,26 @@ namespace NutritionPersonalInf.Tests
             Assert.Equal("6.2", Scalar("SELECT laborator1 FROM prlaboratorydata l JOIN prinspectiondatedata d ON d.inspectiondateid = l.laboratorydateid"
                 + " WHERE d.groupcode = 'T024' AND d.historyid = " + ids[1] + " ORDER BY l.laboratoryid LIMIT 1"));
         }
+
+        [Fact]
+        public void TheSameLabValuesSavedAgainAsANewDateOfTheDayAreRefused()
+        {
+            int[] ids = Seed(DateTime.Today);
+            List<string> Save()
+            {
+                using (var form = new PersonalInspection { int履歴データID = ids[1] })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var items = (System.Data.DataTable)Field<DataGridView>(form, "grdInspection").DataSource;
+                    items.Rows[0]["項目名"] = "HbA1c";
+                    items.Rows[0]["検査値"] = "6.2";
+                    return Run(() => Click(form, "btnRegistration_Click"));
+                }
+            }
+            Save();
+            Assert.Equal(new[] { "保存に失敗しました。" }, Save());
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM prinspectiondatedata WHERE groupcode = 'T024'"));
+        }
     }
 }

@@ -139,7 +139,7 @@ namespace NutritionPersonalInf.Forms
             }
             if (!saved)
             {
-                DisplayMessage.ShowDialogMessage(0, duplicate ? "C3029" : "I2001", MessageType.Information);
+                DisplayMessage.ShowDialogMessage(0, duplicate ? "I2021" : "I2001", MessageType.Information);
                 return;
             }
             DisplayMessage.ShowDialogMessage(0, "I2000", MessageType.Information);
