@@ -287,6 +287,9 @@ namespace NutritionPrint.Tests
                 Assert.Equal("6.4", Convert.ToString(sheet.Cells[rice, 5].Value));
                 Assert.Equal("6.4", Convert.ToString(Right(sheet, "合計", 4)));
                 Assert.Equal("充足率", sheet.Cells[Find(sheet, "合計").Item1 + 2, 1].Value);
+                // The last unit keeps its column: 50 g of egg is 75 kcal, 0.9 units.
+                Assert.Equal("表3", sheet.Cells[2, 6].Value);
+                Assert.Equal("0.9", Convert.ToString(sheet.Cells[Find(sheet, "試験の鶏卵").Item1, 6].Value));
             }
             finally { TestDb.Execute(Db, "DELETE FROM foodunitmaster; DELETE FROM foodunitdata WHERE foodid BETWEEN 900901 AND 900903;"); }
         }

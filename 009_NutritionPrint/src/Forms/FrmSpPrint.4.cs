@@ -1145,17 +1145,17 @@ namespace NutritionPrint.Forms
             idNumber++;
             Spread1.ActiveSheet.Cells[(4 + idNumber), 1].Value
                 = "充足率";
-            for (int i = 5; i < n11; i++)
+            for (int i = 6; i <= n11; i++)
             {
                 int tm2 = 3 + idNumber;
                 string tm = Convert.ToString(tm2);
                 tm2 = 4 + idNumber;
                 string tm3 = Convert.ToString(tm2);
                 eigo = Convert.ToString((char)(64 + i));
-                // Builds an A1 formula in the 充足率 row. char (64 + i) is the letter of zero-based
-                // column i - 1, which is the cell's own column. A1 rows are one-based, so tm names
+                // Builds an A1 formula in the 充足率 row under each unit column (zero-based 5 to n11 - 1).
+                // char (64 + i) is the letter of zero-based column i - 1, the cell's own column. A1 rows are one-based, so tm names
                 // the 合計 row and tm3 the 適正単位 row. Example: with 充足率 on zero-based row 30, the
-                // formula in column E reads IF(E30=0," - ",E29/E30). Single letters only reach
+                // formula in column F reads IF(F30=0," - ",F29/F30). Single letters only reach
                 // column Z.
                 Spread1.ActiveSheet.SetFormula(
                     (4 + idNumber), (i - 1),
@@ -1167,11 +1167,11 @@ namespace NutritionPrint.Forms
             CelLineCopy(500, 1, (4
                                  + idNumber + 1),
                         1, 1, 15);
-            // The sheet ends one row after 充足率, and columns past n11 - 2 are dropped.
+            // The sheet ends one row after 充足率 and after the last unit column (n11 - 1).
             Spread1.ActiveSheet.RowCount
                 = (4 + idNumber + 2);
             Spread1.ActiveSheet.ColumnCount
-                = (n11 - 1);
+                = n11;
         }
     }
 }
