@@ -349,7 +349,7 @@ namespace NutritionPrint
             this.usSearchMealOnly1.Name = "usSearchMealOnly1";
             this.usSearchMealOnly1.OneItemMenuId = -1;
             this.usSearchMealOnly1.SearchMenuType = NutritionService.Enums.SearchType.MEAL_MENU;
-            this.usSearchMealOnly1.Size = new System.Drawing.Size(1000, 600);
+            this.usSearchMealOnly1.Size = new System.Drawing.Size(1000, 515);
             this.usSearchMealOnly1.TabIndex = 73;
             this.usSearchMealOnly1.WSearchMenuType = NutritionService.Enums.SearchType.MEAL_MENU;
             this.usSearchMealOnly1.OnOk += new System.EventHandler(this.usSearchMealOnly1_OnOk);
@@ -386,7 +386,7 @@ namespace NutritionPrint
             this.usStatisticsSearch1.SearchMenuType = NutritionService.Enums.SearchType.MEAL_MENU;
             this.usStatisticsSearch1.Setting = false;
             this.usStatisticsSearch1.SettingKbn = NutritionSearchForm.UserControls.UsStatisticsSearch.SETTING_KBN.NORMAL;
-            this.usStatisticsSearch1.Size = new System.Drawing.Size(1000, 600);
+            this.usStatisticsSearch1.Size = new System.Drawing.Size(1000, 515);
             this.usStatisticsSearch1.TabIndex = 74;
             this.usStatisticsSearch1.Visible = false;
             this.usStatisticsSearch1.OnOk += new System.EventHandler(this.usStatisticsSearch1_OnOk);

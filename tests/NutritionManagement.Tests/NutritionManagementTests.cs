@@ -409,23 +409,25 @@ namespace NutritionManagement.Tests
         }
 
         [Fact]
-        public void EveryButtonOfTheSettingsPagesIsInsideTheWindowAndUncovered()
+        public void EveryButtonOfThePagesIsInsideTheWindowAndUncovered()
         {
             With(main =>
             {
-                Field<TabControl>(main, "gctAllrgey").SelectedTab = Field<TabPage>(main, "tabPMaster");
-                var settings = Field<TabControl>(main, "gctMaster");
-                // Each page and inner page (食品群設定 with its 食品群分類設定 and 食品群目標) as the user brings it forward.
-                foreach (TabPage page in FindAll<TabPage>(settings).ToList())
+                var tabs = Field<TabControl>(main, "gctAllrgey");
+                var outOfSight = new List<string>();
+                // Each page and inner page (設定's 食品群設定 with its 食品群分類設定 and 食品群目標, 印刷, 調理実施指示's 展開情報,
+                // アレルギー's 印刷, 献立展開's 展開設定, ...) as the user brings it forward; 個人管理, its password cancelled, stays hidden.
+                foreach (TabPage page in FindAll<TabPage>(tabs).ToList())
                 {
                     Run(() =>
                     {
-                        for (Control c = page; c != settings.Parent; c = c.Parent) if (c is TabPage p) ((TabControl)p.Parent).SelectedTab = p;
+                        for (Control c = page; c != tabs.Parent; c = c.Parent) if (c is TabPage p) ((TabControl)p.Parent).SelectedTab = p;
                         Application.DoEvents();
-                    });
+                    }, false);
                     foreach (var button in FindAll<Button>(page).Where(b => b.Visible))
-                        Assert.True(InSight(main, button), page.Text + ": " + button.Name);
+                        if (!InSight(main, button)) outOfSight.Add(page.Text.Trim() + ": " + button.Text);
                 }
+                Assert.True(outOfSight.Count == 0, string.Join(", ", outOfSight));
             });
         }
 

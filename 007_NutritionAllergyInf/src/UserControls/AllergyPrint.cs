@@ -1697,7 +1697,7 @@ namespace NutritionAllergyInf.UserControls
 			// btnExcelOutput
 			// 
 			this.btnExcelOutput.BackColor = System.Drawing.Color.FromArgb(192, 192, 255);
-			this.btnExcelOutput.Location = new System.Drawing.Point(737, 33);
+			this.btnExcelOutput.Location = new System.Drawing.Point(737, 522);
 			this.btnExcelOutput.Name = "btnExcelOutput";
 			this.btnExcelOutput.Size = new System.Drawing.Size(142, 22);
 			this.btnExcelOutput.TabIndex = 58;
@@ -1885,7 +1885,7 @@ namespace NutritionAllergyInf.UserControls
 			this.usStatisticsSearch1.SearchMenuType = SearchType.KONDATE;
 			this.usStatisticsSearch1.Setting = false;
 			this.usStatisticsSearch1.SettingKbn = 0;
-			this.usStatisticsSearch1.Size = new System.Drawing.Size(885, 546);
+			this.usStatisticsSearch1.Size = new System.Drawing.Size(885, 505);
 			this.usStatisticsSearch1.TabIndex = 71;
 			this.usStatisticsSearch1.OnOk += new System.EventHandler(this.usStatisticsSearch1_OnOk);
 			// 
@@ -1964,7 +1964,7 @@ namespace NutritionAllergyInf.UserControls
 			// AllergyPrint
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackColor = System.Drawing.Color.FromArgb(144, 248, 187);
 			this.Controls.Add(this.usStatisticsSearch1);
 			this.Controls.Add(this.panel1);

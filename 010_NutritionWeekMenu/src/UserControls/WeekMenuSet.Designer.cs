@@ -259,7 +259,7 @@ namespace NutritionWeekMenu.UserControls
             // WeekMenuSet
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(144)))), ((int)(((byte)(248)))), ((int)(((byte)(187)))));
             this.Controls.Add(this.btnShow);
             this.Controls.Add(this.btnWeekMenu);

@@ -140,12 +140,12 @@ namespace NutritionMenuExpand.UserControls
             this.grdNumberFoodDen.Rows.Count = 1;
             this.grdNumberFoodDen.Location = new Point(10, 10);
             this.grdNumberFoodDen.Name = "grdNumberFoodDen";
-            this.grdNumberFoodDen.Size = new Size(720, 560);
+            this.grdNumberFoodDen.Size = new Size(720, 530);
             this.grdNumberFoodDen.TabIndex = 0;
             //
             // btnUpdate
             //
-            this.btnUpdate.Location = new Point(10, 580);
+            this.btnUpdate.Location = new Point(10, 545);
             this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new Size(100, 30);
             this.btnUpdate.TabIndex = 1;
@@ -154,7 +154,7 @@ namespace NutritionMenuExpand.UserControls
             //
             // btnRegister
             //
-            this.btnRegister.Location = new Point(630, 580);
+            this.btnRegister.Location = new Point(630, 545);
             this.btnRegister.Name = "btnRegister";
             this.btnRegister.Size = new Size(100, 30);
             this.btnRegister.TabIndex = 2;
@@ -167,7 +167,7 @@ namespace NutritionMenuExpand.UserControls
             this.Controls.Add(this.btnUpdate);
             this.Controls.Add(this.btnRegister);
             this.Name = "MenuExpandSet";
-            this.Size = new Size(750, 620);
+            this.Size = new Size(750, 580);
             this.VisibleChanged += new EventHandler(this.MenuExpandSet_VisibleChanged);
             ((System.ComponentModel.ISupportInitialize)(this.grdNumberFoodDen)).EndInit();
             this.ResumeLayout(false);
