@@ -323,6 +323,40 @@ namespace NutritionManagement.Tests
             });
         }
 
+        [Fact]
+        public void ADayReopenedOrClearedLeavesTheMenuPageAndComesBack()
+        {
+            With(main =>
+            {
+                var item = Dish(main, "008親子丼");
+                Run(() => Click(main, "btnRegister"));
+                Click(main, "btnDay");
+                var day = Field<FoodMenuPlannerDay>(main, "foodMenuPlannerDay1");
+                ClickCell(Field<C1FlexGrid>(day, "grdMenuList"), 1, 3);
+                Run(() => Click(main, "btnSearch"), f => Field<Button>(f, "btnItemMenu").PerformClick(), true, item.ItemMenuId);
+                day.MenuName = "008の一日";
+                Field<ComboBox>(day, "cboFoodKind").SelectedValue = Kind;
+                Run(() => Click(main, "btnRegister"));
+                int id = day.OneDayMenuID;
+                var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
+                Action away = () =>
+                {
+                    // Leaving 献立作成 puts the day's food list back on its first row.
+                    tabs.SelectedTab = tabs.TabPages["tabPMaster"];
+                    Application.DoEvents();
+                    tabs.SelectedTab = tabs.TabPages["tbpPMenuCreate"];
+                    Application.DoEvents();
+                    Assert.Null(error);
+                };
+
+                Click(main, "btnClear");
+                away();
+                Run(() => Click(main, "btnSearch"), true, id);
+                Assert.Equal("008の一日", day.MenuName);
+                away();
+            });
+        }
+
         /// <summary>A dish of 150 g of rice and 50 g of egg on the main form (not saved).</summary>
         static FoodMenuPlannerItem Dish(NutritionMain main, string name)
         {

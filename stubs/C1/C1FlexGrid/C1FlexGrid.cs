@@ -133,6 +133,8 @@ namespace C1.Win.C1FlexGrid
         {
             if (extend) { rowSel = r; colSel = c; Invalidate(); return; }
             if (r == row && c == col && rowSel == r && colSel == c) return;
+            // A cell outside the grid is refused: the cursor stays and no cell is entered (-1 hides the cursor).
+            if (r < -1 || r >= rows.Count || c < -1 || c >= cols.Count) return;
             if (!FinishEditing()) return;
             if (!BeforeRowColChangeAllowed(r, c)) return;
             cursorMoved = true;
