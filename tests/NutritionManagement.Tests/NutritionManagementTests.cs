@@ -357,6 +357,91 @@ namespace NutritionManagement.Tests
             });
         }
 
+        /// <summary>A meal's foods under its dishes, in the table's order ("dish: food food | dish: ..."); a food keyed to another dish than the ★ row above it is marked "!".</summary>
+        static string Dishes(System.Data.DataTable table)
+        {
+            string text = "";
+            object key = null;
+            foreach (System.Data.DataRow r in table.Rows)
+            {
+                string number = Convert.ToString(r["FoodNumber"]);
+                if (number == "★") { text += (text.Length > 0 ? " | " : "") + r["FoodName"] + ":"; key = r["OneItemMenuMasterID"]; }
+                else if (number.Length > 0) text += " " + number + (Equals(r["OneItemMenuMasterID"], key) ? "" : "!");
+            }
+            return text;
+        }
+
+        [Fact]
+        public void TwoDishesInOneMealKeepTheirOwnFoodsSavedAndReopened()
+        {
+            With(main =>
+            {
+                var item = Dish(main, "008親子丼");
+                Run(() => Click(main, "btnRegister"));
+                int first = item.ItemMenuId;
+                Click(main, "btnClear");
+                Field<C1FlexGrid>(item, "grdFoodList").Row = 1;
+                item.FoodId = Egg;
+                Edit(Field<C1FlexGrid>(item, "grdFoodList"), 1, "QuantityConsumed", "60");
+                item.MenuName = "008ゆで卵";
+                Field<ComboBox>(item, "cboFoodKind").SelectedValue = Kind;
+                Run(() => Click(main, "btnRegister"));
+                int second = item.ItemMenuId;
+
+                Click(main, "btnDay");
+                var day = Field<FoodMenuPlannerDay>(main, "foodMenuPlannerDay1");
+                var menus = Field<C1FlexGrid>(day, "grdMenuList");
+                var foods = day.grdFoodList;
+                // Both dishes go into breakfast through its blank row and 検索 → 一品献立.
+                foreach (int dish in new[] { first, second })
+                {
+                    ClickCell(menus, Enumerable.Range(1, menus.Rows.Count - 1).Last(r => Convert.ToInt32(menus[r, "TimeID"]) == 1), 3);
+                    Run(() => Click(main, "btnSearch"), f => Field<Button>(f, "btnItemMenu").PerformClick(), true, dish);
+                }
+                // A food picked on the blank row that closes a dish joins that dish.
+                foreach (var (name, food) in new[] { ("008親子丼", Egg), ("008ゆで卵", Rice) })
+                {
+                    int star = Enumerable.Range(1, foods.Rows.Count - 1).First(r => Convert.ToString(foods[r, "FoodNumber"]) == "★" && Convert.ToString(foods[r, "FoodName"]) == name);
+                    int blank = Enumerable.Range(star + 1, foods.Rows.Count - star - 1).First(r => Convert.ToString(foods[r, "FoodNumber"]) == "");
+                    Run(() => ClickCell(foods, blank, 3), true, food);
+                    Edit(foods, blank, "QuantityConsumed", "10");
+                }
+                const string both = "008親子丼: T008-01 T008-02 T008-02 | 008ゆで卵: T008-02 T008-01";
+                Assert.Equal(both, Dishes(day.DayMenuDS.Tables[1]));
+                // The ★ rows, and only they, have the dish colour.
+                Assert.All(Enumerable.Range(1, foods.Rows.Count - 1), r =>
+                    Assert.Equal(Convert.ToString(foods[r, "FoodNumber"]) == "★", foods.Rows[r].Style == foods.Styles["RowStyle"]));
+
+                day.MenuName = "008の一日";
+                Field<ComboBox>(day, "cboFoodKind").SelectedValue = Kind;
+                Assert.Equal(new[] { "データを更新しました。" }, Run(() => Click(main, "btnRegister")));
+                int id = day.OneDayMenuID;
+                Click(main, "btnClear");
+                Run(() => Click(main, "btnSearch"), true, id);
+                Assert.Equal(both, Dishes(day.DayMenuDS.Tables[1]));
+            });
+        }
+
+        [Fact]
+        public void AReopenedDayShowsTheFirstMealsFoodsAndTakesAQuantityTypedIntoThem()
+        {
+            With(main =>
+            {
+                var day = Day(main, "008の一日");
+                Run(() => Click(main, "btnRegister"));
+                int id = day.OneDayMenuID;
+                Click(main, "btnClear");
+                Run(() => Click(main, "btnSearch"), true, id);
+
+                // Breakfast's dish and its 150 g of rice show at once, and 200 g typed over it is taken.
+                var foods = day.grdFoodList;
+                Assert.Equal(new[] { "★", "T008-01" }, new[] { 1, 2 }.Select(r => Convert.ToString(foods[r, "FoodNumber"])));
+                Edit(foods, 2, "QuantityConsumed", "200");
+                Assert.Equal(200.0, Convert.ToDouble(day.DayMenuDS.Tables[1].Rows[1]["QuantityConsumed"]));
+                Assert.Equal(700.0, Convert.ToDouble(Field<C1FlexGrid>(day, "grdMealNutrient")[1, 1]));
+            });
+        }
+
         /// <summary>A dish of 150 g of rice and 50 g of egg on the main form (not saved).</summary>
         static FoodMenuPlannerItem Dish(NutritionMain main, string name)
         {

@@ -26,7 +26,8 @@
 // DataColumn whose ColumnMapping is Hidden is not shown), its rows follow the fixed rows. The grid is bound:
 // a cell of a data column reads and writes its DataRow (DBNull reads as DBNull, null writes DBNull), and rows
 // added to, removed from or moved in the table show at once. A table without Sort or RowFilter on its
-// DefaultView shows its rows in the order of table.Rows.
+// DefaultView shows its rows in the order of table.Rows. Binding another table moves the cursor to its first row
+// (EnterCell, RowColChange); binding the same table again keeps the cursor.
 //
 // Editing: BeforeEdit and StartEdit (both can cancel), then SetupEditor with Editor set (a TextBox, or a
 // ComboBox for a column with a ComboList); typing raises KeyPressEdit and ChangeEdit; ValidateEdit (can
@@ -210,6 +211,7 @@ namespace C1.Win.C1FlexGrid
 
         void Bind()
         {
+            var previous = boundTable;
             if (boundTable != null)
             {
                 boundTable.RowChanged -= BoundTableChanged;
@@ -262,9 +264,11 @@ namespace C1.Win.C1FlexGrid
             table.RowDeleted += BoundTableChanged;
             table.TableCleared += BoundTableCleared;
             SyncBoundRows();
-            // The cursor stays where it was when the new rows still have that cell.
+            // The same table bound again keeps the cursor where it was when the new rows still have that cell.
             if (keepRow >= rows.Fixed && keepRow < rows.Count) row = rowSel = keepRow;
             if (keepCol >= cols.Fixed && keepCol < cols.Count) col = colSel = keepCol;
+            // Another table puts the cursor on its first row (where its CurrencyManager starts), which is entered.
+            if (table != previous && rows.Count > rows.Fixed) { row = rowSel = -1; MoveCursor(rows.Fixed, col, false); }
         }
 
         void BoundTableChanged(object sender, DataRowChangeEventArgs e)

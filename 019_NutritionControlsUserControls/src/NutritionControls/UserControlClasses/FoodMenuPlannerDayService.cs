@@ -24,7 +24,8 @@ namespace NutritionControls.UserControlClasses
     /// 一日献立の表とグリッドの処理。
     /// The day menu is held in a DataSet: table 0 lists the dishes of every meal time (one blank row
     /// closes each meal time), tables 1 to 4 hold the ingredients of each meal time (a ★ row heads
-    /// each dish and a blank row closes it), and table 5 holds the four meal pictures.
+    /// each dish and a blank row closes it), and table 5 holds the four meal pictures. A meal's blank
+    /// row has the next unsaved dish key (GetNewItemMenuID), the key a dish put there first takes.
     /// </summary>
     public static class FoodMenuPlannerDayService
     {
@@ -208,6 +209,7 @@ namespace NutritionControls.UserControlClasses
                 DataRow blank = menu.NewRow();
                 blank["TimeID"] = timeID;
                 blank["TimeName"] = timeName;
+                blank["OneItemMenuMasterID"] = GetNewItemMenuID(menu, timeID);
                 blank["EditStatus"] = 1;
                 blank["MealMenuDataID"] = meal != null ? meal.MealMenuDataID : 0;
                 blank["MealMenuMasterID"] = master != null ? master.MealMenuMasterID : 0;
