@@ -244,7 +244,7 @@ namespace NutritionControlsBalance.UserControls
             // 
             // btnInport
             // 
-            this.btnInport.Location = new System.Drawing.Point(332, 10);
+            this.btnInport.Location = new System.Drawing.Point(332, 76);
             this.btnInport.Name = "btnInport";
             this.btnInport.Size = new System.Drawing.Size(76, 26);
             this.btnInport.TabIndex = 3;

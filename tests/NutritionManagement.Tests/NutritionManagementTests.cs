@@ -535,14 +535,15 @@ namespace NutritionManagement.Tests
                 var tabs = Field<TabControl>(main, "gctAllrgey");
                 var outOfSight = new List<string>();
                 // Each page and inner page (設定's 食品群設定 with its 食品群分類設定 and 食品群目標, 印刷, 調理実施指示's 展開情報,
-                // アレルギー's 印刷, 献立展開's 展開設定, ...) as the user brings it forward; 個人管理, its password cancelled, stays hidden.
+                // アレルギー's 印刷, 献立展開's 展開設定, 個人管理's 個人記録 with its バランス and レポート, ...) as the user brings it
+                // forward; 個人管理 asks for a new personal password first.
                 foreach (TabPage page in FindAll<TabPage>(tabs).ToList())
                 {
                     Run(() =>
                     {
                         for (Control c = page; c != tabs.Parent; c = c.Parent) if (c is TabPage p) ((TabControl)p.Parent).SelectedTab = p;
                         Application.DoEvents();
-                    }, false);
+                    }, Password, false);
                     foreach (var button in FindAll<Button>(page).Where(b => b.Visible))
                         if (!InSight(main, button)) outOfSight.Add(page.Text.Trim() + ": " + button.Text);
                 }

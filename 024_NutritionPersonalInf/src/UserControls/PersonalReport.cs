@@ -278,8 +278,8 @@ namespace NutritionPersonalInf.UserControls
         private void InitializeComponent()
         {
             lblHistoryData = new Label { Name = "lblHistoryData", Location = new Point(4, 4), Size = new Size(700, 18) };
-            infoBalance1 = new InfoBalance { Name = "infoBalance1", Location = new Point(4, 26) };
-            pnlComment = new Panel { Name = "pnlComment", Location = new Point(infoBalance1.Right + 8, 26), Size = new Size(520, 560), AutoScroll = true };
+            infoBalance1 = new InfoBalance { Name = "infoBalance1", Location = new Point(4, 26), Width = 412 };
+            pnlComment = new Panel { Name = "pnlComment", Location = new Point(infoBalance1.Right + 8, 26), Size = new Size(520, 540), AutoScroll = true };
             for (int i = 0; i < Titles.Length; i++)
             {
                 pnlComment.Controls.Add(new Label { Text = Titles[i], Location = new Point(0, 4 + i * 40), Size = new Size(70, 18) });
