@@ -365,5 +365,21 @@ namespace NutritionOrder.Tests
             master.FindForm().Close();
             Assert.Equal("◎", TestDb.Scalar(Db, "SELECT kbn1 FROM OrKindInfo WHERE groupcode = 'T023' AND foodkindid = 9023"));
         }
+
+        [Fact]
+        public void TheMealCountSlipsAreRegisteredAfterARegistrationQuestion()
+        {
+            Seed();
+            var master = Show(new OrderSettingMaster());
+            var slips = Field<C1FlexGrid>(master, "grdNoOfFood");
+            slips.Row = 2;
+            slips.Col = 2;
+            slips.StartEditing();
+            slips.Editor.Text = "病棟B";
+            slips.FinishEditing();
+            Assert.Equal(new[] { "登録してもよろしいですか？", "データを更新しました。" }, Run(() => Field<Button>(master, "btnFKNoRegister").PerformClick()));
+            master.FindForm().Close();
+            Assert.Equal("病棟A 病棟B", TestDb.Scalar(Db, "SELECT string_agg(numdenname, ' ' ORDER BY sortid) FROM OrNumDenInfo WHERE groupcode = 'T023'"));
+        }
     }
 }
