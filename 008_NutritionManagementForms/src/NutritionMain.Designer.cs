@@ -257,6 +257,7 @@ namespace NutritionManagement.Forms
             this.gctAllrgey.HotTrackEffect = GrapeCity.Win.Containers.HotTrackEffect.Front;
             this.gctAllrgey.Location = new System.Drawing.Point(4, 12);
             this.gctAllrgey.Name = "gctAllrgey";
+            this.gctAllrgey.Padding = new System.Drawing.Point(0, 3);
             this.gctAllrgey.SelectedStyle = new GrapeCity.Win.Containers.TabStyle(System.Drawing.Color.FromArgb(217, 249, 179), System.Drawing.Color.Empty, System.Drawing.Color.Empty, null, GrapeCity.Win.Common.TextEffect.None, GrapeCity.Win.Common.TextHAlign.Center, GrapeCity.Win.Common.TextVAlign.Middle, GrapeCity.Win.Common.ImageAlign.BeforeText, GrapeCity.Win.Common.TextWrapMode.NoWrap, GrapeCity.Win.Common.EllipsisMode.End, null, null, new GrapeCity.Win.Common.Margins(0, 0, 0, 0), new System.Drawing.Size(0, 0), new System.Drawing.Size(0, 0));
             this.gctAllrgey.ShowFocus = false;
             this.gctAllrgey.Size = new System.Drawing.Size(1240, 694);

@@ -495,7 +495,7 @@ namespace MeisterControls.UserControls
             // ProductSelect
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.containerFoodSelect);
             this.Controls.Add(this.containerFoodSearch);

@@ -61,12 +61,15 @@ namespace MeisterManagement.Tests
             using (var main = Main())
             {
                 var tabs = Find<TabControl>(main, "tabMain");
-                foreach (TabPage page in tabs.TabPages)
+                var csv = (TabPage)Find<ProductCSV>(main, "productCSV1").Parent;
+                // every page, then CSV again with its ファイル出力 view (the product picker and 出力)
+                foreach (TabPage page in tabs.TabPages.Cast<TabPage>().Append(csv))
                 {
                     tabs.SelectedTab = page;
                     Application.DoEvents();
                     foreach (var button in FindAll<Button>(page).Where(b => b.Visible))
                         Assert.True(InSight(main, button), page.Text + ": " + button.Name);
+                    if (page == csv) Find<RadioButton>(csv, "radioExport").PerformClick();
                 }
             }
         }

@@ -546,6 +546,12 @@ namespace NutritionManagement.Tests
                     }, Password, false);
                     foreach (var button in FindAll<Button>(page).Where(b => b.Visible))
                         if (!InSight(main, button)) outOfSight.Add(page.Text.Trim() + ": " + button.Text);
+                    // and its tab, which the user clicks to bring it forward, is not under another control
+                    var owner = (TabControl)page.Parent;
+                    var tab = owner.RectangleToScreen(owner.GetTabRect(owner.TabPages.IndexOf(page)));
+                    Control hit = main;
+                    for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(new System.Drawing.Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2)), GetChildAtPointSkip.Invisible)) != null;) hit = child;
+                    if (hit != owner) outOfSight.Add(page.Text.Trim() + ": tab under " + hit.Text);
                 }
                 Assert.True(outOfSight.Count == 0, string.Join(", ", outOfSight));
             });

@@ -18,7 +18,7 @@ namespace MeisterManagement.UserControls
 
         public DeleteProduct()
         {
-            // 削除ボタンは製品選択の下 (製品選択の大きさはフォントに合わせて変わります)
+            // 削除ボタンは製品選択の下
             btnDelete.Location = new System.Drawing.Point(1120, selectProduct1.Bottom + 3);
             Size = new System.Drawing.Size(1220, btnDelete.Bottom + 7);
             Controls.Add(selectProduct1);
