@@ -25,8 +25,8 @@ namespace NutritionAllergyInf.Tests
 {
     /// <summary>
     /// The allergy tab on screen under Xvfb, over the day menu 試験の一日 (2024-05-01, group T007): its
-    /// lunch serves 試験の卵焼き (egg, a 28-item allergen, and salt, registered as an individual allergen
-    /// of this menu) and 試験の白飯 (rice, a recommended item).
+    /// lunch serves 試験の卵焼き (egg, under the shipped allergen 卵, and salt, registered as an individual
+    /// allergen of this menu) and 試験の白飯 (rice, a recommended item).
     /// </summary>
     [Collection("registry")]
     public class NutritionAllergyInfTests
@@ -47,10 +47,10 @@ namespace NutritionAllergyInf.Tests
                 "DELETE FROM onedaymenudata WHERE groupcode = 'T007'; DELETE FROM onemealmenudata WHERE groupcode = 'T007';" +
                 "DELETE FROM onemealmenumaster WHERE groupcode = 'T007'; DELETE FROM oneitemmenudata WHERE groupcode = 'T007';" +
                 "DELETE FROM oneitemmenumaster WHERE groupcode = 'T007'; DELETE FROM oneitemmenumaterialmaster WHERE groupcode = 'T007';" +
-                "INSERT INTO allergymaster (allergycategory, allergykbn, allergyname, shortname, sort) VALUES ('T701', 1, '試験卵', '試卵', 1), ('T702', 3, '試験米', '試米', 1);" +
+                "INSERT INTO allergymaster (allergycategory, allergykbn, allergyname, shortname, sort) VALUES ('T702', 3, '試験米', '試米', 1);" +
                 "INSERT INTO foodingredientchart (foodid, indxno, foodnumber, foodname, foodgroupid, allergy) VALUES" +
                 " (900701, 900701, 'T007-01', '試験の鶏卵', 12, 1), (900702, 900702, 'T007-02', '試験の精白米', 1, 1), (900703, 900703, 'T007-03', '試験の塩', 17, 0);" +
-                "INSERT INTO foodallergydata (foodid, allergycategory) VALUES (900701, 'T701'), (900702, 'T702');" +
+                "INSERT INTO foodallergydata (foodid, allergycategory) VALUES (900701, '06'), (900702, 'T702');" +
                 "INSERT INTO kobetuallergydata (menukbn, menuid, foodid) VALUES (1, 900701, 900703);" +
                 "INSERT INTO foodkindmaster (foodkindid, foodkindcode, foodkindname) VALUES (9007, 9007, '試験食');" +
                 "INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname, foodkind, foodkindcode, displayflag, itemcreationdate) VALUES" +
@@ -165,7 +165,7 @@ namespace NutritionAllergyInf.Tests
             AllergySpPrint report = Assert.Single(shown.Reports);
             Assert.Equal("アレルギー食品詳細一日", report.Text);
             SheetView sheet = Sheet(report);
-            (int, int) egg = Find(sheet, "試卵"), rice = Find(sheet, "試米"), salt = Find(sheet, "試験の塩");
+            (int, int) egg = Find(sheet, "卵"), rice = Find(sheet, "試米"), salt = Find(sheet, "試験の塩");
             Assert.Equal(2, egg.Item1);
             Assert.Equal(2, salt.Item1);
             int omelette = Find(sheet, "試験の卵焼き").Item1, boiledRice = Find(sheet, "試験の白飯").Item1;
@@ -175,6 +175,7 @@ namespace NutritionAllergyInf.Tests
             Assert.Equal("■", sheet.Cells[omelette, 4].Value);
             Assert.Equal("試験の鶏卵、試験の塩", sheet.Cells[omelette, 204].Value);
             Assert.Equal("●", sheet.Cells[boiledRice, rice.Item2].Value);
+            Assert.Null(sheet.Cells[boiledRice, egg.Item2].Value);
             Assert.Equal("試験の精白米", sheet.Cells[boiledRice, 204].Value);
             Assert.Equal("試験の一日", sheet.Cells[3, 3].Value);
 
@@ -182,27 +183,6 @@ namespace NutritionAllergyInf.Tests
             Assert.True(Field<Button>(tab, "btnSimplicityDay").Enabled);
             Assert.False(Field<Button>(tab, "btnSimplicityItem").Enabled);
             tab.FindForm().Close();
-        }
-
-        [Fact]
-        public void AFoodTiedToAShippedAllergenIsMarkedUnderIt()
-        {
-            // The egg tied to 卵, a specified raw material (kind 1) of the allergen list the schema ships.
-            string egg = "(SELECT allergycategory FROM allergymaster WHERE allergykbn = 1 AND allergyname = '卵')";
-            TestDb.Execute("eiyoudb", "INSERT INTO foodallergydata (foodid, allergycategory) SELECT 900701, " + egg);
-            try
-            {
-                AllergyPrint tab = OpenTab();
-                SheetView sheet = Sheet(Assert.Single(TotalDayMenu(tab).Reports));
-                (int, int) column = Find(sheet, "卵");
-                Assert.Equal("●", sheet.Cells[Find(sheet, "試験の卵焼き").Item1, column.Item2].Value);
-                Assert.Null(sheet.Cells[Find(sheet, "試験の白飯").Item1, column.Item2].Value);
-                tab.FindForm().Close();
-            }
-            finally
-            {
-                TestDb.Execute("eiyoudb", "DELETE FROM foodallergydata WHERE foodid = 900701 AND allergycategory = " + egg);
-            }
         }
 
         [Fact]

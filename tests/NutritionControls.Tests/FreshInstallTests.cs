@@ -88,8 +88,11 @@ namespace NutritionControls.Tests
         [Fact]
         public void TheFrailtyTargetsAreListedAndChanged()
         {
+            const string Row = " WHERE groupcode = '0000' AND sex = 2 AND age = 1 AND elaborationkbn = 2";
             try
             {
+                // A target left as it is keeps its value.
+                TestDb.Execute("eiyoudb", "UPDATE flailtargetdata SET albumin = 3.9" + Row);
                 using (var form = new Form())
                 {
                     var page = Show(form, new FlailSet());
@@ -103,11 +106,12 @@ namespace NutritionControls.Tests
                     Edit(grid, row, "Calorie", "1650");
                     Answering(true, () => Click(page, "btnRegist"));
                 }
-                Assert.Equal(1650.0, Scalar("SELECT calorie FROM flailtargetdata WHERE groupcode = '0000' AND sex = 2 AND age = 1 AND elaborationkbn = 2"));
+                Assert.Equal(1650.0, Scalar("SELECT calorie FROM flailtargetdata" + Row));
+                Assert.Equal(3.9, Scalar("SELECT albumin FROM flailtargetdata" + Row));
             }
             finally
             {
-                TestDb.Execute("eiyoudb", "UPDATE flailtargetdata SET calorie = NULL WHERE groupcode = '0000'");
+                TestDb.Execute("eiyoudb", "UPDATE flailtargetdata SET calorie = NULL, albumin = NULL WHERE groupcode = '0000'");
             }
         }
 

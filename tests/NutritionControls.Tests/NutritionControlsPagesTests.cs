@@ -273,22 +273,6 @@ namespace NutritionControls.Tests
         }
 
         [Fact]
-        public void AFrailtyTargetIsChanged()
-        {
-            TestDb.Execute("eiyoudb", "DELETE FROM flailtargetdata WHERE flailtargetcode = 9019;" +
-                "INSERT INTO flailtargetdata (groupcode, flailtargetcode, sex, age, elaborationkbn, name, albumin, calorie) VALUES ('T019', 9019, 1, 1, 2, '019男性', 3.9, 1900)");
-            using (var form = new Form())
-            {
-                var page = Show(form, new FlailSet());
-                var grid = Find<C1FlexGrid>(page, "grdFlail");
-                Edit(grid, RowOf(grid, "Name", "019男性"), "Calorie", "1800");
-                Answering(true, () => Click(page, "btnRegist"));
-            }
-            Assert.Equal(1800.0, TestDb.Scalar("eiyoudb", "SELECT calorie FROM flailtargetdata WHERE flailtargetcode = 9019"));
-            Assert.Equal(3.9, TestDb.Scalar("eiyoudb", "SELECT albumin FROM flailtargetdata WHERE flailtargetcode = 9019"));
-        }
-
-        [Fact]
         public void CheckedDishesAreDeletedExceptOnesInAMeal()
         {
             Dish(901920, "019一括削除A", 9019);

@@ -645,49 +645,6 @@ namespace NutritionManagement.Tests
             Field<Button>(dialog, "okButton").PerformClick();
         }
 
-        [Fact]
-        public void BackupCopiesTheDataFolderAndRecoveryWithThePasswordCopiesItBack()
-        {
-            string root = Path.Combine(Path.GetTempPath(), "t008backup"), data = Path.Combine(root, "data"), target = Path.Combine(root, "backup");
-            if (Directory.Exists(root)) Directory.Delete(root, true);
-            Directory.CreateDirectory(Path.Combine(data, "template90"));
-            Directory.CreateDirectory(Path.Combine(data, "Pictures", "USER"));
-            Directory.CreateDirectory(target);
-            File.WriteAllText(Path.Combine(data, "template90", "report.xlsx"), "template");
-            File.WriteAllText(Path.Combine(data, "Pictures", "USER", "dish.jpg"), "picture");
-            File.WriteAllText(Path.Combine(data, "MeisterV90.mdb"), "main");
-            const string Key = @"SOFTWARE\GallaNiaOnlineV90";
-            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", data + "/");
-            using (var manager = new PasswdManager()) manager.Save(new PasswdData { Passwd = "t008pw" });
-            try
-            {
-                With(main =>
-                {
-                    OptionService.blOption[(int)OptionType.BackupRecovery] = true;
-                    Assert.Equal(new[] { "バックアップが完了しました。" }, Run(() => Click(main, "btnBackUp"), f => ChooseFolder(f, target)));
-                    string saved = Path.Combine(target, "MeisterBackup_" + DateTime.Today.ToString("yyyyMMdd"));
-                    Assert.Equal("template", File.ReadAllText(Path.Combine(saved, "template90", "report.xlsx")));
-                    Assert.Equal("picture", File.ReadAllText(Path.Combine(saved, "Pictures", "USER", "dish.jpg")));
-                    Assert.Equal("main", File.ReadAllText(Path.Combine(saved, "MeisterV90.mdb")));
-
-                    File.WriteAllText(Path.Combine(data, "MeisterV90.mdb"), "changed");
-                    File.Delete(Path.Combine(data, "Pictures", "USER", "dish.jpg"));
-                    Assert.Equal(new[] { "復旧が完了しました。" }, Run(() => Click(main, "btnRecovery"), f =>
-                    {
-                        if (f is frmFileBackupPassword) Password(f);
-                        else ChooseFolder(f, saved);
-                    }));
-                    Assert.Equal("main", File.ReadAllText(Path.Combine(data, "MeisterV90.mdb")));
-                    Assert.Equal("picture", File.ReadAllText(Path.Combine(data, "Pictures", "USER", "dish.jpg")));
-                });
-            }
-            finally
-            {
-                Suite.Tests.TestRegistry.Remove(Key);
-                Directory.Delete(root, true);
-            }
-        }
-
         /// <summary>A day of 150 g of rice at breakfast on the main form's day view (not saved).</summary>
         static FoodMenuPlannerDay Day(NutritionMain main, string name)
         {
@@ -911,14 +868,15 @@ namespace NutritionManagement.Tests
         }
 
         [Fact]
-        public void BackupWorksOnTheDataFolderAsTheBuildLeavesIt()
+        public void BackupAndRecoveryWithThePasswordWorkOnTheDataFolderAsTheBuildLeavesIt()
         {
-            string target = Path.Combine(Path.GetTempPath(), "t008fresh");
+            string target = Path.Combine(Path.GetTempPath(), "t008fresh"), mdb = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeisterV90.mdb");
             if (Directory.Exists(target)) Directory.Delete(target, true);
             Directory.CreateDirectory(target);
             const string Key = @"SOFTWARE\GallaNiaOnlineV90";
             // The install step: the data folder is the program's folder.
             using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            using (var manager = new PasswdManager()) manager.Save(new PasswdData { Passwd = "t008pw" });
             try
             {
                 With(main =>
@@ -929,6 +887,14 @@ namespace NutritionManagement.Tests
                     Assert.True(File.Exists(Path.Combine(saved, "MeisterV90.mdb")));
                     Assert.True(Directory.Exists(Path.Combine(saved, "Pictures", "USER")));
                     Assert.True(File.Exists(Path.Combine(saved, "template90", "template_個人情報一覧.xlsx")));
+
+                    File.WriteAllText(mdb, "changed");
+                    Assert.Equal(new[] { "復旧が完了しました。" }, Run(() => Click(main, "btnRecovery"), f =>
+                    {
+                        if (f is frmFileBackupPassword) Password(f);
+                        else ChooseFolder(f, saved);
+                    }));
+                    Assert.Equal(File.ReadAllText(Path.Combine(saved, "MeisterV90.mdb")), File.ReadAllText(mdb));
                 });
             }
             finally

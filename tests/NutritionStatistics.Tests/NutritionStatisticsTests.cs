@@ -23,9 +23,10 @@ using static Suite.Tests.TestForms;
 namespace NutritionStatistics.Tests
 {
     /// <summary>
-    /// The 統計 tab under Xvfb, over the menus of group T012 (per 100 g: 012精白米 350 kcal, group 1;
-    /// 012鶏卵 150 kcal, group 12): day A (2024-06-03) breakfast 白飯 160 g rice and 卵焼き 50 g egg, day B
-    /// (06-04) lunch, a meal for 2 persons of 白飯; the dish おにぎり holds 100 g rice.
+    /// The 統計 tab under Xvfb, over menus of the program's own group 0000, which holds only the food-group
+    /// targets db/026 ships (per 100 g: 012精白米 350 kcal, group 1; 012鶏卵 150 kcal, group 12): day A
+    /// (2024-06-03) breakfast 白飯 160 g rice and 卵焼き 50 g egg, day B (06-04) lunch, a meal for 2 persons
+    /// of 白飯; the dish おにぎり holds 100 g rice.
     /// </summary>
     [Collection("registry")]
     public class NutritionStatisticsTests
@@ -36,34 +37,31 @@ namespace NutritionStatistics.Tests
         {
             var s = ConfigurationManager.AppSettings;
             DBService.ConnStringSet(s["DbServer"], s["DbPort"], s["DbUser"], s["DbPassword"], s["DbName"]);
-            NMService.isGroupId = "T012";
+            NMService.isGroupId = "0000";
             if (NMService.isTimeZone.Count == 0)
                 foreach (var name in new[] { "朝食", "昼食", "夕食", "間食" }) NMService.isTimeZone.Add(new TimeZoneMaster { TimeName = name });
-            string g = "groupcode = 'T012'";
-            TestDb.Execute(s["DbName"],
-                $"DELETE FROM onedaymenudata WHERE {g}; DELETE FROM onemealmenudata WHERE {g}; DELETE FROM onemealmenumaster WHERE {g};" +
-                $"DELETE FROM oneitemmenudata WHERE {g}; DELETE FROM oneitemmenumaster WHERE {g}; DELETE FROM oneitemmenumaterialmaster WHERE {g};" +
-                $"DELETE FROM foodkbnmokuhyo WHERE {g}; DELETE FROM foodkindmaster WHERE foodkindid = 9012;" +
+            TestDb.Execute(s["DbName"], string.Concat(new[] { "onedaymenudata WHERE onedaymenuid", "onemealmenudata WHERE mealmenudataid", "onemealmenumaster WHERE mealmenumasterid",
+                "oneitemmenudata WHERE itemmenuid", "oneitemmenumaster WHERE oneitemmenumasterid", "oneitemmenumaterialmaster WHERE oneitemmenumaterialmasterid" }
+                .Select(t => $"DELETE FROM {t} BETWEEN 901201 AND 901203;")) + "DELETE FROM foodkindmaster WHERE foodkindid = 9012;" +
                 "DELETE FROM foodingredientchart WHERE foodid IN (901201, 901202); DELETE FROM foodingredientcharttomato WHERE foodid IN (901201, 901202);" +
                 "DELETE FROM foodingredientchartcar WHERE foodid IN (901201, 901202); INSERT INTO foodingredientchartcar (foodid) VALUES (901201), (901202);" +
-                "INSERT INTO foodkbnmokuhyo (groupcode, foodkbngroupid, foodkbnid, mokuhyo) SELECT 'T012', 0, n, n * 10 FROM generate_series(1, 18) n;" +
                 "INSERT INTO foodkindmaster (foodkindid, foodkindcode, foodkindname) VALUES (9012, 9012, '012食');" +
                 "INSERT INTO foodingredientchart (foodid, indxno, foodnumber, foodname, foodgroupid, scrappagerate, weightchangerate) VALUES" +
                 " (901201, 901201, '01901', '012精白米', 1, 0, 100), (901202, 901202, '12901', '012鶏卵', 12, 15, 100);" +
                 "INSERT INTO foodingredientcharttomato (id, foodid, calorie, protein, fat, carbohydrate) VALUES (901201, 901201, 350, 6, 1, 77), (901202, 901202, 150, 12, 10, 0);" +
                 "INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname, foodkind, foodkindcode, displayflag, itemcreationdate, noofpersons) VALUES" +
-                " ('T012', 901201, '012の白飯', 9012, 9012, true, '2024-06-03', 1), ('T012', 901202, '012の卵焼き', 9012, 9012, true, '2024-06-03', 1)," +
-                " ('T012', 901203, '012のおにぎり', 9012, 9012, true, '2024-06-04', 1);" +
+                " ('0000', 901201, '012の白飯', 9012, 9012, true, '2024-06-03', 1), ('0000', 901202, '012の卵焼き', 9012, 9012, true, '2024-06-03', 1)," +
+                " ('0000', 901203, '012のおにぎり', 9012, 9012, true, '2024-06-04', 1);" +
                 "INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber, ingredientname, quantityconsumed, standardunitid) VALUES" +
-                " ('T012', 901201, 901201, 1, '01901', '012精白米', 160, 0), ('T012', 901202, 901202, 1, '12901', '012鶏卵', 50, 0), ('T012', 901203, 901203, 1, '01901', '012精白米', 100, 0);" +
+                " ('0000', 901201, 901201, 1, '01901', '012精白米', 160, 0), ('0000', 901202, 901202, 1, '12901', '012鶏卵', 50, 0), ('0000', 901203, 901203, 1, '01901', '012精白米', 100, 0);" +
                 "INSERT INTO onemealmenumaster (groupcode, mealmenumasterid, menudate, foodkindcode, menuname, displayflag, noofpersons) VALUES" +
-                " ('T012', 901201, '2024-06-03', 9012, '012の朝', true, 1), ('T012', 901202, '2024-06-04', 9012, '012の昼', true, 2);" +
+                " ('0000', 901201, '2024-06-03', 9012, '012の朝', true, 1), ('0000', 901202, '2024-06-04', 9012, '012の昼', true, 2);" +
                 "INSERT INTO oneitemmenudata (groupcode, itemmenuid, mealmenumasterid, oneitemmenumasterid, orderno) VALUES" +
-                " ('T012', 901201, 901201, 901201, 1), ('T012', 901202, 901201, 901202, 2), ('T012', 901203, 901202, 901201, 1);" +
+                " ('0000', 901201, 901201, 901201, 1), ('0000', 901202, 901201, 901202, 2), ('0000', 901203, 901202, 901201, 1);" +
                 "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname, noofpersons) VALUES" +
-                " ('T012', 901201, '2024-06-03', 9012, '012の一日A', 1), ('T012', 901202, '2024-06-04', 9012, '012の一日B', 1);" +
+                " ('0000', 901201, '2024-06-03', 9012, '012の一日A', 1), ('0000', 901202, '2024-06-04', 9012, '012の一日B', 1);" +
                 "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES" +
-                " ('T012', 901201, 901201, 1, 901201), ('T012', 901202, 901202, 2, 901202);");
+                " ('0000', 901201, 901201, 1, 901201), ('0000', 901202, 901202, 2, 901202);");
         }
 
         /// <summary>What a click showed: the message texts, the reports (their sheets) and whether a file dialog came.</summary>
@@ -223,36 +221,6 @@ namespace NutritionStatistics.Tests
             foreach (string image in images)
                 using (var picture = System.Drawing.Image.FromFile(image)) Assert.True(picture.Width >= 326);
             tab.FindForm().Close();
-        }
-
-        [Fact]
-        public void ANewInstallsOwnGroupTotalsByTheStandardFoodGroupsItShipsWith()
-        {
-            // A day of 160 g rice under the program's own group 0000, which holds only the food-group targets of db/026.
-            const string ids = "901291";
-            string clear = string.Concat(new[] { "onedaymenudata WHERE onedaymenuid", "onemealmenudata WHERE mealmenudataid", "onemealmenumaster WHERE mealmenumasterid",
-                "oneitemmenudata WHERE itemmenuid", "oneitemmenumaster WHERE oneitemmenumasterid", "oneitemmenumaterialmaster WHERE oneitemmenumaterialmasterid" }
-                .Select(t => $"DELETE FROM {t} = {ids} AND groupcode = '0000';"));
-            TestDb.Execute("eiyoudb", clear +
-                "INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname, foodkind, foodkindcode, displayflag, itemcreationdate, noofpersons) VALUES ('0000', 901291, '012新規の白飯', 9012, 9012, true, '2024-06-05', 1);" +
-                "INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber, ingredientname, quantityconsumed, standardunitid) VALUES ('0000', 901291, 901291, 1, '01901', '012精白米', 160, 0);" +
-                "INSERT INTO onemealmenumaster (groupcode, mealmenumasterid, menudate, foodkindcode, menuname, displayflag, noofpersons) VALUES ('0000', 901291, '2024-06-05', 9012, '012新規の朝', true, 1);" +
-                "INSERT INTO oneitemmenudata (groupcode, itemmenuid, mealmenumasterid, oneitemmenumasterid, orderno) VALUES ('0000', 901291, 901291, 901291, 1);" +
-                "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname, noofpersons) VALUES ('0000', 901291, '2024-06-05', 9012, '012新規の一日', 1);" +
-                "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES ('0000', 901291, 901291, 1, 901291);");
-            NMService.isGroupId = "0000";
-            try
-            {
-                NutritionStatisticsTool tab = OpenTab();
-                Total(tab, "btnDay", true, 901291);
-                Assert.Equal(160, Totals(tab).FoodKbnData[0].AllWeight, 6);
-                tab.FindForm().Close();
-            }
-            finally
-            {
-                NMService.isGroupId = "T012";
-                TestDb.Execute("eiyoudb", clear);
-            }
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Suite.Tests;
@@ -47,6 +48,24 @@ namespace PrisaFen.Tests
             try { TestRegistry.RunMain(Program, args); }
             finally { timer.Dispose(); }
             return seen;
+        }
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(string name);
+        [DllImport("libX11")] static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")] static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+        [DllImport("libX11")] static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>The titles of the display's top-level windows, from any process (Mono puts them in WM_NAME as UTF-8).</summary>
+        static List<string> Windows()
+        {
+            var titles = new List<string>();
+            IntPtr display = XOpenDisplay(null);
+            XQueryTree(display, XDefaultRootWindow(display), out _, out _, out IntPtr children, out int count);
+            for (int i = 0; i < count; i++)
+                if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out IntPtr name) != 0) titles.Add(Marshal.PtrToStringAnsi(name));
+            XCloseDisplay(display);
+            return titles;
         }
 
         static void Fill(Form f, string id, string password, string button)
@@ -132,9 +151,9 @@ namespace PrisaFen.Tests
         }
 
         [Theory]
-        [InlineData(0, "NutritionManagement.exe")]
-        [InlineData(1, "MeisterManagement.exe")]
-        public void AValidKeyStartsTheProductBesideTheLauncher(int job, string program)
+        [InlineData(0, "NutritionManagement.exe", "栄養マイスター ver9.0")]
+        [InlineData(1, "MeisterManagement.exe", "食品表示")]
+        public void AValidKeyStartsTheProductBesideTheLauncher(int job, string program, string title)
         {
             // What Program does once the key is valid: GetPg's program from the launcher's folder, GetParam's arguments.
             string key = (string)Call("PrisaFen.Service.Classes.Angou", "SetAngou", 0, "AB1234567", 1, 1, 1, 1, 1, 1, 1, 1, 1, "80", "1234567", 0, 1);
@@ -146,7 +165,12 @@ namespace PrisaFen.Tests
             Assert.Equal(program, Path.GetFileName(pg));
             using (Process p = Process.Start(new ProcessStartInfo { FileName = pg, Arguments = (string)Call(service.FullName, "GetParam", key, 0) }))
             {
-                try { Assert.False(p.WaitForExit(10000)); }
+                // Its main form comes up, not only an error box (which stays open as well).
+                try
+                {
+                    for (int i = 0; i < 60 && !Windows().Contains(title); i++) p.WaitForExit(500);
+                    Assert.Contains(title, Windows());
+                }
                 finally { if (!p.HasExited) p.Kill(); }
             }
         }
