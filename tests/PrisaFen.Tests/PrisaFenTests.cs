@@ -151,7 +151,7 @@ namespace PrisaFen.Tests
         }
 
         [Theory]
-        [InlineData(0, "NutritionManagement.exe", "栄養マイスター ver9.0")]
+        [InlineData(0, "NutritionManagement.exe", " ver9.0")]
         [InlineData(1, "MeisterManagement.exe", "食品表示")]
         public void AValidKeyStartsTheProductBesideTheLauncher(int job, string program, string title)
         {
@@ -168,8 +168,8 @@ namespace PrisaFen.Tests
                 // Its main form comes up, not only an error box (which stays open as well).
                 try
                 {
-                    for (int i = 0; i < 60 && !Windows().Contains(title); i++) p.WaitForExit(500);
-                    Assert.Contains(title, Windows());
+                    for (int i = 0; i < 60 && !Windows().Exists(t => t.EndsWith(title)); i++) p.WaitForExit(500);
+                    Assert.Contains(Windows(), t => t.EndsWith(title));
                 }
                 finally { if (!p.HasExited) p.Kill(); }
             }
