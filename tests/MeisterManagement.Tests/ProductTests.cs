@@ -154,6 +154,8 @@ namespace MeisterManagement.Tests
                 Assert.Equal("卵パン", Find<Control>(screen, "txtProductName").Text);
                 var list = Find<C1FlexGrid>(screen, "flexFoodList");
                 Assert.Equal(200.0, list[RowOf(list, "FoodName", "小麦粉"), "Weight"]);
+                // Emptying the label weight box keeps 0 (a null value ended the program).
+                Enter(screen, "numLabelWeightValue", "");
 
                 Edit(list, RowOf(list, "FoodName", "小麦粉"), "Weight", "300");
                 Assert.Equal(350 * 3.0, screen.AllFoodTomato.Calorie, 6);

@@ -1,6 +1,7 @@
 // Stand-in for GrapeCity InputMan's GrapeCity.Win.Editors.GcNumber: a number box over a WinForms TextBox. Value is
-// the typed number (0 at first; null when the box is empty or not a number), kept between MinValue and MaxValue and shown with
-// up to Fields.DecimalPart.MaxDigits decimals (or the MaxDigits of a decimal part among its DisplayFields); ValueChanged is
+// the typed number (0 at first; null when code empties the box or sets no number; 0 when the user empties it, as
+// AllowDeleteToNull, which no designer sets, is off), kept between MinValue and MaxValue and shown with up to
+// Fields.DecimalPart.MaxDigits decimals (or the MaxDigits of a decimal part among its DisplayFields); ValueChanged is
 // raised when it changes.
 using System;
 using System.Collections.Generic;
@@ -16,7 +17,7 @@ namespace GrapeCity.Win.Editors
     public class GcNumber : TextBox, ISupportInitialize, EditBase
     {
         decimal? value = 0;
-        bool showing;
+        bool showing, entered;
         Color normalBackColor;
 
         public GcNumber()
@@ -75,7 +76,7 @@ namespace GrapeCity.Win.Editors
         {
             if (!showing)
             {
-                decimal? v = decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var d) ? d : (decimal?)null;
+                decimal? v = decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var d) ? d : entered ? 0 : (decimal?)null;
                 if (v != value)
                 {
                     value = v;
@@ -87,6 +88,7 @@ namespace GrapeCity.Win.Editors
 
         protected override void OnEnter(EventArgs e)
         {
+            entered = true;
             normalBackColor = BackColor;
             if (!ActiveBackColor.IsEmpty) BackColor = ActiveBackColor;
             if (HighlightText) SelectAll();
@@ -95,6 +97,7 @@ namespace GrapeCity.Win.Editors
 
         protected override void OnLeave(EventArgs e)
         {
+            entered = false;
             if (!ActiveBackColor.IsEmpty) BackColor = normalBackColor;
             Value = value;
             // Mono raises Leave while a removed container's children are disposed; WinForms does not, and the
