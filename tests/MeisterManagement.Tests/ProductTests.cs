@@ -121,9 +121,10 @@ namespace MeisterManagement.Tests
                 Open(main, "cmdNewSeihin", "ミルクパン");
                 Assert.Equal(new object[] { "ミルク液", "牛乳", "小麦粉" }, Column(list, "FoodName"));
                 Assert.Equal(60 * 0.5 + 350, screen.AllFoodTomato.Calorie, 6);
-                // The total row counts the semi-product as well: 50 g + 100 g, 100 %.
+                // The total row counts the semi-product as well: 50 g + 100 g, 100 %, and its milk's cost (200 per 100 g).
                 var total = Find<C1FlexGrid>(screen, "flexFoodTotal");
                 Assert.Equal(150.0, (double)total[0, "Weight"], 6);
+                Assert.Equal(100.0 + 200.0, (double)total[0, "Cost"], 6);
                 Assert.Equal(100.0, (double)total[0, "CompoundingRate"], 6);
             }
         }

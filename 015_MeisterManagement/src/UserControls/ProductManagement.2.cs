@@ -411,6 +411,7 @@ namespace MeisterManagement.UserControls
                     || (int)ChildProductType == (int)ProductType.MaterialListHalfProduct)
                 {
                     flexFoodList.SetData(rd, "Weight", 0d);
+                    flexFoodList.SetData(rd, "Cost", 0d);
 
                     DataRow OneStepProduct = ProductDataTable.Rows[rd - flexFoodList.Rows.Fixed];
                     OneStepProduct["PerWeightTomato"] = new FoodIngredientTomato();
@@ -467,6 +468,7 @@ namespace MeisterManagement.UserControls
                         {
                             Level = pRow.Node.Level;
                             pRow["Weight"] = (double)pRow["Weight"] + Weight;
+                            pRow["Cost"] = (double)pRow["Cost"] + Cost;
 
                             OneStepProduct = ProductDataTable.Rows[prevRow - flexFoodList.Rows.Fixed];
                             OneStepProduct["Weight"] = (double)OneStepProduct["Weight"] + Weight;
