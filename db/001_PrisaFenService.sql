@@ -126,7 +126,7 @@ CREATE OR REPLACE VIEW v80.foodingredientcharttomato_def AS SELECT t.id, t.foodi
 -- The rows a new tenant needs in the tables the code only updates or only reads (as db/026 gives the program's own
 -- group; the copy sets each table's group code): the settings row Id 1, the 20 food-group classifications, the targets
 -- per standard food group, the frailty targets per sex, age band and activity level, the allergens the reports mark,
--- the meal times, the revision row and the CSV column settings (as db/021).
+-- the nutrients the menu reports print, the meal times, the revision row and the CSV column settings (as db/021).
 INSERT INTO basic_def (groupcode, id, name, messageshow1, messageshow2, messageshow3, messageshow4, messageshow5, sunitdsp, navidsp, pretreatmentdsp, keisudsp, schmax)
 SELECT '0000', 1, '', false, false, false, false, false, true, false, false, false, 1000 WHERE NOT EXISTS (SELECT 1 FROM basic_def);
 INSERT INTO foodkbngroupmaster_def (groupcode, foodkbngroupid, foodkbngroupname) SELECT '0000', n, '' FROM generate_series(1, 20) n WHERE NOT EXISTS (SELECT 1 FROM foodkbngroupmaster_def);
@@ -143,6 +143,10 @@ SELECT v.c, v.k, v.n, v.s, v.c::int FROM (VALUES ('01', 1, 'えび', 'えび'), 
   ('22', 2, 'バナナ', 'バナナ'), ('23', 2, '豚肉', '豚肉'), ('24', 2, 'マカダミアナッツ', 'マカダミア'), ('25', 2, 'もも', 'もも'),
   ('26', 2, 'やまいも', 'やまいも'), ('27', 2, 'りんご', 'りんご'), ('28', 2, 'ゼラチン', 'ゼラチン')) AS v(c, k, n, s)
 WHERE NOT EXISTS (SELECT 1 FROM allergymaster_def);
+INSERT INTO eiyouchange_def (groupcode, prno, prkbn, ename, unitname)
+SELECT '0000', v.n, true, v.e, v.u FROM (VALUES (1, 'エネルギー', 'kcal'), (5, 'たんぱく質', 'g'), (8, '脂質', 'g'), (15, 'カルシウム', 'mg'),
+  (20, '炭水化物', 'g'), (24, '鉄', 'mg'), (55, '食塩相当量', 'g')) AS v(n, e, u)
+WHERE NOT EXISTS (SELECT 1 FROM eiyouchange_def);
 INSERT INTO timezonemaster_def (timeid, timename) SELECT v.id, v.name FROM (VALUES (1, '朝食'), (2, '昼食'), (3, '夕食'), (4, '間食')) AS v(id, name)
 WHERE NOT EXISTS (SELECT 1 FROM timezonemaster_def);
 INSERT INTO vermnt_def (rev) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM vermnt_def);

@@ -378,5 +378,11 @@ SELECT v.c, v.k, v.n, v.s, v.c::int FROM (VALUES ('01', 1, 'えび', 'えび'), 
   ('22', 2, 'バナナ', 'バナナ'), ('23', 2, '豚肉', '豚肉'), ('24', 2, 'マカダミアナッツ', 'マカダミア'), ('25', 2, 'もも', 'もも'),
   ('26', 2, 'やまいも', 'やまいも'), ('27', 2, 'りんご', 'りんご'), ('28', 2, 'ゼラチン', 'ゼラチン')) AS v(c, k, n, s)
 WHERE NOT EXISTS (SELECT 1 FROM allergymaster WHERE allergycategory = v.c);
+-- The nutrients the menu reports print (献立栄養: FrmSpPrint takes the PrKbn rows in PrNo order into its eight
+-- name slots and maps each PrNo, its PrType number, to the value; the vitamins have a column of their own).
+INSERT INTO eiyouchange (groupcode, prno, prkbn, ename, unitname)
+SELECT '0000', v.n, true, v.e, v.u FROM (VALUES (1, 'エネルギー', 'kcal'), (5, 'たんぱく質', 'g'), (8, '脂質', 'g'), (15, 'カルシウム', 'mg'),
+  (20, '炭水化物', 'g'), (24, '鉄', 'mg'), (55, '食塩相当量', 'g')) AS v(n, e, u)
+WHERE NOT EXISTS (SELECT 1 FROM eiyouchange WHERE groupcode = '0000' AND prno = v.n);
 -- The revision row the main form's start updates (VerMntDL.Update).
 INSERT INTO vermnt (rev) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM vermnt);

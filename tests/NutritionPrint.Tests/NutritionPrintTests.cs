@@ -194,6 +194,31 @@ namespace NutritionPrint.Tests
         }
 
         [Fact]
+        public void MenuNutritionOfANewInstallPrintsTheNutrientsItShipsWith()
+        {
+            // The day menu moved to the program's own group 0000, whose nutrients for printing are those db/026 ships.
+            var menu = new[] { ("onedaymenudata", "onedaymenuid"), ("onemealmenudata", "mealmenudataid"), ("onemealmenumaster", "mealmenumasterid"),
+                ("oneitemmenudata", "itemmenuid"), ("oneitemmenumaster", "oneitemmenumasterid"), ("oneitemmenumaterialmaster", "oneitemmenumaterialmasterid") };
+            string Move(string from, string to) =>
+                string.Concat(menu.Select(t => $"UPDATE {t.Item1} SET groupcode = '{to}' WHERE groupcode = '{from}' AND {t.Item2} BETWEEN 900901 AND 900903;"));
+            TestDb.Execute(Db, Move("T009", "0000"));
+            NMService.isGroupId = "0000";
+            try
+            {
+                SheetView sheet = Sheet(Print("btnPrintMenu02", "btnDay", DayMenu));
+                Assert.Equal(new object[] { "エネルギー", "たんぱく質", "脂質", "カルシウム", "炭水化物", "鉄", "食塩相当量" },
+                    Enumerable.Range(3, 7).Select(r => sheet.Cells[r, 32].Value));
+                Assert.Equal("584", sheet.Cells[3, 44].Value);
+                Assert.Equal("601", sheet.Cells[48, 12].Value);
+            }
+            finally
+            {
+                NMService.isGroupId = "T009";
+                TestDb.Execute(Db, Move("0000", "T009"));
+            }
+        }
+
+        [Fact]
         public void MenuNutritionOkWithNoMenuChosenPrintsNothing()
         {
             NutritionPrint tab = OpenTab();
