@@ -255,6 +255,36 @@ namespace NutritionManagement.Tests
             });
         }
 
+        /// <summary>Hands a control a window message as Mono's X driver does (a mouse message at x, 5 in it).</summary>
+        static void Send(Control c, int msg, int wParam, int x = 0) => typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)wParam, (IntPtr)(5 << 16 | x)) });
+
+        [Fact]
+        public void TheQuantityEditorOfAMealTakesADoubleClickAnywhereInItAndATypedQuantity()
+        {
+            With(main =>
+            {
+                Click(main, "btnMeal");
+                var meal = Field<FoodMenuPlannerMeal>(main, "foodMenuPlannerMeal1");
+                var foods = Field<C1FlexGrid>(meal, "grdFoodList");
+                Edit(Field<C1FlexGrid>(meal, "grdMenuList"), 1, "Name", "008ごはん");
+                foods.Row = 2;
+                Run(() => Call(main, "foodMenuPlannerMeal1_GridItemMasterClicked"), true, Rice);
+
+                // The food chosen opens its quantity editor holding 0. A double-click at any point of it (button down,
+                // up, double-click, up) selects the 0; BackSpace and 150 typed then replace it.
+                var box = (TextBox)foods.Editor;
+                for (int x = 0; x < box.Width; x++)
+                {
+                    foreach (int msg in new[] { 0x201, 0x202, 0x203, 0x202 }) Send(box, msg, 1, x);
+                    Assert.Equal("0", box.SelectedText);
+                }
+                foreach (char c in "\b150") Send(box, 0x102, c);
+                Assert.True(foods.FinishEditing());
+                Assert.Equal(150.0, Convert.ToDouble(foods[2, "QuantityConsumed"]));
+            });
+        }
+
         /// <summary>Clicks a grid cell with the mouse (down, click, up), as a user picks a row.</summary>
         static void ClickCell(C1FlexGrid grid, int row, int col)
         {

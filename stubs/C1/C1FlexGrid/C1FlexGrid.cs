@@ -764,7 +764,7 @@ namespace C1.Win.C1FlexGrid
             {
                 if (editor == null)
                 {
-                    editor = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None, Visible = false };
+                    editor = new CellTextBox { BorderStyle = System.Windows.Forms.BorderStyle.None, Visible = false };
                     HookEditor(editor);
                 }
                 activeEditor = editor;
