@@ -785,6 +785,7 @@ namespace NutritionManagement.Forms
         {
             this.personalPrint1.個人情報ID = PersonalID;
             this.personalPrint1.履歴データID = HistoryID;
+            this.personalReport1.Instruction = Instruction;
             this.personalReport1.tab_履歴データID = HistoryID;
         }
 

@@ -848,6 +848,22 @@ namespace NutritionManagement.Tests
             }, OptionType.Privacy);
         }
 
+        [Fact]
+        public void ATargetRegisteredOnTheReportIsShownWhenTheReportIsOpenedAgain()
+        {
+            var history = History();
+            With(main =>
+            {
+                ChooseHistory(main, history);
+                var report = PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1");
+                var balance = Field<NutritionControlsBalance.UserControls.cboBalanseSet>(Field<NutritionPersonalInf.UserControls.InfoBalance>(report, "infoBalance1"), "nutritionControlBalance1");
+                Field<C1FlexGrid>(balance, "c1FlexGrid1")[36, 5] = "2800";   // カリウム
+                Run(() => Call(report, "btnRegistration_Click", null, EventArgs.Empty));
+                // 登録 reads the history's report again: the target registered, not the one worked out.
+                Assert.Equal(2800.0, report.MokuhyouData[0].目標値36);
+            }, OptionType.Privacy);
+        }
+
         /// <summary>Shows a page of 発注.</summary>
         static T OrderPage<T>(NutritionMain main, string page, string control)
         {
