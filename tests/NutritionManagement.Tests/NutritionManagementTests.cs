@@ -739,16 +739,26 @@ namespace NutritionManagement.Tests
             });
         }
 
-        /// <summary>Opens 個人管理 (with the personal password) and chooses the person, then the history, in 個人記録.</summary>
-        static void ChooseHistory(NutritionMain main, PersonalHistoryData history)
+        /// <summary>
+        /// Opens 個人管理 (with the personal password) and chooses the person, then the history, in 個人記録; returns the
+        /// messages the history's choice shows.
+        /// </summary>
+        static List<string> ChooseHistory(NutritionMain main, PersonalHistoryData history)
         {
             var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
             Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
             var record = Field<NutritionPersonalInf.UserControls.PersonalRecord>(main, "personalRecord1");
-            // The person, then the history (the new guidance the person's choice starts is dropped).
             Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboName").SelectedValue = history.個人情報データID;
-            Run(() => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboHistory").SelectedValue = history.履歴データID);
+            var shown = Run(() => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboHistory").SelectedValue = history.履歴データID);
             Assert.Equal(history.履歴データID, record.int履歴データID);
+            return shown;
+        }
+
+        [Fact]
+        public void AHistoryChosenRightAfterItsPersonIsShownWithoutAskingToDropInput()
+        {
+            var history = History();
+            With(main => Assert.Empty(ChooseHistory(main, history)), OptionType.Privacy);
         }
 
         /// <summary>Shows a page of 個人管理.</summary>

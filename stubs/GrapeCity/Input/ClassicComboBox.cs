@@ -71,7 +71,10 @@ namespace GrapeCity.Win.Input.Interop
         object ValueOf(object item) =>
             item is ClassicComboItem c ? c.Value : string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember);
 
-        /// <summary>Raised when the selected value changes (as SelectedValueChanged).</summary>
+        /// <summary>
+        /// Raised when the selected value changes, before SelectedValueChanged: the handlers of the new selection come
+        /// after it (PersonalRecord's person loads and then clears its edit flag, which ValueChanged sets).
+        /// </summary>
         public event EventHandler ValueChanged;
 
         /// <summary>Raised when the list drops down.</summary>
@@ -79,8 +82,8 @@ namespace GrapeCity.Win.Input.Interop
 
         protected override void OnSelectedValueChanged(EventArgs e)
         {
-            base.OnSelectedValueChanged(e);
             ValueChanged?.Invoke(this, e);
+            base.OnSelectedValueChanged(e);
         }
 
         protected override void OnDropDown(EventArgs e)
