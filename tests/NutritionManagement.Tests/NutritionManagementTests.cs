@@ -732,16 +732,26 @@ namespace NutritionManagement.Tests
             });
         }
 
-        /// <summary>Opens 個人管理 (with the personal password) and chooses the person, then the history, in 個人記録.</summary>
-        static void ChooseHistory(NutritionMain main, PersonalHistoryData history)
+        /// <summary>
+        /// Opens 個人管理 (with the personal password) and chooses the person, then the history, in 個人記録; returns the
+        /// messages the history's choice shows.
+        /// </summary>
+        static List<string> ChooseHistory(NutritionMain main, PersonalHistoryData history)
         {
             var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
             Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
             var record = Field<NutritionPersonalInf.UserControls.PersonalRecord>(main, "personalRecord1");
-            // The person, then the history (the new guidance the person's choice starts is dropped).
             Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboName").SelectedValue = history.個人情報データID;
-            Run(() => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboHistory").SelectedValue = history.履歴データID);
+            var shown = Run(() => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboHistory").SelectedValue = history.履歴データID);
             Assert.Equal(history.履歴データID, record.int履歴データID);
+            return shown;
+        }
+
+        [Fact]
+        public void AHistoryChosenRightAfterItsPersonIsShownWithoutAskingToDropInput()
+        {
+            var history = History();
+            With(main => Assert.Empty(ChooseHistory(main, history)), OptionType.Privacy);
         }
 
         /// <summary>Shows a page of 個人管理.</summary>
@@ -838,6 +848,22 @@ namespace NutritionManagement.Tests
                 Field<ComboBox[]>(report, "cboComment")[0].Text = "008塩分を控えましょう";
                 Assert.Contains("データを更新しました。", Run(() => Call(report, "btnRegistration_Click", null, EventArgs.Empty)));
                 Assert.Equal("008塩分を控えましょう", Scalar($"SELECT comment FROM prguidancecommentselectdata WHERE groupcode = 'T008' AND historyid = {history.履歴データID}"));
+            }, OptionType.Privacy);
+        }
+
+        [Fact]
+        public void ATargetRegisteredOnTheReportIsShownWhenTheReportIsOpenedAgain()
+        {
+            var history = History();
+            With(main =>
+            {
+                ChooseHistory(main, history);
+                var report = PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1");
+                var balance = Field<NutritionControlsBalance.UserControls.cboBalanseSet>(Field<NutritionPersonalInf.UserControls.InfoBalance>(report, "infoBalance1"), "nutritionControlBalance1");
+                Field<C1FlexGrid>(balance, "c1FlexGrid1")[36, 5] = "2800";   // カリウム
+                Run(() => Call(report, "btnRegistration_Click", null, EventArgs.Empty));
+                // 登録 reads the history's report again: the target registered, not the one worked out.
+                Assert.Equal(2800.0, report.MokuhyouData[0].目標値36);
             }, OptionType.Privacy);
         }
 
