@@ -49,7 +49,8 @@ namespace NutritionManagement.Tests
             NMService.isPersonalAuth = false;
             string[] tables = { "onedaymenudata", "onemealmenudata", "onemealmenumaster", "oneitemmenudata", "oneitemmenumaster", "oneitemmenumaterialmaster",
                 "prpasswdtable", "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet", "prguidancecommentselectdata",
-                "prguidancecommentgroupmaster", "prguidancecommentmaster", "prbalanceselectdata", "prbalancetargetdata", "orfoodshireinfo", "orkindkbninfo" };
+                "prguidancecommentgroupmaster", "prguidancecommentmaster", "prbalanceselectdata", "prbalancetargetdata", "orfoodshireinfo", "orkindkbninfo",
+                "prinspectiondatedata", "prlaboratorydata", "prinspectionstatisticsdata", "prinspectionstatisticsdetaildata" };
             TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = '{Group}';")) +
                 "DELETE FROM foodkindmaster WHERE foodkindid = 9008;" +
                 "DELETE FROM foodingredientchart WHERE foodid IN (900801, 900802) OR foodnumber LIKE 'T008%';" +
@@ -865,6 +866,53 @@ namespace NutritionManagement.Tests
                 // 登録 reads the history's report again: the target registered, not the one worked out.
                 Assert.Equal(2800.0, report.MokuhyouData[0].目標値36);
             }, OptionType.Privacy);
+        }
+
+        [Fact]
+        public void LabValuesChosenOnTheStatisticsAreKeptWhenReopenedAndPrinted()
+        {
+            var history = History();
+            const string Key = @"SOFTWARE\GallaNiaOnlineV90";
+            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            try
+            {
+                With(main =>
+                {
+                    ChooseHistory(main, history);
+                    // 検査値入力: HbA1c 6.2 yesterday, 6.8 today.
+                    foreach (var value in new[] { "6.2", "6.8" })
+                        Run(() => Click(main, "btnPersonal03"), f =>
+                        {
+                            Field<DateTimePicker>(f, "dtInspectionDate").Value = DateTime.Today.AddDays(value == "6.2" ? -1 : 0);
+                            var items = (System.Data.DataTable)Field<DataGridView>(f, "grdInspection").DataSource;
+                            items.Rows[0]["項目名"] = "HbA1c";
+                            items.Rows[0]["検査値"] = value;
+                            f.BeginInvoke((Action)(() => Field<Button>(f, "btnRegistration").PerformClick()));
+                        });
+                    // 検査値統計: the chart's range is both dates and is registered; reopened, it shows the range and is registered again.
+                    var range = new List<int>();
+                    foreach (bool reopened in new[] { false, true })
+                        Run(() => Click(main, "btnPersonal04"), f =>
+                        {
+                            var from = Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(f, "cboChartFrom");
+                            var to = Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(f, "cboChartTo");
+                            if (reopened) range.AddRange(new[] { from.SelectedIndex, to.SelectedIndex });
+                            else { from.SelectedIndex = 1; to.SelectedIndex = 2; }
+                            f.BeginInvoke((Action)(() => { Field<Button>(f, "btnRegistration").PerformClick(); f.Close(); }));
+                        });
+                    Assert.Equal(new[] { 1, 2 }, range);
+                    var print = PersonalPage<NutritionPersonalInf.UserControls.PersonalPrint>(main, "tbpPersonalPrint", "personalPrint1");
+                    var values = new List<object>();
+                    Assert.Empty(Run(() => Field<Button>(print, "btnPrintMenu04").PerformClick(), f =>
+                    {
+                        var cells = Field<FarPoint.Win.Spread.FpSpread>(f, "Spread1").ActiveSheet.Cells;
+                        values.AddRange(new[] { cells[6, 7].Value, cells[7, 7].Value });   // 検査値 of the chart's items
+                        f.Close();
+                    }));
+                    Assert.Equal(new object[] { 6.2, 6.8 }, values);
+                }, OptionType.Privacy);
+            }
+            finally { Suite.Tests.TestRegistry.Remove(Key); }
         }
 
         /// <summary>Shows a page of 発注.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for the GrapeCity classic combo box (GrapeCity.Win.Input.Interop.ClassicComboBox): a WinForms ComboBox whose
-// selected item is given with its value, and whose Value selects by value.
+// selected item is given with its value, whose Value is the selected item's text and selects by value.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -51,10 +51,13 @@ namespace GrapeCity.Win.Input.Interop
             }
         }
 
-        /// <summary>The selected item's value; setting it selects the first item with that value, or nothing.</summary>
+        /// <summary>
+        /// The selected item's shown text (InspectionTokei reads a date from it, the ID being SelectedValue), null when
+        /// nothing is selected; setting it selects the first item with that value, or nothing ("" clears).
+        /// </summary>
         public object Value
         {
-            get => SelectedItem?.Value;
+            get => SelectedItem?.Content;
             set
             {
                 for (int i = 0; i < Items.Count; i++)
@@ -65,6 +68,27 @@ namespace GrapeCity.Win.Input.Interop
                     }
                 if (Items.Count > 0) SelectedIndex = -1;
                 if (DropDownStyle != ComboBoxStyle.DropDownList) Text = value?.ToString() ?? "";
+            }
+        }
+
+        /// <summary>
+        /// The selected item's value; setting it on a data-bound list selects the first item whose value reads the same, as
+        /// the real control's lookup converts the value to the column's type (InspectionTokei sets a long ID on a list of
+        /// Int32 IDs, which Mono's ComboBox compares strictly and does not find).
+        /// </summary>
+        public new object SelectedValue
+        {
+            get => base.SelectedValue;
+            set
+            {
+                if (DataSource != null && value != null)
+                    for (int i = 0; i < Items.Count; i++)
+                        if (Equals(ValueOf(Items[i])?.ToString(), value.ToString()))
+                        {
+                            SelectedIndex = i;
+                            return;
+                        }
+                base.SelectedValue = value;
             }
         }
 
