@@ -809,32 +809,35 @@ namespace NutritionManagement.Tests
             Assert.Null(error);
         }
 
+        /// <summary>
+        /// Runs test on the main form with a history chosen in 個人記録, under the installer's key naming the test's folder,
+        /// where the report templates are; the key is removed after.
+        /// </summary>
+        static void WithPersonalPrints(PersonalHistoryData history, Action<NutritionMain, PersonalHistoryData> test)
+        {
+            const string Key = @"SOFTWARE\GallaNiaOnlineV90";
+            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            try { With(main => { ChooseHistory(main, history); test(main, history); }, OptionType.Privacy); }
+            finally { Suite.Tests.TestRegistry.Remove(Key); }
+        }
+
         [Fact]
         public void ThePersonalPrintsAreOfThePersonAndHistoryChosenInTheRecords()
         {
-            var history = History();
-            const string Key = @"SOFTWARE\GallaNiaOnlineV90";
-            // The installer's key: the report templates are in the test's folder.
-            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
-            try
+            WithPersonalPrints(History(), (main, history) =>
             {
-                With(main =>
+                var print = PersonalPage<NutritionPersonalInf.UserControls.PersonalPrint>(main, "tbpPersonalPrint", "personalPrint1");
+                object name = null;
+                Assert.Empty(Run(() => Field<Button>(print, "btnPrintMenu02").PerformClick(), f =>
                 {
-                    ChooseHistory(main, history);
-                    var print = PersonalPage<NutritionPersonalInf.UserControls.PersonalPrint>(main, "tbpPersonalPrint", "personalPrint1");
-                    object name = null;
-                    Assert.Empty(Run(() => Field<Button>(print, "btnPrintMenu02").PerformClick(), f =>
-                    {
-                        name = Field<FarPoint.Win.Spread.FpSpread>(f, "Spread1").ActiveSheet.Cells[6, 7].Value;   // 患者名 of 個人情報一覧
-                        f.Close();
-                    }));
-                    Assert.Equal("008花子", name);
-                    // 個人記録の推移 shows the person's records.
-                    Assert.Empty(Run(() => Field<Button>(print, "btnPrintMenu06").PerformClick()));
-                    Assert.Equal(history.個人情報データID, Field<NutritionPersonalInf.UserControls.UsPersonalTransition>(print, "usPersonalTransition1").個人情報ID);
-                }, OptionType.Privacy);
-            }
-            finally { Suite.Tests.TestRegistry.Remove(Key); }
+                    name = Field<FarPoint.Win.Spread.FpSpread>(f, "Spread1").ActiveSheet.Cells[6, 7].Value;   // 患者名 of 個人情報一覧
+                    f.Close();
+                }));
+                Assert.Equal("008花子", name);
+                // 個人記録の推移 shows the person's records.
+                Assert.Empty(Run(() => Field<Button>(print, "btnPrintMenu06").PerformClick()));
+                Assert.Equal(history.個人情報データID, Field<NutritionPersonalInf.UserControls.UsPersonalTransition>(print, "usPersonalTransition1").個人情報ID);
+            });
         }
 
         [Fact]
@@ -871,48 +874,40 @@ namespace NutritionManagement.Tests
         [Fact]
         public void LabValuesChosenOnTheStatisticsAreKeptWhenReopenedAndPrinted()
         {
-            var history = History();
-            const string Key = @"SOFTWARE\GallaNiaOnlineV90";
-            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
-            try
+            WithPersonalPrints(History(), (main, history) =>
             {
-                With(main =>
-                {
-                    ChooseHistory(main, history);
-                    // 検査値入力: HbA1c 6.2 yesterday, 6.8 today.
-                    foreach (var value in new[] { "6.2", "6.8" })
-                        Run(() => Click(main, "btnPersonal03"), f =>
-                        {
-                            Field<DateTimePicker>(f, "dtInspectionDate").Value = DateTime.Today.AddDays(value == "6.2" ? -1 : 0);
-                            var items = (System.Data.DataTable)Field<DataGridView>(f, "grdInspection").DataSource;
-                            items.Rows[0]["項目名"] = "HbA1c";
-                            items.Rows[0]["検査値"] = value;
-                            f.BeginInvoke((Action)(() => Field<Button>(f, "btnRegistration").PerformClick()));
-                        });
-                    // 検査値統計: the chart's range is both dates and is registered; reopened, it shows the range and is registered again.
-                    var range = new List<int>();
-                    foreach (bool reopened in new[] { false, true })
-                        Run(() => Click(main, "btnPersonal04"), f =>
-                        {
-                            var from = Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(f, "cboChartFrom");
-                            var to = Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(f, "cboChartTo");
-                            if (reopened) range.AddRange(new[] { from.SelectedIndex, to.SelectedIndex });
-                            else { from.SelectedIndex = 1; to.SelectedIndex = 2; }
-                            f.BeginInvoke((Action)(() => { Field<Button>(f, "btnRegistration").PerformClick(); f.Close(); }));
-                        });
-                    Assert.Equal(new[] { 1, 2 }, range);
-                    var print = PersonalPage<NutritionPersonalInf.UserControls.PersonalPrint>(main, "tbpPersonalPrint", "personalPrint1");
-                    var values = new List<object>();
-                    Assert.Empty(Run(() => Field<Button>(print, "btnPrintMenu04").PerformClick(), f =>
+                // 検査値入力: HbA1c 6.2 yesterday, 6.8 today.
+                foreach (var value in new[] { "6.2", "6.8" })
+                    Run(() => Click(main, "btnPersonal03"), f =>
                     {
-                        var cells = Field<FarPoint.Win.Spread.FpSpread>(f, "Spread1").ActiveSheet.Cells;
-                        values.AddRange(new[] { cells[6, 7].Value, cells[7, 7].Value });   // 検査値 of the chart's items
-                        f.Close();
-                    }));
-                    Assert.Equal(new object[] { 6.2, 6.8 }, values);
-                }, OptionType.Privacy);
-            }
-            finally { Suite.Tests.TestRegistry.Remove(Key); }
+                        Field<DateTimePicker>(f, "dtInspectionDate").Value = DateTime.Today.AddDays(value == "6.2" ? -1 : 0);
+                        var items = (System.Data.DataTable)Field<DataGridView>(f, "grdInspection").DataSource;
+                        items.Rows[0]["項目名"] = "HbA1c";
+                        items.Rows[0]["検査値"] = value;
+                        f.BeginInvoke((Action)(() => Field<Button>(f, "btnRegistration").PerformClick()));
+                    });
+                // 検査値統計: the chart's range is both dates and is registered; reopened, it shows the range and is registered again.
+                var range = new List<int>();
+                foreach (bool reopened in new[] { false, true })
+                    Run(() => Click(main, "btnPersonal04"), f =>
+                    {
+                        var from = Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(f, "cboChartFrom");
+                        var to = Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(f, "cboChartTo");
+                        if (reopened) range.AddRange(new[] { from.SelectedIndex, to.SelectedIndex });
+                        else { from.SelectedIndex = 1; to.SelectedIndex = 2; }
+                        f.BeginInvoke((Action)(() => { Field<Button>(f, "btnRegistration").PerformClick(); f.Close(); }));
+                    });
+                Assert.Equal(new[] { 1, 2 }, range);
+                var print = PersonalPage<NutritionPersonalInf.UserControls.PersonalPrint>(main, "tbpPersonalPrint", "personalPrint1");
+                var values = new List<object>();
+                Assert.Empty(Run(() => Field<Button>(print, "btnPrintMenu04").PerformClick(), f =>
+                {
+                    var cells = Field<FarPoint.Win.Spread.FpSpread>(f, "Spread1").ActiveSheet.Cells;
+                    values.AddRange(new[] { cells[6, 7].Value, cells[7, 7].Value });   // 検査値 of the chart's items
+                    f.Close();
+                }));
+                Assert.Equal(new object[] { 6.2, 6.8 }, values);
+            });
         }
 
         /// <summary>Shows a page of 発注.</summary>
