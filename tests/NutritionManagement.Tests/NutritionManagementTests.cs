@@ -859,15 +859,26 @@ namespace NutritionManagement.Tests
         public void ATargetRegisteredOnTheReportIsShownWhenTheReportIsOpenedAgain()
         {
             var history = History();
-            With(main =>
+            // The balance grid of レポート, shown for the history chosen in 個人記録.
+            C1FlexGrid Grid(NutritionMain main, out NutritionPersonalInf.UserControls.InfoBalance info)
             {
                 ChooseHistory(main, history);
                 var report = PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1");
-                var balance = Field<NutritionControlsBalance.UserControls.cboBalanseSet>(Field<NutritionPersonalInf.UserControls.InfoBalance>(report, "infoBalance1"), "nutritionControlBalance1");
-                Field<C1FlexGrid>(balance, "c1FlexGrid1")[36, 5] = "2800";   // カリウム
-                Run(() => Call(report, "btnRegistration_Click", null, EventArgs.Empty));
-                // 登録 reads the history's report again: the target registered, not the one worked out.
-                Assert.Equal(2800.0, report.MokuhyouData[0].目標値36);
+                info = Field<NutritionPersonalInf.UserControls.InfoBalance>(report, "infoBalance1");
+                return Field<C1FlexGrid>(Field<NutritionControlsBalance.UserControls.cboBalanseSet>(info, "nutritionControlBalance1"), "c1FlexGrid1");
+            }
+            With(main =>
+            {
+                Grid(main, out var info)[36, 5] = "2800";   // カリウム
+                Run(() => Call(Field<NutritionPersonalInf.UserControls.PersonalReport>(main, "personalReport1"), "btnRegistration_Click", null, EventArgs.Empty));
+                // Started again, the history chosen, レポート and its すべて: the target registered, not the one worked out.
+                With(again =>
+                {
+                    var grid = Grid(again, out info);
+                    Assert.Equal("2800", grid[36, 5].ToString());
+                    Call(info, "btnDate0_Click", null, EventArgs.Empty);
+                    Assert.Equal("2800", grid[36, 5].ToString());
+                }, OptionType.Privacy);
             }, OptionType.Privacy);
         }
 

@@ -40,6 +40,15 @@ namespace NutritionPersonalInf.UserControls
             InitializeComponent();
         }
 
+        /// <summary>
+        /// 初めて表示されたとき：栄養バランスは表示時のロードで性別・年齢と目標値を初期化するので、その後に履歴のレポートを読み直す。
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (m_IsLoad) LoadReport();
+        }
+
         #region プロパティ
 
         /// <summary>初期化したか。trueにするとコメントの区分を読み、表示中の履歴を読み直す。</summary>
@@ -85,14 +94,14 @@ namespace NutritionPersonalInf.UserControls
         public int Sex
         {
             get { return m_Sex; }
-            set { m_Sex = value; infoBalance1.int性別 = value; }
+            set { m_Sex = value; }
         }
 
         /// <summary>労作（1～3、-1：未設定）</summary>
         public int Rousaku
         {
             get { return m_Rousaku; }
-            set { m_Rousaku = value; infoBalance1.int労作 = value; }
+            set { m_Rousaku = value; }
         }
 
         public int Instruction
