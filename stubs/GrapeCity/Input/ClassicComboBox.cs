@@ -60,12 +60,12 @@ namespace GrapeCity.Win.Input.Interop
             get => SelectedItem?.Content;
             set
             {
-                for (int i = 0; i < Items.Count; i++)
-                    if (Equals(ValueOf(Items[i]), value) || (value != null && Equals(ValueOf(Items[i])?.ToString(), value.ToString())))
-                    {
-                        SelectedIndex = i;
-                        return;
-                    }
+                int i = IndexOfValue(value);
+                if (i >= 0)
+                {
+                    SelectedIndex = i;
+                    return;
+                }
                 if (Items.Count > 0) SelectedIndex = -1;
                 if (DropDownStyle != ComboBoxStyle.DropDownList) Text = value?.ToString() ?? "";
             }
@@ -81,15 +81,19 @@ namespace GrapeCity.Win.Input.Interop
             get => base.SelectedValue;
             set
             {
-                if (DataSource != null && value != null)
-                    for (int i = 0; i < Items.Count; i++)
-                        if (Equals(ValueOf(Items[i])?.ToString(), value.ToString()))
-                        {
-                            SelectedIndex = i;
-                            return;
-                        }
-                base.SelectedValue = value;
+                int i = DataSource != null && value != null ? IndexOfValue(value) : -1;
+                if (i >= 0) SelectedIndex = i;
+                else base.SelectedValue = value;
             }
+        }
+
+        /// <summary>The first item whose value is the given one or reads the same, -1 when none.</summary>
+        int IndexOfValue(object value)
+        {
+            for (int i = 0; i < Items.Count; i++)
+                if (Equals(ValueOf(Items[i]), value) || (value != null && Equals(ValueOf(Items[i])?.ToString(), value.ToString())))
+                    return i;
+            return -1;
         }
 
         object ValueOf(object item) =>
