@@ -267,7 +267,12 @@ namespace NutritionControls.UserControls
                 DisplayMessage.ShowDialogMessage(0, "I2023", MessageType.Warning);
                 return -2;
             }
-            int foodKind = cboFoodKind.SelectedValue != null ? Convert.ToInt32(cboFoodKind.SelectedValue) : 0;
+            if (cboFoodKind.SelectedValue == null)
+            {
+                DisplayMessage.ShowDialogMessage(0, "I2006", MessageType.Information);
+                return -2;
+            }
+            int foodKind = Convert.ToInt32(cboFoodKind.SelectedValue);
             int sameMenuId = 0;
             if (OneDayMenuDataManager.GetCountByMenuName(pGroupCode, txtMenuName.Text, string.Format("{0:yyyy/MM/dd}", dtMenuDate.Value), foodKind, ref sameMenuId) > 0
                 && sameMenuId != oneDayMenuId)

@@ -210,7 +210,7 @@ namespace NutritionControls.Tests
         }
 
         [Fact]
-        public void ADayWithAnEmptyDishOrANameInUseIsNotSaved()
+        public void ADayWithAnEmptyDishANameInUseOrNoFoodKindIsNotSaved()
         {
             using (var form = new Form())
             {
@@ -227,7 +227,16 @@ namespace NutritionControls.Tests
                 Answering(true, () => result = day.Save(Group, 0, 0));
                 Assert.Equal(-2, result);
             }
-            Assert.Equal(0L, TestDb.Scalar("eiyoudb", "SELECT COUNT(*) FROM onedaymenudata WHERE groupcode = 'T019' AND menuname = '019空の料理'"));
+            using (var form = new Form())
+            {
+                // No 食種 chosen (a new install has none)
+                var day = DayWithRice(form, "019食種なし");
+                Find<ComboBox>(day, "cboFoodKind").SelectedIndex = -1;
+                int result = 0;
+                Answering(true, () => result = day.Save(Group, 0, 0));
+                Assert.Equal(-2, result);
+            }
+            Assert.Equal(0L, TestDb.Scalar("eiyoudb", "SELECT COUNT(*) FROM onedaymenudata WHERE groupcode = 'T019' AND menuname IN ('019空の料理', '019食種なし')"));
         }
         [Fact]
         public void ADishAndAMealOfTheDayAreRegisteredInTheLedger()
