@@ -229,8 +229,9 @@ namespace NutritionControls.Tests
             }
             using (var form = new Form())
             {
-                // No 食種 chosen (a new install has none)
+                // No 食種 chosen (a new install has none); Mono's bound list steps to the first item at the first -1
                 var day = DayWithRice(form, "019食種なし");
+                Find<ComboBox>(day, "cboFoodKind").SelectedIndex = -1;
                 Find<ComboBox>(day, "cboFoodKind").SelectedIndex = -1;
                 int result = 0;
                 Answering(true, () => result = day.Save(Group, 0, 0));
