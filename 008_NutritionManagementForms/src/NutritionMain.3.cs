@@ -779,14 +779,46 @@ namespace NutritionManagement.Forms
 
         #region 個人情報群
         /// <summary>
-        /// 個人記録で履歴を選んだ・登録した：その個人と履歴を印刷とレポートに渡す
+        /// 個人記録で履歴を選んだ・登録した：その個人と履歴を個人情報、印刷とレポートに渡す
         /// </summary>
         private void personalRecord1_PersonalDataChanged(int PersonalID, int HistoryID, int Instruction, NutritionPersonalInf.BObject.YakusokuSyokujiSenData pYakusokuData, NutritionPersonalInf.BObject.EiyoTargetData pEiyoTargetData, bool pMokuhyouIn)
         {
+            // 個人情報：データを先に、IDを後に
+            this.personalInfo1.YakusokuData = pYakusokuData;
+            this.personalInfo1.EiyoTargetData = pEiyoTargetData;
+            this.personalInfo1.Instruction = Instruction;
+            this.personalInfo1.MokuhyoAllSet = pMokuhyouIn;
+            this.personalInfo1.int個人情報データID = PersonalID;
+            this.personalInfo1.int履歴データID = HistoryID;
             this.personalPrint1.個人情報ID = PersonalID;
             this.personalPrint1.履歴データID = HistoryID;
             this.personalReport1.Instruction = Instruction;
             this.personalReport1.tab_履歴データID = HistoryID;
+        }
+
+        /// <summary>
+        /// 個人記録の年齢・性別・労作・妊婦区分：個人情報のバランス（性別・労作はレポートにも）に、履歴のIDより先に渡す
+        /// </summary>
+        private void personalRecord1_PersonalDataAgeChanged(int Age)
+        {
+            this.personalInfo1.int年齢 = Age;
+        }
+
+        private void personalRecord1_PersonalDataSexChanged(int Sex)
+        {
+            this.personalInfo1.int性別 = Sex;
+            this.personalReport1.Sex = Sex;
+        }
+
+        private void personalRecord1_PersonalDataRousaChanged(int Rousa)
+        {
+            this.personalInfo1.int労作 = Rousa;
+            this.personalReport1.Rousaku = Rousa;
+        }
+
+        private void personalRecord1_PersonalDataPregnantChanged(int Pregnant)
+        {
+            this.personalInfo1.int妊婦加算 = Pregnant;
         }
 
         private void gctPersonalInfo_SelectedIndexChanged(object sender, EventArgs e)

@@ -1304,6 +1304,10 @@ namespace NutritionManagement.Forms
             this.personalRecord1.YakusokuData = null;
             this.personalRecord1.PersonalDataChanged += new NutritionPersonalInf.UserControls.PersonalRecord.PersonalDataChangedHandler(this.personalRecord1_PersonalDataChanged);
             this.personalRecord1.PersonalDataRegisted += new NutritionPersonalInf.UserControls.PersonalRecord.PersonalDataRegistedHandler(this.personalRecord1_PersonalDataChanged);
+            this.personalRecord1.PersonalDataAgeChanged += new NutritionPersonalInf.UserControls.PersonalRecord.PersonalDataAgeChangedHandler(this.personalRecord1_PersonalDataAgeChanged);
+            this.personalRecord1.PersonalDataSexChanged += new NutritionPersonalInf.UserControls.PersonalRecord.PersonalDataSexChangedHandler(this.personalRecord1_PersonalDataSexChanged);
+            this.personalRecord1.PersonalDataRousaChanged += new NutritionPersonalInf.UserControls.PersonalRecord.PersonalDataRousaChangedHandler(this.personalRecord1_PersonalDataRousaChanged);
+            this.personalRecord1.PersonalDataPregnantChanged += new NutritionPersonalInf.UserControls.PersonalRecord.PersonalDataPregnantChangedHandler(this.personalRecord1_PersonalDataPregnantChanged);
             // 
             // tbpPersonalHistory
             // 

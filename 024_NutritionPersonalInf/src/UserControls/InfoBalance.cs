@@ -63,6 +63,15 @@ namespace NutritionPersonalInf.UserControls
             }
         }
 
+        /// <summary>
+        /// 初めて表示されたとき：栄養バランスは表示時のロードで性別・年齢と目標値を初期化するので、その後に履歴を表示し直す。
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            if (m_IsLoad && m_PersonalHistoryID > 0) SetDataBalance(false, m_MokuhyoAllSet);
+        }
+
         #region プロパティ
         public int MDayId { set { m_DayId = value; } get { return m_DayId; } }
         public int Instruction { set { m_Instruction = value; } get { return m_Instruction; } }

@@ -166,8 +166,10 @@ namespace NutritionPersonalInf.UserControls
                 cboComment[i].Text = Convert.ToString(ReportField(data, FieldName(i, true, false)));
             }
 
+            InfoIntakeDataManager.GetIngredient(m_HistoryID, out int 年齢, out int 労作, out int 性別, out int 妊婦加算);
             using (PersonalBalanse balanse = new PersonalBalanse())
             {
+                balanse.Age = 年齢;
                 balanse.Sex = m_Sex;
                 balanse.Rousa = m_Rousaku;
                 infoBalance1.SelectData = balanse.GetSelectData(m_HistoryID);
