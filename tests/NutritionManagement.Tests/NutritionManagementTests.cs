@@ -723,13 +723,13 @@ namespace NutritionManagement.Tests
             });
         }
 
-        /// <summary>The person 008花子, a woman of 労作 II born on the given day, with one guidance history of today.</summary>
-        static PersonalHistoryData History(string born = "1980/5/1")
+        /// <summary>The person 008花子, a woman born on the given day of the given 労作, with one guidance history of today.</summary>
+        static PersonalHistoryData History(string born = "1980/5/1", int rousa = 2)
         {
             var person = PersonalInfoDataManager.Save(Group, new PersonalInfoData { 氏名 = "008花子", ふりがな = "はなこ" });
             return PersonalHistoryDataManager.Save(Group, new PersonalHistoryData
             {
-                個人情報データID = person.個人情報データID, 指導日付 = DateTime.Today, 指導回数 = 1, 性別 = 2, 生年月日 = born, 身長 = 160, 体重 = 50, 労作区分 = 2
+                個人情報データID = person.個人情報データID, 指導日付 = DateTime.Today, 指導回数 = 1, 性別 = 2, 生年月日 = born, 身長 = 160, 体重 = 50, 労作区分 = rousa
             });
         }
 
@@ -885,20 +885,20 @@ namespace NutritionManagement.Tests
         [Fact]
         public void AHistoryChosenInTheRecordsShowsItsPersonsTargetsBesideTheRecordAndOnTheReport()
         {
-            var history = History("1950/5/1");
+            var history = History("1950/5/1", 1);
             // The energy target of a page's balance.
             object Energy(Control page) => Field<C1FlexGrid>(Field<NutritionControlsBalance.UserControls.cboBalanseSet>(
                 Field<NutritionPersonalInf.UserControls.InfoBalance>(page, "infoBalance1"), "nutritionControlBalance1"), "c1FlexGrid1")[1, 5];
             With(main =>
             {
                 ChooseHistory(main, history);
-                // The バランス beside the record, then レポート: a woman over 70 of 労作 II; not 0, the default man of 30's 2650 nor a woman of 30's 2000.
+                // The バランス beside the record, then レポート: a woman over 70 of 労作 I; not 0, the default man of 30's 2650, nor 1750 (労作 II, or a woman of 30).
                 var info = Field<NutritionPersonalInf.UserControls.PersonalInfo>(main, "personalInfo1");
                 var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(info, "gcTabControl1");
                 tabs.SelectedTab = tabs.TabPages["gcTabPage4"];
                 Application.DoEvents();
-                Assert.Equal("1750", Convert.ToString(Energy(info)));
-                Assert.Equal("1750", Convert.ToString(Energy(PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1"))));
+                Assert.Equal("1500", Convert.ToString(Energy(info)));
+                Assert.Equal("1500", Convert.ToString(Energy(PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1"))));
             }, OptionType.Privacy);
         }
 

@@ -587,8 +587,7 @@ namespace NutritionPersonalInf.UserControls
 
         /// <summary>
         /// Rebuilds all six target slots from the person's attributes and the request and standard
-        /// data. The work level passed on is the zero-based combo index from int労作, not the stored
-        /// 1 to 3.
+        /// data.
         /// </summary>
         public void AllSetMokuhyou(int HistryId)
         {
@@ -596,7 +595,7 @@ namespace NutritionPersonalInf.UserControls
             {
                 personalBalanse.Age = this.int年齢;
                 personalBalanse.Sex = this.int性別;
-                personalBalanse.Rousa = this.int労作;
+                personalBalanse.Rousa = this.int労作 + 1;
                 personalBalanse.Pregnant = this.int妊婦加算;
 
                 // Replaces the array reference itself. A reference taken earlier through

@@ -232,6 +232,7 @@ namespace NutritionPersonalInf.UserControls
                     {
                         pbLogic.Age = this.int年齢;
                         pbLogic.Sex = this.int性別;
+                        pbLogic.Rousa = this.int労作 + 1;
                         pbLogic.Pregnant = this.int妊婦加算;
 
                         bool pregnant = false;
