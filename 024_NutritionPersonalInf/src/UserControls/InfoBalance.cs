@@ -63,6 +63,15 @@ namespace NutritionPersonalInf.UserControls
             }
         }
 
+        /// <summary>
+        /// 初めて表示されたとき：栄養バランスは表示時のロードで性別・年齢と目標値を初期化するので、その後に履歴を表示し直す。
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            if (m_IsLoad && m_PersonalHistoryID > 0) SetDataBalance(false, m_MokuhyoAllSet);
+        }
+
         #region プロパティ
         public int MDayId { set { m_DayId = value; } get { return m_DayId; } }
         public int Instruction { set { m_Instruction = value; } get { return m_Instruction; } }
@@ -578,8 +587,7 @@ namespace NutritionPersonalInf.UserControls
 
         /// <summary>
         /// Rebuilds all six target slots from the person's attributes and the request and standard
-        /// data. The work level passed on is the zero-based combo index from int労作, not the stored
-        /// 1 to 3.
+        /// data.
         /// </summary>
         public void AllSetMokuhyou(int HistryId)
         {
@@ -587,7 +595,7 @@ namespace NutritionPersonalInf.UserControls
             {
                 personalBalanse.Age = this.int年齢;
                 personalBalanse.Sex = this.int性別;
-                personalBalanse.Rousa = this.int労作;
+                personalBalanse.Rousa = this.int労作 + 1;
                 personalBalanse.Pregnant = this.int妊婦加算;
 
                 // Replaces the array reference itself. A reference taken earlier through
