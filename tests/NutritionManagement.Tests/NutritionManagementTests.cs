@@ -855,6 +855,10 @@ namespace NutritionManagement.Tests
             }, OptionType.Privacy);
         }
 
+        /// <summary>The balance grid of a page's infoBalance1 (row 1 energy, column 5 the target).</summary>
+        static C1FlexGrid BalanceGrid(Control page) => Field<C1FlexGrid>(Field<NutritionControlsBalance.UserControls.cboBalanseSet>(
+            Field<NutritionPersonalInf.UserControls.InfoBalance>(page, "infoBalance1"), "nutritionControlBalance1"), "c1FlexGrid1");
+
         [Fact]
         public void ATargetRegisteredOnTheReportIsShownWhenTheReportIsOpenedAgain()
         {
@@ -865,7 +869,7 @@ namespace NutritionManagement.Tests
                 ChooseHistory(main, history);
                 var report = PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1");
                 info = Field<NutritionPersonalInf.UserControls.InfoBalance>(report, "infoBalance1");
-                return Field<C1FlexGrid>(Field<NutritionControlsBalance.UserControls.cboBalanseSet>(info, "nutritionControlBalance1"), "c1FlexGrid1");
+                return BalanceGrid(report);
             }
             With(main =>
             {
@@ -886,9 +890,6 @@ namespace NutritionManagement.Tests
         public void AHistoryChosenInTheRecordsShowsItsPersonsTargetsBesideTheRecordAndOnTheReport()
         {
             var history = History("1950/5/1", 1);
-            // The energy target of a page's balance.
-            object Energy(Control page) => Field<C1FlexGrid>(Field<NutritionControlsBalance.UserControls.cboBalanseSet>(
-                Field<NutritionPersonalInf.UserControls.InfoBalance>(page, "infoBalance1"), "nutritionControlBalance1"), "c1FlexGrid1")[1, 5];
             With(main =>
             {
                 ChooseHistory(main, history);
@@ -897,8 +898,8 @@ namespace NutritionManagement.Tests
                 var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(info, "gcTabControl1");
                 tabs.SelectedTab = tabs.TabPages["gcTabPage4"];
                 Application.DoEvents();
-                Assert.Equal("1500", Convert.ToString(Energy(info)));
-                Assert.Equal("1500", Convert.ToString(Energy(PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1"))));
+                Assert.Equal("1500", Convert.ToString(BalanceGrid(info)[1, 5]));
+                Assert.Equal("1500", Convert.ToString(BalanceGrid(PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1"))[1, 5]));
             }, OptionType.Privacy);
         }
 

@@ -40,15 +40,6 @@ namespace NutritionPersonalInf.UserControls
             InitializeComponent();
         }
 
-        /// <summary>
-        /// 初めて表示されたとき：栄養バランスは表示時のロードで性別・年齢と目標値を初期化するので、その後に履歴のレポートを読み直す。
-        /// </summary>
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            if (m_IsLoad) LoadReport();
-        }
-
         #region プロパティ
 
         /// <summary>初期化したか。trueにするとコメントの区分を読み、表示中の履歴を読み直す。</summary>
