@@ -157,6 +157,15 @@ FROM generate_series(1, 4) k,
    UNION ALL SELECT unnest(ARRAY[301, 401, 411, 601]) UNION ALL SELECT generate_series(501, 509)
    UNION ALL SELECT generate_series(621, 627)) ids(m)
 WHERE NOT EXISTS (SELECT 1 FROM outputcsvmaster_def);
+-- The twenty meal orders, as db/026 (V80's prpromisemealdata has this layout: its trials read this table too).
+INSERT INTO prpromisemealdata_def (groupcode, promisemealid, historyid, kindname, tagetcalorie, proteing, fatg, carbohydrateg, saltg,
+  foodconfiguration0, foodconfiguration1, foodconfiguration2, foodconfiguration3, foodconfiguration4, foodconfiguration5,
+  foodconfiguration6, foodconfiguration7, foodconfiguration8, foodconfiguration9, foodconfiguration10, foodconfiguration11,
+  foodconfiguration12, amountprotein, amountfat, amountcarbohydrate)
+SELECT '0000', n, 0, 'エネルギーコントロール食' || k, k, round(k * 0.15 / 4), round(k * 0.25 / 9), round(k * 0.6 / 4), 6,
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0
+FROM generate_series(1, 20) n, LATERAL (SELECT 900 + 100 * n) e(k)
+WHERE NOT EXISTS (SELECT 1 FROM prpromisemealdata_def);
 \endif
 \if :is_food
 CREATE TABLE IF NOT EXISTS allergymaster_def (allergycategory varchar(10), allergykbn int8, allergyname varchar(50), shortname varchar(6), dispingredient varchar(50), dispadditive varchar(50), sort int8, defdispingredient varchar(50), defdispadditive varchar(50), updatedate timestamp, updateuser varchar(10), adddate timestamp, adduser varchar(10));

@@ -386,3 +386,16 @@ SELECT '0000', v.n, true, v.e, v.u FROM (VALUES (1, 'エネルギー', 'kcal'), 
 WHERE NOT EXISTS (SELECT 1 FROM eiyouchange WHERE groupcode = '0000' AND prno = v.n);
 -- The revision row the main form's start updates (VerMntDL.Update).
 INSERT INTO vermnt (rev) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM vermnt);
+-- The meal orders (約束食事箋) 自動設定 takes the nearest of and its dialog lists (YakusokuSyokujiSenDataDL.GetList:
+-- PromiseMealId below 21, HistoryId 0); a history's own meal order (指示量入力) is numbered after them, from 21
+-- (ContlorDL.GetContolor: the group's MAX + 1), where GetItem(history, true) reads it. Twenty energy-control orders,
+-- 1000 to 2900 kcal in steps of 100: protein, fat and carbohydrate 15, 25 and 60 % of the energy (4, 9 and 4 kcal a
+-- gram, rounded), salt 6 g, the rest 0.
+INSERT INTO prpromisemealdata (groupcode, promisemealid, historyid, kindname, tagetcalorie, proteing, fatg, carbohydrateg, saltg,
+  foodconfiguration0, foodconfiguration1, foodconfiguration2, foodconfiguration3, foodconfiguration4, foodconfiguration5,
+  foodconfiguration6, foodconfiguration7, foodconfiguration8, foodconfiguration9, foodconfiguration10, foodconfiguration11,
+  foodconfiguration12, amountprotein, amountfat, amountcarbohydrate)
+SELECT '0000', n, 0, 'エネルギーコントロール食' || k, k, round(k * 0.15 / 4), round(k * 0.25 / 9), round(k * 0.6 / 4), 6,
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0
+FROM generate_series(1, 20) n, LATERAL (SELECT 900 + 100 * n) e(k)
+WHERE NOT EXISTS (SELECT 1 FROM prpromisemealdata WHERE groupcode = '0000' AND promisemealid = n);

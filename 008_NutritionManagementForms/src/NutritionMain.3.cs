@@ -783,7 +783,7 @@ namespace NutritionManagement.Forms
         /// </summary>
         private void personalRecord1_PersonalDataChanged(int PersonalID, int HistoryID, int Instruction, NutritionPersonalInf.BObject.YakusokuSyokujiSenData pYakusokuData, NutritionPersonalInf.BObject.EiyoTargetData pEiyoTargetData, bool pMokuhyouIn)
         {
-            // 個人情報：データを先に、IDを後に
+            // 個人情報とレポート：データを先に、IDを後に
             this.personalInfo1.YakusokuData = pYakusokuData;
             this.personalInfo1.EiyoTargetData = pEiyoTargetData;
             this.personalInfo1.Instruction = Instruction;
@@ -792,6 +792,8 @@ namespace NutritionManagement.Forms
             this.personalInfo1.int履歴データID = HistoryID;
             this.personalPrint1.個人情報ID = PersonalID;
             this.personalPrint1.履歴データID = HistoryID;
+            this.personalReport1.YakusokuData = pYakusokuData;
+            this.personalReport1.EiyoTargetData = pEiyoTargetData;
             this.personalReport1.Instruction = Instruction;
             this.personalReport1.tab_履歴データID = HistoryID;
         }

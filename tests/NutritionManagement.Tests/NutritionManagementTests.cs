@@ -50,7 +50,7 @@ namespace NutritionManagement.Tests
             string[] tables = { "onedaymenudata", "onemealmenudata", "onemealmenumaster", "oneitemmenudata", "oneitemmenumaster", "oneitemmenumaterialmaster",
                 "prpasswdtable", "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet", "prguidancecommentselectdata",
                 "prguidancecommentgroupmaster", "prguidancecommentmaster", "prbalanceselectdata", "prbalancetargetdata", "orfoodshireinfo", "orkindkbninfo",
-                "prinspectiondatedata", "prlaboratorydata", "prinspectionstatisticsdata", "prinspectionstatisticsdetaildata" };
+                "prinspectiondatedata", "prlaboratorydata", "prinspectionstatisticsdata", "prinspectionstatisticsdetaildata", "prdiseasemaster" };
             TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = '{Group}';")) +
                 "DELETE FROM foodkindmaster WHERE foodkindid = 9008;" +
                 "DELETE FROM foodingredientchart WHERE foodid IN (900801, 900802) OR foodnumber LIKE 'T008%';" +
@@ -723,13 +723,17 @@ namespace NutritionManagement.Tests
             });
         }
 
-        /// <summary>The person 008花子, a woman born on the given day of the given 労作, with one guidance history of today.</summary>
-        static PersonalHistoryData History(string born = "1980/5/1", int rousa = 2)
+        /// <summary>
+        /// The person 008花子, a woman born on the given day of the given 労作, with one guidance history of today whose targets are
+        /// set as the given mode sets them (1 自動設定 with meal order 1, 2 食事摂取: worked out from her age, sex and 労作).
+        /// </summary>
+        static PersonalHistoryData History(string born = "1980/5/1", int rousa = 2, int mode = 1)
         {
             var person = PersonalInfoDataManager.Save(Group, new PersonalInfoData { 氏名 = "008花子", ふりがな = "はなこ" });
             return PersonalHistoryDataManager.Save(Group, new PersonalHistoryData
             {
-                個人情報データID = person.個人情報データID, 指導日付 = DateTime.Today, 指導回数 = 1, 性別 = 2, 生年月日 = born, 身長 = 160, 体重 = 50, 労作区分 = rousa
+                個人情報データID = person.個人情報データID, 指導日付 = DateTime.Today, 指導回数 = 1, 性別 = 2, 生年月日 = born, 身長 = 160, 体重 = 50, 労作区分 = rousa,
+                EN設定区分 = mode
             });
         }
 
@@ -889,7 +893,7 @@ namespace NutritionManagement.Tests
         [Fact]
         public void AHistoryChosenInTheRecordsShowsItsPersonsTargetsBesideTheRecordAndOnTheReport()
         {
-            var history = History("1950/5/1", 1);
+            var history = History("1950/5/1", 1, 2);
             With(main =>
             {
                 ChooseHistory(main, history);
@@ -900,6 +904,46 @@ namespace NutritionManagement.Tests
                 Application.DoEvents();
                 Assert.Equal("1500", Convert.ToString(BalanceGrid(info)[1, 5]));
                 Assert.Equal("1500", Convert.ToString(BalanceGrid(PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1"))[1, 5]));
+            }, OptionType.Privacy);
+        }
+
+        [Fact]
+        public void AHistoryRegisteredInAutoSettingTakesTheNearestShippedMealOrderAndTheReportShowsTheOneChosen()
+        {
+            var person = PersonalInfoDataManager.Save(Group, new PersonalInfoData { 氏名 = "008花子", ふりがな = "はなこ" });
+            TestDb.Execute(Db, "INSERT INTO prdiseasemaster (groupcode, diseaseid, diseasename, deleteflg, nyukaflg) VALUES ('T008', 900801, '008糖尿病', false, false)");
+            With(main =>
+            {
+                var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
+                Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
+                var record = Field<NutritionPersonalInf.UserControls.PersonalRecord>(main, "personalRecord1");
+                GrapeCity.Win.Input.Interop.ClassicComboBox Combo(string name) => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, name);
+                // A new record in 自動設定: a woman of 158 cm, 労作 II, 54.9 kg × 30 = 1647 kcal; the nearest shipped meal order is 1600.
+                Combo("cboName").SelectedValue = person.個人情報データID;
+                Field<RadioButton>(record, "rdbWoman").Checked = true;
+                Combo("cboBYear").SelectedValue = "1980";
+                Combo("cboBMonth").SelectedValue = "5";
+                Combo("cboBDay").SelectedValue = "1";
+                Combo("cboMainDisease").SelectedValue = 900801;
+                Field<TextBox>(record, "txtIptPersonalHeight").Text = "158";
+                Field<TextBox>(record, "txtIptPersonalWeight").Text = "52";
+                Call(record, "txtIptPersonalHeight_Validating", null, new System.ComponentModel.CancelEventArgs());
+                Combo("cboRousaku").SelectedValue = 2;
+                Assert.Contains("データを更新しました。", Run(() => Call(record, "btnRegistration_Click", null, EventArgs.Empty)));
+                Assert.Equal(1600, Convert.ToInt32(Scalar("SELECT enmount FROM prhistorydata WHERE groupcode = 'T008'")));
+                int history = Convert.ToInt32(Scalar("SELECT historyid FROM prhistorydata WHERE groupcode = 'T008'"));
+                Assert.Equal("1600", Convert.ToString(BalanceGrid(PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1"))[1, 5]));
+
+                // 1400 picked in 自動設定's dialog and registered, the history chosen again: レポート shows it, not the one of its last visit.
+                PersonalPage<Control>(main, "tbpPersonalRecord", "personalRecord1");
+                Run(() => Call(record, "btnConfirmation_Click", null, EventArgs.Empty), f =>
+                {
+                    Field<ListView>(f, "lvwYakusoku").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "1400").Selected = true;
+                    Field<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Contains("データを更新しました。", Run(() => Call(record, "btnRegistration_Click", null, EventArgs.Empty)));
+                Run(() => Combo("cboHistory").SelectedValue = history);
+                Assert.Equal("1400", Convert.ToString(BalanceGrid(PersonalPage<NutritionPersonalInf.UserControls.PersonalReport>(main, "tbpPersonalReport", "personalReport1"))[1, 5]));
             }, OptionType.Privacy);
         }
 

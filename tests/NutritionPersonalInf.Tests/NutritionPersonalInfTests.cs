@@ -175,6 +175,36 @@ namespace NutritionPersonalInf.Tests
     
 
         [Fact]
+        public void AMealOrderInstructedByHandIsReadBackWhenTheHistoryIsChosenAgain()
+        {
+            // The group's meal-order master, copied from the shipped template as a trial copies it.
+            TestDb.Execute(Db, "CREATE TEMP TABLE t024 AS SELECT * FROM prpromisemealdata_def; UPDATE t024 SET groupcode = 'T024';" +
+                "INSERT INTO prpromisemealdata SELECT * FROM t024; DROP TABLE t024;");
+            int[] ids = Seed(DateTime.Today);
+            var rec = Show(new PersonalRecord());
+            rec.IsLoad = true;
+            Field<ClassicComboBox>(rec, "cboName").SelectedValue = ids[0];
+            // 指示量入力: 糖尿病食, 1500 typed as energy.
+            WhileModal(() => Click(rec, "btnInput_Click"), f =>
+            {
+                Field<TextBox>(f, "txtFoodKind").Text = "糖尿病食";
+                var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(f, "grdTarget");
+                grid.StartEditing(0, 3);
+                grid.Editor.Text = "1500";
+                grid.FinishEditing();
+                f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));
+            });
+            Assert.Contains("データを更新しました。", Run(() => Click(rec, "btnRegistration_Click")));
+            rec.FindForm().Close();
+
+            rec = Show(new PersonalRecord());
+            rec.IsLoad = true;
+            Field<ClassicComboBox>(rec, "cboName").SelectedValue = ids[0];
+            Assert.Equal("糖尿病食  1500kcal", Field<TextBox>(rec, "txtInputInstruction").Text);
+            rec.FindForm().Close();
+        }
+
+        [Fact]
         public void HistoriesAreListedWithTheirPersonAndDeletedOnlyWithThePersonalOption()
         {
             int[] ids = Seed(DateTime.Today);

@@ -184,10 +184,12 @@ namespace C1.Win.C1FlexGrid
                 if (!TryConvert(data, c.DataType, out var typed)) return;
                 data = typed;
             }
+            // CellChanged tells of a change: the same value stored again raises none.
+            rows[row].Data.TryGetValue(c, out object old);
             rows[row].Data[c] = data;
             if (row == 0 && rows.Fixed > 0) c.Caption = data?.ToString();
             Invalidate();
-            RaiseCellChanged(row, col);
+            if (!Equals(old, data)) RaiseCellChanged(row, col);
         }
 
         /// <summary>Gives one cell its own style; null takes it away.</summary>
