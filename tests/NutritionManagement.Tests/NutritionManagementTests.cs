@@ -737,15 +737,21 @@ namespace NutritionManagement.Tests
             });
         }
 
+        /// <summary>Opens 個人管理 (with the personal password); returns its 個人記録.</summary>
+        static NutritionPersonalInf.UserControls.PersonalRecord OpenRecords(NutritionMain main)
+        {
+            var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
+            Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
+            return Field<NutritionPersonalInf.UserControls.PersonalRecord>(main, "personalRecord1");
+        }
+
         /// <summary>
         /// Opens 個人管理 (with the personal password) and chooses the person, then the history, in 個人記録; returns the
         /// messages the history's choice shows.
         /// </summary>
         static List<string> ChooseHistory(NutritionMain main, PersonalHistoryData history)
         {
-            var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
-            Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
-            var record = Field<NutritionPersonalInf.UserControls.PersonalRecord>(main, "personalRecord1");
+            var record = OpenRecords(main);
             Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboName").SelectedValue = history.個人情報データID;
             var shown = Run(() => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, "cboHistory").SelectedValue = history.履歴データID);
             Assert.Equal(history.履歴データID, record.int履歴データID);
@@ -774,8 +780,7 @@ namespace NutritionManagement.Tests
             var history = History();
             With(main =>
             {
-                var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
-                Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
+                OpenRecords(main);
                 Assert.Equal(new[] { "履歴データを選択してください。" }, Run(() => Click(main, "btnPersonal01")));
 
                 var opened = new List<string>();
@@ -914,9 +919,7 @@ namespace NutritionManagement.Tests
             TestDb.Execute(Db, "INSERT INTO prdiseasemaster (groupcode, diseaseid, diseasename, deleteflg, nyukaflg) VALUES ('T008', 900801, '008糖尿病', false, false)");
             With(main =>
             {
-                var tabs = Field<GrapeCity.Win.Containers.GcTabControl>(main, "gctAllrgey");
-                Run(() => tabs.SelectedTab = tabs.TabPages["tbpPersonalInf"], Password);
-                var record = Field<NutritionPersonalInf.UserControls.PersonalRecord>(main, "personalRecord1");
+                var record = OpenRecords(main);
                 GrapeCity.Win.Input.Interop.ClassicComboBox Combo(string name) => Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(record, name);
                 // A new record in 自動設定: a woman of 158 cm, 労作 II, 54.9 kg × 30 = 1647 kcal; the nearest shipped meal order is 1600.
                 Combo("cboName").SelectedValue = person.個人情報データID;
