@@ -160,6 +160,7 @@ namespace PrisaFen.Service.DLayer
                 j++;
             }
 
+            result = true;
             return result;
         }
 

@@ -149,6 +149,7 @@ namespace PrisaFen.Service.DLayer
                 j++;
             }
 
+			blnRET = true;
 			return blnRET;
         }
 
