@@ -2199,9 +2199,9 @@ namespace PrisaFen.Service.DLayer
                                 strValues.Add(Classes.MdbFoodDBService.GetInt("sellerid", 0, reader).ToString());
                                 strValues.Add(Classes.MdbFoodDBService.GetInt("processorId", 0, reader).ToString());
                                 strValues.Add(Classes.MdbFoodDBService.GetInt("importerId", 0, reader).ToString());
-                                strValues.Add(Classes.MdbFoodDBService.GetInt("importerId", 0, reader).ToString());
-                                strValues.Add("'" + Classes.MdbFoodDBService.GetString("recipe text", "", reader).Replace("'", "’") + "'");
-                                strValues.Add("'" + Classes.MdbFoodDBService.GetString("remarks text", "", reader).Replace("'", "’") + "'");
+                                strValues.Add(Classes.MdbFoodDBService.GetInt("manufacturerId", 0, reader).ToString());
+                                strValues.Add("'" + Classes.MdbFoodDBService.GetString("recipe", "", reader).Replace("'", "’") + "'");
+                                strValues.Add("'" + Classes.MdbFoodDBService.GetString("remarks", "", reader).Replace("'", "’") + "'");
 
                                 // As with productdetail, the assortment flag and
                                 // nutritionlabelindx are appended after InsertSqlSet's output.
