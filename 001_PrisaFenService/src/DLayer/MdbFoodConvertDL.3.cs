@@ -132,10 +132,13 @@ namespace PrisaFen.Service.DLayer
             MdbFoodDBService.PhatData = Ver;	//2013/09/24
 
             int iRslt = 0;
+            var trn = MdbFoodDBService.trnPosGre;
+            bool saved = false;
             // The return value is the affected row count, and 0 both on failure and when no row
             // matched.
             try
             {
+                if (trn != null) { trn.Save("delete_sp"); saved = true; }
                 // All statements run on the shared connection and transaction of MdbFoodDBService.
                 using (NpgsqlCommand cmd = new NpgsqlCommand(Sql, MdbFoodDBService.conPosGre, MdbFoodDBService.trnPosGre)) 
                 {
@@ -148,6 +151,7 @@ namespace PrisaFen.Service.DLayer
             catch (Exception ex)
             {
                 LogTblManager.Save(910, "DELETE NG", "Msg=" + ex.Message + ", SQL=" + Sql);
+                if (saved) trn.Rollback("delete_sp");
                 return 0;
             }
         }
@@ -166,7 +170,9 @@ namespace PrisaFen.Service.DLayer
             foreach (string FileName in Files)
             {
                 //image登録されていた場合の判断
-                System.Drawing.Image image = System.Drawing.Image.FromFile(FileName);
+                System.Drawing.Image image;
+                try { image = System.Drawing.Image.FromFile(FileName); }
+                catch (OutOfMemoryException) { continue; }
                 bool bResult = false;
                 if (image.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Bmp))
                 {
