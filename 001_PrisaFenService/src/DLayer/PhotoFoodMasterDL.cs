@@ -158,7 +158,7 @@ namespace PrisaFen.Service.DLayer
 
             String wkimg = System.IO.Path.GetTempPath();
             String targetFile = "";
-            System.Drawing.Image ORGsourceImage = System.Drawing.Image.FromFile(sourceFile);
+            using (System.Drawing.Image ORGsourceImage = System.Drawing.Image.FromFile(sourceFile))
 
 
 

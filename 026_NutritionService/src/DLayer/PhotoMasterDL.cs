@@ -223,7 +223,7 @@ namespace NutritionService.DLayer
             String sBmpPath = Path.GetTempPath();
             String tmpFile = "";
 
-            Image srcImage = Image.FromFile(sourceFile);
+            using (Image srcImage = Image.FromFile(sourceFile))
 
             using (var image = Image.FromFile(sourceFile))
 	        {
