@@ -69,7 +69,8 @@ namespace PrisaFen.Service.DLayer
         /// This carries the trial account's data (userid) into the organisation of a newly
         /// registered user (newuserid). The steps are: clear the target tables, copy each table
         /// from the trial schema, stamp the new groupcode, delete the trial's account rows, then
-        /// drop the trial schema and role. It returns false if any step after the clear fails.
+        /// drop the trial schema and role. It returns false if a code is missing or the clear or
+        /// any later step fails.
         /// </summary>
         public bool TrialCopy(String userid , String newuserid )
         {
@@ -102,8 +103,8 @@ namespace PrisaFen.Service.DLayer
             }
 
             // The inner join only finds the new user's group when olgroupmaster has a matching
-            // olorgmaster row. With no match, newgroupcode and strorgcode stay "", and
-            // SetSchema("") makes the INSERT targets unqualified. If several rows match, the last
+            // olorgmaster row. With no match, newgroupcode and strorgcode stay "" and the
+            // method stops before any clear or copy. If several rows match, the last
             // one read wins.
             selectsql  = " SELECT olgroupmaster.groupcode, olorgmaster.orgcode FROM olgroupmaster INNER JOIN olorgmaster ON olgroupmaster.groupcode = olorgmaster.groupcode ";
             selectsql += " WHERE userid = @newuserid";
@@ -126,6 +127,10 @@ namespace PrisaFen.Service.DLayer
             // the new organisation already held. The list of tables cleared in TableDelete has to
             // stay in step with the INSERT list below. A copied table that is not cleared would
             // end up holding both its old rows and the trial's rows.
+            if (strorgcode == "" || strgroupcode == "")
+            {
+                return false;
+            }
             if (!TableDelete(strorgcode))
             {
                 return false;
@@ -406,6 +411,7 @@ namespace PrisaFen.Service.DLayer
             tables.Add("DELETE FROM " + SetSchema(OrgCode) + "prinfonameconvet");
 
             int i = 0;
+            bool allCleared = true;
 
             foreach (string sqlcmd in tables)
             {
@@ -432,10 +438,11 @@ namespace PrisaFen.Service.DLayer
                     // OrgDelete. A modal box appears for every failed table, so the run pauses on
                     // the user each time.
                     MessageBox.Show("SQL=" + sqlcmd + " ERROR = " + ex.Message);
+                    allCleared = false;
                 }
             }
 
-            return true;
+            return allCleared;
 
         }
 

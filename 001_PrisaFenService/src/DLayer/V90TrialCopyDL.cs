@@ -84,7 +84,7 @@ namespace PrisaFen.Service.DLayer
             //旧データを削除してコピー
             strSql = "SELECT groupcode FROM olgroupmaster WHERE userid = '" + EscapeLiteral(userid) + "'";
             // The trial user's group code names the source schema for every INSERT below. If no
-            // row is found, it stays empty and the SELECTs read bare table names. With several
+            // row is found, it stays empty and the copy stops before any clear. With several
             // rows, the last one read wins.
             using (_dr = clV90EiyouPosGreService.GetCommand(strSql).ExecuteReader()) {
                 if (_dr.HasRows) {
@@ -116,8 +116,10 @@ namespace PrisaFen.Service.DLayer
 
             // Emptying the target first means the INSERT ... SELECT statements below leave it
             // holding only the trial's rows. If newuserid has no matching row, wkNewOrgCode stays
-            // empty and SetSchema adds no prefix. The deletes and inserts then name bare tables
-            // resolved through the search path.
+            // empty and the copy stops here.
+            if (wkNewOrgCode == "" || wkGroupCode == "") {
+                return false;
+            }
             if (!TableDelete(wkNewOrgCode)) {
                 return false;
             }
@@ -411,9 +413,10 @@ namespace PrisaFen.Service.DLayer
 
             //SQLを実行する
             int iCnt = 0;
-            // Unlike TrialCopy, a failing DELETE only shows a message, and the loop carries on
-            // with the next table. The method returns true once every statement has been tried, so
-            // failures here are reported only through the message box.
+            bool allCleared = true;
+            // Unlike TrialCopy, a failing DELETE shows a message, and the loop carries on with the
+            // next table. The method returns false once every statement has been tried if any
+            // of them failed.
             foreach (string wkSql in SqlList)
             {
                 try
@@ -434,6 +437,7 @@ namespace PrisaFen.Service.DLayer
                 catch (Exception ex)
                 {
                     MessageBox.Show("SQL=" + wkSql + " ERROR = " + ex.Message);
+                    allCleared = false;
                 }
             }
 
@@ -441,7 +445,7 @@ namespace PrisaFen.Service.DLayer
             {
                 V90EiyouDBService.DisposeConnection();
             }
-            return true;
+            return allCleared;
         }
 
         /// <summary>
