@@ -92,7 +92,7 @@ namespace PrisaFen.Service.DLayer
         dr.Close();
       }
       // Reads the new user's group code and organisation code. If several rows match, the last one
-      // read wins. If none match, both stay empty and the copy targets unqualified table names.
+      // read wins. If none match, both stay empty and the copy stops and returns false.
       SqlWhere = "SELECT olgroupmaster.groupcode, olorgmaster.orgcode FROM olgroupmaster INNER JOIN olorgmaster ON olgroupmaster.groupcode = olorgmaster.groupcode ";
       SqlWhere += " WHERE userid = @newuserid";
       cmd = ls.GetCommand(SqlWhere);
@@ -112,6 +112,10 @@ namespace PrisaFen.Service.DLayer
         dr.Close();
       }
       //３。データベースの既存を削除  
+      if (NewOrgCode == "" || OldGCode == "")
+      {
+        return false;
+      }
       if (!TableDelete( NewOrgCode, false))
       {
         return false;
@@ -223,6 +227,7 @@ namespace PrisaFen.Service.DLayer
       SqlCmd.Add("DELETE FROM " + SetSchema(OrgCode) + "ProductGroupMaster");
       SqlCmd.Add("DELETE FROM " + SetSchema(OrgCode) + "ProductMaster");
       int i = 0;
+      bool allCleared = true;
       foreach (string strCmd in SqlCmd)
       {
 
@@ -242,13 +247,14 @@ namespace PrisaFen.Service.DLayer
         }
         catch (Exception ex)
         {
-          // A failed DELETE is reported and the loop goes on with the other tables, so this method
-          // always returns true.
+          // A failed DELETE is reported and the loop goes on with the other tables, and the
+          // method then returns false.
           MessageBox.Show("SQL=" + strCmd + " ERROR = " + ex.Message);
+          allCleared = false;
           // エラーの場合、他のレコードでエラーの可能性もあるかも知れないので、最後までやってみる
         }
       }
-      return true;
+      return allCleared;
     }
     /// <summary>組織IDで接続可能なスキーマを消去する</summary>
     /// <returns>処理が最後まで行けばTRUE</returns>
