@@ -106,8 +106,7 @@ namespace PrisaFen.Service.DLayer
 		/// <summary>
 		/// Copies each listed Access table into the organization's schema on the PostgreSQL server
 		/// in a fixed order, then registers the product photos. It returns false only when the user
-		/// has no group row. Row failures are logged and skipped, so true does not mean every row
-		/// was written.
+		/// has no group row. A row failure is logged and its exception is passed to the caller.
 		/// </summary>
 		public bool InitConvert(string UserId)
 		{
@@ -177,9 +176,8 @@ namespace PrisaFen.Service.DLayer
 
 								strSql = InsertSqlSet(ins, "");
 
-								// InsertServer returns the affected row count, or 0 when the
-								// statement throws. A failed row is logged and skipped, adds
-								// nothing to wcnt, and the copy moves on to the next row.
+								// InsertServer returns the affected row count. A failed row is
+								// logged and its exception ends the conversion.
 								wcnt += InsertServer(TblName, strSql);
 								rcnt++;
 							}
@@ -1326,9 +1324,9 @@ namespace PrisaFen.Service.DLayer
 								ins.Add(MdbFoodDBService.GetInt("sellerid", 0, dr).ToString());
 								ins.Add(MdbFoodDBService.GetInt("processorId", 0, dr).ToString());
 								ins.Add(MdbFoodDBService.GetInt("importerId", 0, dr).ToString());
-								ins.Add(MdbFoodDBService.GetInt("importerId", 0, dr).ToString());
-								ins.Add("'" + MdbFoodDBService.GetString("recipe text", "", dr).Replace("'", "’") + "'");//前処理
-								ins.Add("'" + MdbFoodDBService.GetString("remarks text", "", dr).Replace("'", "’") + "'");//前処理
+								ins.Add(MdbFoodDBService.GetInt("manufacturerId", 0, dr).ToString());
+								ins.Add("'" + MdbFoodDBService.GetString("recipe", "", dr).Replace("'", "’") + "'");//前処理
+								ins.Add("'" + MdbFoodDBService.GetString("remarks", "", dr).Replace("'", "’") + "'");//前処理
 
 								string strSql = "";
 
@@ -1420,8 +1418,7 @@ namespace PrisaFen.Service.DLayer
 
 		/// <summary>
 		/// Sends one INSERT built from the table name and a ready-made value list. Any exception is
-		/// caught, logged with code 910 and the table name, and turned into a return of 0, so the
-		/// caller cannot tell a failure from an insert that affected no row.
+		/// logged with code 910 and the table name and then thrown again to the caller.
 		/// </summary>
 		private int InsertServer(string TblName, string Sql)
 		{
@@ -1441,7 +1438,7 @@ namespace PrisaFen.Service.DLayer
 				catch
 				{
 					LogTblManager.Save(910, "INSERT NG", "TBLName=" + TblName);
-					return 0;
+					throw;
 				}
 
 				return intTextR;
@@ -1497,7 +1494,15 @@ namespace PrisaFen.Service.DLayer
 			// can differ from one run to the next for the same files.
 			foreach (string PhotoFileName in System.IO.Directory.GetFiles(@"C:\ProgramData\GallaNia\食品マイスターV10\Images\", "*"))
 			{
-				Image photoImage = Image.FromFile(PhotoFileName);
+				Image photoImage;
+				try
+				{
+					photoImage = Image.FromFile(PhotoFileName);
+				}
+				catch (OutOfMemoryException)
+				{
+					continue;
+				}
 				bool imageCheck = false;
 				// The image type is taken from the decoded content, not the extension. Only BMP,
 				// GIF, JPEG and PNG are accepted; any other decoded format, such as TIFF or an
@@ -1518,6 +1523,8 @@ namespace PrisaFen.Service.DLayer
 				{
 					imageCheck = true;
 				}
+
+				photoImage.Dispose();
 
 				if (imageCheck)
 				{
