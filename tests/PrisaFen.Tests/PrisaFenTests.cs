@@ -214,6 +214,35 @@ namespace PrisaFen.Tests
             }
         }
 
+        [Theory]
+        [InlineData("V80", "tmp8081")]
+        [InlineData("V90", "tmp9091")]
+        public void TrialRegistrationOfAnIdWithNoReservedRowCreatesNoSchema(string ver, string trialId)
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM tempuser WHERE userid = '" + trialId + "'");
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey("SOFTWARE\\KtuMeisterOnline")) k.SetValue("KtuMeisterOnline", trialId);
+            try
+            {
+                var seen = Run((f, visit) =>
+                {
+                    if (visit > 1) { f.BeginInvoke((Action)f.Close); return; }
+                    f.Controls.Find("txtMail", true)[0].Text = "trial@example.com";
+                    f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("btnTrial", true)[0]).PerformClick()));
+                }, "2", ver, "O");
+
+                Assert.Equal(new[] { "Form1: 認証（パソコン登録）", "MessageBoxForm: 体験版を登録できませんでした。" }, seen);
+                Assert.Equal(0L, TestDb.Scalar("eiyoudb", "SELECT count(*) FROM pg_namespace WHERE nspname = '" + trialId + "'"));
+            }
+            finally
+            {
+                TestRegistry.Remove("SOFTWARE\\KtuMeisterOnline");
+                TestDb.Execute("eiyoudb", "DROP SCHEMA IF EXISTS " + trialId + " CASCADE;"
+                    + "DO $$ BEGIN IF EXISTS (SELECT FROM pg_roles WHERE rolname = '" + trialId + "') THEN DROP OWNED BY " + trialId + "; DROP ROLE " + trialId + "; END IF; END $$;"
+                    + "DELETE FROM olgroupmaster WHERE userid = '" + trialId + "'; DELETE FROM olorgmaster WHERE orgcode = '" + trialId + "';"
+                    + "DELETE FROM olcustomerinfo WHERE userid = '" + trialId + "'");
+            }
+        }
+
         [Fact]
         public void ConversionCopiesTheAccessRowsIntoTheTenantsTables()
         {

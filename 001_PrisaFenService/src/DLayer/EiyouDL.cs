@@ -13,6 +13,10 @@ namespace PrisaFen.Service.DLayer {
             NpgsqlCommand command = null;
             EiyouPosGreService posgre = new PrisaFen.Service.Classes.EiyouPosGreService();
             string sq, Groupcode;
+            if (userid != null && userid.Length > 10)
+            {
+                return -1;
+            }
             Groupcode = "";
             Groupcode = userid;
 
@@ -29,6 +33,10 @@ namespace PrisaFen.Service.DLayer {
                 command.Parameters.AddWithValue("mail", maile ?? "");
                 command.Parameters.AddWithValue("userid", userid ?? "");
                 int iResult = command.ExecuteNonQuery();
+                if (iResult < 1)
+                {
+                    return iResult;
+                }
                 SetSchema("AiAccess", Groupcode, userid, userid);
                 CreateTbl(Groupcode, Groupcode);
                 SetUser(Groupcode, userid);

@@ -33,6 +33,11 @@ namespace PrisaFen.Service.DLayer
             string myquery = "";
             string group = "";
 
+            if (userid != null && userid.Length > 10)
+            {
+                return -1;
+            }
+
             // The user id doubles as the group id, so it also becomes the schema and role name
             // below.
             group = userid;
@@ -59,9 +64,13 @@ namespace PrisaFen.Service.DLayer
                 cmd.Parameters.AddWithValue("@groupid", group ?? "");
                 cmd.Parameters.AddWithValue("@mail", maile ?? "");
                 cmd.Parameters.AddWithValue("@userid", userid ?? "");
-                // IntEff is 0 when no tempuser row has this userid, and the provisioning steps
-                // below still run in that case.
+                // IntEff is 0 when no tempuser row has this userid, and nothing is provisioned
+                // then.
                 int IntEff = cmd.ExecuteNonQuery();
+                if (IntEff < 1)
+                {
+                    return IntEff;
+                }
 
                 //スキーマ作成
                 SetSchema("AiAccess", group, userid, userid);

@@ -75,7 +75,7 @@ namespace PrisaFen.Service.DLayer
         public int Insert(string userid, string maile)
         {
             // ロール名・スキーマ名として使用できるIDのみ受け付ける
-            if (userid == null || !Regex.IsMatch(userid, @"^[\p{L}_][\p{L}\p{N}_$]*$"))
+            if (userid == null || userid.Length > 10 || !Regex.IsMatch(userid, @"^[\p{L}_][\p{L}\p{N}_$]*$"))
             {
                 // Null, empty and ill-formed ids stop here, before any row, role or schema is
                 // touched. The pattern needs a letter or underscore first, then letters, digits,
@@ -130,6 +130,7 @@ namespace PrisaFen.Service.DLayer
                 cmd.Parameters.AddWithValue("@userid", userid);
                 // ret is the number of tempuser rows changed by the update above.
                 int ret = cmd.ExecuteNonQuery();
+                if (ret < 1) return ret;
                 
                 // テーブルスキーマ作成
                 SetSchema("AiAccess", groupid, userid, userid);
