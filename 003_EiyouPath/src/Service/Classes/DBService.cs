@@ -293,6 +293,7 @@ namespace EiyouPath.Service.Classes
             {
                 using (OleDbDataAdapter oleDBDataAdapter = new OleDbDataAdapter(r_strSQL, conMeister))
                 {
+                    oleDBDataAdapter.SelectCommand.Transaction = trnMeister;
                     oleDBDataAdapter.Fill(dataTbl);
                 }
             }
