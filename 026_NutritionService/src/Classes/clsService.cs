@@ -326,11 +326,11 @@ namespace NutritionService.Classes
         {
             double dCoef = System.Math.Pow(10, iDigits);
             // This truncates toward zero rather than toward negative infinity: 1.29 becomes 1.2
-            // and -1.29 becomes -1.2 at 1 digit. No nudge is added here, so a value stored just
-            // below a step drops to the lower step.
+            // and -1.29 becomes -1.2 at 1 digit. A small nudge away from zero keeps a value
+            // stored just below a step, such as 0.29 * 100, on that step.
             return dValue > 0 
-              ? System.Math.Floor((dValue * dCoef)) / dCoef 
-              : System.Math.Ceiling((dValue * dCoef)) / dCoef;
+              ? System.Math.Floor(((dValue + 0.00000001) * dCoef)) / dCoef 
+              : System.Math.Ceiling(((dValue - 0.00000001) * dCoef)) / dCoef;
         }
 
         public static bool IsNumeric(string stTarget)

@@ -51,7 +51,7 @@ namespace EiyouPath.Service.Classes
             double dCoef = System.Math.Pow(10, iDigits);
 
             // Truncates toward zero: -1.29 at 1 digit gives -1.2.
-            return dValue > 0 ? System.Math.Floor(dValue * dCoef) / dCoef : System.Math.Ceiling(dValue * dCoef) / dCoef;
+            return dValue > 0 ? System.Math.Floor((dValue + 0.00000001) * dCoef) / dCoef : System.Math.Ceiling((dValue - 0.00000001) * dCoef) / dCoef;
         }
 
         /// <summary>
