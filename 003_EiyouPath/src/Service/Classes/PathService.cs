@@ -112,7 +112,8 @@ namespace EiyouPath.Service.Classes
         {
             // Removes the image folder prefix wherever it appears, so a full path under
             // ImageRoot() turns back into its relative name; paths elsewhere are only trimmed.
-            string ImageFileName = strImageFileName.Replace(ImageRoot(), "").Trim();             // #2017 +I- cc
+            string root = ImageRoot();
+            string ImageFileName = string.IsNullOrEmpty(root) ? strImageFileName.Trim() : strImageFileName.Replace(root, "").Trim();             // #2017 +I- cc
 			return ImageFileName;
         }
 
