@@ -82,9 +82,9 @@ namespace NutritionService.DLayer
         {
             // Issues the next ID. It reads the stored counter, adds 1, writes the new value back
             // and returns it, so a stored 41 gives 42 and the table then holds 42. With no control
-            // row for the code, id is 1, the UPDATE matches nothing and 1 is still returned. The
-            // row therefore has to be seeded first by GetTagetTable or GetTagetOrTable. Any error
-            // returns -1, which callers must test for before using the value.
+            // row for the code, the UPDATE matches nothing and -1 is returned. The row therefore
+            // has to be seeded first by GetTagetTable or GetTagetOrTable. Any error returns -1,
+            // which callers must test for before using the value.
             NpgsqlDataReader sqlReader;
             PosGreService pg = new PosGreService();
 
@@ -132,8 +132,8 @@ namespace NutritionService.DLayer
                     intRetCode = cmd.ExecuteNonQuery();		                    // UPDATEの実行
                 }
 
-                // The new value is returned whether or not the UPDATE matched a row.
-                return id;
+                // The new value is returned once the UPDATE matched a row.
+                return intRetCode == 0 ? -1 : id;
             } catch ( Exception ex ) {
                 BLogic.LogTblManager.Save( 990 , GetType().FullName + "," + MethodBase.GetCurrentMethod().Name , ex.Message );
                 return -1;

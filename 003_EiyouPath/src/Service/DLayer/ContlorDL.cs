@@ -53,7 +53,7 @@ namespace EiyouPath.Service.DLayer
                         if (reader1.HasRows == true)
                         {
                             // If several rows match the group, the last row read wins. If no row
-                            // matches, the counter stays 0 and the first number issued is 1.
+                            // matches, the counter stays 0 and the update below finds no row.
                             while (reader1.Read())
                             {
                                 // GetInt returns 0 for NULL and for non-integer column types, so
@@ -80,8 +80,8 @@ namespace EiyouPath.Service.DLayer
                 oCmd1.Parameters.AddWithValue("GroupCode", NMService.isGroupId);
                 int intRec1 = oCmd1.ExecuteNonQuery();
                 oCmd1.Dispose();
-                // Both branches return the incremented number, even when no row was updated. For
-                // example, a stored 41 returns and writes 42. Only an exception gives -1.
+                // The incremented number is returned once the update stores it. For example, a
+                // stored 41 returns and writes 42. No updated row or an exception gives -1.
                 if (intRec1 == 1)
                 {
                     //新規処理
@@ -89,7 +89,7 @@ namespace EiyouPath.Service.DLayer
                 }
                 else
                 {
-                    return ContolorId;
+                    return intRec1 == 0 ? -1 : ContolorId;
                 }
 
             }
