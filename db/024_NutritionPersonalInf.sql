@@ -331,7 +331,7 @@ ALTER TABLE prnamehistrycontrol ADD COLUMN IF NOT EXISTS itemno int4, ADD COLUMN
   ADD COLUMN IF NOT EXISTS ino int4;
 
 -- Info (name, furigana): slot n of the name (two characters) and of the furigana (three characters) have itemno = ino
--- = n, as GetInfoConvert reads them back by ino: names up to 20 characters, furigana up to 27.
+-- = n, as SaveInfoConvert and GetInfoConvert pick slots by itemno: names up to 20 characters, furigana up to 27.
 INSERT INTO prnameinfocontrol (itemname, itemno, comment, ino)
   SELECT k, n, CASE k WHEN 'name' THEN '氏名' ELSE 'フリガナ' END, n
   FROM (SELECT 'name' AS k, generate_series(1, 10) AS n UNION ALL SELECT 'furigana', generate_series(1, 9)) s

@@ -358,7 +358,10 @@ namespace NutritionPersonalInf.DLayer
                 return false;
             }
 
-            SaveHistryConvert(prList);
+            if (!SaveHistryConvert(prList))
+            {
+                return false;
+            }
 
 
             return true;
@@ -409,7 +412,10 @@ namespace NutritionPersonalInf.DLayer
             }
 
 
-            SaveInfoConvert(prList);
+            if (!SaveInfoConvert(prList))
+            {
+                return false;
+            }
 
 
             return true;
@@ -809,7 +815,7 @@ namespace NutritionPersonalInf.DLayer
                 //来院経路
                 if (prListMM.ItemName == "umare")
                 {
-                    umare = AngouName.GetUmase(AngouName.GetUmase(item[i]));
+                    umare = AngouName.GetUmase(item[i]);
                     break;
                 }
                 i++;
@@ -1253,13 +1259,12 @@ namespace NutritionPersonalInf.DLayer
                 switch (prListMM.ItemName)
                 {
                     case "name":
-                        // The slot here is chosen by ino (SetItemNo), while SaveInfoConvert chose
-                        // it by itemno. The rebuild reverses the save only when ino equals itemno
-                        // for every name and furigana row.
-                        kanji[prListMM.SetItemNo - 1] = adrPr[iIndex3];
+                        // The slot here is chosen by itemno (ItemNo), as in SaveInfoConvert, so
+                        // the rebuild reverses the save.
+                        kanji[prListMM.ItemNo - 1] = adrPr[iIndex3];
                         break;
                     case "furigana":
-                        kana[prListMM.SetItemNo - 1] = adrPr[iIndex3];
+                        kana[prListMM.ItemNo - 1] = adrPr[iIndex3];
                         break;
 
                 }
@@ -1487,7 +1492,7 @@ namespace NutritionPersonalInf.DLayer
 
             PrConvertContlor prcr = new PrConvertContlor();
             // itemno becomes ItemNo, the slot in the split arrays. ino becomes SetItemNo, which is
-            // the sort key and the slot used by GetInfoConvert.
+            // the sort key.
             prcr.ItemName = DBService.GetString("ItemName", "", r_dtrRecord);
             prcr.ItemNo = DBService.GetInt("itemno", 0, r_dtrRecord);
             prcr.Comment = DBService.GetString("comment", "", r_dtrRecord);
