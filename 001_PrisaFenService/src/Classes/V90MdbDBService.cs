@@ -171,6 +171,7 @@ namespace PrisaFen.Service.Classes
             }
             catch (Exception ex)
             {
+                if (conPosGre != null && conPosGre.State != ConnectionState.Open) conPosGre = null;
                 MessageBox.Show("データファイルが開けません。\n" + ex.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return ret;
             }

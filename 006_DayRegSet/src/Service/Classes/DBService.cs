@@ -77,6 +77,7 @@ namespace DayRegSet.Service.Classes
             }
             catch (Exception)
             {
+                conPosGre = null;
                 return retVal;
             }
         }
@@ -103,6 +104,7 @@ namespace DayRegSet.Service.Classes
             }
             catch (Exception)
             {
+                conPosGre = null;
                 return retVal;
             }
         }
@@ -130,6 +132,7 @@ namespace DayRegSet.Service.Classes
                 // Reset in finally so the next connect call opens a new connection even if Close
                 // or Dispose threw.
                 conPosGre = null;
+                trnPosGre = null;
             }
         }
 
