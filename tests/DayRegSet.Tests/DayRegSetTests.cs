@@ -41,6 +41,10 @@ namespace DayRegSet.Tests
                 Assert.Equal(Today, TestRegistry.Read("SOFTWARE\\AlvimexMeisterOnline", "AlvimexMeisterOnline"));
                 Assert.Equal("tmp1005", TestRegistry.Read("SOFTWARE\\KtuMeisterOnline", "KtuMeisterOnline"));
                 Assert.Equal(0, TestDb.Scalar("eiyoudb", "SELECT status FROM tempuser WHERE userid = 'tmp1005'"));
+                // Past four digits the next number still follows the largest: tmp10000 is not handed out again.
+                TestDb.Execute("eiyoudb", "INSERT INTO tempuser VALUES ('tmp9999', now(), 1), ('tmp10000', now(), 0)");
+                TestRegistry.RunMain(Program, "2");
+                Assert.Equal("tmp10001", TestRegistry.Read("SOFTWARE\\KtuMeisterOnline", "KtuMeisterOnline"));
             }
             finally
             {

@@ -36,7 +36,7 @@ namespace DayRegSet.Service.DLayer
 
             // IDs have the form "tmp" plus a number. MAX returns one row, which is NULL when the
             // table is empty, so maxId then stays "" and the first ID is tmp1001.
-            Sql = "SELECT MAX(userid) as maxid FROM tempuser";
+            Sql = "SELECT 'tmp' || MAX(CAST(SUBSTRING(userid FROM 4) AS INTEGER)) as maxid FROM tempuser";
 
             string maxId = "";
             try
@@ -103,7 +103,7 @@ namespace DayRegSet.Service.DLayer
             }
             finally
             {
-                cmd.Dispose();
+                if (cmd != null) cmd.Dispose();
             }
 
         }
