@@ -288,5 +288,23 @@ namespace NutritionAllergyInf.Tests
             Assert.Equal(new object[] { "●", "●", "", "" }, marks);
             tab.FindForm().Close();
         }
+
+        [Fact]
+        public void ASundayWithManyMealsKeepsItsMenusInsideItsOwnWeek()
+        {
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\GallaNiaOnlineV90\").SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+            // May 2024 starts on a Wednesday, so Sunday the 5th closes the first week line (columns 13 and 14).
+            var meals = new List<OneMealWeekMenu>();
+            for (int i = 1; i <= 6; i++) meals.Add(new OneMealWeekMenu { Day = 5, MenuName = "日曜の" + i, Allergy = "" });
+            using (var report = new AllergySpPrint())
+            {
+                report.PrExcelMealAllergy(SearchType.週間献立一食検索, meals, 2024, 5);
+                SheetView sheet = Sheet(report);
+                // Six menus make the first week line six rows high (rows 4 to 9); the next line's day numbers follow.
+                Assert.Equal("日曜の6", sheet.Cells[9, 14].Value);
+                Assert.Equal(6, sheet.Cells[10, 1].Value);
+                Assert.Equal(12, sheet.Cells[10, 13].Value);
+            }
+        }
     }
 }

@@ -3210,6 +3210,11 @@ namespace NutritionAllergyInf.Forms
                         this.GetrCelPosition(prevDay, Year, Month, ref weekRow, ref weekCol);
                     }
 
+                    if (weekCol == 0 && weekRow > 0)
+                    {
+                        weekRow--;
+                    }
+
                     // The largest count among a week's days wins, so all seven days share each
                     // zone's height and zones line up across the week.
                     if (prevTimeZone > 0)
@@ -3234,6 +3239,12 @@ namespace NutritionAllergyInf.Forms
             if (prevTimeZone > 0)
             {
                 // Stores the last group, whose end the loop never sees.
+                this.GetrCelPosition(prevDay, Year, Month, ref weekRow, ref weekCol);
+                if (weekCol == 0 && weekRow > 0)
+                {
+                    weekRow--;
+                }
+
                 if (maxRows[weekRow, prevTimeZone - 1] < rowCount)
                 {
                     maxRows[weekRow, prevTimeZone - 1] = rowCount;
@@ -3478,6 +3489,11 @@ namespace NutritionAllergyInf.Forms
                         this.GetrCelPosition(prevDay, Year, Month, ref weekRow, ref weekCol);
                     }
 
+                    if (weekCol == 0 && weekRow > 0)
+                    {
+                        weekRow--;
+                    }
+
                     // On the first record rowCount is still 0, so no height changes.
                     if (maxRows[weekRow] < rowCount)
                     {
@@ -3494,6 +3510,11 @@ namespace NutritionAllergyInf.Forms
 
             // 最終週の最大行作成
             this.GetrCelPosition(prevDay, Year, Month, ref weekRow, ref weekCol);
+            if (weekCol == 0 && weekRow > 0)
+            {
+                weekRow--;
+            }
+
             // The last day's count is stored after the loop. With an empty list prevDay stays -1
             // and rowCount 0, which lands in week row 0 and changes nothing.
             if (maxRows[weekRow] < rowCount)
@@ -3682,6 +3703,11 @@ namespace NutritionAllergyInf.Forms
                         this.GetrCelPosition(prevDay, Year, Month, ref weekRow, ref weekCol);
                     }
 
+                    if (weekCol == 0 && weekRow > 0)
+                    {
+                        weekRow--;
+                    }
+
                     if (maxRows[weekRow] < rowCount)
                     {
                         maxRows[weekRow] = rowCount;
@@ -3697,6 +3723,11 @@ namespace NutritionAllergyInf.Forms
 
             // 最終週の最大行作成
             this.GetrCelPosition(prevDay, Year, Month, ref weekRow, ref weekCol);
+            if (weekCol == 0 && weekRow > 0)
+            {
+                weekRow--;
+            }
+
             if (maxRows[weekRow] < rowCount)
             {
                 maxRows[weekRow] = rowCount;

@@ -1545,6 +1545,10 @@ namespace NutritionAllergyInf.Forms
                     {
                         GetrCelPosition(daynumTmp, Year, Month, out row2, out col2);
                     }
+                    if (col2 == 0 && row2 > 0)
+                    {
+                        row2--;
+                    }
                     // TimeZoon is -1 before the first record, so no height is written for that
                     // empty run.
                     if (TimeZoon > 0)
@@ -1567,6 +1571,11 @@ namespace NutritionAllergyInf.Forms
             // TimeZoon stays -1 and the default heights remain.
             if (TimeZoon > 0)
             {
+                GetrCelPosition(daynumTmp, Year, Month, out row2, out col2);
+                if (col2 == 0 && row2 > 0)
+                {
+                    row2--;
+                }
                 if (WorkTable[row2, TimeZoon - 1] < ItemCounter)
                 {
                     WorkTable[row2, TimeZoon - 1] = ItemCounter;
@@ -1780,6 +1789,10 @@ namespace NutritionAllergyInf.Forms
                     {
                         GetrCelPosition(daynumTmp, Year, Month, out row2, out col2);
                     }
+                    if (col2 == 0 && row2 > 0)
+                    {
+                        row2--;
+                    }
                     if (WorkTable[row2] < ItemCounter)
                     {
                         WorkTable[row2] = ItemCounter;
@@ -1791,6 +1804,10 @@ namespace NutritionAllergyInf.Forms
                 PtrCounter++;
             }
             GetrCelPosition(daynumTmp, Year, Month, out row2, out col2);
+            if (col2 == 0 && row2 > 0)
+            {
+                row2--;
+            }
             if (WorkTable[row2] < ItemCounter)
             {
                 WorkTable[row2] = ItemCounter;
@@ -1926,6 +1943,10 @@ namespace NutritionAllergyInf.Forms
                     {
                         GetrCelPosition(daynumTmp, Year, Month, out row2, out col2);
                     }
+                    if (col2 == 0 && row2 > 0)
+                    {
+                        row2--;
+                    }
                     if (WorkTable[row2] < ItemCounter)
                     {
                         WorkTable[row2] = ItemCounter;
@@ -1937,6 +1958,10 @@ namespace NutritionAllergyInf.Forms
                 PtrCounter++;
             }
             GetrCelPosition(daynumTmp, Year, Month, out row2, out col2);
+            if (col2 == 0 && row2 > 0)
+            {
+                row2--;
+            }
             if (WorkTable[row2] < ItemCounter)
             {
                 WorkTable[row2] = ItemCounter;
