@@ -140,15 +140,17 @@ namespace NutritionAllergyInf.Forms
                     }
 
                     // 関数の貼り付け
-                    if (ExcelSheet[r, c].Value != null &&
-                        ExcelSheet[r, c].Value.ToString().Length > 0 &&
-                        ExcelSheet[r, c].Value.ToString().Substring(0, 1) == "=")
+                    int sr = r - (int)((C1FlexGridBase)flex).Rows.Fixed;
+                    int sc = c - (int)((C1FlexGridBase)flex).Cols.Fixed;
+                    if (ExcelSheet[sr, sc].Value != null &&
+                        ExcelSheet[sr, sc].Value.ToString().Length > 0 &&
+                        ExcelSheet[sr, sc].Value.ToString().Substring(0, 1) == "=")
                     {
-                        ExcelSheet[r, c].Formula = ExcelSheet[r, c].Value.ToString();
+                        ExcelSheet[sr, sc].Formula = ExcelSheet[sr, sc].Value.ToString();
                     }
 
-                    // Styles are looked up at the offset position used for pictures, while the
-                    // formula check above reads the sheet at the unshifted grid index.
+                    // Styles are looked up at the offset position used for pictures and for the
+                    // formula check above.
                     XLCell cell = ExcelSheet.GetCell((int)(r - ((C1FlexGridBase)flex).Rows.Fixed), (int)(c - ((C1FlexGridBase)flex).Cols.Fixed));
                     if (cell != null)
                     {
@@ -193,11 +195,15 @@ namespace NutritionAllergyInf.Forms
                 }
             }
 
-            // Landscape is only ever switched on here; a false flag leaves any earlier landscape
-            // setting on the shared document.
+            // Landscape follows the flag on every call, so an earlier landscape setting on the
+            // shared document is reset.
             if (prYoko)
             {
                 flex.PrintParameters.PrintDocument.DefaultPageSettings.Landscape = true;
+            }
+            else
+            {
+                flex.PrintParameters.PrintDocument.DefaultPageSettings.Landscape = false;
             }
 
             // Margins are in hundredths of an inch, so 20 is 0.2 inch and the top of 50 leaves
@@ -246,7 +252,7 @@ namespace NutritionAllergyInf.Forms
             flex.PrintGrid(title,
                     PrintGridFlags.ExtendLastCol |
                     PrintGridFlags.FitToPage |
-                    PrintGridFlags.ShowPrintDialog, "", "");
+                    PrintGridFlags.ShowPreviewDialog, "", "");
         }
 
         /// <summary>
