@@ -119,6 +119,8 @@ namespace NutritionAllergyInf.UserControls
 			catch ( Exception excp )
 			{
 				DisplayMessage.ShowDialogMessage( 0, "E0302", MessageType.ERR, "作成先\n" + PathService.Temp() + @"work\" + excp.Message );
+				Cursor.Current = curTmp;
+				return ;
 			}
 			Cursor.Current = curTmp;
 
