@@ -700,7 +700,7 @@ namespace NutritionAllergyInf.UserControlsClass
         /// </summary>
         private void SetExcelDayAllergy(SearchType rSearchType)
         {
-            this.SetDataAllergyHead(rSearchType);
+            this.SetExcelAllergyHead(rSearchType);
             // 表示行位置
             int iRow = 0;
             // 表示列位置
@@ -2276,6 +2276,8 @@ namespace NutritionAllergyInf.UserControlsClass
             // The last item band is closed one row lower, at KeyBreak1Max + 1.
             if (iCol >= 2)
             {
+                if (KeyBreak1Max < iRow)
+                    KeyBreak1Max = iRow;
                 iCol += 4;
 
                 this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 1, KeyBreak1Start + 1, 1, iCol - 1,
