@@ -37,6 +37,11 @@ namespace NutritionManagement.Forms
             intNewItemMenuMasterID = foodMenuPlannerItem1.Save(pGroupCode, ItemBalansGroupCode, ItemMokuhyoGroupCode);
             if (intNewItemMenuMasterID < 0)
             {
+                if (intNewItemMenuMasterID == -1)
+                {
+                    //報告メッセージ（注意）調理名称編集時間重複です。
+                    DisplayMessage.ShowDialogMessage(0, "I2020", MessageType.Information);
+                }
                 return;
             }
 
