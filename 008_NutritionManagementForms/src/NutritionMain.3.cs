@@ -460,6 +460,8 @@ namespace NutritionManagement.Forms
                 // データベースの切断
                 DBService.DisposeConnection();
 
+                try
+                {
                 #region コピー処理
 
                 // From here on the database connection is closed, so the .mdb files below are
@@ -517,9 +519,12 @@ namespace NutritionManagement.Forms
                 }
             
                 #endregion
-
+                }
+                finally
+                {
                 // データベースの接続
                 DBService.GetConnection();
+                }
 
                 // 終了確認の場合バックアップ終了メッセージ出力
                 if (EndKakunin)
