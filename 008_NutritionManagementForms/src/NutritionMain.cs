@@ -746,7 +746,7 @@ namespace NutritionManagement.Forms
                             char x = (char)32;
                             if (CheckRow["QuantityConsumed"] != DBNull.Value)
                             {
-                                if (CheckRow["QuantityConsumed"].ToString().Replace('g', x).Length == 0)
+                                if (CheckRow["QuantityConsumed"].ToString().Replace('g', x).Trim().Length == 0)
                                 {
                                     OneGrid.QuantityConsumed = 0;
                                 }
