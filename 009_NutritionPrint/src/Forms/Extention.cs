@@ -134,24 +134,23 @@ namespace NutritionPrint.Forms
                         // row Fixed maps to sheet row 0.
                         image.Row
                             = irow - flex.Rows.Fixed;
-                        // This subtracts one column more than the row mapping does, so the picture
-                        // is anchored one sheet column to the left of the style target below, and
-                        // at the first data column it gives -1.
+                        // Columns map the same way as rows, so the picture is anchored on the same
+                        // sheet cell as the style target below.
                         image.Column
-                            = icol - flex.Cols.Fixed - 1;
+                            = icol - flex.Cols.Fixed;
                         xlsheet.Shapes.Add(image);
                     }
 
                     // "="で始まる値は数式として設定する
-                    if (xlsheet[irow, icol].Value != null &&
-                        xlsheet[irow, icol].Value.ToString().Length > 0 &&
-                        xlsheet[irow, icol].Value.ToString().Substring(0, 1)
+                    if (xlsheet[irow - flex.Rows.Fixed, icol - flex.Cols.Fixed].Value != null &&
+                        xlsheet[irow - flex.Rows.Fixed, icol - flex.Cols.Fixed].Value.ToString().Length > 0 &&
+                        xlsheet[irow - flex.Rows.Fixed, icol - flex.Cols.Fixed].Value.ToString().Substring(0, 1)
                         == "=")
                     {
                         // Only text whose first character is "=" becomes a formula. Empty and null
                         // values are skipped by the checks above.
-                        xlsheet[irow, icol].Formula
-                            = xlsheet[irow, icol].Value.ToString();
+                        xlsheet[irow - flex.Rows.Fixed, icol - flex.Cols.Fixed].Formula
+                            = xlsheet[irow - flex.Rows.Fixed, icol - flex.Cols.Fixed].Value.ToString();
                     }
 
                     // 表示書式の適用
@@ -205,9 +204,11 @@ namespace NutritionPrint.Forms
             // 横向きをONにしてください。
             if (prYoko)
             {
-                // Landscape is only ever set and never cleared, so a later portrait call on the
-                // same grid stays landscape.
                 flex.PrintParameters.PrintDocument.DefaultPageSettings.Landscape = true;
+            }
+            else
+            {
+                flex.PrintParameters.PrintDocument.DefaultPageSettings.Landscape = false;
             }
 
             // 用紙の左右上下の余白を指定してください。
@@ -260,6 +261,10 @@ namespace NutritionPrint.Forms
             if (prYoko)
             {
                 flex.PrintParameters.PrintDocument.DefaultPageSettings.Landscape = true;
+            }
+            else
+            {
+                flex.PrintParameters.PrintDocument.DefaultPageSettings.Landscape = false;
             }
 
             // 用紙の左右上下の余白を指定してください。
