@@ -1333,7 +1333,7 @@ namespace NutritionPrint.Forms
 					else 
 						if (foodNameWeight.GroupName != "")
 						{
-							beforeRow = (foodNameWeight.ID - 1) * 54 + celCnt + 4;
+							beforeRow = tes4 + 2 + celCnt;
 							SetMagen(PCnt, beforeRow, 2, beforeRow, 4);
 							PCnt.SetData(beforeRow, 2, foodNameWeight.GroupName);
 							PCnt.SetData(beforeRow, 6, "");
