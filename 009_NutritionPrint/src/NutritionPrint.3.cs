@@ -675,9 +675,9 @@ namespace NutritionPrint
             bool Flg = false;
             for (i = 0; i < dt.Rows.Count - 1; i++)
             {
-                // This is checked before every source row. A row that fits can still advance OtRow
-                // up to three times, so the limit is only approximate.
-                if (OtRow >= 200)
+                // This is checked before every source row. A row can advance OtRow up to three
+                // times, plus once for the meal heading, so room for them is kept.
+                if (OtRow + (Flg ? 3 : 4) > 200)
                 {
                     DisplayMessage.ShowDialogMessage(0, "I3084", MessageType.Exclamation);
                     return false;

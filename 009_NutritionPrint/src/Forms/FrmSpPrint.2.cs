@@ -524,7 +524,8 @@ namespace NutritionPrint.Forms
             this.Spread1.ActiveSheet.RowCount = 220;
             // This removes the gap between the menu table and the nutrient block. For example,
             // with mxRow = 50 it deletes 148 rows starting at 51, so row 199 moves up to 51.
-            this.Spread1.ActiveSheet.RemoveRows((int)mxRow + 1, 200 - mxRow - 2);
+            if (200 - mxRow - 2 > 0)
+                this.Spread1.ActiveSheet.RemoveRows((int)mxRow + 1, 200 - mxRow - 2);
             SetPrintAlia(0, 0, rc1, 78);
         }
 
@@ -541,9 +542,9 @@ namespace NutritionPrint.Forms
 
             for (j = 0; j < dt.Rows.Count - 1; j++)
             {
-                // This check runs before each source row, but one row can advance OtRow by up to
-                // three lines.
-                if (OtRow >= 200)
+                // This check runs before each source row, and one row can advance OtRow by up to
+                // three lines, plus one for the meal title, so room for them is kept.
+                if (OtRow + (isDsp1st ? 3 : 4) > 200)
                 {
                     DisplayMessage.ShowDialogMessage(0, "I3084", MessageType.INF);
                     return false;

@@ -928,7 +928,7 @@ namespace NutritionPersonalInf.Forms
             for (i = 0; i < dt.Rows.Count - 1; i++)
             {
                 // 行数制限
-                if (OtRow >= 200)
+                if (OtRow + (blFirst ? 3 : 4) > 200)
                 {
                     DisplayMessage.ShowDialogMessage(0, "I3084", MessageType.Warning);
                     return false;

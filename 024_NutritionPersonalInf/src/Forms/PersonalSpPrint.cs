@@ -676,7 +676,8 @@ namespace NutritionPersonalInf.Forms
                     // menu. With OutRowMax 42 the count is 200 - 46 = 154 rows, so the table moves
                     // to rows 47 to 51. The RemoveRows must come after both grids are copied,
                     // because the HyouLine row positions assume the full 200-row area.
-                    this.Spread1.ActiveSheet.RemoveRows(OutRowMax + 3, 200 - (OutRowMax + 4));
+                    if (200 - (OutRowMax + 4) > 0)
+                        this.Spread1.ActiveSheet.RemoveRows(OutRowMax + 3, 200 - (OutRowMax + 4));
 
 
                 }
@@ -864,13 +865,13 @@ namespace NutritionPersonalInf.Forms
             // Writes one meal into the text grid OtBL from row OtRow, with OtCol as the column
             // offset; on return OtRow is the first free row, so the next meal follows straight on.
             // The last table row is never drawn because the loop stops at Count - 1. OtBL has 200
-            // rows; reaching row 200 shows message I3084 and returns false, which abandons the
-            // whole record.
+            // rows; a row that may not fit in them shows message I3084 and returns false, which
+            // abandons the whole record.
             int i;
             bool HeaderSw = false;
             for (i = 0; i < dt.Rows.Count - 1; i++)
             {
-                if (OtRow >= 200)
+                if (OtRow + (HeaderSw ? 3 : 4) > 200)
                 {
                     DisplayMessage.ShowDialogMessage(0, "I3084", MessageType.Information);
 

@@ -569,7 +569,7 @@ namespace NutritionPersonalInf.UserControls
             // The last row of the table is not printed.
             for (i = 0; i < dt.Rows.Count - 1; i++)
             {
-                if (OtRow >= 200)
+                if (OtRow + (MealTitleFlg ? 3 : 4) > 200)
                 {
                     DisplayMessage.ShowDialogMessage(0, "I3084", MessageType.Warning);
                     return false;
