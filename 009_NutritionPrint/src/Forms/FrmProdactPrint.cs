@@ -524,11 +524,11 @@ namespace NutritionPrint.Forms
 			CelCopy(flexPreview, sheet, 520, 1, 523, 15, (4 + wRow), 1);
 			CelCopy(flexPreview, sheet, 510, 1, 510, 15, CelNo2, 1);
 			flexPreview.SetData(CelNo2, 1, NMService.isTimeZone[3].TimeName);
-			// Buffer row i goes to grid row i + 4 and column k to k + 1. The range reaches at
-			// least DataCnt, the 合計 row, and past it copies null entries. Buffer column 0 lands in
+			// Buffer row i goes to grid row i + 4 and column k to k + 1. The range ends at
+			// DataCnt, the 合計 row. Buffer column 0 lands in
 			// grid column 1, where the time names were written above, and replaces them on the
 			// rows where it is set.
-			for (int i = 0; i <= (DataCnt + CelNo2) - 4; i++)
+			for (int i = 0; i <= DataCnt; i++)
 			{
 				for (int k = 0; k < 14; k++)
 				{

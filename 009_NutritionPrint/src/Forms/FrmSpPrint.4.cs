@@ -581,9 +581,9 @@ namespace NutritionPrint.Forms
             RowNo++;
 
             // 余白部分削除
-            Spread1.ActiveSheet.RemoveRows(RowNo - 3,
+            Spread1.ActiveSheet.RemoveRows(RowNo,
                                            1000
-                                           - RowNo + 2);
+                                           - RowNo - 1);
             Spread1.ActiveSheet.RowCount
                 = RowNo + 2;
             // Nutrients start at column 4, and PrItemDelete covers item columns 4 through 58.
@@ -1097,7 +1097,7 @@ namespace NutritionPrint.Forms
                 = NMService.isTimeZone[3].TimeName;
             for (int ii = 0;
                  ii
-                 <= (mex + mey - 4); ii++)
+                 <= mex; ii++)
             {
                 for (int iii = 0; iii < 14; iii++)
                 {
