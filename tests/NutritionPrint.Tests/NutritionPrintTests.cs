@@ -320,6 +320,28 @@ namespace NutritionPrint.Tests
         }
 
         [Fact]
+        public void FoodUnitsOfAMealGiveEachOfTheTwelveUnitColumnsItsFulfilmentRatio()
+        {
+            TestDb.Execute(Db, "DELETE FROM foodunitmaster; INSERT INTO foodunitmaster (foodunitmasterid, foodunitname) VALUES " +
+                string.Join(", ", Enumerable.Range(1, 12).Select(u => $"({u}, '表{u}')")) + ";" +
+                "INSERT INTO foodunitdata (foodunitmasterid, foodid) VALUES (1, 900901), (2, 900902);");
+            Assert.True(NameMasterManager.BaseUnitSave(80));
+            try
+            {
+                SheetView sheet = Sheet(Print("btnPrintMenu08", "btnMeal", Breakfast));
+                // The twelve units stand in columns 5 to 16, and the sheet keeps the last of them.
+                Assert.Equal("表12", sheet.Cells[2, 16].Value);
+                Assert.Equal(17, sheet.ColumnCount);
+                Assert.Equal("6.4", Convert.ToString(Right(sheet, "試験の精白米", 2)));
+                int ratio = Find(sheet, "充足率").Item1;
+                Assert.Null(sheet.Cells[ratio, 4].Formula);
+                Assert.Equal($"IF(F{ratio}=0,\" - \",F{ratio - 1}/F{ratio})", sheet.Cells[ratio, 5].Formula);
+                Assert.Equal($"IF(Q{ratio}=0,\" - \",Q{ratio - 1}/Q{ratio})", sheet.Cells[ratio, 16].Formula);
+            }
+            finally { TestDb.Execute(Db, "DELETE FROM foodunitmaster; DELETE FROM foodunitdata WHERE foodid BETWEEN 900901 AND 900903;"); }
+        }
+
+        [Fact]
         public void ShoppingListSumsTheMarkedMenusFoodsByGroupAndPrintsTheTickedOnes()
         {
             NutritionPrint tab = OpenTab();

@@ -311,7 +311,7 @@ namespace NutritionPrint.Forms
 			bool flgFirst = false;
 			// Buffer layout: column 0 meal label, 1 dish name, 2 food name or 計/合計, 3 weight, and
 			// the unit values from 4 on.
-			string[,] SyokujiDataValue = new string[GridMax, 14];
+			string[,] SyokujiDataValue = new string[GridMax, 16];
 
 			// Quantities are per person. With NoOfPersons 4, a 400 g entry counts as 100 g; 0 or 1
 			// leaves them unchanged.
@@ -328,14 +328,14 @@ namespace NutritionPrint.Forms
 
 			wRow = 0;
 			//10月12日:穀類追加
-			int CelBase = 14;
+			int CelBase = 17;
 			List<FoodUnitMaster> FoodUnitList = FoodUnitMasterManager.GetList();
 			string CelNo = "";
 
 			// Up to 12 unit headings go in row 2 from column 5. CelBase becomes the grid column of
 			// the first unused slot and CelNo its letter; 69 is 'E', which is column 5. Example: 9
 			// units leave slot 9 free, giving CelBase 14 and CelNo "N". With all 12 used, CelBase
-			// keeps 14.
+			// keeps 17.
 			for (int i = 0; i < 12; i++)
 			{
 				if (i < FoodUnitList.Count)
@@ -530,7 +530,7 @@ namespace NutritionPrint.Forms
 			// rows where it is set.
 			for (int i = 0; i <= DataCnt; i++)
 			{
-				for (int k = 0; k < 14; k++)
+				for (int k = 0; k < 16; k++)
 				{
 					flexPreview.SetData(i + 4, k + 1, SyokujiDataValue[i, k]);
 				}
@@ -620,7 +620,7 @@ namespace NutritionPrint.Forms
 			}
 
 			int wRow = 0;
-			string[,] SyokujiDataValue = new string[1000, 14];
+			string[,] SyokujiDataValue = new string[1000, 16];
 
 			int noOfKensyoku = oneDayMenuData.NoOfPersons;
 			double sRate = 1d;
@@ -631,7 +631,7 @@ namespace NutritionPrint.Forms
 
 			wRow = 0;
 			//10月12日:穀類追加
-			int CelBase = 14;
+			int CelBase = 17;
 			List<FoodUnitMaster> FoodUnitList = FoodUnitMasterManager.GetList();
 			string CelNo = "";
 			for (int i = 0; i < 12; i++)
@@ -729,7 +729,7 @@ namespace NutritionPrint.Forms
 			flexPreview.SetData(CelNo2, 1, NMService.isTimeZone[3].TimeName);
 			for (int i = 0; i <= (DataCnt + CelNo2) - 4; i++)
 			{
-				for (int k = 0; k < 14; k++)
+				for (int k = 0; k < 16; k++)
 				{
 					flexPreview.SetData(i + 4, k + 1, SyokujiDataValue[i, k]);
 				}
@@ -765,8 +765,8 @@ namespace NutritionPrint.Forms
 
 
 		/// <summary>
-		/// Fills columns 2–3 and the unit values from column 4. With 14 columns per row, ListValue
-		/// can hold at most 10 values. The dish name and meal label columns are left as they are.
+		/// Fills columns 2–3 and the unit values from column 4. With 16 columns per row, ListValue
+		/// can hold at most 12 values. The dish name and meal label columns are left as they are.
 		/// </summary>
 		private void Make食品単位印刷_SetWriteBuf(ref string[,] WriteBuffer, int wRow, string strMealName, string strWeight, List<double> ListValue)
 		{

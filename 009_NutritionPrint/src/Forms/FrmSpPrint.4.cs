@@ -808,8 +808,8 @@ namespace NutritionPrint.Forms
             int idNumber = 0;
             string[] daitakai = new string[5] { "", "朝", "昼", "夕", "間" };
             bool flgDaitai = false;
-            string[,] data = new string[2000, 14];
-            double[,] datad = new double[2000, 14];
+            string[,] data = new string[2000, 16];
+            double[,] datad = new double[2000, 16];
             // 1人前の場合は処理不要
             int noOfPersons = oneDayMenuData.NoOfPersons;
             // Weights are for the whole group, so they are scaled to one person. Example: with 4
@@ -826,7 +826,7 @@ namespace NutritionPrint.Forms
             List<double> ugokei2 = new List<double>();
             idNumber = 0;
             // 献立日
-            int n11 = 14;
+            int n11 = 17;
             SetMagen(0, 1, 1, 4);
             Spread1.ActiveSheet.Cells[0,
                                       1].Value
@@ -841,7 +841,7 @@ namespace NutritionPrint.Forms
 
             // Up to 12 food unit names go in row 2 from column 5, each with a subtotal and a total
             // slot. With fewer units, n11 becomes 5 + unit count, the first unused column; with 12
-            // or more it stays 14.
+            // or more it stays 17.
             for (int i = 0; i < 12; i++)
             {
                 if (i < FoodUnitMaster.Count)
@@ -1099,14 +1099,14 @@ namespace NutritionPrint.Forms
                  ii
                  <= mex; ii++)
             {
-                for (int iii = 0; iii < 14; iii++)
+                for (int iii = 0; iii < 16; iii++)
                 {
                     Spread1.ActiveSheet.Cells[(ii + 4),
                                               (iii + 1)].Value
                         = data[ii, iii];
                 }
             }
-            // The bulk copy above writes every buffer cell into sheet columns 1 to 14 and replaces
+            // The bulk copy above writes every buffer cell into sheet columns 1 to 16 and replaces
             // labels set earlier in those columns. The 計 and 合計 labels are therefore written again
             // here, after it.
             for (idNumber = 0;

@@ -44,9 +44,9 @@ namespace NutritionPrint.Forms
             int i = 0;
             string sIngredientWt = "";
             // Sized for 1000 ingredient rows. Columns 0–3 hold text: column 1 is the dish name and
-            // columns 2–3 are the label and weight. Columns 4–13 hold one value per food unit.
-            string[,] WriteBuffer = new string[1000, 14];
-            double[,] WriteDouble = new double[1000, 14];
+            // columns 2–3 are the label and weight. Columns 4–15 hold one value per food unit.
+            string[,] WriteBuffer = new string[1000, 16];
+            double[,] WriteDouble = new double[1000, 16];
 
             //献立作成時に設定された割り合い（作成人数/小規模標準献立人数）
             int iPersons = oneDayMenuData.NoOfPersons;
@@ -67,9 +67,9 @@ namespace NutritionPrint.Forms
             List<double> listValue = new List<double>();
 
             i = 0;
-            // Stays 14 when all 12 unit slots are filled. Otherwise it becomes the first unused
+            // Stays 17 when all 12 unit slots are filled. Otherwise it becomes the first unused
             // sheet column, which limits the ratio formulas and the final column count.
-            int ExpWriteCol = 14;
+            int ExpWriteCol = 17;
 
             SetMagen(0, 1, 1, 4);
             Spread1.ActiveSheet.Cells[0, 1].Value = oneMealMenuMaster.MenuName + " 献立日:" + oneMealMenuMaster.MenuDate.ToString("yyyy/MM/dd");
@@ -186,7 +186,7 @@ namespace NutritionPrint.Forms
             Spread1.ActiveSheet.Cells[yOfs, 1].Value = NutritionService.Classes.NMService.isTimeZone[3].TimeName;
 
             // Copies buffer rows 0 through the total row. Text goes into sheet columns 1–4 and
-            // numbers into columns 5–14.
+            // numbers into columns 5–16.
             for (yPos = 0; yPos <= KeisanLine + yOfs - 4; yPos++)
             {
                 for (int k = 0; k < 4; k++)
@@ -194,7 +194,7 @@ namespace NutritionPrint.Forms
                     Spread1.ActiveSheet.Cells[yPos + 4, k + 1].Value = WriteBuffer[yPos, k];
                 }
 
-                for (int k = 4; k < 14; k++)
+                for (int k = 4; k < 16; k++)
                 {
                     Spread1.ActiveSheet.Cells[yPos + 4, k + 1].Value = WriteDouble[yPos, k];
                 }
@@ -230,14 +230,14 @@ namespace NutritionPrint.Forms
 
             // For each unit column, the ratio is total / recommended, or " - " when the
             // recommended value is 0. Excel rows are 1-based: "3+i" is zero-based row 2+i (the
-            // total row) and "4+i" is row 3+i (the recommended row). Column index k − 1 pairs with
-            // letter 64 + k, so k = 5 gives column 4, 'E'.
+            // total row) and "4+i" is row 3+i (the recommended row). Column index k pairs with
+            // letter 65 + k, so k = 5 gives column 5, 'F'.
             for (int k = 5; k < ExpWriteCol; k++)
             {
                 string isTss = (3 + i).ToString();
                 string isTssA = (4 + i).ToString();
-                sIngredientWt = ((char)(64 + k)).ToString();
-                Spread1.ActiveSheet.SetFormula(4 + i, (k - 1), @"IF(" + sIngredientWt + isTssA + @"=0,"" - "","
+                sIngredientWt = ((char)(65 + k)).ToString();
+                Spread1.ActiveSheet.SetFormula(4 + i, k, @"IF(" + sIngredientWt + isTssA + @"=0,"" - "","
                     + sIngredientWt + isTss + @"/" + sIngredientWt + isTssA + ")");
             }
 
@@ -251,7 +251,7 @@ namespace NutritionPrint.Forms
             // Trims the sheet to just below the ratio row and to the unit columns actually used,
             // so unused template parts are not printed.
             Spread1.ActiveSheet.RowCount = 4 + i + 2;
-            Spread1.ActiveSheet.ColumnCount = ExpWriteCol - 1;
+            Spread1.ActiveSheet.ColumnCount = ExpWriteCol;
         }
 
         /// <summary>
@@ -272,8 +272,8 @@ namespace NutritionPrint.Forms
 
             int i = 0;
             string sIngredientWt = "";
-            string[,] WriteBuffer = new string[1000, 14];
-            double[,] WriteDouble = new double[1000, 14];
+            string[,] WriteBuffer = new string[1000, 16];
+            double[,] WriteDouble = new double[1000, 16];
 
             int iPersons = oneDayMenuData.NoOfPersons;
             double UnitRatio = 1d;
@@ -291,7 +291,7 @@ namespace NutritionPrint.Forms
             List<double> listValue = new List<double>();
 
             i = 0;
-            int ExpWriteCol = 14;
+            int ExpWriteCol = 17;
 
             SetMagen(0, 1, 1, 4);
             Spread1.ActiveSheet.Cells[0, 1].Value = OneItemMenuMaster.Name + " 献立日:" + oneDayMenuData.MenuDate.ToString("yyyy/MM/dd");
@@ -399,7 +399,7 @@ namespace NutritionPrint.Forms
                     Spread1.ActiveSheet.Cells[yPos + 4, k + 1].Value = WriteBuffer[yPos, k];
                 }
 
-                for (int k = 4; k < 14; k++)
+                for (int k = 4; k < 16; k++)
                 {
                     Spread1.ActiveSheet.Cells[yPos + 4, k + 1].Value = WriteDouble[yPos, k];
                 }
@@ -432,8 +432,8 @@ namespace NutritionPrint.Forms
             {
                 string isTss = (3 + i).ToString();
                 string isTssA = (4 + i).ToString();
-                sIngredientWt = ((char)(64 + k)).ToString();
-                Spread1.ActiveSheet.SetFormula(4 + i, (k - 1), @"IF(" + sIngredientWt + isTssA + @"=0,"" - "","
+                sIngredientWt = ((char)(65 + k)).ToString();
+                Spread1.ActiveSheet.SetFormula(4 + i, k, @"IF(" + sIngredientWt + isTssA + @"=0,"" - "","
                     + sIngredientWt + isTss + @"/" + sIngredientWt + isTssA + ")");
             }
 
@@ -443,7 +443,7 @@ namespace NutritionPrint.Forms
             CelLineCopy(500, 1, 4 + i + 1, 1, 1, 15);
 
             Spread1.ActiveSheet.RowCount = 4 + i + 2;
-            Spread1.ActiveSheet.ColumnCount = ExpWriteCol - 1;
+            Spread1.ActiveSheet.ColumnCount = ExpWriteCol;
         }
 
         #endregion
@@ -451,8 +451,8 @@ namespace NutritionPrint.Forms
         #region  private void Make食品単位印刷_SetWriteBuf(ref string[,] WriteBuffer, ref double[,] WriteDouble, int wRow, string strMealName, string strWeight, List<double> ListValue)
         /// <summary>
         /// Writes one buffer row. Text goes in columns 2–3, and each unit value goes into column 4
-        /// + index both as a string and as a number. A list longer than 10 would overflow the
-        /// 14-column buffer.
+        /// + index both as a string and as a number. A list longer than 12 would overflow the
+        /// 16-column buffer.
         /// </summary>
         private void Make食品単位印刷_SetWriteBuf(ref string[,] WriteBuffer, ref double[,] WriteDouble, int wRow, string strMealName, string strWeight, List<double> ListValue)
         {
