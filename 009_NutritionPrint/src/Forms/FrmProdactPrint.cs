@@ -1474,13 +1474,13 @@ namespace NutritionPrint.Forms
 			flexPreview.SetData(17, 6, FoodGuideGraphValues[3]);
 			flexPreview.SetData(18, 6, FoodGuideGraphValues[4]);
 
-			// All five categories use comment table 1. The value is truncated first, so 3.9 picks
-			// index 3, "少なめです。".
+			// Each category uses its own comment table, 1 to 5. The value is truncated first, so 3.9
+			// picks index 3 of the table.
 			flexPreview.SetData(14, 7, GetComent(1, (int)FoodGuideGraphValues[0]));
-			flexPreview.SetData(15, 7, GetComent(1, (int)FoodGuideGraphValues[1]));
-			flexPreview.SetData(16, 7, GetComent(1, (int)FoodGuideGraphValues[2]));
-			flexPreview.SetData(17, 7, GetComent(1, (int)FoodGuideGraphValues[3]));
-			flexPreview.SetData(18, 7, GetComent(1, (int)FoodGuideGraphValues[4]));
+			flexPreview.SetData(15, 7, GetComent(2, (int)FoodGuideGraphValues[1]));
+			flexPreview.SetData(16, 7, GetComent(3, (int)FoodGuideGraphValues[2]));
+			flexPreview.SetData(17, 7, GetComent(4, (int)FoodGuideGraphValues[3]));
+			flexPreview.SetData(18, 7, GetComent(5, (int)FoodGuideGraphValues[4]));
 
 			// Only the first category's image index is the value times ten (4.5 gives 45); the
 			// others use the truncated value. Images are set only when the file exists.
@@ -1570,10 +1570,10 @@ namespace NutritionPrint.Forms
 			flexPreview.SetData(18, 6, FoodGuideGraphValues[4]);
 
 			flexPreview.SetData(14, 7, GetComent(1, (int)FoodGuideGraphValues[0]));
-			flexPreview.SetData(15, 7, GetComent(1, (int)FoodGuideGraphValues[1]));
-			flexPreview.SetData(16, 7, GetComent(1, (int)FoodGuideGraphValues[2]));
-			flexPreview.SetData(17, 7, GetComent(1, (int)FoodGuideGraphValues[3]));
-			flexPreview.SetData(18, 7, GetComent(1, (int)FoodGuideGraphValues[4]));
+			flexPreview.SetData(15, 7, GetComent(2, (int)FoodGuideGraphValues[1]));
+			flexPreview.SetData(16, 7, GetComent(3, (int)FoodGuideGraphValues[2]));
+			flexPreview.SetData(17, 7, GetComent(4, (int)FoodGuideGraphValues[3]));
+			flexPreview.SetData(18, 7, GetComent(5, (int)FoodGuideGraphValues[4]));
 
 			Make食事バランスガイド印刷_SetImage(1, (int)(FoodGuideGraphValues[0] * 10));
 			Make食事バランスガイド印刷_SetImage(2, (int)FoodGuideGraphValues[1]);
@@ -1656,10 +1656,10 @@ namespace NutritionPrint.Forms
 			flexPreview.SetData(18, 6, FoodGuideGraphValues[4]);
 
 			flexPreview.SetData(14, 7, GetComent(1, (int)FoodGuideGraphValues[0]));
-			flexPreview.SetData(15, 7, GetComent(1, (int)FoodGuideGraphValues[1]));
-			flexPreview.SetData(16, 7, GetComent(1, (int)FoodGuideGraphValues[2]));
-			flexPreview.SetData(17, 7, GetComent(1, (int)FoodGuideGraphValues[3]));
-			flexPreview.SetData(18, 7, GetComent(1, (int)FoodGuideGraphValues[4]));
+			flexPreview.SetData(15, 7, GetComent(2, (int)FoodGuideGraphValues[1]));
+			flexPreview.SetData(16, 7, GetComent(3, (int)FoodGuideGraphValues[2]));
+			flexPreview.SetData(17, 7, GetComent(4, (int)FoodGuideGraphValues[3]));
+			flexPreview.SetData(18, 7, GetComent(5, (int)FoodGuideGraphValues[4]));
 
 			Make食事バランスガイド印刷_SetImage(1, (int)(FoodGuideGraphValues[0] * 10));
 			Make食事バランスガイド印刷_SetImage(2, (int)FoodGuideGraphValues[1]);

@@ -848,12 +848,12 @@ namespace NutritionPrint.Forms
 
             // コメント
             this.Spread1.ActiveSheet.Cells[14, 5].Value = GetComent(1, (int)lstResult[0]);
-            // All five comment rows use the type 1 table. The value is cut to an int before the
+            // Each comment row uses its own table, types 1 to 5. The value is cut to an int before the
             // lookup, so 3.9 is read as 3. A value outside the table gives an empty comment.
-            this.Spread1.ActiveSheet.Cells[15, 5].Value = GetComent(1, (int)lstResult[1]);
-            this.Spread1.ActiveSheet.Cells[16, 5].Value = GetComent(1, (int)lstResult[2]);
-            this.Spread1.ActiveSheet.Cells[17, 5].Value = GetComent(1, (int)lstResult[3]);
-            this.Spread1.ActiveSheet.Cells[18, 5].Value = GetComent(1, (int)lstResult[4]);
+            this.Spread1.ActiveSheet.Cells[15, 5].Value = GetComent(2, (int)lstResult[1]);
+            this.Spread1.ActiveSheet.Cells[16, 5].Value = GetComent(3, (int)lstResult[2]);
+            this.Spread1.ActiveSheet.Cells[17, 5].Value = GetComent(4, (int)lstResult[3]);
+            this.Spread1.ActiveSheet.Cells[18, 5].Value = GetComent(5, (int)lstResult[4]);
 
             // 画像の切り替え
             Make食事バランスガイド印刷_SetImage(1, (int)(lstResult[0] * 10));
@@ -927,12 +927,12 @@ namespace NutritionPrint.Forms
 
             // コメント
             this.Spread1.ActiveSheet.Cells[14, 5].Value = GetComent(1, (int)lstResult[0]);
-            // Every row uses the type 1 table. Values are cut to int, and a value out of range
+            // Each row uses its own table. Values are cut to int, and a value out of range
             // gives an empty comment.
-            this.Spread1.ActiveSheet.Cells[15, 5].Value = GetComent(1, (int)lstResult[1]);
-            this.Spread1.ActiveSheet.Cells[16, 5].Value = GetComent(1, (int)lstResult[2]);
-            this.Spread1.ActiveSheet.Cells[17, 5].Value = GetComent(1, (int)lstResult[3]);
-            this.Spread1.ActiveSheet.Cells[18, 5].Value = GetComent(1, (int)lstResult[4]);
+            this.Spread1.ActiveSheet.Cells[15, 5].Value = GetComent(2, (int)lstResult[1]);
+            this.Spread1.ActiveSheet.Cells[16, 5].Value = GetComent(3, (int)lstResult[2]);
+            this.Spread1.ActiveSheet.Cells[17, 5].Value = GetComent(4, (int)lstResult[3]);
+            this.Spread1.ActiveSheet.Cells[18, 5].Value = GetComent(5, (int)lstResult[4]);
 
             // 画像の切り替え
             Make食事バランスガイド印刷_SetImage(1, (int)(lstResult[0] * 10));
@@ -1003,11 +1003,11 @@ namespace NutritionPrint.Forms
 
             // コメント
             this.Spread1.ActiveSheet.Cells[14, 5].Value = GetComent(1, (int)lstResult[0]);
-            // All five rows use the type 1 table, with values cut to int.
-            this.Spread1.ActiveSheet.Cells[15, 5].Value = GetComent(1, (int)lstResult[1]);
-            this.Spread1.ActiveSheet.Cells[16, 5].Value = GetComent(1, (int)lstResult[2]);
-            this.Spread1.ActiveSheet.Cells[17, 5].Value = GetComent(1, (int)lstResult[3]);
-            this.Spread1.ActiveSheet.Cells[18, 5].Value = GetComent(1, (int)lstResult[4]);
+            // Each row uses its own table, with values cut to int.
+            this.Spread1.ActiveSheet.Cells[15, 5].Value = GetComent(2, (int)lstResult[1]);
+            this.Spread1.ActiveSheet.Cells[16, 5].Value = GetComent(3, (int)lstResult[2]);
+            this.Spread1.ActiveSheet.Cells[17, 5].Value = GetComent(4, (int)lstResult[3]);
+            this.Spread1.ActiveSheet.Cells[18, 5].Value = GetComent(5, (int)lstResult[4]);
 
             // 画像の切り替え
             Make食事バランスガイド印刷_SetImage(1, (int)(lstResult[0] * 10));
