@@ -2286,7 +2286,7 @@ namespace NutritionPrint.Forms
 		/// <summary>
 		/// Returns the enabled nutrients in pList order, each rounded with the matching
 		/// fintIngredientTomato field as MathService.Round's second argument. A PrNo outside 1–54
-		/// is passed over without using a slot, and unused slots stay 0. Saturated fatty acids (9)
+		/// still takes its slot, which stays 0 like the unused ones. Saturated fatty acids (9)
 		/// are read from foodFat.
 		/// </summary>
 		private double[] SetEiyouChange(List<PrChange> pList, FoodIngredientTomato IngredientTomato, FoodIngredientFatty foodFat)
@@ -2463,6 +2463,9 @@ namespace NutritionPrint.Forms
 							break;
 						case 54:
 							dReturn[i++] = MathService.Round(IngredientTomato.SaltSuitableQuantity, strFoodIngredientTomato.SaltSuitableQuantity);
+							break;
+						default:
+							i++;
 							break;
 					}
 				}

@@ -322,9 +322,8 @@ DataTable dataTable)
             {
                 if (prC.PrKbn == true)
                 {
-                    // The slot index advances only when PrNo matches a listed case. A flagged
-                    // entry with an unmatched PrNo still takes a name slot in the caller but no
-                    // value slot here, so every later value lands one slot earlier than its name.
+                    // The slot index advances for every flagged entry. A flagged entry with an
+                    // unmatched PrNo keeps its value slot at 0, so later values stay beside their names.
                     switch (prC.PrNo)
                     {
                         case (int)PrType.Calorie:
@@ -496,6 +495,7 @@ DataTable dataTable)
                             Denominator[j++] = MathService.Round(IngredientTomato.SaltSuitableQuantity, defIngredientTomato.SaltSuitableQuantity);
                             break;
                         default:
+                            j++;
                             break;
                     }
                 }
