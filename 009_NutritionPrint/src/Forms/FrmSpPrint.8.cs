@@ -259,6 +259,7 @@ namespace NutritionPrint.Forms
             InPrDat.Choavlm = 0;
             InPrDat.Situryoutansui = 0;
             InPrDat.Sasihikitansui = 0;
+            InPrDat.Suiyousei = 0;
             InPrDat.Toualc = 0;
             InPrDat.Calcium = 0;
             InPrDat.Oa = 0;
@@ -329,6 +330,7 @@ namespace NutritionPrint.Forms
             InPrDat.Choavlm = InPrDat.Choavlm + PrDat.Choavlm;
             InPrDat.Situryoutansui = InPrDat.Situryoutansui + PrDat.Situryoutansui;
             InPrDat.Sasihikitansui = InPrDat.Sasihikitansui + PrDat.Sasihikitansui;
+            InPrDat.Suiyousei = InPrDat.Suiyousei + PrDat.Suiyousei;
             InPrDat.Toualc = InPrDat.Toualc + PrDat.Toualc;
             InPrDat.Calcium = InPrDat.Calcium + PrDat.Calcium;
             InPrDat.Oa = InPrDat.Oa + PrDat.Oa;
