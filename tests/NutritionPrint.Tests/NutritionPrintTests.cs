@@ -245,6 +245,19 @@ namespace NutritionPrint.Tests
         }
 
         [Fact]
+        public void NutrientDetailOfADayWithoutLunchNamesEachMealsBlock()
+        {
+            TestDb.Execute(Db, "UPDATE onemealmenudata SET timezoneid = 3 WHERE groupcode = 'T009' AND mealmenudataid = 900902");
+            try
+            {
+                SheetView sheet = Sheet(Print("btnPrintMenu03", "btnDay", DayMenu));
+                Assert.Equal("朝食", sheet.Cells[Find(sheet, "試験の精白米").Item1, 1].Value);
+                Assert.Equal("夕食", sheet.Cells[Find(sheet, "試験のキャベツ").Item1, 1].Value);
+            }
+            finally { TestDb.Execute(Db, "UPDATE onemealmenudata SET timezoneid = 2 WHERE groupcode = 'T009' AND mealmenudataid = 900902"); }
+        }
+
+        [Fact]
         public void NutrientDetailOfAMealMenuGivesEachDishItsFoods()
         {
             SheetView sheet = Sheet(Print("btnPrintMenu03", "btnMeal", Breakfast));

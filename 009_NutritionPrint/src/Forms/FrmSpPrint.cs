@@ -458,24 +458,25 @@ namespace NutritionPrint.Forms
                     SetMagen(j, 1, 6 + wRow - 1 - j + 1, 1);
 
                     //朝昼の場合　昼開始時、朝時間帯を消すため
+                    int wZone = Math.Max(0, Array.IndexOf(meal, data[j - 6, 0]) - 1);
                     if (data[wRow, 0] == "昼")
                     {
                         CelLineCopy(1009, 0, j, 0, 1, 61);
-                        // The name written is for the block just closed, which is why lunch uses
-                        // index 0 (breakfast) and dinner uses index 1.
-                        Spread1.ActiveSheet.Cells[j, 1].Value = NMService.isTimeZone[0].TimeName;
+                        // The name written is for the block just closed, taken from the marker at
+                        // that block's first row.
+                        Spread1.ActiveSheet.Cells[j, 1].Value = NMService.isTimeZone[wZone].TimeName;
                     }
                     //夕方の場合　夕開始時、昼時間帯を消すため
                     if (data[wRow, 0] == "夕")
                     {
                         CelLineCopy(1009, 0, j, 0, 1, 61);
-                        Spread1.ActiveSheet.Cells[j, 1].Value = NMService.isTimeZone[1].TimeName;
+                        Spread1.ActiveSheet.Cells[j, 1].Value = NMService.isTimeZone[wZone].TimeName;
                     }
                     //間食の場合　間食開始時、夕時間帯を消すため
                     if (data[wRow, 0] == "間")
                     {
                         CelLineCopy(1009, 0, j, 0, 1, 61);
-                        Spread1.ActiveSheet.Cells[j, 1].Value = NMService.isTimeZone[2].TimeName;
+                        Spread1.ActiveSheet.Cells[j, 1].Value = NMService.isTimeZone[wZone].TimeName;
                     }
 
                     // The next block begins at the sheet row of this marker.
