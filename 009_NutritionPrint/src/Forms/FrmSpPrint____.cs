@@ -272,9 +272,10 @@ namespace NutritionPrint.Forms
                     }
                 }
                 // A rowNum of 4 or less means nothing was written past the header for this meal
-                // time, so the active sheet is hidden.
-                if (rowNum > 4)
+                // time; when no earlier meal time wrote either, the active sheet is hidden.
+                if (rowNum > 4 || SheetFlag != 0)
                 {
+                    Spread1.ActiveSheet.Visible = true;
                     // nSheetCount starts at 0 and is only reassigned when it is already above 0,
                     // so the active sheet index at the end is always 0.
                     if (nSheetCount > 0)
