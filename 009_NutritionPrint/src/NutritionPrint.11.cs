@@ -145,6 +145,8 @@ namespace NutritionPrint
                         NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I3083", NutritionService.Enums.MessageType.ExclamationMessage);
                     }
                 }
+                if (!bMerge)
+                    WriteBuffer[mRow, 0] = sTimeZone[gFlg];
                 // The meal's subtotal is written, then folded into the day total and reset, so the
                 // next meal starts from zero.
                 Make食品単位印刷_SetWriteBuf(ref WriteBuffer, mRow, "計", "", dFoodGroupInfo);

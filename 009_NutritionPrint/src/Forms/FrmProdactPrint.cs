@@ -438,6 +438,10 @@ namespace NutritionPrint.Forms
 						}
 					}
 				}
+				if (flgFirst == false)
+				{
+					SyokujiDataValue[wRow, 0] = SyokujiName[KondateRecord];
+				}
 				// Each meal closes with a 計 row of its unit sums. These are added into the day
 				// totals in dKeiList2 and then reset for the next meal.
 				Make食品単位印刷_SetWriteBuf(ref SyokujiDataValue, wRow, "計", "", dKeiList1);

@@ -966,6 +966,11 @@ namespace NutritionPrint.Forms
                         }
                     }
                 }
+                if (flgDaitai == false)
+                {
+                    data[idNumber,
+                         0] = daitakai[ittr];
+                }
                 // Every meal ends with a 計 row of its unit subtotals. These then roll into ugokei2
                 // and are zeroed for the next meal.
                 Make食品単位印刷_SetWriteBuf(ref data, ref datad, idNumber, "計", "", ugokei);
@@ -994,8 +999,8 @@ namespace NutritionPrint.Forms
             // Buffer row r maps to sheet row 4 + r. Any meal letter other than 朝 starts a new
             // block, so the row above it is the previous meal's 計 row. The block from mey down to
             // that row is merged in column 1 and named from isTimeZone by position, breakfast
-            // first. This assumes every meal table has at least one row; otherwise the names
-            // shift. isTimeZone needs four entries.
+            // first. An empty meal carries its letter on its 計 row, so every meal has its own
+            // block. isTimeZone needs four entries.
             for (idNumber = 0;
                  idNumber < mex;
                  idNumber++)
