@@ -98,6 +98,7 @@ public partial class NutritionPrint : UserControl
                 usSearchMealOnly1.Enabled = false;
                 usStatisticsSearch1.Visible = true;
                 usStatisticsSearch1.Enabled = true;
+                usStatisticsSearch1.ScrappageRateShow = true;
                 // This instance is local and is never attached to the form. The panel on the form
                 // is usStatisticsSearch1.
                 StatisticsSearch usStatisticsSearch = new StatisticsSearch(SearchType.Supplies, 0);
