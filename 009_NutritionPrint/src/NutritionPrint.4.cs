@@ -628,7 +628,7 @@ namespace NutritionPrint
             // above the new energy-row position are removed and the summary shifts up. The range
             // is taken from kaishiLine values found before any deletion, so this must stay the
             // last row-changing step.
-            oCell.get_Range(kaishiLine[2].ToString() + ":" + kaishiLine[5].ToString(), System.Reflection.Missing.Value).Delete(Microsoft.Office.Interop.Excel.XlDeleteShiftDirection.xlShiftUp);
+            oCell.get_Range(kaishiLine[2].ToString() + ":" + (kaishiLine[5] - 1).ToString(), System.Reflection.Missing.Value).Delete(Microsoft.Office.Interop.Excel.XlDeleteShiftDirection.xlShiftUp);
 
             #region appNull
             if (tempCell != null)
