@@ -61,7 +61,7 @@ namespace NutritionPrint
             ArrayList alMaterial = new ArrayList();
 
             // 食種で繰り返し
-            for (int i = 0; i < dataTable.Rows.Count - 1; i++)
+            for (int i = 0; i < dataTable.Rows.Count; i++)
             {
                 dr = dataTable.Rows[i];
                 v = (string)dr[3];
@@ -263,10 +263,10 @@ namespace NutritionPrint
             // 材料行を下から上に見ていき、最後の記入行より下の空行を削除
             for (int i = kenSu; i > 0; i--)
             {
-                // Block i spans rows (i-1)*53+50 to i*53+49. For example, block 1 is 50–102 and
-                // block 2 is 103–155.
-                rowOmitStart = (i - 1) * 53 + 50;
-                rowOmitEnd = (i * 53) + 49;
+                // Block i spans rows (i-1)*53+51 to i*53+50. For example, block 1 is 51–103 and
+                // block 2 is 104–156.
+                rowOmitStart = (i - 1) * 53 + 51;
+                rowOmitEnd = (i * 53) + 50;
                 for (int i2 = rowOmitEnd; i2 >= rowOmitStart; i2--)
                 {
                     v = rg[i2, 5].ToString();
