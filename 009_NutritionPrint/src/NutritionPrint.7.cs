@@ -239,6 +239,7 @@ namespace NutritionPrint
                 {
                     int num14 = ((k - 1) * 0x36) + 2;
                     int num15 = k * 0x36;
+                    lineNo = num14 + 3;
                     for (int m = num15; m >= num14; m--)
                     {
                         Range range6 = (Range)range[m, 5];
@@ -246,7 +247,7 @@ namespace NutritionPrint
                         if (str6.Trim() != "")
                         {
                             // Keeps one row after the last weight or unit row. If no such row is
-                            // found, lineNo keeps its earlier value.
+                            // found, the block is kept down to one row after the material heading.
                             lineNo = m + 1;
                             break;
                         }
