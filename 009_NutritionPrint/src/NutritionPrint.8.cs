@@ -284,7 +284,7 @@ namespace NutritionPrint
 
             // Releases the COM references so that Excel can close. Only the last Range held in
             // oRangeL and oRangeS is released.
-            if (oRng != null) { Marshal.ReleaseComObject(oRng); }
+            if (oRng != null) { Marshal.ReleaseComObject(oRng); oRng = null; }
             if (rSheet != null) { Marshal.ReleaseComObject(rSheet); }
             if (oRangeL != null) { Marshal.ReleaseComObject(oRangeL); }
             if (oRangeS != null) { Marshal.ReleaseComObject(oRangeS); }
