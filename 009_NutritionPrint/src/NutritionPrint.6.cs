@@ -267,6 +267,7 @@ namespace NutritionPrint
                 // block 2 is 104–156.
                 rowOmitStart = (i - 1) * 53 + 51;
                 rowOmitEnd = (i * 53) + 50;
+                mateCnt = rowOmitStart + 2;
                 for (int i2 = rowOmitEnd; i2 >= rowOmitStart; i2--)
                 {
                     v = rg[i2, 5].ToString();

@@ -256,8 +256,9 @@ namespace NutritionPrint
                 itmp[1] = (j - 1) * 54 + 2;
                 itmp[2] = j * 54;
                 // Scans each block upward to find the last row with text in column 5. The rows
-                // from two below that row to the block end are removed. If the column is empty, c
-                // keeps its earlier value.
+                // from two below that row to the block end are removed. If the column is empty,
+                // the block is kept down to one row after the material heading.
+                c = itmp[1] + 3;
                 for (int i = itmp[2]; i >= itmp[1]; i--)
                 {
                     oRangeS = (Excel.Range)oRng[i, 5];

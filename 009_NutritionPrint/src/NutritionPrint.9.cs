@@ -67,6 +67,7 @@ namespace NutritionPrint
 					if (col3.Trim() == "★")
 					{
 						recipeCount++;
+						changeOrder = 0;
 					}
 					if (recipeCount > 0)
 					{
@@ -181,24 +182,24 @@ namespace NutritionPrint
 			{
 				if (query.FoodNumber.Trim() == "★")
 				{
-					// A recipe header row sits at ID*5-3. For example, recipe 1 is at row 2 and
-					// recipe 2 at row 7, with the item name and pretreatment two rows below it.
-					iRow = query.ID * 5 - 3;
+					// A recipe header row sits at (ID-1)*54+2. For example, recipe 1 is at row 2 and
+					// recipe 2 at row 56, with the item name and pretreatment two rows below it.
+					iRow = (query.ID - 1) * 54 + 2;
 					rRange.Cells[iRow, 2] = query.MaterialName;
 					rRange.Cells[iRow + 2, 13] = query.ItemName;
 					rRange.Cells[iRow + 2, 9] = query.Pretreatment;
 				}
 				else if (query.GroupName != "")
 				{
-					// Ingredient rows use ID*5 plus the running Order, and Order never resets
-					// between recipes. So rows keep climbing down the sheet across all recipes.
-					iRow = query.ID * 5 + query.Order - 1;
+					// Ingredient rows use the recipe's 54-row block start plus the Order, and
+					// Order restarts at each recipe.
+					iRow = (query.ID - 1) * 54 + query.Order + 4;
 					rRange.Cells[iRow, 2] = query.GroupName;
 					rRange.Cells[iRow, 6] = "";
 				}
 				else if (query.Parentheses != "")
 				{
-					iRow = query.ID * 5 + query.Order - 1;
+					iRow = (query.ID - 1) * 54 + query.Order + 4;
 					rRange.Cells[iRow, 2] = query.Parentheses;
 					rRange.Cells[iRow, 3] = query.MaterialName;
 					// When a standard unit is set, it overwrites the weight just written in column
@@ -212,13 +213,13 @@ namespace NutritionPrint
 				}
 				else if (query.StandardUnit != "" && NutritionService.Classes.NMService.isSunitDsp)
 				{
-					iRow = query.ID * 5 + query.Order - 1;
+					iRow = (query.ID - 1) * 54 + query.Order + 4;
 					rRange.Cells[iRow, 5] = query.StandardUnit;
 					rRange.Cells[iRow, 6] = "";                                         
 				}
 				else
 				{
-					iRow = query.ID * 5 + query.Order - 1;
+					iRow = (query.ID - 1) * 54 + query.Order + 4;
 					rRange.Cells[iRow, 3] = query.MaterialName;
 					rRange.Cells[iRow, 5] = query.Weight;
 				}
@@ -240,6 +241,7 @@ namespace NutritionPrint
 				iRowEnd = i * 54;
 				// The scan goes upward to the last non-empty cell in column 5 of the block, and
 				// the rows below it, down to the block end, are removed.
+				iRow = iRowBegin;
 				for (int j = iRowEnd; j >= iRowBegin; j--)
 				{
 					strFinalRow = rRange.Cells[j, 5].ToString();
@@ -251,8 +253,7 @@ namespace NutritionPrint
 						break;
 					}
 				}
-				// If no cell was found, iRow keeps its value from before, so the deleted range
-				// depends on the earlier pass.
+				// If no cell was found, the rows after the block's first row are removed.
 				iRow += 1;
 				rSheet.get_Range(iRow + ":" + iRowEnd).Delete(Microsoft.Office.Interop.Excel.XlDeleteShiftDirection.xlShiftUp);
 			}
