@@ -293,6 +293,8 @@ namespace NutritionPrint
                         // match the menu named in the confirmation message.
                         Get_OneDayPrintData(oneDayMenuData.OneDayMenuID, ref dtMaster, ref dtBreakFast, ref dtLunch, ref dtDinner, ref dtMid, ref ds, ref oneDayMenuData);
                         searchType = SearchType.Day;
+                        if (btn.Text == "献立表印刷") 献立表印刷(oneDayMenuData.OneDayMenuID);
+                        else 検索簿印刷(oneDayMenuData.OneDayMenuID);
                     }
                     else
                     {

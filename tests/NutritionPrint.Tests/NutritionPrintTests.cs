@@ -546,5 +546,17 @@ namespace NutritionPrint.Tests
             Assert.Equal("601", Right(Sheet(shown), "合計", 3));
             tab.FindForm().Close();
         }
+
+        [Fact]
+        public void MenuTableReusesTheLoadedDayMenuWhenTheUserAgrees()
+        {
+            NutritionPrint tab = OpenTab();
+            Print("btnPrintMenu03", "btnDay", DayMenu, tab: tab);
+            Shown shown = Run(() => Field<Button>(tab, "btnPrintMenu01").PerformClick());
+            Assert.Equal("引き続き、献立表印刷で\n　一日献立\n　「試験の一日」\n\nを印刷しますか？", Assert.Single(shown.Messages).Trim());
+            Assert.Equal("献立表", Assert.Single(shown.Reports).Text);
+            Assert.Equal("601", Right(Sheet(shown), "合計", 2));
+            tab.FindForm().Close();
+        }
     }
 }
