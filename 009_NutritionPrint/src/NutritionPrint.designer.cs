@@ -209,7 +209,7 @@ namespace NutritionPrint
 			cells[row + 6, 47] = rate9;
 			cells[row + 7, 47] = rate10;
 			cells[headerRows[1], 1] = "";
-			int energyRow = headerRows[5];
+			int energyRow = headerRows[5] - 1;
 			cells.get_Range(headerRows[2].ToString() + ":" + energyRow.ToString(), Missing.Value).Delete(XlDeleteShiftDirection.xlShiftUp);
 			if (valueCell != null)
 			{
