@@ -115,6 +115,7 @@ namespace NutritionPrint
                     if (wStr.Trim() == "★")
                     {
                         wHuka_Order = wHuka_Order + 1;
+                        wShitei = 0;
                     }
 
                     // Rows before the first ★ have no dish to belong to, so they are skipped.
