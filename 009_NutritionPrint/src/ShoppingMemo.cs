@@ -314,9 +314,10 @@ namespace NutritionPrint
                     {
                         // FoodGroupID is read as a 16-bit integer. A header row is added only when
                         // the ID differs from the previous record's.
-                        if (intFoodGroupID != dtrRecord.GetInt16(dtrRecord.GetOrdinal("FoodGroupID")))
+                        int intRecordGroupID = dtrRecord.IsDBNull(dtrRecord.GetOrdinal("FoodGroupID")) ? int.MinValue : dtrRecord.GetInt16(dtrRecord.GetOrdinal("FoodGroupID"));
+                        if (intFoodGroupID != intRecordGroupID)
                         {
-                            intFoodGroupID = dtrRecord.GetInt16(dtrRecord.GetOrdinal("FoodGroupID"));
+                            intFoodGroupID = intRecordGroupID;
 
                             flxItem.Rows.Count = flxItem.Rows.Count + 1;
                             int intRow = flxItem.Rows.Count - 1;
