@@ -186,6 +186,9 @@ namespace NutritionService.Forms
         public static void ExPreview(this C1FlexGrid flex, string title = "")
         {
             //ページ数を集計する為に、イベント追加
+            flex.PrintParameters.PrintDocument.BeginPrint -= new PrintEventHandler(PrintDocument_BeginPrint);
+            flex.PrintParameters.PrintDocument.PrintPage -= new PrintPageEventHandler(PrintDocument_PrintPage);
+            flex.PrintParameters.PrintDocument.EndPrint -= new PrintEventHandler(PrintDocument_EndPrint);
             flex.PrintParameters.PrintDocument.BeginPrint += new PrintEventHandler(PrintDocument_BeginPrint);
             flex.PrintParameters.PrintDocument.PrintPage += new PrintPageEventHandler(PrintDocument_PrintPage);
             flex.PrintParameters.PrintDocument.EndPrint += new PrintEventHandler(PrintDocument_EndPrint);
@@ -424,9 +427,13 @@ namespace NutritionService.Forms
         /// <param name="e">印刷ドキュメントのイベントデータ</param>
         static void CustomNumberPageF_ValueChanged(object sender, EventArgs e)
         {
-            // Raises the end page's minimum to the start page and moves the end page with it, so
-            // the range never runs backwards: with From 5 and To 3, To becomes 5. Nothing changes
-            // while either box is empty.
+            // Sets the end page's minimum to the start page, up or down, and moves the end page up
+            // with it, so the range never runs backwards: with From 5 and To 3, To becomes 5.
+            // Nothing changes while the start box is empty.
+            if (CustomNumberPageF.Value.HasValue)
+            {
+                CustomNumberPageT.MinValue = CustomNumberPageF.Value.Value;
+            }
             if (CustomNumberPageT.Value < CustomNumberPageF.Value && CustomNumberPageT.Value.HasValue && CustomNumberPageF.Value.HasValue)
             {
                 CustomNumberPageT.MinValue = CustomNumberPageF.Value.Value;
@@ -443,11 +450,14 @@ namespace NutritionService.Forms
         {
             // Cleared first so the page-counting handlers ignore the pages sent to the printer.
             IsPreview = false;
-            PrintDoc.PrinterSettings.PrintRange = PrintRange.SomePages;
-            // Both page boxes must hold a value here, because reading Value of an empty nullable
-            // throws InvalidOperationException.
-            PrintDoc.PrinterSettings.FromPage = (int)CustomNumberPageF.Value.Value;
-            PrintDoc.PrinterSettings.ToPage = (int)CustomNumberPageT.Value.Value;
+            PrintDoc.PrinterSettings.PrintRange = CustomRadioPrintAll.Checked ? PrintRange.AllPages : PrintRange.SomePages;
+            // When a range is chosen, both page boxes must hold a value here, because reading
+            // Value of an empty nullable throws InvalidOperationException.
+            if (!CustomRadioPrintAll.Checked)
+            {
+                PrintDoc.PrinterSettings.FromPage = (int)CustomNumberPageF.Value.Value;
+                PrintDoc.PrinterSettings.ToPage = (int)CustomNumberPageT.Value.Value;
+            }
             // The built-in print button is hidden, so its protected OnClick is called through
             // reflection to run the dialog's own print action with the chosen range.
             DefaultToolStripPrint.GetType().InvokeMember("OnClick", System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, DefaultToolStripPrint, new object[] { EventArgs.Empty });
