@@ -115,8 +115,8 @@ namespace NutritionWeekMenu.Forms
                         {
                             // Rows that open or close a bracket are locked so the bracket mark
                             // cannot be changed by typing.
-                            if (this.grdFoodList[this.grdFoodList.Row, startCol + COL_GROUP_WAK].ToString() == paranthesisStart
-                                || this.grdFoodList[this.grdFoodList.Row, startCol + COL_GROUP_WAK].ToString() == paranthesisEnd)
+                            if (Convert.ToString(this.grdFoodList[this.grdFoodList.Row, startCol + COL_GROUP_WAK]) == paranthesisStart
+                                || Convert.ToString(this.grdFoodList[this.grdFoodList.Row, startCol + COL_GROUP_WAK]) == paranthesisEnd)
                             {
                                 //括弧end,startの行
                                 this.grdFoodList.Rows[this.grdFoodList.Row].AllowEditing = false;
@@ -253,10 +253,11 @@ namespace NutritionWeekMenu.Forms
                         result = false;
                     }
                     //食品がある
-                    else if (this.grdFoodList.GetData(this.grdFoodList.Row, Col + COL_FOODNO).ToString().Trim().Length > 0)
+                    else if (this.grdFoodList.Row + 1 < this.grdFoodList.Rows.Count
+                        && this.grdFoodList.GetData(this.grdFoodList.Row, Col + COL_FOODNO).ToString().Trim().Length > 0)
                     {
-                        // Row - 1 and Row + 1 are read without bounds checks, so this relies on
-                        // the current row having neighbours in the grid.
+                        // Row + 1 exists (checked above); Row - 1 is read without a bounds check,
+                        // so this relies on the current row having a row above it.
                         if (this.grdFoodList.GetData(this.grdFoodList.Row - 1, Col + COL_FOODNO).ToString() == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
                         {
                             //一つ前の食品が献立記号の場合を判定
@@ -302,7 +303,7 @@ namespace NutritionWeekMenu.Forms
                             else if (this.grdFoodList.GetData(this.grdFoodList.Row - 1, Col + COL_GROUP_NAME) == null)
                             {
                                 //一つ前の摘要欄のがnullの場合
-                                result = true;
+                                result = Convert.ToString(this.grdFoodList.GetData(this.grdFoodList.Row + 1, Col + COL_GROUP_NAME)).Trim().Length == 0;
                             }
                             //一つ前の摘要欄に入力がある場合は、編集不可
                             else if (this.grdFoodList.GetData(this.grdFoodList.Row - 1, Col + COL_GROUP_NAME).ToString().Trim().Length > 0)
@@ -330,7 +331,7 @@ namespace NutritionWeekMenu.Forms
                                 }
                             }
                             //下の食品がある場合は編集可
-                            if (this.grdFoodList.GetData(this.grdFoodList.Row + 1, Col + COL_FOODNO) != null
+                            else if (this.grdFoodList.GetData(this.grdFoodList.Row + 1, Col + COL_FOODNO) != null
                                 && this.grdFoodList.GetData(this.grdFoodList.Row + 1, Col + COL_FOODNO).ToString().Trim().Length > 0)
                             {
                                 result = true;
@@ -559,7 +560,7 @@ namespace NutritionWeekMenu.Forms
                 {
                     // Empty food number and amount cells are filled so later ToString calls do not
                     // hit null.
-                    this.grdFoodList[this.grdFoodList.Row, startCol + COL_FOODNO] = 0;
+                    this.grdFoodList[this.grdFoodList.Row, startCol + COL_FOODNO] = "";
                 }
                 if (this.grdFoodList[this.grdFoodList.Row, startCol + COL_NUM] == null)
                 {
@@ -600,10 +601,10 @@ namespace NutritionWeekMenu.Forms
             {
                 int startCol = this.GetColStart(), col = this.GetColNo();
 
-                // Enter opens the food search only on a row whose food number is blank; GetData
-                // must not be null here.
-                if (this.grdFoodList.GetData(this.grdFoodList.Row,
-                                             startCol + COL_FOODNO).ToString().Trim().Length != 0)
+                // Enter opens the food search only on a row whose food number is blank; a null
+                // cell counts as blank.
+                if (Convert.ToString(this.grdFoodList.GetData(this.grdFoodList.Row,
+                                             startCol + COL_FOODNO)).Trim().Length != 0)
                 {
                     return;
                 }
