@@ -67,7 +67,7 @@ namespace NutritionWeekMenu.Forms
 
             int TimeDivId = 0;
 
-            int AddCnt = 1;
+            int AddCnt = 0;
 
             oneMealMenuDataList = new List<OneMealMenuData>();
             oneItemMenuDataList = new List<OneItemMenuData>();
@@ -137,10 +137,10 @@ namespace NutritionWeekMenu.Forms
 
                         oneMealMenuMaster = new OneMealMenuMaster();
 
-                        // Unlike the data-ID check above, this one does not test for an empty
-                        // string. An empty cell therefore reaches Convert.ToInt32 and throws a
-                        // FormatException.
+                        // Like the data-ID check above, an empty cell leaves the master ID at its
+                        // default.
                         if (grdFoodList.Rows[i][Col + COL_MEALID] != null &&
+                            grdFoodList.Rows[i][Col + COL_MEALID].ToString().Length > 0 &&
                             Convert.ToInt32(grdFoodList.Rows[i][Col + COL_MEALID].ToString()) > 0)
                         {
                             oneMealMenuMaster.MealMenuMasterID = Convert.ToInt32(grdFoodList.Rows[i][Col + COL_MEALID].ToString());
@@ -422,8 +422,8 @@ namespace NutritionWeekMenu.Forms
                 }
             }
             // The last meal is never closed inside the loop, because no later time-slot change
-            // occurs, so it is closed here. If no row was counted, AddCnt stays at its initial 1,
-            // and oneMealMenuData is still null, so this block would throw.
+            // occurs, so it is closed here. If no row was counted, AddCnt stays at its initial 0,
+            // so this block is skipped.
             if (AddCnt > 0)
             {
                 oneMealMenuData.ObjOneMealMenuMaster = oneMealMenuMaster;
