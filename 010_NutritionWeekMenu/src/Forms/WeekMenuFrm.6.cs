@@ -474,7 +474,7 @@ namespace NutritionWeekMenu.Forms
         private void InsertItem(int Col, int ColNo)
         {
             // Rows with an empty food name are ignored, so the editor opens only for a named row.
-            if (grdFoodList.GetData(grdFoodList.Row, Col + COL_FOODNAME).ToString().Trim() != "")
+            if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row, Col + COL_FOODNAME)).Trim() != "")
             {
                 int TimeDivID = GetTimeDivId(Convert.ToString(grdFoodList.GetData(grdFoodList.Row, COL_TIME)));
 
