@@ -69,7 +69,7 @@ namespace NutritionWeekMenu.Forms
                                 return;
                             }
 
-                            if (this.grdFoodList.Rows[this.grdFoodList.Row][COL_TIME] != this.grdFoodList.Rows[this.grdFoodList.Row - 1][COL_TIME])
+                            if (Convert.ToString(this.grdFoodList.Rows[this.grdFoodList.Row][COL_TIME]) != Convert.ToString(this.grdFoodList.Rows[this.grdFoodList.Row - 1][COL_TIME]))
                             {
                                 return;
                             }
@@ -165,11 +165,11 @@ namespace NutritionWeekMenu.Forms
                             // The group reaches the final grid row, so there is nothing below it
                             // to swap with.
                             if (intLastRow_1 == this.grdFoodList.Rows.Count - 1) return;
-                            if (this.grdFoodList.Rows[this.grdFoodList.Row][COL_TIME] != this.grdFoodList.Rows[intLastRow_1 + 1][COL_TIME]) return;
+                            if (Convert.ToString(this.grdFoodList.Rows[this.grdFoodList.Row][COL_TIME]) != Convert.ToString(this.grdFoodList.Rows[intLastRow_1 + 1][COL_TIME])) return;
 
-                            // Only rows up to intLastRow_1 - 1 are saved. The end row itself is
-                            // not part of the copied block.
-                            for (int i = this.grdFoodList.Row; i < intLastRow_1; i++)
+                            // Rows up to intLastRow_1 are saved. The end row itself is part of
+                            // the copied block.
+                            for (int i = this.grdFoodList.Row; i <= intLastRow_1; i++)
                             {
                                 for (int j = Col; j < Col + GRD_COL; j++)
                                 {
@@ -276,7 +276,7 @@ namespace NutritionWeekMenu.Forms
                             return;
                         }
 
-                        if (this.grdFoodList.Rows[this.grdFoodList.Row][COL_TIME] != this.grdFoodList.Rows[this.grdFoodList.Row - 1][COL_TIME])
+                        if (Convert.ToString(this.grdFoodList.Rows[this.grdFoodList.Row][COL_TIME]) != Convert.ToString(this.grdFoodList.Rows[this.grdFoodList.Row - 1][COL_TIME]))
                         {
                             return;
                         }
@@ -711,6 +711,10 @@ namespace NutritionWeekMenu.Forms
                         this.grdFoodList.Rows[i][j] = this.grdFoodList.Rows[i + 1][j];
                     }
                 }
+                for (int j = Col + 1; j < Col + GRD_COL; j++)
+                {
+                    this.grdFoodList.Rows[lastrow][j] = "";
+                }
 
                 // Both the dish's star row and the meal's first row get 0 in their add columns
                 // after the change.
@@ -749,9 +753,9 @@ namespace NutritionWeekMenu.Forms
                         break;
                     }
                 }
-                int nextRow = Lastrow;
+                int nextRow = Lastrow + 1;
 
-                for (int i = this.grdFoodList.Row + 1; i < Lastrow; i++)
+                for (int i = this.grdFoodList.Row + 1; i <= Lastrow; i++)
                 {
                     if (Convert.ToString(this.grdFoodList.GetData(i, Col + COL_FOODNO)) == ITEM_MENU_NAME_STAR)
                     {
@@ -762,7 +766,7 @@ namespace NutritionWeekMenu.Forms
 
                 // When no later star row is found in the meal, the dish is the meal's last one.
                 // Its rows up to the meal end are cleared.
-                if (nextRow == Lastrow)
+                if (nextRow > Lastrow)
                 {
                     for (int i = this.grdFoodList.Row; i <= Lastrow; i++)
                     {
