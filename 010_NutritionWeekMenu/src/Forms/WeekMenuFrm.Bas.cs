@@ -304,9 +304,12 @@ namespace NutritionWeekMenu.Forms
             // This call is made for its side effects only; its return value is discarded.
             GetColNo();
 
-            // A new TextBox is created and configured here but never attached to the grid editor
-            // in this method.
-            var clsTxtBox = new TextBox();
+            // The grid's current editor is configured here when it is a TextBox.
+            var clsTxtBox = this.grdFoodList.Editor as TextBox;
+            if (clsTxtBox == null)
+            {
+                return;
+            }
             if (e.Col == startCol + COL_NUM)
             {
                 // The quantity length limit is the number of digits in NMService.MaxCons. For
@@ -322,6 +325,12 @@ namespace NutritionWeekMenu.Forms
                 clsTxtBox.MaxLength = 20;
                 // Hiragana mode starts name entry in Japanese input by default.
                 clsTxtBox.ImeMode = ImeMode.Hiragana;
+            }
+            else
+            {
+                // The editor is shared by all columns, so the other columns get its defaults back.
+                clsTxtBox.MaxLength = 32767;
+                clsTxtBox.ImeMode = ImeMode.Inherit;
             }
         }
 
