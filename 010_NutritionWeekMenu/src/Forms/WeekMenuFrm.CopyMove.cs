@@ -141,9 +141,9 @@ namespace NutritionWeekMenu.Forms
                     //移動先が和になっていない場合
                     //</summary>
                 case 2:
-                    // Unlike the move up, the move down has no bottom bounds check, so it relies
-                    // on the row below existing.
+                    // The move down checks that a row below exists before it uses that row.
                     if (intSelectRow > 0 &&
+                        this.grdFoodList.Row + 1 < this.grdFoodList.Rows.Count &&
                         this.grdFoodList.Rows[this.grdFoodList.Row][Col + COL_FOODNO].ToString() !=
                         ITEM_MENU_NAME_STAR)
                     {
@@ -164,8 +164,8 @@ namespace NutritionWeekMenu.Forms
                         }
 
                         //配膳区分が「＊」の行の場合
-                        if (this.grdFoodList.Rows[this.grdFoodList.Row + 1][Col + COL_FOODNO].
-                            ToString() == ITEM_MENU_NAME_STAR)
+                        if (Convert.ToString(this.grdFoodList.Rows[this.grdFoodList.Row + 1][Col + COL_FOODNO]) ==
+                            ITEM_MENU_NAME_STAR)
                         {
                             return;
                         }
@@ -235,7 +235,7 @@ namespace NutritionWeekMenu.Forms
                         // intTp stays at 1 and row 1 is treated as the top.
                         for (var Cnt2 = this.grdFoodList.Row - 1; Cnt2 > 0; Cnt2--)
                         {
-                            if (this.grdFoodList.Rows[Cnt2][Col + COL_FOODNO].ToString() ==
+                            if (Convert.ToString(this.grdFoodList.Rows[Cnt2][Col + COL_FOODNO]) ==
                                 ITEM_MENU_NAME_STAR)
                             {
                                 intTp = Cnt2;
@@ -247,7 +247,7 @@ namespace NutritionWeekMenu.Forms
                         // 対象行取得
                         for (Cnt = Col; Cnt < Col + GRD_COL; Cnt++)
                         {
-                            strGrd[intCnt] = this.grdFoodList.Rows[this.grdFoodList.Row][Cnt].ToString();
+                            strGrd[intCnt] = Convert.ToString(this.grdFoodList.Rows[this.grdFoodList.Row][Cnt]);
                             intCnt++;
                         }
 
@@ -287,9 +287,9 @@ namespace NutritionWeekMenu.Forms
                         // neither is found, the last grid row is used.
                         for (var Cnt2 = this.grdFoodList.Row + 1; Cnt2 < this.grdFoodList.Rows.Count; Cnt2++)
                         {
-                            if (this.grdFoodList.Rows[Cnt2][Col + COL_FOODNO].ToString() ==
+                            if (Convert.ToString(this.grdFoodList.Rows[Cnt2][Col + COL_FOODNO]) ==
                                 ITEM_MENU_NAME_STAR ||
-                                this.grdFoodList.Rows[Cnt2][Col + COL_FOODNO].ToString().Trim().Length ==
+                                Convert.ToString(this.grdFoodList.Rows[Cnt2][Col + COL_FOODNO]).Trim().Length ==
                                 0)
                             {
                                 intTp = Cnt2;
@@ -301,7 +301,7 @@ namespace NutritionWeekMenu.Forms
                         // 対象行取得
                         for (Cnt = Col; Cnt < Col + GRD_COL; Cnt++)
                         {
-                            strGrd[intCnt] = this.grdFoodList.Rows[this.grdFoodList.Row][Cnt].ToString();
+                            strGrd[intCnt] = Convert.ToString(this.grdFoodList.Rows[this.grdFoodList.Row][Cnt]);
                             intCnt++;
                         }
 
