@@ -359,7 +359,7 @@ namespace NutritionWeekMenu.Forms
                 #endregion
 
                 //標準単位確認
-                FoodStandardUnit fsu = FoodStandardUnitManager.GetItem(grdFoodList.GetData(grdFoodList.Row, i + COL_FOODNO).ToString(),
+                FoodStandardUnit fsu = FoodStandardUnitManager.GetItem(Convert.ToString(grdFoodList.GetData(grdFoodList.Row, i + COL_FOODNO)),
                     NMService.ConvertToDouble(grdFoodList.GetData
                     (grdFoodList.Row, i + COL_NUM).ToString()));
                 if (fsu == null)
@@ -382,14 +382,15 @@ namespace NutritionWeekMenu.Forms
                 if (grdFoodList.GetData(grdFoodList.Row, i + COL_GROUP_NAME).ToString().Trim().Length > 0)
                 {
                     grdFoodList.SetData(grdFoodList.Row, i + COL_GROUP_WAK, paranthesisStart);
-                    if (grdFoodList.GetData(grdFoodList.Row + 1, i + COL_GROUP_WAK) != null)
+                    if (grdFoodList.Row + 1 < grdFoodList.Rows.Count &&
+                        grdFoodList.GetData(grdFoodList.Row + 1, i + COL_GROUP_WAK) != null)
                     {
                         if (grdFoodList.GetData(grdFoodList.Row + 1, i + COL_GROUP_WAK).ToString().Trim().Length <= 0)
                         {
                             grdFoodList.SetData(grdFoodList.Row + 1, i + COL_GROUP_WAK, paranthesisEnd);
                         }
                     }
-                    else
+                    else if (grdFoodList.Row + 1 < grdFoodList.Rows.Count)
                     {
                         grdFoodList.SetData(grdFoodList.Row + 1, i + COL_GROUP_WAK, paranthesisEnd);
                     }
@@ -417,6 +418,10 @@ namespace NutritionWeekMenu.Forms
                         {
                             grdFoodList.SetData(ss, i + COL_GROUP_WAK, paranthesisCont);
                         }
+                    }
+                    else if (Convert.ToString(grdFoodList.GetData(ss, i + COL_FOODNO)) == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
+                    {
+                        break;
                     }
                     else
                     {
@@ -528,7 +533,7 @@ namespace NutritionWeekMenu.Forms
                 // above that header are left untouched.
                 for (int ss = row - 1; ss > 0; ss--)
                 {
-                    if (grdFoodList.GetData(ss, col + COL_FOODNO).ToString() == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
+                    if (Convert.ToString(grdFoodList.GetData(ss, col + COL_FOODNO)) == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
                     {
                         grdFoodList.SetData(ss, col + COL_GROUP_WAK, "");
                         break;
