@@ -152,16 +152,32 @@ namespace NutritionWeekMenu.Forms
         }
 
         /// <summary>
-        /// Applies the colour through a style named BlueCell, whatever colour is passed. Bounds are
-        /// inclusive.
+        /// Applies the colour through styles named from BlueCell, whatever colour is passed. Each
+        /// cell keeps its existing formatting. Bounds are inclusive.
         /// </summary>
         private void SetColor(System.Drawing.Color pColor, int row, int col, int row2, int col2)
         {
             CellRange cr;
             CellStyle cs = flexPreview.Styles.Add("BlueCell");
             cs.BackColor = pColor;
-            cr = flexPreview.GetCellRange(row, col, row2, col2);
-            cr.Style = cs;
+            for (int r = row; r <= row2; r++)
+            {
+                for (int c = col; c <= col2; c++)
+                {
+                    cr = flexPreview.GetCellRange(r, c);
+                    CellStyle cur = cr.Style;
+                    if (cur == null)
+                    {
+                        cr.Style = cs;
+                    }
+                    else
+                    {
+                        CellStyle ncs = flexPreview.Styles.Add("BlueCell" + r + "_" + c, cur);
+                        ncs.BackColor = pColor;
+                        cr.Style = ncs;
+                    }
+                }
+            }
         }
         private void SetCelAlign(TextAlignEnum Ali, System.Drawing.Color pColor, int row, int col, int row2, int col2)
         {
@@ -305,7 +321,12 @@ namespace NutritionWeekMenu.Forms
             }
 
             // Copies the footer style from template row 3001 onto the first row after the last
-            // block. After either loop, Gridrow ends at 5 plus the sum of GridNum.
+            // block, at 5 plus the sum of GridNum.
+            Gridrow = 5;
+            for (k = 0; k < 4; k++)
+            {
+                Gridrow += GridNum[k];
+            }
             CelCopy(sheet, 3001, 1, 3001, 36, Gridrow, 1);
             // Paints a white background from row 0 through the footer, columns 1 to 36.
             SetColor(System.Drawing.Color.FromArgb(255, 255, 255), 0, 1, Gridrow + 1, 36);

@@ -177,6 +177,12 @@ namespace NutritionWeekMenu.Forms
                 }
             }
 
+            // The rows below the last block, at 5 plus the sum of GridNum, are removed.
+            RowCnt = 5;
+            for (i = 0; i < 4; i++)
+            {
+                RowCnt += GridNum[i];
+            }
             //不必要行削除 
             Spread1.ActiveSheet.RemoveRows(RowCnt - 1, 3000 - RowCnt);
 
