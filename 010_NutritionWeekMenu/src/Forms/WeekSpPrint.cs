@@ -184,7 +184,7 @@ namespace NutritionWeekMenu.Forms
                 RowCnt += GridNum[i];
             }
             //不必要行削除 
-            Spread1.ActiveSheet.RemoveRows(RowCnt - 1, 3000 - RowCnt);
+            Spread1.ActiveSheet.RemoveRows(RowCnt, 3000 - RowCnt);
 
             //必要な列数、行数を設定する
             Spread1.ActiveSheet.ColumnCount = 37;
