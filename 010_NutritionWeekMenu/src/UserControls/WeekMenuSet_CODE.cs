@@ -208,8 +208,9 @@ namespace NutritionWeekMenu.UserControls
         /// <param name="e"></param>
         private void cmbFoodKind_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Index 0 is skipped here, for the same reason as in cmbFoodKind_ValueChanged.
-            if (this.cmbFoodKind.SelectedIndex != 0)
+            // Every selected entry, the first included, refreshes the grid. The selection made at
+            // Load does not query because initFlgDay is still false then.
+            if (this.cmbFoodKind.SelectedIndex >= 0)
             {
                 this.changeFlgDay = false;
                 FillOneDayMenuGrid(initFlgDay);
