@@ -298,7 +298,7 @@ namespace NutritionStatistics.StatisticsToolClasses
             else if (listCount < 3 && DelFlg == 0)
             {
                 objCell = pv_一品指定食品集計表.get_Range(setExcel(rRow + 5, 1),
-                    setExcel(rRow + 7 - listCount + 2, 10));
+                    setExcel(rRow + 7 - listCount, 10));
 
                 objCell.Delete(XlDeleteShiftDirection.xlShiftUp);
             }
