@@ -101,7 +101,7 @@ namespace NutritionStatistics.StatisticsToolClasses
             E.Range prRange = null;
 
             //明細が多い場合、行を挿入して書式をコピー
-            if (listCount > 67)
+            if (listCount > 66)
             {
                 // Source for the formatting: columns 2 to 5 of the row at offset 68, taken before
                 // the insert shifts anything below it.
@@ -129,7 +129,7 @@ namespace NutritionStatistics.StatisticsToolClasses
             prRange.Value2 = strBuff献立表;
 
             //その他
-            prRange = (E.Range)pv_献立一覧表.get_Range(DBService.setExcel(rRow + 4, 5), DBService.setExcel(rRow + listCount + 3, 4), System.Type.Missing);
+            prRange = (E.Range)pv_献立一覧表.get_Range(DBService.setExcel(rRow + 4, 5), DBService.setExcel(rRow + listCount + 3, 5), System.Type.Missing);
             // Same rows as the name block, starting at column 5.
             prRange.Value2 = dblBuff献立表;
 
