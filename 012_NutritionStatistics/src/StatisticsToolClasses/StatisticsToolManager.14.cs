@@ -206,7 +206,8 @@ namespace NutritionStatistics.StatisticsToolClasses
                 {
                     if (I > 0)
                     {
-                        pv_一品指定食品集計表.get_Range(DBService.setExcel(rRow + 4, 2), DBService.setExcel(rRow + listCount + 3, 2)).Merge(false);
+                        pv_一品指定食品集計表.get_Range(DBService.setExcel(rowCount + 4, 2), DBService.setExcel(rowCount + kyoJyu + 3, 2)).Merge(false);
+                        pv_一品指定食品集計表.get_Range(DBService.setExcel(rowCount + 4, 3), DBService.setExcel(rowCount + kyoJyu + 3, 3)).Merge(false);
                     }
                     mergecounter += kyoJyu;
                     kyoJyu = 0;
@@ -220,8 +221,8 @@ namespace NutritionStatistics.StatisticsToolClasses
                 pv_一品指定食品集計表.Cells[rowCount + kyoJyu + 4, 7] = "=P" + (rowCount + kyoJyu + 4).ToString() + "*$C$" + (mergecounter - 1).ToString();
                 kyoJyu++;
             }
-            // Column C is merged over the whole block so it shows one head-count cell.
-            pv_一品指定食品集計表.get_Range(DBService.setExcel(rRow + 4, 3), DBService.setExcel(rRow + listCount + 3, 3)).Merge(false);
+            // Column C is merged over each dish's rows so each dish shows one head-count cell.
+            pv_一品指定食品集計表.get_Range(DBService.setExcel(rowCount + 4, 3), DBService.setExcel(rowCount + kyoJyu + 3, 3)).Merge(false);
             ExcelSheetActive(pv_一品指定食品集計表);
             pv_一品指定食品集計表.get_Range(DBService.setExcel(1, 1), DBService.setExcel(1, 1)).Select();
 
