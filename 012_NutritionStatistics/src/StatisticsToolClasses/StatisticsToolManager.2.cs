@@ -283,9 +283,9 @@ namespace NutritionStatistics.StatisticsToolClasses
                 excelDelRange = pv_献立一覧表.get_Range(DBService.setExcel(2, 1), DBService.setExcel(72, 256));
                 for (int i = 1; i < listMenuID.Count; i++)
                 {
-                    // Block i covers rows i * 71 + 2 to i * 71 + 71. For example, i = 1 gives rows
+                    // Block i covers rows i * 71 + 2 to i * 71 + 72. For example, i = 1 gives rows
                     // 73..143.
-                    Microsoft.Office.Interop.Excel.Range pasteExcelRange = pv_献立一覧表.get_Range(DBService.setExcel(i * 71 + 2, 1), DBService.setExcel(i * 71 + 70 + 1, 256));
+                    Microsoft.Office.Interop.Excel.Range pasteExcelRange = pv_献立一覧表.get_Range(DBService.setExcel(i * 71 + 2, 1), DBService.setExcel(i * 71 + 71 + 1, 256));
                     excelDelRange.Copy();
                     pasteExcelRange.PasteSpecial(Microsoft.Office.Interop.Excel.XlPasteType.xlPasteAll, Microsoft.Office.Interop.Excel.XlPasteSpecialOperation.xlPasteSpecialOperationNone, false, false);
                 }
