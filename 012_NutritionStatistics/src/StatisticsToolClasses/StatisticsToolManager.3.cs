@@ -210,7 +210,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                                 // and anything above 20 is grouped as 20.
                                 if (this.foodKbnTagetCode > 0)
                                 {
-                                    int_0 = item.FoodKbnID[this.foodKbnTagetCode - 1];
+                                    int_0 = item != null ? item.FoodKbnID[this.foodKbnTagetCode - 1] : 0;
                                 }
                                 else
                                 {
@@ -423,7 +423,7 @@ namespace NutritionStatistics.StatisticsToolClasses
             {
                 Blc.LogTblManager.Save(990, base.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exception.Message);
             }
-            return 1;
+            return -1;
         }
         #endregion 一日献立集計
 
@@ -593,6 +593,10 @@ namespace NutritionStatistics.StatisticsToolClasses
                             int_0 = 20;
                         }
                         item = Blc.FoodIngredientManager.GetItem((string)temp_0);
+                        if (item == null)
+                        {
+                            item = new Obj.FoodIngredient();
+                        }
                         item.Weight = Ccls.MathService.Round(temp_3, 2);
 
                         Obj.FoodIngredientTomato Tomato = new Obj.FoodIngredientTomato();
@@ -636,7 +640,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                                 bol = true;
                                 break;
                             }
-                            if (Convert.ToInt32(temp_0.Substring(0, 5)) >= Convert.ToInt32(foodItem.FoodNumber.Substring(0, 5)))
+                            if (Convert.ToInt32(temp_0.Substring(0, 5)) >= (foodItem.FoodNumber != null ? Convert.ToInt32(foodItem.FoodNumber.Substring(0, 5)) : 0))
                             {
                                 break;
                             }
@@ -645,6 +649,10 @@ namespace NutritionStatistics.StatisticsToolClasses
                         if (!bol)
                         {
                             foodItem = Blc.FoodIngredientManager.GetItem((string)temp_0);
+                            if (foodItem == null)
+                            {
+                                foodItem = new Obj.FoodIngredient();
+                            }
                             foodItem.Weight = Ccls.MathService.Round(temp_3, 2);
                             foodIngredientList.Insert(num3, foodItem);
                         }
