@@ -71,8 +71,8 @@ namespace NutritionStatistics.StatisticsToolClasses
             // with no menus the divisions give Infinity or NaN (double division does not throw).
             int days = listMenuID.Count;
 
-            // Number of formula columns for the SUM row and the composition sheet, starting at
-            // column 4 (through column 194).
+            // Number of formula columns for the composition sheet, starting at column 4 (through
+            // column 194); the SUM row covers two more columns, through column 196.
             int yoko = 191;
 
             for (int i = 0; i < FoodKbnMokuhyoList.Count; i++)
@@ -85,7 +85,7 @@ namespace NutritionStatistics.StatisticsToolClasses
             // written, so the row numbers used later already refer to the shifted layout.
             if (DelFlg == 0) pv_食品群別栄養量集計表.Range[DBService.setExcel(FoodKbnMokuhyoList.Count + 8, 1) + ":" + DBService.setExcel(100, 256)].Delete(XlDeleteShiftDirection.xlShiftUp);  //超出部分を削除
 
-            for (int j = 0; j < yoko; j++)     //計算式出力
+            for (int j = 0; j < yoko + 2; j++)     //計算式出力
             {
                 // Column total row sits at row Count+8, summing rows 8 through Count+7. With 10
                 // groups it sums rows 8-17 and is written to row 18.
