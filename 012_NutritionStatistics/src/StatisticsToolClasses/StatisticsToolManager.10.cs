@@ -80,10 +80,10 @@ namespace NutritionStatistics.StatisticsToolClasses
             dblBuff一食毎_集計用[rRow, 0] = rFoodIngredient.Weight;
             if (rFoodIngredient.ScrapageRate > 0)
             {
-                // Row figure including waste: ScrapageRate is a percentage added on top of the
-                // weight. For example, 50 g at rate 10 gives 50 * (110 / 100) = 55 g. A rate of
-                // zero or below leaves the weight unchanged.
-                dblBuff一食毎_集計用[rRow, 1] = rFoodIngredient.Weight * ((100 + rFoodIngredient.ScrapageRate) / 100);
+                // Row figure including waste: the weight divided by the usable share. For
+                // example, 50 g at rate 10 gives 50 * 100 / 90 = about 56 g. A rate of zero or
+                // below leaves the weight unchanged.
+                dblBuff一食毎_集計用[rRow, 1] = rFoodIngredient.Weight * 100 / (100 - rFoodIngredient.ScrapageRate);
             }
             else
             {
@@ -260,9 +260,9 @@ namespace NutritionStatistics.StatisticsToolClasses
             dblBuff一品毎_集計用[rRow, 0] = rFoodIngredient.Weight;
             if (rFoodIngredient.ScrapageRate > 0)
             {
-                // Same waste scaling as the per-meal list: 80 g at rate 25 gives 80 * 1.25 = 100
-                // g. A rate of zero or below keeps the raw weight.
-                dblBuff一品毎_集計用[rRow, 1] = rFoodIngredient.Weight * ((100 + rFoodIngredient.ScrapageRate) / 100);
+                // Same waste scaling as the per-meal list: 75 g at rate 25 gives 75 * 100 / 75 =
+                // 100 g. A rate of zero or below keeps the raw weight.
+                dblBuff一品毎_集計用[rRow, 1] = rFoodIngredient.Weight * 100 / (100 - rFoodIngredient.ScrapageRate);
             }
             else
             {

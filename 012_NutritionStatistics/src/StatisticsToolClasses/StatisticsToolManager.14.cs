@@ -67,10 +67,10 @@ namespace NutritionStatistics.StatisticsToolClasses
 
             if (rFoodIngredient.ScrapageRate > 0)
             {
-                // The second column adds the waste rate on top of the per-person weight. For
-                // example, 80 g at a rate of 25 gives 80 * 125 / 100 = 100 g. A rate of zero or
+                // The second column divides the per-person weight by the usable share. For
+                // example, 75 g at a rate of 25 gives 75 * 100 / 75 = 100 g. A rate of zero or
                 // less leaves the weight unchanged.
-                dblBuff一食毎_集計用[rRow, 1] = rFoodIngredient.Weight * ((100 + rFoodIngredient.ScrapageRate) / 100);
+                dblBuff一食毎_集計用[rRow, 1] = rFoodIngredient.Weight * 100 / (100 - rFoodIngredient.ScrapageRate);
             }
             else
             {
@@ -153,7 +153,7 @@ namespace NutritionStatistics.StatisticsToolClasses
 
             if (rFoodIngredient.ScrapageRate > 0)
             {
-                dblBuff一品毎_集計用[rRow, 1] = rFoodIngredient.Weight * ((100 + rFoodIngredient.ScrapageRate) / 100);
+                dblBuff一品毎_集計用[rRow, 1] = rFoodIngredient.Weight * 100 / (100 - rFoodIngredient.ScrapageRate);
             }
             else
             {

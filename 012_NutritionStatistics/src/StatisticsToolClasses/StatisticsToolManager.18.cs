@@ -45,7 +45,7 @@ namespace NutritionStatistics.StatisticsToolClasses
             dblBuff一品毎[rRow, 0] = rFoodIngredient.Weight;
             dblBuff一品毎_集計用[rRow, 0] = rFoodIngredient.Weight;
             if (rFoodIngredient.ScrapageRate > 0.0)
-                dblBuff一品毎_集計用[rRow, 1] = rFoodIngredient.Weight * (rFoodIngredient.ScrapageRate / 100.0 + 1.0);
+                dblBuff一品毎_集計用[rRow, 1] = rFoodIngredient.Weight * 100.0 / (100.0 - rFoodIngredient.ScrapageRate);
             else
                 dblBuff一品毎_集計用[rRow, 1] = rFoodIngredient.Weight;
         }

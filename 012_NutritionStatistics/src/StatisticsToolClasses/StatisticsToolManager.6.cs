@@ -53,8 +53,8 @@ namespace NutritionStatistics.StatisticsToolClasses
                 dblbf[cnt - i - 1, 0] = fi.Weight;
                 an[cnt - i - 1, 0] = fi.Weight;
                 // Column 16 holds the purchase amount, the net weight grossed up by the scrap
-                // rate. For example, 200 g at a 25% rate gives 200 * 125 / 100 = 250 g.
-                an[cnt - i - 1, 1] = fi.Weight * (100 + fi.ScrapageRate) / 100;
+                // rate. For example, 200 g at a 25% rate gives 200 * 100 / 75 = about 267 g.
+                an[cnt - i - 1, 1] = fi.Weight * 100 / (100 - fi.ScrapageRate);
             }
 
             // Food rows start at row 5, so cnt foods fill rows 5 to cnt + 4. The array shape has
