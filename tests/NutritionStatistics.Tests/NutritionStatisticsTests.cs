@@ -172,6 +172,22 @@ namespace NutritionStatistics.Tests
         }
 
         [Fact]
+        public void TheFoodGroupTotalCountsEachDaysWaterSolubleFibreOnce()
+        {
+            var s = ConfigurationManager.AppSettings;
+            TestDb.Execute(s["DbName"], "UPDATE foodingredientchartcar SET suiyousei = 1 WHERE foodid = 901201;");
+            try
+            {
+                NutritionStatisticsTool tab = OpenTab();
+                Total(tab, "btnDay", true, DayA, DayB);
+                // 160 g of rice on each day at 1 g per 100 g.
+                Assert.Equal(3.2, Totals(tab).FoodKbnData[0].Suiyousei, 6);
+                tab.FindForm().Close();
+            }
+            finally { TestDb.Execute(s["DbName"], "UPDATE foodingredientchartcar SET suiyousei = NULL WHERE foodid = 901201;"); }
+        }
+
+        [Fact]
         public void MealsCountPerPersonAndDishesSumAFoodUsedInBoth()
         {
             NutritionStatisticsTool tab = OpenTab();

@@ -421,7 +421,6 @@ namespace NutritionStatistics.UserControlClasses
                 retList[i].Choavlm +=		        inDat[i].Choavlm	    ;
                 retList[i].Situryoutansui +=		inDat[i].Situryoutansui	    ;
                 retList[i].Sasihikitansui +=		inDat[i].Sasihikitansui	    ;
-                retList[i].Suiyousei +=		        inDat[i].Suiyousei	    ;
                 retList[i].Toualc +=		        inDat[i].Toualc	    ;
                 retList[i].Calcium +=		        inDat[i].Calcium	    ;
                 retList[i].Oa +=		            inDat[i].Oa	;
