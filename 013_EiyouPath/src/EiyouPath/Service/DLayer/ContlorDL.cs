@@ -43,7 +43,7 @@ namespace EiyouPath.Service.DLayer
                     using (OleDbDataReader dr = cmd.ExecuteReader())
                     {
                         // If several rows match the group, the last one read wins. If none match,
-                        // id stays 0, so the first ID handed out is 1.
+                        // nothing can be stored, so no ID is handed out and -1 is returned.
                         if (dr.HasRows)
                         {
                             while (dr.Read())
@@ -62,6 +62,10 @@ namespace EiyouPath.Service.DLayer
                 OleDbCommand cmdd = new OleDbCommand(sqlString, cn);
                 int retui = cmdd.ExecuteNonQuery();
                 cmdd.Dispose();
+                if (retui < 1)
+                {
+                    return -1;
+                }
                 return id;
             }
             catch
