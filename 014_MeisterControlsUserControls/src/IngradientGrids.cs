@@ -17,6 +17,9 @@ namespace MeisterControls.UserControls {
         private  FoodIngredientAmino	CurFoodIngredientAmino;
         private  FoodIngredientFatty	CurFoodIngredientFatty;
         private  FoodIngredientCar		CurFoodIngredientCar;
+        private  string					CurFoodName;
+        private  string					AllFoodName;
+        private  bool					FoodNameSet;
 
 		//-----------------------
 		//--------コンストラクタ
@@ -84,6 +87,7 @@ namespace MeisterControls.UserControls {
 
         private void chkShowAll_CheckedChanged(object sender, EventArgs e) {
 			SetFoodIngredientData();
+			if (FoodNameSet) lblFoodName.Text = chkShowAll.Checked ? AllFoodName : CurFoodName;
         }
 
         /// <summary>
@@ -154,8 +158,11 @@ namespace MeisterControls.UserControls {
 
 		//表題
 		public void SetFoodIngredientData(string curName, string allName) {
-			// This picks the title from the checkbox state at the time of the call, and nothing
-			// here re-applies it when the checkbox changes.
+			// This picks the title from the checkbox state at the time of the call, and the
+			// checkbox handler re-applies it from the stored names when the checkbox changes.
+			CurFoodName				= curName;
+			AllFoodName				= allName;
+			FoodNameSet				= true;
 			lblFoodName.Text		= chkShowAll.Checked ? allName : curName;
 		}
 
