@@ -496,6 +496,11 @@ namespace MeisterControls.UserControls
                         // Removing a row shortens the list below its display size, so it is padded
                         // again at the bottom.
                         AjustSelectList();
+
+                        CheckedCount = GetCheckedCount(flexSelectList);
+                        btnCancelSelected.Enabled = (CheckedCount > 0);
+                        btnCancelAll.Enabled = (SelectCount > 0);
+                        NoticeProductSelectedChanged(SelectCount);
                     }
 
                     return true;
