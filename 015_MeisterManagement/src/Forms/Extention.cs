@@ -273,7 +273,7 @@ namespace MeisterManagement.Forms
             {
                 // The grid loader does not bring in pictures, so each picture is placed into the
                 // cell at its anchor row and column and scaled to the cell.
-                CellStyle cs = flex.GetCellStyle(flex.Rows.Fixed + s.Row, flex.Cols.Fixed + s.Column);
+                CellStyle cs = flex.GetCellRange(flex.Rows.Fixed + s.Row, flex.Cols.Fixed + s.Column).StyleNew;
                 cs.ImageAlign = ImageAlignEnum.Scale;
                 flex.SetCellImage(flex.Rows.Fixed + s.Row, flex.Cols.Fixed + s.Column, s.Image);
             }
@@ -440,7 +440,7 @@ namespace MeisterManagement.Forms
             C1XLBook book = new C1XLBook();
             // The grid first writes data and merges to the file. The file is then reopened to add
             // pictures and styles, and Save overwrites the same file.
-            flex.SaveExcel(bookName, sheetName, FileFlags.LoadMergedRanges | FileFlags.SelectedRowsOnly);
+            flex.SaveExcel(bookName, sheetName, FileFlags.SaveMergedRanges);
             book.Load(bookName);
 
             XLSheet sheet = book.Sheets[sheetName];

@@ -948,7 +948,7 @@ namespace MeisterManagement.UserControls
 
         private void SetImage(C1.Win.C1FlexGrid.C1FlexGrid flex, int row, int col, int productId, int imageNo)
         {
-            CellStyle cellStyle = flex.GetCellStyle(row, col);
+            CellStyle cellStyle = flex.GetCellRange(row, col).StyleNew;
             // Scale fits the image to the cell.
             cellStyle.ImageAlign = C1.Win.C1FlexGrid.ImageAlignEnum.Scale;
             // The image file name is used as a search pattern in the image root only, without
