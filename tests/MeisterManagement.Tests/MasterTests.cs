@@ -62,6 +62,23 @@ namespace MeisterManagement.Tests
         }
 
         [Fact]
+        public void MaterialRegisteredAgainIsUpdatedNotAddedTwice()
+        {
+            using (var main = Main())
+            {
+                var screen = Screen<MaterialManagement>(main, "materialManagement1");
+                Enter(screen, "txtFoodNumber", "01015");
+                Enter(screen, "txtFoodName", "小麦粉");
+                Find<GcComboBox>(screen, "cmbFoodGroup").SelectedValue = 101;
+                Assert.Equal("原材料を登録しました。", Answering(true, () => Click(screen, "btnRegist")).Last());
+                Enter(screen, "txtFoodName", "強力粉");
+                Assert.Equal("原材料を登録しました。", Answering(true, () => Click(screen, "btnRegist")).Last());
+            }
+            var saved = FoodIngredientManager.GetFoodIngredientList(new FoodIngredientSearch { ProductType = 8, MajorGroup = 1, FoodNumber = "01015" });
+            Assert.Equal(new[] { "強力粉" }, saved.Select(x => x.FoodName));
+        }
+
+        [Fact]
         public void AllergensTickedOnTheAllergyScreenAreSaved()
         {
             var flour = Food(8, "01015", "小麦粉", 101, 350, 8, "04");

@@ -373,6 +373,10 @@ namespace MeisterManagement.UserControls
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Information,
                     System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                IsNew = true;
+                txtFoodId.ContentAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+                txtFoodId.Text = "(新規登録)";
+                btnDelete.Visible = (!IsNew && !IsUsed);
                 IsModified = false;
                 SearchFoodIngredientList();
             }
@@ -1021,6 +1025,7 @@ namespace MeisterManagement.UserControls
             AjustSearchList();
             SortSearchList();
             flexSearchList.Redraw = true;
+            if (foodId != 0) SearchFoodIngredientData(foodId);
         }
 
         /// <summary>
