@@ -179,6 +179,36 @@ namespace MeisterManagement.Tests
         }
 
         [Fact]
+        public void SecondProductOfACsvFileCanBeImportedAlone()
+        {
+            ProductMasterManager.Insert(new ProductMaster { ProductType = 1, ProductCode = "P002", ProductName = "食パン", ProductDisp = "食パン" });
+            using (var main = Main())
+            {
+                var screen = Screen<ProductCSV>(main, "productCSV1");
+                Raise(Find<Control>(screen, "radioExport"), "OnClick");
+                var select = Find<Control>(screen, "controlProductSelect1");
+                Pick(select);
+                Enter(select, "txtProductCode", "P002");
+                Click(select, "btnSelect");
+                NMService.IsTrial = false;
+                Answering(true, () => Call(screen, "ExportCsv", file + ".csv"));
+                int id = ProductMasterManager.GetProductId("P002");
+                ProductMasterManager.Delete(id);
+
+                Raise(Find<Control>(screen, "radioImport"), "OnClick");
+                Answering(true, () => Call(screen, "ImportCsv", file + ".csv"));
+                var list = Find<C1FlexGrid>(screen, "flexFoodList");
+                Assert.True(RowOf(list, "FoodName", "卵パン") < RowOf(list, "FoodName", "小麦粉"));
+                int second = RowOf(list, "FoodName", "食パン");
+                ClickCell(list, second, list.Cols["Regist"].Index);
+                Assert.Equal("更新する（追加）", list[second, "RegistMessage"]);
+                Assert.True(Find<Button>(screen, "btnImport").Enabled);
+                Answering(true, () => Click(screen, "btnImport"));
+            }
+            Assert.Equal("食パン", ProductMasterManager.GetProductMasterData(ProductMasterManager.GetProductId("P002")).ProductName);
+        }
+
+        [Fact]
         public void TrialBlocksPrintingSavingAndTheCsvFiles()
         {
             var blocked = new[] { "この機能は、体験版では利用できません。" };

@@ -983,20 +983,20 @@ namespace MeisterManagement.UserControls
                 }
             }
             // Recounts checked roots to enable btnImport. The loop ends at the first row whose
-            // Regist is null.
+            // ProductLevel is null.
             int checkednum = 0;
             // 行のループ
             for (int iFlexFoodListRowIndex = flexFoodList.Rows.Fixed; iFlexFoodListRowIndex < flexFoodList.Rows.Count; iFlexFoodListRowIndex++)
             {
                 // 製品階層の取得 無ければ処理終了
                 object chkObj = flex.GetData(iFlexFoodListRowIndex, ColumnNameFood.Regist);
-                if (chkObj == null)
+                if (flex.GetData(iFlexFoodListRowIndex, ColumnNameFood.ProductLevel) == null)
                 {
                     break;
                 }
 
                 // 製品選択がチェックされていれば、登録を行う
-                if (chkObj.Equals(true))
+                if (true.Equals(chkObj))
                 {
                     ++checkednum;
                 }
@@ -1034,7 +1034,7 @@ namespace MeisterManagement.UserControls
 
             // Cell (0, 0) must equal CsvVersion exactly. On a mismatch the preview and the path
             // are cleared, so rows from an earlier file can no longer be saved.
-            if (!FlexControl.GetData(0, 0).Equals(CsvVersion))
+            if (FlexControl.Rows.Count == 0 || FlexControl.Cols.Count == 0 || !CsvVersion.Equals(FlexControl.GetData(0, 0)))
             {
                 lblPathName.Text = "";
                 flexFoodList.Rows.Count = flexFoodList.Rows.Fixed;
@@ -1766,8 +1766,8 @@ namespace MeisterManagement.UserControls
                 Row driprow = flex.Rows.Add();
                 driprow.IsNode = true;
                 driprow.Node.Level = 0;
-                // A null Regist keeps padding rows free of a checkbox and ends the counting loop
-                // in flexFoodList_CellChecked.
+                // A null Regist keeps padding rows free of a checkbox, and their null ProductLevel
+                // ends the counting loop in flexFoodList_CellChecked.
                 driprow[ColumnNameFood.Regist] = null;
             }
         }
