@@ -319,27 +319,36 @@ namespace MeisterManagement.UserControls
 			SchBuff = NutBuff;
 			if (SchBuff.Length > 0)
 			{
-				// Items are "name value" pairs separated by half-width spaces and end at "\r\n" or
-				// at the end of the text. "熱量 100kcal 蛋白質 5g" gives dataHead {熱量, 蛋白質}, Back[9] =
-				// "100kcal", Back[10] = "5g" and ColNum 2. A name with no following space makes
-				// Substring throw.
+				// Items are "name value" pairs; a value ends at a half-width space or at "\r\n", so the
+				// items may stand on one line or on several. "熱量 100kcal 蛋白質 5g" gives dataHead {熱量, 蛋白質}, Back[9] =
+				// "100kcal", Back[10] = "5g" and ColNum 2. The items end where no name followed by a space
+				// is left, such as the standard's text on the line after the values.
 				while (true)
 				{
 					TempSch = SchBuff.IndexOf(" ");
+					if (TempSch < 0)
+					{
+						break;
+					}
 					// dataHead has 30 slots, so more than 30 nutrition items overflow it.
 					dataHead[ColNum] = SchBuff.Substring(0, TempSch);
 					ColNum++;
 					SchBuff = SchBuff.Substring(TempSch + 1);
 					TempSch = SchBuff.IndexOf(" ");
-					if (TempSch >= 0)
+					int TempEnd = SchBuff.IndexOf("\r\n");
+					if (TempSch >= 0 && (TempEnd < 0 || TempSch < TempEnd))
 					{ 
 						Back[TempCnt] = SchBuff.Substring(0, TempSch);
 						SchBuff = SchBuff.Substring(TempSch + 1);
 					}
+					else if (TempEnd >= 0)
+					{
+						Back[TempCnt] = SchBuff.Substring(0, TempEnd);
+						SchBuff = SchBuff.Substring(TempEnd + 2);
+					}
 					else
 					{
-						TempSch = SchBuff.IndexOf("\r\n");
-						Back[TempCnt] = TempSch >= 0 ? SchBuff.Substring(0, TempSch) : SchBuff;
+						Back[TempCnt] = SchBuff;
 						break;
 					}
 					TempCnt = TempCnt + 1;
