@@ -25,6 +25,12 @@ namespace MeisterManagement.UserControls
         {
             return !IsCollapsedRow(row);
         }
+
+        private double GetCompoundingRateValue(int row)
+        {
+            object value = flexFoodList.GetData(row, "CompoundingRate");
+            return value is double ? (double)value : 0;
+        }
         #endregion
 
         /// <summary>
@@ -267,7 +273,7 @@ namespace MeisterManagement.UserControls
                         // Checked means the rate drives the weight. Example: rate 15 with
                         // numAllWhite at 2000 gives a weight of 300. Cost is recomputed only when
                         // numAllWhite is non-zero, otherwise it stays 0.
-                        double Compounding = (double)flexFoodList.GetData(rd, "CompoundingRate");
+                        double Compounding = GetCompoundingRateValue(rd);
                         double WhiteWeight = Convert.ToDouble(numAllWhite.Value);
 
                         if (WhiteWeight == 0)
@@ -336,7 +342,7 @@ namespace MeisterManagement.UserControls
                     || (int)ChildProductType == (int)ProductType.FoodAdditive)
                 {
                     Weight = (double)flexFoodList.GetData(rd, "Weight");
-                    Compounding = (double)flexFoodList.GetData(rd, "CompoundingRate");
+                    Compounding = GetCompoundingRateValue(rd);
                     Cost = (double)flexFoodList.GetData(rd, "Cost");
 
                     prevWeight += Weight;
@@ -568,9 +574,8 @@ namespace MeisterManagement.UserControls
                     || (int)ChildProductType == (int)ProductType.FoodAdditive)
                 {
                     double Weight = (double)flexFoodList.GetData(rd, "Weight");
-                    // The rate is read back as a double, so ingredient rows must hold numbers here
-                    // rather than "---".
-                    double Compound = (double)flexFoodList.GetData(rd, "CompoundingRate");
+                    // The rate is read back as a double, and a "---" cell counts as 0.
+                    double Compound = GetCompoundingRateValue(rd);
 
                     SumWeight += Weight; // 이값은 조정된 총량
                     SumCompound += Compound;

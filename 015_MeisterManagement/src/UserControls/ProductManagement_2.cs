@@ -105,7 +105,7 @@ namespace MeisterManagement.UserControls
 						double baseWeight = (double)dr["BaseWeight"];
 						double baseCost = (double)dr["BaseCost"];
 						weight = 0;
-						rate = (double)flexFoodList.GetData(i, "CompoundingRate");
+						rate = GetCompoundingRateValue(i);
 						// Recipes and products keep their rate and derive weight, then scale cost
 						// from the base, e.g. 10% of 200 gives 20, and base 50 per 100 gives cost
 						// 10.
