@@ -445,10 +445,13 @@ namespace MeisterManagement.UserControls {
 				case 0:
 					dataRow["IsBottom"] = order1 < (int)dataRow["DispOrder1"];
 					order1 = (int)dataRow["DispOrder1"];
+					order2 = 0;
+					order3 = 0;
 					break;
 				case 1:
 					dataRow["IsBottom"] = order2 < (int)dataRow["DispOrder2"];
 					order2 = (int)dataRow["DispOrder2"];
+					order3 = 0;
 					break;
 				case 2:
 					dataRow["IsBottom"] = order3 < (int)dataRow["DispOrder3"];
@@ -669,7 +672,7 @@ namespace MeisterManagement.UserControls {
 			// keeps the subtree attached to its parent when the table is sorted again.
 			for (int i = rowIndex; i < dataTable.Rows.Count; i++) {
 				dataRow = dataTable.Rows[i];
-				if (i != rowIndex && (int)dataRow["ProductLevel"] == productLevel) {
+				if (i != rowIndex && (int)dataRow["ProductLevel"] <= productLevel) {
 					break;
 				}
 				switch (productLevel) {

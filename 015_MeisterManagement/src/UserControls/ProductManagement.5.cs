@@ -71,6 +71,11 @@ namespace MeisterManagement.UserControls
             for (var i = tempIndex; i < dataTable.Rows.Count; i++)
             {
                 dataRowChild = dataTable.Rows[i];
+                // The parent's last block ends the walk, so no row of the next parent is rewritten.
+                if ((int)dataRowChild["ProductLevel"] < productLevel)
+                {
+                    break;
+                }
 
                 // 下へ
                 if (mode == "menuItemDown")
@@ -86,7 +91,7 @@ namespace MeisterManagement.UserControls
                 // 最後尾
                 else if (mode == "menuItemBottom")
                 {
-                    // Bottom walks to the end of the table. Each time a new sibling block starts,
+                    // Bottom walks to the parent's last row. Each time a new sibling block starts,
                     // it takes the original values of the row just before it, so each block moves
                     // up into the place of the block above.
                     if ((i != tempIndex) && ((int)dataRowChild["ProductLevel"] == productLevel))
