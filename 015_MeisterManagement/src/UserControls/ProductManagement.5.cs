@@ -545,7 +545,10 @@ namespace MeisterManagement.UserControls
             }
 
             // The master, the details and the sub-products are written in one transaction. The
-            // image file operations below run inside the try but are not undone by RollbackTrans.
+            // product's existing image files are backed up first and put back if the save fails.
+            var imageProductId = 0;
+            List<KeyValuePair<string, string>> imageBackup = null;
+
             DBService.BeginTrans();
 
             try
@@ -609,6 +612,8 @@ namespace MeisterManagement.UserControls
                 ProductMasterManager.DeleteInsert(productDetail, ActiveProductType);
 
                 // 画像を削除
+                imageProductId = productIdArray[0];
+                imageBackup = BackupProductImage(imageProductId);
                 DeleteProductImage(productIdArray[0]);
 
                 // 画像を保存
@@ -633,6 +638,11 @@ namespace MeisterManagement.UserControls
                 // failure message follows.
                 DBService.RollbackTrans();
 
+                if (imageBackup != null)
+                {
+                    RestoreProductImage(imageProductId, imageBackup);
+                }
+
                 MessageBoxEx.Show(exception.Message,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error,
@@ -644,6 +654,14 @@ namespace MeisterManagement.UserControls
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error,
                     MessageBoxDefaultButton.Button1);
+            }
+
+            if (imageBackup != null)
+            {
+                foreach (var item in imageBackup)
+                {
+                    File.Delete(item.Value);
+                }
             }
         }
 
@@ -927,6 +945,42 @@ namespace MeisterManagement.UserControls
             foreach (var item in list)
             {
                 File.Delete(item);
+            }
+        }
+
+        /// <summary>
+        /// 画像の退避
+        /// </summary>
+        /// <param name="productId"></param>
+        /// <returns></returns>
+        private List<KeyValuePair<string, string>> BackupProductImage(int productId)
+        {
+            var backup = new List<KeyValuePair<string, string>>();
+            var list = Directory.GetFiles(PathService.ImageRoot(), PathService.ImageFileName(productId), SearchOption.TopDirectoryOnly);
+
+            foreach (var item in list)
+            {
+                var tempPath = Path.GetTempFileName();
+                File.Copy(item, tempPath, true);
+                backup.Add(new KeyValuePair<string, string>(item, tempPath));
+            }
+
+            return backup;
+        }
+
+        /// <summary>
+        /// 画像の復元
+        /// </summary>
+        /// <param name="productId"></param>
+        /// <param name="backup"></param>
+        private void RestoreProductImage(int productId, List<KeyValuePair<string, string>> backup)
+        {
+            DeleteProductImage(productId);
+
+            foreach (var item in backup)
+            {
+                File.Copy(item.Value, item.Key, true);
+                File.SetAttributes(item.Key, FileAttributes.Normal);
             }
         }
     }
