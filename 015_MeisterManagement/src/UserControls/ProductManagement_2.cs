@@ -91,7 +91,7 @@ namespace MeisterManagement.UserControls
 						cost = (double)flexFoodList.GetData(i, "Cost");
 						// Dishes and unclassified foods keep their entered weight and derive the
 						// rate, e.g. 30 of a total of 200 gives 15.
-						rate = weight / allWhite * 100;
+						rate = (allWhite == 0) ? 0 : weight / allWhite * 100;
 						flexFoodList.SetData(i, "CompoundingRate", rate);
 						w += weight;
 						r += rate;
