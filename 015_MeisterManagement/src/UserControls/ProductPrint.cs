@@ -97,7 +97,7 @@ namespace MeisterManagement.UserControls
                         dataValue = DateTime.Now.ToString("ggyy年MM月dd日", CultureInfoJP);
                         break;
                     case "Header1":
-                        dataValue = ProductTypeName + "原材料一覧";
+                        dataValue = ProductTypeName + "一覧";
                         break;
                     case "Header2":
                         dataValue = ProductTypeName + "分類";
@@ -167,7 +167,7 @@ namespace MeisterManagement.UserControls
                             {
                                 case AltaLor.ProductMaster.ExpirationTypes.ConsumerDate:
                                 case AltaLor.ProductMaster.ExpirationTypes.SellByDate:
-                                    if (productMaster.CreationDate != null)
+                                    if (productMaster.ExpirationDate != null)
                                     {
                                         dataValue = productMaster.ExpirationDate.Value.ToString("ggyy年MM月dd日", CultureInfoJP);
                                     }
@@ -286,7 +286,7 @@ namespace MeisterManagement.UserControls
                             {
                                 case AltaLor.ProductMaster.ExpirationTypes.ConsumerDate:
                                 case AltaLor.ProductMaster.ExpirationTypes.SellByDate:
-                                    if (productMaster.CreationDate != null)
+                                    if (productMaster.ExpirationDate != null)
                                     {
                                         dataValue = productMaster.ExpirationDate.Value.ToString("ggyy年MM月dd日", CultureInfoJP);
                                     }
@@ -314,7 +314,10 @@ namespace MeisterManagement.UserControls
                             if (itemNameProperty != null)
                             {
                                 NutritionItem nutritionItem = NutritionItemList.Find(x => x.ItemType == 1 && x.ItemCode == field.Data);
-                                dataValue = nutritionItem.ItemName;
+                                if (nutritionItem != null)
+                                {
+                                    dataValue = nutritionItem.ItemName;
+                                }
                             }
                             break;
                         case "NutritionItemUnit":
@@ -322,7 +325,10 @@ namespace MeisterManagement.UserControls
                             if (itemUnitProperty != null)
                             {
                                 NutritionItem unitNutritionItem = NutritionItemList.Find(x => x.ItemType == 1 && x.ItemCode == field.Data);
-                                dataValue = unitNutritionItem.Unit;
+                                if (unitNutritionItem != null)
+                                {
+                                    dataValue = unitNutritionItem.Unit;
+                                }
                             }
                             break;
                         case "NutritionItemData":
@@ -337,8 +343,11 @@ namespace MeisterManagement.UserControls
                                 switch (dataValue.GetType().Name)
                                 {
                                     case "Double":
-                                        double dataValueDouble = Convert.ToDouble(dataValue);
-                                        dataValue = dataValueDouble.ToString("N" + dataNutritionItem.DecimalDigit.ToString());
+                                        if (dataNutritionItem != null)
+                                        {
+                                            double dataValueDouble = Convert.ToDouble(dataValue);
+                                            dataValue = dataValueDouble.ToString("N" + dataNutritionItem.DecimalDigit.ToString());
+                                        }
                                         break;
                                     default:
                                         break;
@@ -374,7 +383,7 @@ namespace MeisterManagement.UserControls
                         case "Image":
                             // field.Data holds the image number and must be numeric, or
                             // Convert.ToInt32 throws.
-                            SetImage(flex, field.Row, field.Col, data.ProductId, Convert.ToInt32(field.Data));
+                            SetImage(flex, dataTop - _LoopTop + field.Row, field.Col, data.ProductId, Convert.ToInt32(field.Data));
                             break;
 
                     }
