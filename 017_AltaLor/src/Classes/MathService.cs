@@ -43,7 +43,7 @@ namespace AltaLor.Classes
         {
             double dCoef = Math.Pow(10, iDigits);
 
-            dValue += 1e-08;
+            dValue += 1e-08 / dCoef;
 
             // Adding 0.99999998 rounds any fraction above about 2e-8 up, away from zero: 1.21 with
             // 1 digit gives 1.3.
@@ -63,8 +63,8 @@ namespace AltaLor.Classes
             double dCoef = Math.Pow(10, iDigits);
 
             // Truncates toward zero for both signs: -1.29 with 1 digit gives -1.2.
-            return dValue > 0 ? Math.Floor(dValue * dCoef) / dCoef :
-                                 Math.Ceiling(dValue * dCoef) / dCoef;
+            return dValue > 0 ? Math.Floor(dValue * dCoef + 0.00000001) / dCoef :
+                                 Math.Ceiling(dValue * dCoef - 0.00000001) / dCoef;
         }
 
         /// <summary>
