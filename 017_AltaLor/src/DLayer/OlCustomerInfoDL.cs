@@ -172,6 +172,7 @@ namespace AltaLor.DLayer
                 using (cmd = mdb.GetCommand(strSql))
                 {
                     iCnt = cmd.ExecuteNonQuery();
+                    bRet = true;
                     cmd.Dispose();
                     return bRet;
                 }
@@ -217,6 +218,7 @@ namespace AltaLor.DLayer
                 {
                     cmd.Parameters.AddWithValue("@orgcode", OrgCode ?? "");
                     iCnt = cmd.ExecuteNonQuery();
+                    bRet = true;
                     cmd.Dispose();
                     return bRet;
                 }

@@ -107,6 +107,7 @@ namespace NutritionService.DLayer
                 using (r_cmdCommand = objPos.GetCommand(strSql))
                 {
                     r_cmdCommand.ExecuteNonQuery();
+                    flg = true;
                     r_cmdCommand.Dispose();
 
                     return flg;
@@ -138,6 +139,7 @@ namespace NutritionService.DLayer
                 using (r_cmdCommand = objPos.GetCommand(strSql))
                 {
                     r_cmdCommand.ExecuteNonQuery();
+                    flg = true;
                     r_cmdCommand.Dispose();
 
                     return flg;
