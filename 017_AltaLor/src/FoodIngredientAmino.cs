@@ -213,13 +213,12 @@ namespace AltaLor
 
             // 芳香族アミノ酸総和
             var isCalc2 = false;
-            // Only changes to Phenylalanine or Thyrosin trigger this step. Triptophan and
-            // Histidine are summed in here, but changing either of them alone leaves this total
-            // unchanged.
+            // Only changes to Phenylalanine or Thyrosin trigger this step. Only those two are
+            // summed in here.
             if (Array.IndexOf(new string[] { "", "Phenylalanine", "Thyrosin" }, itemCode) >= 0)
             {
                 isCalc2 = true;
-                this.AromaticAminoAcidTotal = this.Phenylalanine + this.Triptophan + this.Histidine + this.Thyrosin;
+                this.AromaticAminoAcidTotal = this.Phenylalanine + this.Thyrosin;
                 resultItemCodes.Add("AromaticAminoAcidTotal");
             }
 
