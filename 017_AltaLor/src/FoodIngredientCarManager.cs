@@ -17,15 +17,21 @@ namespace AltaLor
 			// A true result means this call opened the connection and must dispose it; false means
 			// an outer caller owns it and it stays open.
 			bool disposeConnection = Classes.DBService.GetConnection();
-			using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
+			try
 			{
-				result = foodIngredientCarDL.Exists(productType, foodId);
+				using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
+				{
+					result = foodIngredientCarDL.Exists(productType, foodId);
+				}
 			}
-			// If the data layer throws, this step is skipped, so a connection opened here stays
-			// open.
-			if (disposeConnection)
+			finally
 			{
-				Classes.DBService.DisposeConnection();
+				// This step runs even if the data layer throws, so a connection opened here is
+				// closed.
+				if (disposeConnection)
+				{
+					Classes.DBService.DisposeConnection();
+				}
 			}
 			return result;
 		}
@@ -37,23 +43,28 @@ namespace AltaLor
 		public static void InsertOrUpdate(int productType, FoodIngredientCar foodIngredientCar)
 		{
 			bool disposeConnection = Classes.DBService.GetConnection();
-			using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
+			try
 			{
-				// Exists and the following write are separate calls, so another writer between
-				// them can make Insert hit an existing card or Update touch zero rows.
-				if (foodIngredientCarDL.Exists(productType, foodIngredientCar.FoodId))
+				using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
 				{
-					foodIngredientCarDL.Update(productType, foodIngredientCar);
-				}
-				else
-				{
-					foodIngredientCarDL.Insert(productType, foodIngredientCar);
+					// Exists and the following write are separate calls, so another writer between
+					// them can make Insert hit an existing card or Update touch zero rows.
+					if (foodIngredientCarDL.Exists(productType, foodIngredientCar.FoodId))
+					{
+						foodIngredientCarDL.Update(productType, foodIngredientCar);
+					}
+					else
+					{
+						foodIngredientCarDL.Insert(productType, foodIngredientCar);
+					}
 				}
 			}
-
-			if (disposeConnection)
+			finally
 			{
-				Classes.DBService.DisposeConnection();
+				if (disposeConnection)
+				{
+					Classes.DBService.DisposeConnection();
+				}
 			}
 		}
 
@@ -68,13 +79,19 @@ namespace AltaLor
 			// unchanged.
 			int index = 0;
 			bool disposeConnection = Classes.DBService.GetConnection();
-			using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
+			try
 			{
-				index = foodIngredientCarDL.Insert(productType, foodIngredientCar);
+				using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
+				{
+					index = foodIngredientCarDL.Insert(productType, foodIngredientCar);
+				}
 			}
-			if (disposeConnection)
+			finally
 			{
-				Classes.DBService.DisposeConnection();
+				if (disposeConnection)
+				{
+					Classes.DBService.DisposeConnection();
+				}
 			}
 			return index;
 		}
@@ -89,13 +106,19 @@ namespace AltaLor
 			// Holds the number of rows updated; 0 means no card matched productType and FoodId.
 			int index = 0;
 			bool disposeConnection = Classes.DBService.GetConnection();
-			using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
+			try
 			{
-				index = foodIngredientCarDL.Update(productType, foodIngredientCar);
+				using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
+				{
+					index = foodIngredientCarDL.Update(productType, foodIngredientCar);
+				}
 			}
-			if (disposeConnection)
+			finally
 			{
-				Classes.DBService.DisposeConnection();
+				if (disposeConnection)
+				{
+					Classes.DBService.DisposeConnection();
+				}
 			}
 			return index;
 		}
@@ -108,13 +131,19 @@ namespace AltaLor
 		{
 			int index = 0;
 			bool disposeConnection = Classes.DBService.GetConnection();
-			using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
+			try
 			{
-				index = foodIngredientCarDL.Delete(productType, foodId);
+				using (FoodIngredientCarDL foodIngredientCarDL = new FoodIngredientCarDL())
+				{
+					index = foodIngredientCarDL.Delete(productType, foodId);
+				}
 			}
-			if (disposeConnection)
+			finally
 			{
-				Classes.DBService.DisposeConnection();
+				if (disposeConnection)
+				{
+					Classes.DBService.DisposeConnection();
+				}
 			}
 			return index;
 		}
