@@ -718,6 +718,19 @@ namespace AltaLor
             this.N6N3 = tmp.N6N3;
             this.IsCereals = tmp.IsCereals;
             this.IsAnimal = tmp.IsAnimal;
+            this.DocosahexaenoicAcid = tmp.DocosahexaenoicAcid;
+            this.DocosapentaenoicAcidn6 = tmp.DocosapentaenoicAcidn6;
+            this.DocosapentaenoicAcidn3 = tmp.DocosapentaenoicAcidn3;
+            this.IcosatetraenoicAcid = tmp.IcosatetraenoicAcid;
+            this.IcosatrienoicAcid = tmp.IcosatrienoicAcid;
+            this.IcosatrienoicAcidn3 = tmp.IcosatrienoicAcidn3;
+            this.IcosapentaenoicAcid = tmp.IcosapentaenoicAcid;
+            this.OctadecatetraenoicAcid = tmp.OctadecatetraenoicAcid;
+            this.Linolenicacid = tmp.Linolenicacid;
+            this.ArachidonicAcid = tmp.ArachidonicAcid;
+            this.IcosadienoicAcid = tmp.IcosadienoicAcid;
+            this.YlinolenicAcid = tmp.YlinolenicAcid;
+            this.LinoleicAcid = tmp.LinoleicAcid;
         }
 
         /// <summary>
