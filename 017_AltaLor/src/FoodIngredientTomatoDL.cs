@@ -749,8 +749,8 @@ namespace AltaLor
                             foodIngredientTomato.PantothenicAcid = DBService.GetDouble("PantothenicAcid", 0, reader);
                             foodIngredientTomato.VitaminC = DBService.GetDouble("VitaminC", 0, reader);
                             foodIngredientTomato.FattyAcidSaturation = DBService.GetDouble("FattyAcidSaturation", 0, reader);
-                            foodIngredientTomato.FattyAcidMonobalency = DBService.GetDouble("FattyAcidMonobalency", 0, reader);
-                            foodIngredientTomato.FattyAcidPolyvalence = DBService.GetDouble("FattyAcidPolyvalence", 0, reader);
+                            foodIngredientTomato.FattyAcidMonobalency = DBService.GetDouble("zzFattyAcidMonobalency", 0, reader);
+                            foodIngredientTomato.FattyAcidPolyvalence = DBService.GetDouble("zzFattyAcidPolyvalence", 0, reader);
                             foodIngredientTomato.Cholestrol = DBService.GetDouble("Cholestrol", 0, reader);
                             foodIngredientTomato.DietaryFiberGross = DBService.GetDouble("DietaryFiberGross", 0, reader);
                             foodIngredientTomato.SaltSuitableQuantity = DBService.GetDouble("SaltSuitableQuantity", 0, reader);

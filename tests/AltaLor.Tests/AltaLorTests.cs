@@ -71,6 +71,19 @@ namespace AltaLor.Tests
         }
 
         [Fact]
+        public void MaterialKeepsItsMonoAndPolyunsaturatedFats()
+        {
+            var food = new FoodIngredient { FoodNumber = "01015", FoodName = "小麦粉", MinorClassificationId = 101 };
+            FoodIngredientManager.Insert(8, food);
+            FoodIngredientTomatoManager.Insert(8, new FoodIngredientTomato { FoodId = food.FoodId, FoodNumber = "01015", Calorie = 350, FattyAcidMonobalency = 0.2, FattyAcidPolyvalence = 0.7 });
+
+            FoodIngredientTomato saved = FoodIngredientManager.GetFoodIngredientData(8, food.FoodId, "01015").FoodTomato;
+
+            Assert.Equal(0.2, saved.FattyAcidMonobalency);
+            Assert.Equal(0.7, saved.FattyAcidPolyvalence);
+        }
+
+        [Fact]
         public void ProductNamesItsSellerFromTheCompanyMaster()
         {
             var seller = new CompanyMaster { CompanyCode = "C01", CompanyName = "販売株式会社", PostNo = "1234567", IsSeller = true };
