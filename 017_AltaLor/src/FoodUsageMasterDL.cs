@@ -159,7 +159,7 @@ namespace AltaLor
             Ls_Sql += "     , UsageName";
             Ls_Sql += "     , DispType";
             Ls_Sql += "     , DispOrder";
-            Ls_Sql += "  FROM UsageMaster";
+            Ls_Sql += "  FROM FoodUsageMaster";
             // usageId is an int, so the literal holds only digits and an optional sign. For
             // example, 12 gives "WHERE UsageId =  12".
             Ls_Sql += " WHERE UsageId =  " + usageId.ToString() + "";
