@@ -104,17 +104,21 @@ namespace AltaLor.Forms
                     p.CancelButton = p.btnButton2;
                     break;
                 case MessageBoxButtons.AbortRetryIgnore:
-                    p.btnButton1.Left = p.Width / 2 - 10 - p.btnButton1.Width;
-                    p.btnButton2.Left = p.Width / 2 + 10;
+                    p.btnButton1.Left = p.Width / 2 - p.btnButton2.Width / 2 - 10 - p.btnButton1.Width;
+                    p.btnButton2.Left = p.Width / 2 - p.btnButton2.Width / 2;
+                    p.btnButton3.Left = p.Width / 2 + p.btnButton2.Width / 2 + 10;
 
                     p.btnButton1.Visible = true;
                     p.btnButton2.Visible = true;
+                    p.btnButton3.Visible = true;
 
                     p.btnButton1.DialogResult = DialogResult.Abort;
                     p.btnButton2.DialogResult = DialogResult.Retry;
+                    p.btnButton3.DialogResult = DialogResult.Ignore;
 
                     p.btnButton1.Text = "中止(&A)";
                     p.btnButton2.Text = "再試行(&R)";
+                    p.btnButton3.Text = "無視(&I)";
                     break;
 
                 case MessageBoxButtons.YesNoCancel:
