@@ -65,17 +65,17 @@ namespace AltaLor
         /// <returns> グループID </returns>
         public int GetGroupId(int productType)
         {
-            // Returns MIN(GroupId) of the given product type within the current group, plus one.
+            // Returns MAX(GroupId) of the given product type within the current group, plus one.
             // An aggregate without GROUP BY always yields exactly one row, so Read succeeds even
             // when no group of this type exists. The result in that case depends on how
-            // DBService.GetInt treats the NULL MIN.
+            // DBService.GetInt treats the NULL MAX.
             MdbService accessDb = new MdbService();
             OleDbCommand command;
             OleDbDataReader reader;
             int groupId = 0;
 
             string sql = "";
-            sql += "SELECT MIN(GroupId) AS MinGroupId";
+            sql += "SELECT MAX(GroupId) AS MinGroupId";
             sql += "  FROM ProductGroupMaster";
             // productType is an int, so only digits go into the SQL text here. The group code goes
             // in as a parameter.
@@ -95,7 +95,7 @@ namespace AltaLor
                         if (reader.Read())
                         {
                             groupId = DBService.GetInt("MinGroupId", 0, reader);
-                            // For example, a smallest stored GroupId of 7 gives 8.
+                            // For example, a largest stored GroupId of 7 gives 8.
                             groupId++;
                         }
                     }
@@ -282,6 +282,10 @@ namespace AltaLor
             {
                 sql += "   AND GroupId     = @GroupId";
             }
+            if (productType > 0)
+            {
+                sql += "   AND groupcode   = @GroupCode";
+            }
 
 
             try
@@ -298,6 +302,10 @@ namespace AltaLor
                     if (productType > 0 && groupId > 0)
                     {
                         command.Parameters.AddWithValue("@GroupId", groupId);
+                    }
+                    if (productType > 0)
+                    {
+                        command.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
                     }
 
                     // DML文発行
