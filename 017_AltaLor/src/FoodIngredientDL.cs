@@ -150,11 +150,9 @@ namespace AltaLor
 				using (OleDbCommand cmd = mdbService.GetCommand(sqlstr))
 				{
 					cmd.Parameters.AddWithValue("@FoodNumber", foodNumber);
-					// ExecuteScalar returns null when no row matches, and the cast then throws. An
-					// unknown food number therefore ends in an exception to the caller, not a
-					// return of 0. With several matching rows, only the first row's FoodId is
-					// returned.
-					foodId = (int)cmd.ExecuteScalar();
+					// ExecuteScalar returns null when no row matches, which gives 0. With several
+					// matching rows, only the first row's FoodId is returned.
+					foodId = Convert.ToInt32(cmd.ExecuteScalar());
 				}
 			}
 			catch

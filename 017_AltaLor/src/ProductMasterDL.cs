@@ -140,7 +140,7 @@ namespace AltaLor
                 {
                     sc.Parameters.AddWithValue("@ProductCode", productCode);
                     sc.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
-                    productId = (int)sc.ExecuteScalar();
+                    productId = Convert.ToInt32(sc.ExecuteScalar());
                 }
             }
             catch
