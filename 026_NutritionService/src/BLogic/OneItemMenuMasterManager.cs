@@ -328,8 +328,8 @@ namespace NutritionService.BLogic
                 {
                     oneItemMenuMeterialMaster.OneItemMenuMasterID = intRet;
                     // Existing materials for Id are deleted once, before the first save, so the
-                    // loop replaces the whole set. With an empty material list nothing is deleted
-                    // and the old materials remain.
+                    // loop replaces the whole set. With an empty material list they are deleted
+                    // after the loop.
                     if (intDelFlag == 0)
                     {
                         // 削除処理
@@ -339,6 +339,10 @@ namespace NutritionService.BLogic
                     OneItemMenuMeterialMasterManager.Save(pGroupCode, Id, oneItemMenuMeterialMaster);
                     intDelFlag = intDelFlag + 1;
                     
+                }
+                if (intDelFlag == 0)
+                {
+                    OneItemMenuMeterialMasterManager.Delete(pGroupCode, Id);
                 }
             }
 

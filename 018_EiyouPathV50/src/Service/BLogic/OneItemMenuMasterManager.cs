@@ -177,7 +177,7 @@ namespace EiyouPathV50.Service.BLogic
                     item.OneItemMenuMasterID = intDBId;
 
                     // Existing ingredients for Id are deleted once, just before the first new row.
-                    // If the list is empty, nothing is deleted and the old ingredients stay.
+                    // If the list is empty, they are deleted after the loop instead.
                     if (intCnt == 0)
                     {
                         OneItemMenuMeterialMasterManager.Delete(Id);
@@ -188,6 +188,11 @@ namespace EiyouPathV50.Service.BLogic
                     OneItemMenuMeterialMasterManager.Save(Id, item);
 
                     intCnt = intCnt + 1;
+                }
+
+                if (intCnt == 0)
+                {
+                    OneItemMenuMeterialMasterManager.Delete(Id);
                 }
             }
 
