@@ -179,8 +179,7 @@ namespace NutritionService.BLogic
                 mealMasterId = oneMealMenuMasterDL.Update(pGroupCode, oneMealMenuMaster, id);
             }
 
-            // With an empty dish list the delete below never runs, so the old dish rows stay in
-            // place.
+            // With an empty dish list the old dish rows are deleted after the loop.
             foreach (OneItemMenuData OneItemMenuData in oneMealMenuMaster.ObjOneItemMenuData)
             {
                 // The old links under id are deleted only once, before the first dish is written,
@@ -214,6 +213,10 @@ namespace NutritionService.BLogic
 
                 OneItemMenuDataManager.Save(pGroupCode, OneItemMenuData);
                 cnt++;
+            }
+            if (cnt == 0)
+            {
+                OneItemMenuMasterManager.DataDelete(pGroupCode, id);
             }
 
 

@@ -143,9 +143,9 @@ namespace EiyouPathV50.Service.BLogic
 				MealMenuMasterID = oneMealMenuMasterDL.Update(oneMealMenuMaster, id);
 			}
 
+			OneItemMenuMasterManager.DataDelete(id);
 			foreach (OneItemMenuData oneItemMenuData in oneMealMenuMaster.ObjOneItemMenuData)
 			{
-				if (i == 0) OneItemMenuMasterManager.DataDelete(id);
 				int OneItemMenuMasterId = oneItemMenuData.OneItemMenuMasterItem.OneItemMasterID;
 
 				if ((! oneItemMenuData.OneItemMenuMasterItem.DisplayFlag ) || OneItemMenuMasterId <= 0)
