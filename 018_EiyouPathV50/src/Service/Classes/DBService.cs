@@ -220,6 +220,7 @@ namespace EiyouPathV50.Service.Classes
 			{
 				using (OleDbDataAdapter r_DataAdapter = new OleDbDataAdapter(r_strSQL, conMeister))
 				{
+					r_DataAdapter.SelectCommand.Transaction = trnMeister;
 					r_DataAdapter.Fill(r_DataTable);
 				}
 			}
