@@ -57,7 +57,7 @@ namespace EiyouPathV90.Service.Classes
 		public static double RoundUp(double dValue, int iDigits)
 		{
 			double dCoef = System.Math.Pow(10, iDigits);
-			dValue = dValue + 0.00000001;
+			dValue = dValue + 0.00000001 / dCoef;
 			return dValue > 0 ? System.Math.Floor(dValue * dCoef + 0.99999998) / dCoef : System.Math.Ceiling(dValue * dCoef - 0.99999998) / dCoef;
 		}
 
@@ -70,7 +70,7 @@ namespace EiyouPathV90.Service.Classes
 		public static double ToRoundDown(double dValue, int iDigits)
 		{
 			double dCoef = System.Math.Pow(10, iDigits);
-			return dValue > 0 ? System.Math.Floor(dValue * dCoef) / dCoef : System.Math.Ceiling(dValue * dCoef) / dCoef;
+			return dValue > 0 ? System.Math.Floor(dValue * dCoef + 0.00000001) / dCoef : System.Math.Ceiling(dValue * dCoef - 0.00000001) / dCoef;
 		}
 		#endregion
 	}

@@ -44,7 +44,7 @@ namespace EiyouPathV50.Service.Classes
         {
             double dCoef = System.Math.Pow(10, iDigits);
 
-            dValue = dValue + 0.00000001; //浮動小数点の計算誤差を考慮して、極小を加える。0.0025→0.00250000000001というようなことが発生する。
+            dValue = dValue + 0.00000001 / dCoef; //浮動小数点の計算誤差を考慮して、極小を加える。0.0025→0.00250000000001というようなことが発生する。
 
             // Adding just under 1 before flooring raises any remaining fraction to the next step.
             // For example, 1.231 with iDigits 2 gives 123.1 + 0.99999998, floored to 124, so the
@@ -62,9 +62,9 @@ namespace EiyouPathV50.Service.Classes
         {
             double dCoef = System.Math.Pow(10, iDigits);
             // Truncates toward zero on both sides. For example, 1.239 gives 1.23 and -1.239 gives
-            // -1.23. No nudge is added here.
-            return dValue > 0 ? System.Math.Floor(dValue * dCoef) / dCoef :
-                                System.Math.Ceiling(dValue * dCoef) / dCoef;
+            // -1.23. A tiny nudge is added to the scaled value to absorb floating-point error.
+            return dValue > 0 ? System.Math.Floor(dValue * dCoef + 0.00000001) / dCoef :
+                                System.Math.Ceiling(dValue * dCoef - 0.00000001) / dCoef;
         }
 
         /// <summary>
