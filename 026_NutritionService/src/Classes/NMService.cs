@@ -432,10 +432,10 @@ namespace NutritionService.Classes
 			if (isTaxDate1 != DateTime.MinValue)
 			{
 				rTax = isTax1;
-				if (isTaxDate2 != DateTime.MinValue && isTaxDate2 < TaxDate && isTaxDate1 < isTaxDate2)
+				if (isTaxDate2 != DateTime.MinValue && isTaxDate2 <= TaxDate && isTaxDate1 < isTaxDate2)
 				{
 					rTax = isTax2;
-					if (isTaxDate3 != DateTime.MinValue && isTaxDate3 < TaxDate && isTaxDate2 < isTaxDate3)
+					if (isTaxDate3 != DateTime.MinValue && isTaxDate3 <= TaxDate && isTaxDate2 < isTaxDate3)
 					{
 						rTax = isTax3;
 					}

@@ -374,17 +374,17 @@ namespace EiyouPath.Service.Classes
         public static int GetTax(System.DateTime TaxDate)
 		{
 			// 8 is returned only while isTaxDate1 is unset. Rate 2 applies only if isTaxDate2 is
-			// set, later than isTaxDate1, and strictly before TaxDate, so on isTaxDate2 itself
-			// rate 1 still applies. Rate 3 is checked only after rate 2 applies.
+			// set, later than isTaxDate1, and on or before TaxDate, so on isTaxDate2 itself
+			// rate 2 applies. Rate 3 is checked only after rate 2 applies.
 			int	rTax = 8;
 			
 			if (NMService.isTaxDate1 != System.DateTime.MinValue)
 			{
 				rTax = NMService.isTax1;
-				if (NMService.isTaxDate2 != System.DateTime.MinValue && NMService.isTaxDate2 < TaxDate && NMService.isTaxDate1 < NMService.isTaxDate2)
+				if (NMService.isTaxDate2 != System.DateTime.MinValue && NMService.isTaxDate2 <= TaxDate && NMService.isTaxDate1 < NMService.isTaxDate2)
 				{
 					rTax = NMService.isTax2;
-					if (NMService.isTaxDate3 != System.DateTime.MinValue && NMService.isTaxDate3 < TaxDate && NMService.isTaxDate2 < NMService.isTaxDate3)
+					if (NMService.isTaxDate3 != System.DateTime.MinValue && NMService.isTaxDate3 <= TaxDate && NMService.isTaxDate2 < NMService.isTaxDate3)
 					{
 						rTax = NMService.isTax3;
 					}

@@ -443,16 +443,16 @@ namespace EiyouPathV50.Service.Classes
             {
                 iMaxTax = isTax1;
 
-                // A later rate applies only when its date is set, strictly before TaxDate, and
-                // later than the previous date. A TaxDate equal to the change date still gets the
-                // earlier rate.
-                if (isTaxDate2 != DateTime.MinValue && isTaxDate2 < TaxDate && isTaxDate1 < isTaxDate2)
+                // A later rate applies only when its date is set, on or before TaxDate, and
+                // later than the previous date. A TaxDate equal to the change date gets the
+                // new rate.
+                if (isTaxDate2 != DateTime.MinValue && isTaxDate2 <= TaxDate && isTaxDate1 < isTaxDate2)
                 {
                     iMaxTax = isTax2;
 
                     // Rate 3 is checked only after rate 2 has applied, so a set date 3 is ignored
                     // whenever date 2 is not in effect.
-                    if (isTaxDate3 != DateTime.MinValue && isTaxDate3 < TaxDate && isTaxDate2 < isTaxDate3)
+                    if (isTaxDate3 != DateTime.MinValue && isTaxDate3 <= TaxDate && isTaxDate2 < isTaxDate3)
                     {
                         iMaxTax = isTax3;
                     }
