@@ -71,14 +71,14 @@ namespace EiyouPathV50.Service.DLayer
 
                 olecmd.Dispose();
 
-                // The new number is returned even when the UPDATE changed no rows, for example
+                // -1 is returned when the UPDATE changed no rows, for example
                 // when no control row exists for the group.
-                if (iold == 1)
+                if (iold > 0)
                 {
                     return iId;
                 }
 
-                return iId;
+                return -1;
             }
             catch
             {
