@@ -246,7 +246,8 @@ namespace EiyouPathV50.Service.DLayer
             // is never added twice to one meal.
             string wSql = "SELECT count(*) FROM OneItemMenuData WHERE " +
                           "OneItemMenuMasterID = " + oneItemMenuData.OneItemMenuMasterID +
-                          " AND MealMenuMasterID = " + oneItemMenuData.MealMenuMasterID;
+                          " AND MealMenuMasterID = " + oneItemMenuData.MealMenuMasterID +
+                          " AND ItemMenuID <> " + oneItemMenuData.ItemMenuID;
             OleDbCommand wComm = new OleDbCommand(wSql, DBService.conMeister, DBService.trnMeister);
             // COUNT(*) always returns a row, so ExecuteScalar is not null here.
             int wCount = NMService.ConvertToInt(wComm.ExecuteScalar().ToString());
