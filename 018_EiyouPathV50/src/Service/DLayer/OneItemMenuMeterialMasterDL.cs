@@ -469,7 +469,8 @@ namespace EiyouPathV50.Service.DLayer
                 strCmd.Append("IngredientName = '" + StringService.SQLInjection(oneItemMenuMeterialMaster.IngredientName) + "',");
                 strCmd.Append("QuantityConsumed = " + oneItemMenuMeterialMaster.QuantityConsumed + ",");
                 strCmd.Append("Parenthesis = '" + StringService.SQLInjection(oneItemMenuMeterialMaster.Parenthesis) + "',");
-                strCmd.Append("GroupName = '" + StringService.SQLInjection(oneItemMenuMeterialMaster.GroupName) + "'");
+                strCmd.Append("GroupName = '" + StringService.SQLInjection(oneItemMenuMeterialMaster.GroupName) + "',");
+                strCmd.Append("StandardUnitID = " + oneItemMenuMeterialMaster.StandardUnitID);
                 strCmd.Append(DBService.GetSqlUpdateAdd());
                 strCmd.Append(" WHERE OneItemMenuMaterialMasterID = " + oneItemMenuMeterialMaster.OneItemMenuMaterialMasterID);
 
