@@ -291,7 +291,7 @@ namespace EiyouPathV50.Service.DLayer
             OneMealMenuAllergy info = new OneMealMenuAllergy();     //'献立のクラスオブジェクト
 
             info.OneMealMenuMasterID = DBService.GetInt("MealMenuMasterID", 0, r_dtrRecord);
-            info.MealDate = DBService.GetDateTime("MealDate", DateTime.Today,r_dtrRecord);
+            info.MealDate = DBService.GetDateTime("MenuDate", DateTime.Today,r_dtrRecord);
             info.KindName = DBService.GetString("FoodKindName", "", r_dtrRecord);
             info.MealMenuName = DBService.GetString("MenuName", "", r_dtrRecord);
             info.ItemMenuName = DBService.GetString("ItemName", "", r_dtrRecord);
@@ -451,8 +451,8 @@ namespace EiyouPathV50.Service.DLayer
             sql += " ) INNER JOIN OneItemMenuMaterialMaster";
             sql += " ON OneItemMenuMaster.OneItemMenuMasterID=OneItemMenuMaterialMaster.OneItemMenuMasterID";
             sql += " ) INNER JOIN FoodKindMaster";
-            sql += " ON OneDayMenuData.FoodKindCode=FoodKindMaster.FoodKindCode";
-            sql += " WHERE OneMealMenuData.OneMealMenuDataID <> 0 ";
+            sql += " ON OneMealMenuMaster.FoodKindCode=FoodKindMaster.FoodKindCode";
+            sql += " WHERE OneMealMenuData.MealMenuDataID <> 0 ";
 
             // The "?" markers are added in the same order as the parameters below: from-date, then
             // to-date. OleDb matches them by position.
@@ -474,7 +474,7 @@ namespace EiyouPathV50.Service.DLayer
             if (menuName != "")
             {
                 // Access/Jet Like uses * as its wildcard, so this is a contains match on the name.
-                sql += " AND MenuName Like '*" + StringService.SearchString(menuName) + "*'";
+                sql += " AND OneMealMenuMaster.MenuName Like '*" + StringService.SearchString(menuName) + "*'";
             }
 
             // Whitelisted because it is concatenated into the SQL; anything other than ASC or DESC
