@@ -530,28 +530,47 @@ namespace EiyouPathV50.Service.DLayer
             int MealId = NMService.ConvertToInt(cmdCommand.ExecuteScalar().ToString());
             cmdCommand.Dispose();
 
-            //ID
-            MealId = ContlorManager.GetContolor("MealMenuDataID");
-            sb.Append("INSERT INTO OneMealMenuData (");
-            sb.Append(DBService.GetSqlGroupCodeName());
-            sb.Append("MealMenuDataID, OneDayMenuID, TimeZoneID, MealMenuMasterID");
-            sb.Append(DBService.GetSqlInsertName());
-            sb.Append(" ) ");
-            sb.Append("SELECT ");
-            sb.Append(DBService.GetSqlGroupCode());
-            sb.Append(MealId  + ",");
-            sb.Append(Id + " AS ID, OneMealMenuData.TimeZoneID, OneMealMenuData.MealMenuMasterID ");
-            sb.Append(DBService.GetSqlInsertAdd());
-            sb.Append("FROM OneMealMenuData ");
-            sb.Append("WHERE (((OneMealMenuData.[OneDayMenuID])=" + OneDayMenuID + ")) ");
-            sb.Append("ORDER BY MealMenuDataID");
+            List<int[]> srcRows = new List<int[]>();
+            strSQL = "SELECT TimeZoneID, MealMenuMasterID FROM OneMealMenuData WHERE OneDayMenuID = ? ORDER BY MealMenuDataID";
+            cmdCommand = new OleDbCommand(strSQL, DBService.conMeister, DBService.trnMeister);
+            cmdCommand.Parameters.AddWithValue("@OneDayMenuID", OneDayMenuID);
+            using (OleDbDataReader dtrRecord = cmdCommand.ExecuteReader())
+            {
+                while (dtrRecord.Read())
+                {
+                    srcRows.Add(new int[] { DBService.GetInt("TimeZoneID", 0, dtrRecord), DBService.GetInt("MealMenuMasterID", 0, dtrRecord) });
+                }
+            }
+            cmdCommand.Dispose();
 
             try
             {
-                cmdCommand = new OleDbCommand(sb.ToString(), DBService.conMeister, DBService.trnMeister);
+                int intCnt = 0;
+                foreach (int[] srcRow in srcRows)
+                {
+                    //ID
+                    MealId = ContlorManager.GetContolor("MealMenuDataID");
+                    sb = new StringBuilder();
+                    sb.Append("INSERT INTO OneMealMenuData (");
+                    sb.Append(DBService.GetSqlGroupCodeName());
+                    sb.Append("MealMenuDataID, OneDayMenuID, TimeZoneID, MealMenuMasterID");
+                    sb.Append(DBService.GetSqlInsertName());
+                    sb.Append(" ) ");
+                    sb.Append("VALUES (");
+                    sb.Append(DBService.GetSqlGroupCode());
+                    sb.Append("?, ?, ?, ?");
+                    sb.Append(DBService.GetSqlInsertAdd());
+                    sb.Append(")");
 
-                int intCnt = cmdCommand.ExecuteNonQuery();
-                cmdCommand.Dispose();
+                    cmdCommand = new OleDbCommand(sb.ToString(), DBService.conMeister, DBService.trnMeister);
+                    cmdCommand.Parameters.AddWithValue("@MealMenuDataID", MealId);
+                    cmdCommand.Parameters.AddWithValue("@OneDayMenuID", Id);
+                    cmdCommand.Parameters.AddWithValue("@TimeZoneID", srcRow[0]);
+                    cmdCommand.Parameters.AddWithValue("@MealMenuMasterID", srcRow[1]);
+
+                    intCnt += cmdCommand.ExecuteNonQuery();
+                    cmdCommand.Dispose();
+                }
                 if (intCnt >= 1)
                 {
                     strSQL = "SELECT MAX(MealMenuMasterID) FROM OneMealMenuMaster";
