@@ -39,7 +39,7 @@ namespace NutritionControls.UserControls
                 // Column 0 holds the category id and column 2 the target. A row is saved only when
                 // both cells are non-null and non-empty, so clearing either cell leaves that
                 // category out. Length is tested before Trim, so a cell of only spaces passes the
-                // test and reaches the conversion.
+                // test; it is left out at the conversion, as a non-numeric target is.
                 if (grdGroup01.GetData(i, 0) != null && grdGroup01.GetData(i, 2) != null && grdGroup01.GetData(i, 0).ToString().Length > 0 && grdGroup01.GetData(i, 2).ToString().Length > 0)
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
@@ -47,8 +47,12 @@ namespace NutritionControls.UserControls
                     // btnUpdate_Click passes to grdSet and FoodKbnMokuhyoManager.GetList, or saved
                     // targets reload into a different grid. The same holds for each block below.
                     fkm.FoodKbnGroupId = 1;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup01.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup01.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup01.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup01.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -59,8 +63,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 2;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup02.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup02.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup02.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup02.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -71,8 +79,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 3;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup03.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup03.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup03.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup03.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -83,8 +95,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 4;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup04.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup04.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup04.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup04.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -95,8 +111,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 5;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup05.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup05.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup05.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup05.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -107,8 +127,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 6;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup06.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup06.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup06.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup06.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -119,8 +143,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 7;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup07.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup07.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup07.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup07.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -131,8 +159,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 8;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup08.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup08.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup08.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup08.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -143,8 +175,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 9;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup09.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup09.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup09.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup09.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -155,8 +191,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 10;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup10.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup10.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup10.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup10.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -167,8 +207,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 11;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup11.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup11.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup11.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup11.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -179,8 +223,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 12;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup12.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup12.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup12.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup12.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -191,8 +239,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 13;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup13.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup13.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup13.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup13.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -203,8 +255,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 14;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup14.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup14.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup14.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup14.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -215,8 +271,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 15;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup15.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup15.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup15.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup15.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -227,8 +287,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 16;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup16.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup16.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup16.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup16.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -239,8 +303,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 17;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup17.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup17.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup17.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup17.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -251,8 +319,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 18;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup18.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup18.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup18.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup18.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -263,8 +335,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 19;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup19.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup19.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup19.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup19.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -275,8 +351,12 @@ namespace NutritionControls.UserControls
                 {
                     FoodKbnMokuhyo fkm = new FoodKbnMokuhyo();
                     fkm.FoodKbnGroupId = 20;
-                    fkm.FoodKbnId = Convert.ToInt32(grdGroup20.GetData(i, 0).ToString().Trim());
-                    fkm.Mokuhyo = Convert.ToDouble(grdGroup20.GetData(i, 2).ToString().Trim());
+                    int kbnId;
+                    double mokuhyo;
+                    if (!int.TryParse(grdGroup20.GetData(i, 0).ToString().Trim(), out kbnId) || !double.TryParse(grdGroup20.GetData(i, 2).ToString().Trim(), out mokuhyo))
+                        continue;
+                    fkm.FoodKbnId = kbnId;
+                    fkm.Mokuhyo = mokuhyo;
                     fkmList.Add(fkm);
                 }
             }
@@ -412,7 +492,7 @@ namespace NutritionControls.UserControls
             fg.FoodGroupName = "";
             foodGroup.Insert(0, fg);
             cboSFoodGroup.Clear();
-            cboSFoodGroup.DataSource = foodGroup;
+            cboSFoodGroup.DataSource = new List<FoodGroup>(foodGroup);
             // DisplayMember and ValueMember are set after DataSource. SelectedValue comes last so
             // that -1 is matched against FoodGroupID.
             cboSFoodGroup.DisplayMember = "FoodGroupName";
