@@ -42,9 +42,9 @@ namespace NutritionControls.UserControls
                 if (grdFoodKbnSetting.Rows[i].Selected == true)
                 {
                     grdFoodKbnSetting.Rows[i][c] = cboUFoodKbn.Text;
-                    // The combo's position is stored as the ID here, not a master ID. Position 0
-                    // is whatever entry the combo lists first.
-                    grdFoodKbnSetting.Rows[i][c - 1] = cboUFoodKbn.SelectedIndex;
+                    // The ID is looked up in the category list by the chosen name. No match
+                    // stores 0.
+                    grdFoodKbnSetting.Rows[i][c - 1] = GetFoodKbnIdByName(cboUFoodKbn.Text);
 
                     //給与区分Check
                     grdFoodKbnSetting.Rows[i]["Check"] = "1";
@@ -88,7 +88,7 @@ namespace NutritionControls.UserControls
             // delete.
             Currentcheck.Checked = false;
 
-            using (MenuItem mItem = (MenuItem)sender)
+            MenuItem mItem = (MenuItem)sender;
             {
                 object foodKbnName; ;
                 object foodKbnId;
@@ -100,13 +100,15 @@ namespace NutritionControls.UserControls
                         {
                             break;
                         }
-                        // Delete shifts only the name column up, for rows up to 10, and blanks row
-                        // 10. The ID column and rows past 10 are not shifted.
-                        for (int i = grdFoodKbnMaster.Row; i < 10; i++)
+                        // Delete shifts names and IDs up through the last row and blanks the
+                        // last row.
+                        for (int i = grdFoodKbnMaster.Row; i < grdFoodKbnMaster.Rows.Count - 1; i++)
                         {
                             grdFoodKbnMaster.SetData(i, 0, grdFoodKbnMaster.GetData(i + 1, 0));
+                            grdFoodKbnMaster.SetData(i, 1, grdFoodKbnMaster.GetData(i + 1, 1));
                         }
-                        grdFoodKbnMaster.SetData(10, 0, "");
+                        grdFoodKbnMaster.SetData(grdFoodKbnMaster.Rows.Count - 1, 0, "");
+                        grdFoodKbnMaster.SetData(grdFoodKbnMaster.Rows.Count - 1, 1, null);
                         break;
                     case "上へ移動":
                         // On row 1 the swap is skipped, but the current row still moves to 0, the
@@ -125,7 +127,7 @@ namespace NutritionControls.UserControls
                     case "下へ移動":
                         // Moving down stops at an empty row below, so an entry is never swapped
                         // into the blank area at the end of the list.
-                        if (grdFoodKbnMaster.Row < 10)
+                        if (grdFoodKbnMaster.Row < grdFoodKbnMaster.Rows.Count - 1)
                         {
                             foodKbnName = grdFoodKbnMaster.GetData(grdFoodKbnMaster.Row + 1, 0);
                             if (foodKbnName == null)
@@ -342,6 +344,10 @@ namespace NutritionControls.UserControls
 
         private void cboSFoodKbn_DropDownClose(object sender, System.EventArgs e)
         {
+            if (grdFoodKindKbnMaster.Row < 1)
+            {
+                return;
+            }
 
             for (int i = 1; i < grdFoodKbnSetting.Rows.Count; i++)
             {
@@ -352,10 +358,10 @@ namespace NutritionControls.UserControls
 
                 if (grdFoodKbnSetting.Rows[i].Selected == true)
                 {
-                    // Unlike the handler above, this writes to fixed columns by name rather than
-                    // to the selected meal type's column pair.
-                    grdFoodKbnSetting.Rows[i]["FoodKbnName"] = cboUFoodKbn.Text;
-                    grdFoodKbnSetting.Rows[i]["FoodKbnMasterID"] = cboUFoodKbn.SelectedIndex;
+                    // Like the handler above, this writes to the selected meal type's column
+                    // pair.
+                    grdFoodKbnSetting.Rows[i][GetColNo(grdFoodKindKbnMaster.Row)] = cboUFoodKbn.Text;
+                    grdFoodKbnSetting.Rows[i][GetColNo(grdFoodKindKbnMaster.Row) - 1] = GetFoodKbnIdByName(cboUFoodKbn.Text);
 
                     //給与区分Check
                     grdFoodKbnSetting.Rows[i]["Check"] = "1";
@@ -379,14 +385,14 @@ namespace NutritionControls.UserControls
         private void popupFoodKindKbnMaster(object sender, System.EventArgs e)
         {
             //食品区分マスタ区分が登録されていない時処理しない
-            if (grdFoodKindKbnMaster.Rows[grdFoodKindKbnMaster.Row]["FoodKindKbnName"] == null)
+            if (grdFoodKindKbnMaster.Rows[grdFoodKindKbnMaster.Row]["FoodKbnName"] == null)
                 return;
-            if (grdFoodKindKbnMaster.Rows[grdFoodKindKbnMaster.Row]["FoodKindKbnName"].ToString().Length == 0)
+            if (grdFoodKindKbnMaster.Rows[grdFoodKindKbnMaster.Row]["FoodKbnName"].ToString().Length == 0)
                 return;
 
             Currentcheck.Checked = false;
 
-            using (MenuItem mItem = (MenuItem)sender)
+            MenuItem mItem = (MenuItem)sender;
             {
                 object foodKbnName; ;
 
@@ -397,13 +403,12 @@ namespace NutritionControls.UserControls
                         {
                             break;
                         }
-                        // This is the same row-10 limit as the category list's delete, even though
-                        // this list has 20 data rows.
-                        for (int i = grdFoodKindKbnMaster.Row; i < 10; i++)
+                        // This shifts through the last row, as the category list's delete does.
+                        for (int i = grdFoodKindKbnMaster.Row; i < grdFoodKindKbnMaster.Rows.Count - 1; i++)
                         {
                             grdFoodKindKbnMaster.SetData(i, 0, grdFoodKindKbnMaster.GetData(i + 1, 0));
                         }
-                        grdFoodKindKbnMaster.SetData(10, 0, "");
+                        grdFoodKindKbnMaster.SetData(grdFoodKindKbnMaster.Rows.Count - 1, 0, "");
                         break;
                     case "上へ移動":
                         if (grdFoodKindKbnMaster.Row > 1)
@@ -415,7 +420,7 @@ namespace NutritionControls.UserControls
                         grdFoodKindKbnMaster.Row--;
                         break;
                     case "下へ移動":
-                        if (grdFoodKindKbnMaster.Row < 10)
+                        if (grdFoodKindKbnMaster.Row < grdFoodKindKbnMaster.Rows.Count - 1)
                         {
                             foodKbnName = grdFoodKindKbnMaster.GetData(grdFoodKindKbnMaster.Row + 1, 0);
                             if (foodKbnName == null)
@@ -443,12 +448,12 @@ namespace NutritionControls.UserControls
                         {
                             int topCount = 1;
                             foodKbnName = grdFoodKindKbnMaster.GetData(grdFoodKindKbnMaster.Row, 0);
-                            // The loop stops at row 10, so the entry moved to the end can land no
-                            // lower than row 10, even when more rows are filled.
-                            for (int i = grdFoodKindKbnMaster.Row; i < 10; i++)
+                            // The loop runs to the last row, so the entry moved to the end lands
+                            // on the last filled row.
+                            for (int i = grdFoodKindKbnMaster.Row; i < grdFoodKindKbnMaster.Rows.Count; i++)
                             {
                                 topCount = i;
-                                object foodKbnNameNext = grdFoodKindKbnMaster.GetData(i + 1, 0);
+                                object foodKbnNameNext = i + 1 < grdFoodKindKbnMaster.Rows.Count ? grdFoodKindKbnMaster.GetData(i + 1, 0) : null;
                                 if (foodKbnNameNext == null || foodKbnNameNext.ToString().Length == 0)
                                     break;
 
@@ -504,6 +509,19 @@ namespace NutritionControls.UserControls
             colNum = 5 + ((row - 1) * 2);
 
             return colNum;
+        }
+
+        private int GetFoodKbnIdByName(string name)
+        {
+            for (int j = 1; j < grdFoodKbnMaster.Rows.Count; j++)
+            {
+                object kbnName = grdFoodKbnMaster.Rows[j]["FoodKbnName"];
+                if (kbnName != null && kbnName.ToString().Trim() != "" && kbnName.ToString().Trim() == name.Trim())
+                {
+                    return (int)grdFoodKbnMaster.Rows[j]["FoodKbnID"];
+                }
+            }
+            return 0;
         }
 
         /// <summary>

@@ -179,6 +179,25 @@ namespace NutritionControls.Tests
             Assert.Equal(3.5, TestDb.Scalar("eiyoudb", "SELECT mokuhyo FROM foodkbnmokuhyo WHERE groupcode = 'T019' AND foodkbngroupid = 1 AND foodkbnid = 2"));
         }
         [Fact]
+        public void ACategoryDeletedFromTheMiddleLeavesTheOthersTheirIds()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM foodkbnmaster WHERE groupcode = 'T019'");
+            using (var form = new Form())
+            {
+                var page = Show(form, new FoodKbnSetting());
+                page.IsLoad = true;
+                var categories = Find<C1FlexGrid>(page, "grdFoodKbnMaster");
+                categories[1, "FoodKbnName"] = "019主食";
+                categories[2, "FoodKbnName"] = "019主菜";
+                categories[3, "FoodKbnName"] = "019副菜";
+                Answering(true, () => Click(page, "btnRegistMaster"));
+                categories.Row = 2;
+                Answering(true, () => MenuChoice(categories, "削除"));
+                Answering(true, () => Click(page, "btnRegistMaster"));
+            }
+            Assert.Equal(3L, TestDb.Scalar("eiyoudb", "SELECT foodkbnmasterid FROM foodkbnmaster WHERE groupcode = 'T019' AND foodkbnname = '019副菜'"));
+        }
+        [Fact]
         public void AFoodIsSavedWithItsNutrientRecords()
         {
             TestDb.Execute("eiyoudb", "DELETE FROM foodingredientcharttomato WHERE foodid IN (SELECT foodid FROM foodingredientchart WHERE foodnumber = 'T019-09');" +
