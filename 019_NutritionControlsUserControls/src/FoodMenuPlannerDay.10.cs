@@ -204,7 +204,7 @@ namespace NutritionControls.UserControls
                 //メニュー名をF2で選択された場合
                 if (grdFoodList.Col == 5 && Convert.ToString(grdFoodList[grdFoodList.Row, "FoodNumber"]) != FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR &&
                     Convert.ToString(grdFoodList.GetData(grdFoodList.Row, "FoodNumber")).Trim() != "" &&
-                    grdFoodList.GetData(grdFoodList.Row, "FoodName").ToString().Trim().Length > 0)
+                    Convert.ToString(grdFoodList.GetData(grdFoodList.Row, "FoodName")).Trim().Length > 0)
                 {
                     grdFoodList.StartEditing(grdFoodList.Row, 5);
 
@@ -341,7 +341,7 @@ namespace NutritionControls.UserControls
                             // When the row directly follows a star row, it is the first ingredient
                             // of a dish. It may move only if the next row is a filled ingredient
                             // that does not start a group.
-                            if ((grdFoodList.GetData(grdFoodList.Row - 1, "FoodNumber")).ToString() == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
+                            if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row - 1, "FoodNumber")) == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
                             {
                                 if (grdFoodList.GetData(grdFoodList.Row + 1, "FoodNumber") != null)
                                 {
@@ -366,7 +366,7 @@ namespace NutritionControls.UserControls
                                     edit = false;
                                 }
                             }
-                            else if ((grdFoodList.GetData(grdFoodList.Row - 1, "FoodNumber")).ToString() != FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
+                            else if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row - 1, "FoodNumber")) != FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
                             {
                                 // A missing FoodNumber on the next row also blocks reordering
                                 // here, through the default false.
@@ -405,14 +405,13 @@ namespace NutritionControls.UserControls
                                             }
                                         }
 
-                                        // This check comes last and overrides the group and
-                                        // bracket results above. A filled next row turns editing
-                                        // on unless that next row starts a group.
+                                        // This check comes last. A filled next row turns editing
+                                        // on unless the row above or that next row starts a group.
                                         if (grdFoodList.GetData(grdFoodList.Row + 1, "FoodNumber") != null)
                                         {
                                             if ((grdFoodList.GetData(grdFoodList.Row + 1, "FoodNumber")).ToString().Trim().Length > 0)
                                             {
-                                                edit = true;
+                                                edit = Convert.ToString(grdFoodList.GetData(grdFoodList.Row - 1, "GroupName")).Trim().Length == 0;
                                                 if (grdFoodList.GetData(grdFoodList.Row + 1, "GroupName") != null)
                                                 {
                                                     if ((grdFoodList.GetData(grdFoodList.Row + 1, "GroupName")).ToString().Trim().Length != 0)
@@ -453,8 +452,8 @@ namespace NutritionControls.UserControls
                         {
                             // Rows that open or close a bracket are locked so the bracket cannot
                             // be changed from this cell.
-                            if (((grdFoodList[grdFoodList.Row, "Parenthesis"]).ToString()) == FoodMenuPlannerItem.paranthesisStart ||
-                            ((grdFoodList[grdFoodList.Row, "Parenthesis"]).ToString()) == FoodMenuPlannerItem.paranthesisEnd)
+                            if (Convert.ToString(grdFoodList[grdFoodList.Row, "Parenthesis"]) == FoodMenuPlannerItem.paranthesisStart ||
+                            Convert.ToString(grdFoodList[grdFoodList.Row, "Parenthesis"]) == FoodMenuPlannerItem.paranthesisEnd)
                             {
                                 grdFoodList.Rows[grdFoodList.Row].AllowEditing = false;
                             }
