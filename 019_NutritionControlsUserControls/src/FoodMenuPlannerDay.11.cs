@@ -85,9 +85,8 @@ namespace NutritionControls.UserControls
                     // the bracket cannot close it.
                     if (IsGroupNameExist())
                     {
-                        // ToString is called without a null check, so an empty Parenthesis cell
-                        // would throw here.
-                        if (grdFoodList.GetData(grdFoodList.Row, "Parenthesis").ToString().Trim() == FoodMenuPlannerItem.paranthesisStart)
+                        // An empty Parenthesis cell reads as an empty string here.
+                        if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row, "Parenthesis")).Trim() == FoodMenuPlannerItem.paranthesisStart)
                         {
                             blnIsValidFoodRow = false;
                         }
@@ -149,9 +148,8 @@ namespace NutritionControls.UserControls
                         }
                         else if (grdFoodList.GetData(grdFoodList.Row, "FoodNumber").ToString().Trim().Length > 0)
                         {
-                            // Row - 1 is read without a bounds or null check, so the first food
-                            // row, or a row after an empty FoodNumber, can fail here.
-                            if (grdFoodList.GetData(grdFoodList.Row - 1, "FoodNumber").ToString() == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
+                            // An empty FoodNumber on Row - 1 reads as an empty string here.
+                            if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row - 1, "FoodNumber")) == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
                             {
                                 // Directly under a title, a group needs another food row after
                                 // this one, and that row must not already be named.
@@ -174,7 +172,7 @@ namespace NutritionControls.UserControls
                                     }
                                 }
                             }
-                            else if (grdFoodList.GetData(grdFoodList.Row - 1, "FoodNumber").ToString() != FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
+                            else if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row - 1, "FoodNumber")) != FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
                             {
                                 if (grdFoodList.GetData(grdFoodList.Row + 1, "FoodNumber") == null)
                                 {
@@ -211,7 +209,7 @@ namespace NutritionControls.UserControls
                                 //Ensure there is a blank row after this to do breaks in it.
                                 if (grdFoodList.GetData(grdFoodList.Row + 1, "FoodNumber") != null && grdFoodList.GetData(grdFoodList.Row + 1, "FoodNumber").ToString().Trim().Length > 0)
                                 {
-                                    blnIsValidFoodRow = true;
+                                    blnIsValidFoodRow = Convert.ToString(grdFoodList.GetData(grdFoodList.Row - 1, "GroupName")).Trim().Length == 0;
 
                                     //No more item should follow this blank row.
                                     if (grdFoodList.GetData(grdFoodList.Row + 1, "GroupName") != null && grdFoodList.GetData(grdFoodList.Row + 1, "GroupName").ToString().Trim().Length != 0)
