@@ -75,7 +75,7 @@ namespace NutritionControls.UserControls
 
                     }
                     //基準量単位
-                    FoodStandardUnit wFoodstandardunit = FoodStandardUnitManager.GetItem(
+                    FoodStandardUnit wFoodstandardunit = grdFoodList.GetData(grdFoodList.Row, "FoodNumber") == null ? null : FoodStandardUnitManager.GetItem(
                         (grdFoodList.GetData(grdFoodList.Row, "FoodNumber")).ToString(),
                         NMService.ConvertToDouble((grdFoodList.GetData(grdFoodList.Row, "QuantityConsumed")).ToString()));
 
@@ -101,16 +101,15 @@ namespace NutritionControls.UserControls
                 if (grdFoodList.GetData(grdFoodList.Row, "GroupName") != null && grdFoodList.GetData(grdFoodList.Row, "GroupName").ToString().Trim().Length > 0)
                 {
                     grdFoodList.SetData(grdFoodList.Row, "Parenthesis", FoodMenuPlannerItem.paranthesisStart);
-                    // Row + 1 is read without a bounds check; this relies on a row existing below
-                    // the edited one.
-                    if (grdFoodList.GetData(grdFoodList.Row + 1, "Parenthesis") != null)
+                    // Row + 1 is read and written only when a row exists below the edited one.
+                    if (grdFoodList.Row + 1 < grdFoodList.Rows.Count && grdFoodList.GetData(grdFoodList.Row + 1, "Parenthesis") != null)
                     {
                         if (grdFoodList.GetData(grdFoodList.Row + 1, "Parenthesis").ToString().Trim().Length <= 0)
                         {
                             grdFoodList.SetData(grdFoodList.Row + 1, "Parenthesis", FoodMenuPlannerItem.paranthesisEnd);
                         }
                     }
-                    else
+                    else if (grdFoodList.Row + 1 < grdFoodList.Rows.Count)
                     {
                         grdFoodList.SetData(grdFoodList.Row + 1, "Parenthesis", FoodMenuPlannerItem.paranthesisEnd);
                     }
@@ -130,7 +129,7 @@ namespace NutritionControls.UserControls
                     if (grdFoodList.GetData(i_w, "Parenthesis") != null)
                     {
                         if (grdFoodList.GetData(i_w, "Parenthesis").ToString() == FoodMenuPlannerItem.paranthesisStart ||
-                            grdFoodList.GetData(i_w, "FoodNumber").ToString() == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
+                            Convert.ToString(grdFoodList.GetData(i_w, "FoodNumber")) == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
                         {
                             break;
                         }
