@@ -21,7 +21,7 @@ namespace NutritionControls.UserControls
             {
                 // An empty column-3 cell makes Enter behave like a row click instead of starting
                 // an edit.
-                if (this.grdFoodList.GetData(this.grdFoodList.Row, (short)3).ToString().Trim().Length == 0)
+                if (System.Convert.ToString(this.grdFoodList.GetData(this.grdFoodList.Row, (short)3)).Trim().Length == 0)
                 {
                     bool flg = false;
                     this.GridRowClicked(ref flg);
@@ -71,7 +71,7 @@ namespace NutritionControls.UserControls
                             else if (this.grdFoodList.GetData(this.grdFoodList.Row, "FoodNumber").ToString().Trim().Length > 0)
                             {
                                 // 上行の献立コードが★であった場合
-                                if (this.grdFoodList.GetData(this.grdFoodList.Row - 1, "FoodNumber").ToString() == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
+                                if (System.Convert.ToString(this.grdFoodList.GetData(this.grdFoodList.Row - 1, "FoodNumber")) == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
                                 {
                                     // 下行が空の場合
                                     if (this.grdFoodList.GetData(this.grdFoodList.Row + 1, "FoodNumber") == null)
@@ -91,7 +91,7 @@ namespace NutritionControls.UserControls
                                     }
                                 }
                                 // 上行の献立コードが★でない場合
-                                else if (this.grdFoodList.GetData(this.grdFoodList.Row - 1, "FoodNumber").ToString() != FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
+                                else if (System.Convert.ToString(this.grdFoodList.GetData(this.grdFoodList.Row - 1, "FoodNumber")) != FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
                                 {
                                     // 下行が空の場合
                                     if (this.grdFoodList.GetData(this.grdFoodList.Row + 1, "FoodNumber") == null)
@@ -129,7 +129,7 @@ namespace NutritionControls.UserControls
                                         }
                                     }
                                     // 下行に入力がある場合
-                                    if (this.grdFoodList.GetData(this.grdFoodList.Row + 1, "FoodNumber") != null
+                                    else if (this.grdFoodList.GetData(this.grdFoodList.Row + 1, "FoodNumber") != null
                                         && this.grdFoodList.GetData(this.grdFoodList.Row + 1, "FoodNumber").ToString().Trim().Length > 0)
                                     {
                                         blnFlg = true;
@@ -164,9 +164,8 @@ namespace NutritionControls.UserControls
                     bool flg = true;
                     if (this.IsGroupNameExist())
                     {
-                        // GetData is used without a null check here, so the Parenthesis cell must
-                        // hold a value once a group name exists.
-                        if (this.grdFoodList.GetData(this.grdFoodList.Row, "Parenthesis").ToString().Trim() == FoodMenuPlannerItem.paranthesisStart)
+                        // An empty Parenthesis cell reads as an empty string here.
+                        if (System.Convert.ToString(this.grdFoodList.GetData(this.grdFoodList.Row, "Parenthesis")).Trim() == FoodMenuPlannerItem.paranthesisStart)
                         {
                             flg = false;
                         }
