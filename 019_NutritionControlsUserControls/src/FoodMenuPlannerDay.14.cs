@@ -139,8 +139,9 @@ namespace NutritionControls.UserControls
 
                     iSelOneItemMenuId = 0;
                     // A ● in column 4 means the row already holds a dish ID in column 2, and the
-                    // dish gets a new one. Food rows with IDs at or below the new ID are first
-                    // lowered by one. Then the rows carrying the old ID take the new ID. For
+                    // dish gets a new one. Food rows with IDs at or below the new ID, other than
+                    // the old ID's rows, are first lowered by one. Then the rows carrying the old
+                    // ID take the new ID. For
                     // example, with a new ID of 5, IDs 5 and 3 become 4 and 2 before the old ID's
                     // rows become 5.
                     if (grdMenuList[grdMenuList.Row, 4].ToString().Trim() == "●")
@@ -150,7 +151,7 @@ namespace NutritionControls.UserControls
                         for (int i = 1; i < grdFoodList.Rows.Count; i++)
                         {
                             int FoodListOneItemMenuId = Convert.ToInt32(grdFoodList[i, "oneItemMenuMasterID"]);
-                            if (FoodListOneItemMenuId <= iNewOneItemMenuId)
+                            if (FoodListOneItemMenuId <= iNewOneItemMenuId && FoodListOneItemMenuId != iNonelItemMenuId)
                             {
                                 grdFoodList[i, "oneItemMenuMasterID"] = FoodListOneItemMenuId - 1;
                             }
