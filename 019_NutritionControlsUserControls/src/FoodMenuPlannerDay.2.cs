@@ -567,7 +567,7 @@ namespace NutritionControls.UserControls
                             dr["TimeID"] = timeID;
                             dr["TimeName"] = TimeName;
                             dr["OneItemMenuMasterID"] = Convert.ToInt32(objItemMenuDataList[add].OneItemMenuMasterID);
-                            dr["MenuName"] = Convert.ToString(objItemMenuDataList[add].OneItemMenuMasterItem.Name);
+                            dr["MenuName"] = SetNameAllergy(objItemMenuDataList[add].OneItemMenuMasterItem.Allergy, Convert.ToString(objItemMenuDataList[add].OneItemMenuMasterItem.Name));
                             if (objItemMenuDataList[add].OneItemMenuMasterItem.DisplayFlag)
                             {
                                 dr["Registartion"] = FoodMenuPlannerDayService.ITEM_MENU_NAME_DOT;
@@ -614,10 +614,10 @@ namespace NutritionControls.UserControls
                                 drItem["OneItemMenuMasterID"] = Convert.ToInt32(objItemMenuDataList[add].OneItemMenuMasterID);
                                 drItem["Order"] = 0;
                                 drItem["FoodNumber"] = Convert.ToString(objItemMaterialMasterList[i].FoodNumber);
-                                // Unlike the in-place branch above, appended rows do not pass the
-                                // names through SetNameAllergy. Ingredients added here are shown
-                                // without allergy marking.
-                                drItem["FoodName"] = Convert.ToString(objItemMaterialMasterList[i].IngredientName);
+                                // As in the in-place branch above, appended rows pass the names
+                                // through SetNameAllergy. Ingredients added here are shown
+                                // with allergy marking.
+                                drItem["FoodName"] = SetNameAllergy(objItemMaterialMasterList[i].Allergy, Convert.ToString(objItemMaterialMasterList[i].IngredientName));
                                 drItem["QuantityConsumed"] = Convert.ToDouble(objItemMaterialMasterList[i].QuantityConsumed);
                                 drItem["StandardQty"] = "";
                                 drItem["StandardUnit"] = "";
