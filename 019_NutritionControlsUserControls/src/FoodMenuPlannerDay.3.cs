@@ -648,11 +648,11 @@ namespace NutritionControls.UserControls
                                             {
                                                 // Before the star row is appended, a trailing last
                                                 // row whose ID differs from the row above it is
-                                                // dropped. The comparison uses object references on
-                                                // boxed values, not numeric equality.
+                                                // dropped. The comparison uses the numeric values of
+                                                // the IDs.
                                                 if((itemDT.Rows.Count - 1) > 1)
                                                 {
-                                                    if(itemDT.Rows[itemDT.Rows.Count - 2]["OneItemMenuMasterID"] != itemDT.Rows[itemDT.Rows.Count - 1]["OneItemMenuMasterID"])
+                                                    if(Convert.ToInt32(itemDT.Rows[itemDT.Rows.Count - 2]["OneItemMenuMasterID"]) != Convert.ToInt32(itemDT.Rows[itemDT.Rows.Count - 1]["OneItemMenuMasterID"]))
                                                     {
                                                         itemDT.Rows.RemoveAt(itemDT.Rows.Count - 1);
                                                     }
