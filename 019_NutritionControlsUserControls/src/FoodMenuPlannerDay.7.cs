@@ -147,7 +147,7 @@ namespace NutritionControls.UserControls
 					}
 					FoodMenuRecipe objFoodMenuRecipe = new FoodMenuRecipe();
 					objFoodMenuRecipe.MenuName = strItemName;
-					objFoodMenuRecipe.InputRecipe = this.grdMenuList.GetData(this.grdMenuList.Row, 9).ToString().Trim();
+					objFoodMenuRecipe.InputRecipe = Convert.ToString(this.grdMenuList.GetData(this.grdMenuList.Row, 9)).Trim();
 					if (objFoodMenuRecipe.ShowDialog() == DialogResult.OK)
 					{
 						this.grdMenuList.SetData(this.grdMenuList.Row, 9, objFoodMenuRecipe.InputRecipe);
