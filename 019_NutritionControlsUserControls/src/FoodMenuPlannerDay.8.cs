@@ -66,7 +66,7 @@ namespace NutritionControls.UserControls
 
                 //Down
                 case 2:
-                    if (rowsel > 0)
+                    if (rowsel > 0 && rowsel < ds.Tables[0].Rows.Count)
                     {
                         // Down compares with data row rowsel, which is the row below the
                         // selection. Both rows must belong to the same meal time and both must
@@ -98,10 +98,10 @@ namespace NutritionControls.UserControls
                         {
                             // The loop scans upward for the first row whose meal time differs from
                             // the row above it. That row is the first dish of this meal time. If
-                            // no such boundary is found above index 1, the target stays 0, the top
+                            // no such boundary is found above index 0, the target stays 0, the top
                             // of the table.
                             int toIndex = 0;
-                            for (int i = rowsel - 1; i > 1; i--)
+                            for (int i = rowsel - 1; i > 0; i--)
                             {
                                 if (Convert.ToInt32(ds.Tables[0].Rows[i][0]) != Convert.ToInt32(ds.Tables[0].Rows[i - 1][0]))
                                 {
@@ -130,7 +130,7 @@ namespace NutritionControls.UserControls
 
                 //Bottom
                 case 4:
-                    if (rowsel > 0)
+                    if (rowsel > 0 && rowsel < ds.Tables[0].Rows.Count)
                     {
                         if (Convert.ToInt32(ds.Tables[0].Rows[rowsel - 1][0]) == Convert.ToInt32(ds.Tables[0].Rows[rowsel][0]) && Convert.ToString(ds.Tables[0].Rows[rowsel - 1]["MenuName"]) != "")
                         {
@@ -138,7 +138,7 @@ namespace NutritionControls.UserControls
                             // it is the last row before the first row with a blank MenuName at or
                             // after the selection.
                             int toIndex = ds.Tables[0].Rows.Count - 1;
-                            for (int i = rowsel - 1; i < ds.Tables[0].Rows.Count; i++)
+                            for (int i = rowsel - 1; i < ds.Tables[0].Rows.Count - 1; i++)
                             {
                                 if (Convert.ToString(ds.Tables[0].Rows[i + 1]["MenuName"]).Trim() == "")
                                 {
@@ -489,7 +489,7 @@ namespace NutritionControls.UserControls
             int timeID = 1;
             timeID = Convert.ToInt32(grdMenuList.GetData(grdMenuList.Row, "TimeID"));
             //20150424　そのまま出力対策　Start
-            if (Convert.ToString(ds.Tables[timeID].Rows[rowsel2 - 1]["Parenthesis"]) != null && Convert.ToString(ds.Tables[timeID].Rows[rowsel2 - 1]["Parenthesis"]).ToString().Trim().Length > 0)
+            if (rowsel2 > 0 && Convert.ToString(ds.Tables[timeID].Rows[rowsel2 - 1]["Parenthesis"]) != null && Convert.ToString(ds.Tables[timeID].Rows[rowsel2 - 1]["Parenthesis"]).ToString().Trim().Length > 0)
             {
                 DisplayMessage.ShowDialogMessage(0, "I2057", MessageType.Warning);
                 return;
@@ -544,6 +544,7 @@ namespace NutritionControls.UserControls
                         }
                         //20150424　そのまま出力対策　End
                         if ((Convert.ToString(ds.Tables[timeID].Rows[rowsel2]["Foodnumber"]) == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR
+                            || Convert.ToString(ds.Tables[timeID].Rows[rowsel2 - 1]["Foodnumber"]) == FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR
                             || (ds.Tables[timeID].Rows[rowsel2]["Foodnumber"] == null) || ds.Tables[timeID].Rows[rowsel2]["Foodnumber"].ToString().Trim().Length == 0))
                         { return; }
 

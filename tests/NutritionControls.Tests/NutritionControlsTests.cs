@@ -198,6 +198,32 @@ namespace NutritionControls.Tests
             Assert.Equal(3L, TestDb.Scalar("eiyoudb", "SELECT foodkbnmasterid FROM foodkbnmaster WHERE groupcode = 'T019' AND foodkbnname = '019副菜'"));
         }
         [Fact]
+        public void ADishMovedToTheTopOrBottomStaysInItsMealWithItsFoods()
+        {
+            using (var form = new Form())
+            {
+                var day = Show(form, new FoodMenuPlannerDay());
+                day.Change += v => { };
+                day.IsLoad = true;
+                var menu = Find<C1FlexGrid>(day, "grdMenuList");
+                DoubleClickEdit(menu, 2, 3, "019A");
+                DoubleClickEdit(menu, 3, 3, "019B");
+
+                // Breakfast has only its blank row; 019B goes to the top of lunch, under it.
+                menu.Row = 3;
+                menu.Col = 3;
+                MenuChoice(menu, "先頭へ移動");
+                Assert.Equal(new[] { "", "019B", "019A" }, Enumerable.Range(1, 3).Select(r => Convert.ToString(menu[r, 3])));
+                Assert.Equal(1, Convert.ToInt32(menu[1, "TimeID"]));
+
+                // 019B goes back to the end of lunch with its own rows of the food list.
+                menu.Row = 2;
+                MenuChoice(menu, "最後尾へ移動");
+                Assert.Equal(new[] { "019A", "019B" }, new[] { 2, 3 }.Select(r => Convert.ToString(menu[r, 3])));
+                Assert.Equal(new[] { "019A", "", "019B", "" }, Enumerable.Range(1, 4).Select(r => Convert.ToString(day.grdFoodList[r, "FoodName"])));
+            }
+        }
+        [Fact]
         public void AFoodIsSavedWithItsNutrientRecords()
         {
             TestDb.Execute("eiyoudb", "DELETE FROM foodingredientcharttomato WHERE foodid IN (SELECT foodid FROM foodingredientchart WHERE foodnumber = 'T019-09');" +
