@@ -178,10 +178,11 @@ namespace NutritionControls.UserControls
                 {
                     if (grdFoodList[grdFoodList.Row,"FoodName"] != null && grdFoodList[grdFoodList.Row, "FoodName"].ToString().Trim().Length > 0)
                     {
-                        // This reads the next row, so it relies on a row existing below the
-                        // current one. A bracket can only be opened when a non-empty food follows
+                        // This reads the next row, so the last row stays locked. A bracket can
+                        // only be opened when a non-empty food follows
                         // and that food does not already start a group.
-                        if (grdFoodList[grdFoodList.Row + 1, "FoodName"].ToString().Trim().Length == 0 ||
+                        if (grdFoodList.Row + 1 >= grdFoodList.Rows.Count ||
+                            grdFoodList[grdFoodList.Row + 1, "FoodName"].ToString().Trim().Length == 0 ||
                             grdFoodList[grdFoodList.Row, "Parenthesis"].ToString() == paranthesisEnd ||
                             grdFoodList[grdFoodList.Row, "Parenthesis"].ToString() == paranthesisCont)
                         {
