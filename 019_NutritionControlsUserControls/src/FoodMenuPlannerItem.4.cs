@@ -196,9 +196,10 @@ namespace NutritionControls.UserControls
 
                 // Rows whose column 3 is blank or exactly the remarks marker are left unscaled;
                 // the marker is compared untrimmed.
-                if ((grdFoodList.GetData(i, wCol) != null) && (grdFoodList.GetData(i, wCol).ToString().Trim().Length > 0) && (grdFoodList.GetData(i, wCol).ToString() != wRemarks))
+                if ((grdFoodList.GetData(i, wCol) != null) && (grdFoodList.GetData(i, wCol).ToString().Trim().Length > 0) && (grdFoodList.GetData(i, wCol).ToString() != wRemarks)
+                    && (grdFoodList.GetData(i, 6) != null) && (grdFoodList.GetData(i, 6).ToString().Trim().Length > 0))
                 {
-                    // Column 6 must hold a number on each scaled row; a blank or non-numeric value
+                    // Rows with a blank column 6 are skipped; a non-numeric value
                     // throws here and stops the loop part-way.
                     var wQty = Convert.ToDouble(grdFoodList.GetData(i, 6).ToString().Trim());
                     wQty = MathService.Round(wQty * Num, 2);
