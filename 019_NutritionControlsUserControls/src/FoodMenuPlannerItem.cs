@@ -233,7 +233,9 @@ namespace NutritionControls.UserControls
                     {
                         canGroup = false;
                     }
-                    object nextFoodNumber = this.grdFoodList.GetData(this.grdFoodList.Row + 1, "FoodNumber");
+                    object nextFoodNumber = this.grdFoodList.Row + 1 < this.grdFoodList.Rows.Count
+                        ? this.grdFoodList.GetData(this.grdFoodList.Row + 1, "FoodNumber")
+                        : null;
                     if (nextFoodNumber == null)
                     {
                         canGroup = false;
