@@ -52,7 +52,7 @@ namespace NutritionControls.UserControls
 	                str = this.grdMenuList.GetData(this.grdMenuList.Row, "Name").ToString().Trim();
 	                // A dish name may carry a leading "◆" marker. It is stripped so the
 	                // confirmation shows the plain name.
-	                if( str.Substring(0,1)== "◆"){
+	                if( str.Length > 0 && str.Substring(0,1)== "◆"){
 	                	str = str.Substring(1);
 	                }
                     if (this.ShowMessage("C3023", MessageType.YesNo, str))
@@ -103,7 +103,7 @@ namespace NutritionControls.UserControls
                 if (this.grdMenuList.GetData(this.grdMenuList.Row, "name") != null)
                 {
                     str = this.grdMenuList.GetData(this.grdMenuList.Row, "name").ToString().Trim();
-	                if( str.Substring(0,1)== "◆"){
+	                if( str.Length > 0 && str.Substring(0,1)== "◆"){
 	                	str = str.Substring(1);
 	                }
                     FoodMenuRecipe frm = new NutritionControls.Forms.FoodMenuRecipe();
@@ -236,7 +236,7 @@ namespace NutritionControls.UserControls
                         {
                             if (row[3].ToString().Trim() == "★")
                             {
-                                if (row[4].ToString() == model.Name)
+                                if (row[4].ToString() == model.Name || row[4].ToString() == "◆" + model.Name)
                                 {
                                     sflg = true;
                                 }
@@ -418,7 +418,7 @@ namespace NutritionControls.UserControls
             {
                 // The block begins on the row after the first food row whose name equals the dish
                 // name.
-                if (this.grdFoodList.GetData(row, grdName) != null && this.grdFoodList.GetData(row, grdName).ToString().Trim() == ItemName)
+                if (this.grdFoodList.GetData(row, grdName) != null && (this.grdFoodList.GetData(row, grdName).ToString().Trim() == ItemName || this.grdFoodList.GetData(row, grdName).ToString().Trim() == "◆" + ItemName))
                 {
                     rows = row + 1;
                     break;
@@ -428,14 +428,20 @@ namespace NutritionControls.UserControls
             //最終行を取得
             for (int row = rows; row < this.grdFoodList.Rows.Count; row++)
             {
-                // The block ends on the row before the first row whose number is null or empty. If
-                // no such row exists, rowe stays 0 and the scaling loop does nothing.
+                // The block ends on the row before the first row whose number is null, empty or
+                // the next "★" header. If no such row exists, rowe stays 0 and the scaling loop
+                // does nothing.
                 if (this.grdFoodList.GetData(row, grdNumber) == null)
                 {
                     rowe = row - 1;
                     break;
                 }
                 else if (this.grdFoodList.GetData(row, grdNumber).ToString().Length == 0)
+                {
+                    rowe = row - 1;
+                    break;
+                }
+                else if (this.grdFoodList.GetData(row, grdNumber).ToString() == oneItemMenuNameStar)
                 {
                     rowe = row - 1;
                     break;
