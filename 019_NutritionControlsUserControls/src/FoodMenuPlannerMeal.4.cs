@@ -438,7 +438,7 @@ namespace NutritionControls.UserControls
 
                 // If the matching menu row has no name, the last named menu row is chosen instead.
                 // When none is named, rowNo ends at 0.
-                if (grdMenuList.Rows[grdMenuList.Row]["Name"].ToString().Trim().Length == 0)
+                if (grdMenuList.Rows[grdMenuList.Row]["Name"] == null || grdMenuList.Rows[grdMenuList.Row]["Name"].ToString().Trim().Length == 0)
                 {
 
 
