@@ -170,13 +170,14 @@ namespace NutritionControls.UserControls
                     }
                     else
                     {
-                        // The row below must also be a non-blank food or header row, so a food
-                        // never moves into the blank area.
+                        // The row below must also be a non-blank food row, so a food never moves
+                        // into the blank area or into the next dish.
                         if (grdFoodList.GetData(grdFoodList.Row, grdNumber) != null
                           && grdFoodList.GetData(grdFoodList.Row + 1, grdNumber) != null
                           && grdFoodList.GetData(grdFoodList.Row + 1, grdNumber).ToString().Trim() != ""
                           && grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString().Trim() != ""
-                          && grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString() != oneItemMenuNameStar)
+                          && grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString() != oneItemMenuNameStar
+                          && grdFoodList.GetData(grdFoodList.Row + 1, grdNumber).ToString() != oneItemMenuNameStar)
                         {
                             int moveTo = grdFoodList.Rows[grdFoodList.Row].Index;
                             grdFoodList.Rows[grdFoodList.Row].Move(moveTo + 1);
@@ -232,10 +233,10 @@ namespace NutritionControls.UserControls
                     }
                     else
                     {
-                        // The ToString on the first line runs before the null test. A null cell in
-                        // the current row therefore throws before the null check is reached.
-                        if (grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString() != oneItemMenuNameStar
-                          && grdFoodList.GetData(grdFoodList.Row, grdNumber) != null
+                        // The null test runs before any ToString, so a null cell in the current
+                        // row skips the move.
+                        if (grdFoodList.GetData(grdFoodList.Row, grdNumber) != null
+                          && grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString() != oneItemMenuNameStar
                           && grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString().Trim() != "")
                         {
                             int sepValue = 0;
@@ -323,8 +324,8 @@ namespace NutritionControls.UserControls
                     }
                     else
                     {
-                        if (grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString() != oneItemMenuNameStar
-                             && grdFoodList.GetData(grdFoodList.Row, grdNumber) != null
+                        if (grdFoodList.GetData(grdFoodList.Row, grdNumber) != null
+                             && grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString() != oneItemMenuNameStar
                              && grdFoodList.GetData(grdFoodList.Row + 1, grdNumber) != null
                              && grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString().Trim() != ""
                              && grdFoodList.GetData(grdFoodList.Row + 1, grdNumber).ToString().Trim() != "")
@@ -332,8 +333,8 @@ namespace NutritionControls.UserControls
 
 
                             int sepValue = 0;
-                            // The scan looks for the first blank row after the current food.
-                            // Moving to sepValue − 1 puts the food last within its dish.
+                            // The scan looks for the first blank or dish header row after the
+                            // current food. Moving to sepValue − 1 puts the food last within its dish.
                             for (int i = grdFoodList.Row; i < grdFoodList.Rows.Count; i++)
                             {
                                 if (grdFoodList.GetData(i, grdNumber) == null)
@@ -342,6 +343,11 @@ namespace NutritionControls.UserControls
                                     break;
                                 }
                                 else if (grdFoodList.GetData(i, grdNumber).ToString().Trim() == "")
+                                {
+                                    sepValue = i;
+                                    break;
+                                }
+                                else if (grdFoodList.GetData(i, grdNumber).ToString() == oneItemMenuNameStar)
                                 {
                                     sepValue = i;
                                     break;
