@@ -167,11 +167,11 @@ namespace NutritionControls.UserControls
                         }
                         else if (grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString().Trim().Length > 0)
                         {
-                            // This reads Row - 1 and calls ToString without a null check, so it
-                            // expects a value in the row above. Below a menu header, a group can
+                            // This reads Row - 1 and treats an empty cell there as no header.
+                            // Below a menu header, a group can
                             // start only when the next row is also an ingredient that has no group
                             // yet.
-                            if (grdFoodList.GetData(grdFoodList.Row - 1, grdNumber).ToString() == oneItemMenuNameStar)
+                            if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row - 1, grdNumber)) == oneItemMenuNameStar)
                             {
                                 if (grdFoodList.GetData(grdFoodList.Row + 1, grdNumber) == null)
                                     bAllowEditing = false;
@@ -218,12 +218,12 @@ namespace NutritionControls.UserControls
                                     }
 
                                 }
-                                // This last check overrides the branches above: whenever the next
-                                // row is a non-empty ingredient, editing follows only whether that
-                                // row already has a group.
+                                // This last check: whenever the next row is a non-empty
+                                // ingredient, editing follows whether the row above or that row
+                                // already has a group.
                                 if (grdFoodList.GetData(grdFoodList.Row + 1, grdNumber) != null && grdFoodList.GetData(grdFoodList.Row + 1, grdNumber).ToString().Trim().Length > 0)
                                 {
-                                    bAllowEditing = true;
+                                    bAllowEditing = Convert.ToString(grdFoodList.GetData(grdFoodList.Row - 1, grdGroup)).Trim().Length == 0;
 
                                     if (grdFoodList.GetData(grdFoodList.Row + 1, grdGroup) != null && grdFoodList.GetData(grdFoodList.Row + 1, grdGroup).ToString().Trim().Length != 0)
                                         bAllowEditing = false;
