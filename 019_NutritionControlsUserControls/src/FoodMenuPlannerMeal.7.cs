@@ -196,8 +196,9 @@ namespace NutritionControls.UserControls
                 && grdFoodList.GetData(grdFoodList.Row,grdGroup).ToString().Trim().Length > 0)
             {
                 grdFoodList.SetData(grdFoodList.Row, grdParethisis, paranthStart);
-                // GetData on Row + 1 assumes a row exists below the current one.
-                if (grdFoodList.GetData(grdFoodList.Row + 1, grdParethisis) != null)
+                // GetData on Row + 1 runs only when a row exists below the current one.
+                if (grdFoodList.Row + 1 < grdFoodList.Rows.Count
+                    && grdFoodList.GetData(grdFoodList.Row + 1, grdParethisis) != null)
                 {
                     if (grdFoodList.GetData(grdFoodList.Row + 1, 
                         grdParethisis).ToString().Trim().Length <= 0)
@@ -205,7 +206,7 @@ namespace NutritionControls.UserControls
                         grdFoodList.SetData(grdFoodList.Row + 1, grdParethisis, paranthEnd);
                     }
                 }
-                else
+                else if (grdFoodList.Row + 1 < grdFoodList.Rows.Count)
                 {
                     grdFoodList.SetData(grdFoodList.Row + 1, grdParethisis, paranthEnd);
                 }
@@ -470,9 +471,8 @@ namespace NutritionControls.UserControls
                 }
             }
 
-            // The checks below run in order and each one sets e.Handled, so the last check wins:
-            // keys are blocked only in the standard-unit columns, whatever the checks above
-            // decided.
+            // The checks below only ever set e.Handled to true, so a key blocked by an earlier
+            // check stays blocked; keys are always blocked in the standard-unit columns.
             if (grdFoodList.GetData(grdFoodList.Row, grdNumber) != null)
             {
                 if (grdFoodList.GetData(grdFoodList.Row,
@@ -480,20 +480,12 @@ namespace NutritionControls.UserControls
                 {
                     e.Handled = true;
                 }
-                else
-                {
-                    e.Handled = false;
-                }
             }
 
             // 標準単位量系のセルはキー入力を受け付けない
             if (e.Col == grdstandardqty || e.Col == grdstandardqty1)
             {
                 e.Handled = true;
-            }
-            else
-            {
-                e.Handled = false;
             }
         }
 
