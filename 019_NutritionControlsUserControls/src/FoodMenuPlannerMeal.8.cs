@@ -96,7 +96,7 @@ namespace NutritionControls.UserControls
 
         private void grdFoodList_DoubleClick(object sender, EventArgs e)
         {
-            grdFoodList.Rows[grdFoodList.Row].AllowEditing = false;
+            if (grdFoodList.Row >= 0) grdFoodList.Rows[grdFoodList.Row].AllowEditing = false;
             if (grdFoodList.Row <= 0)
             {
                 return;
@@ -337,7 +337,7 @@ namespace NutritionControls.UserControls
 
                         if (grdFoodList.GetData(grdFoodList.Row, idx).ToString().Trim().Length != 0)
                         {
-                            if (grdFoodList.GetData(grdFoodList.Row, 3).ToString().Trim() != "★" &&
+                            if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row, 3)).Trim() != "★" &&
                                 grdFoodList.Col == 5)
                             {
                                 grdFoodList.StartEditing(grdFoodList.Row, 5);
