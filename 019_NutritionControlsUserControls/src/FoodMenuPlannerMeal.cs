@@ -221,18 +221,17 @@ namespace NutritionControls.UserControls
                                 menuName = grdFoodList.GetData(grdFoodList.Row, "Name").ToString();
                             }
 
-                            valueItem = grdMenuList.GetData(grdMenuList.Row, "Name").ToString();
+                            valueItem = Convert.ToString(grdMenuList.GetData(grdMenuList.Row, "Name"));
                             // Names in grdMenuList may carry a leading ◆ marker, which is removed
-                            // before comparing with the food grid name. An empty name here makes
-                            // Substring throw.
-                            if (valueItem.Substring(0, 1) == "◆") {
+                            // before comparing with the food grid name.
+                            if (valueItem.Length > 0 && valueItem.Substring(0, 1) == "◆") {
                                 valueItem = valueItem.Substring(1);
                             }
 
                             if (valueItem != menuName && menuName != "") {
                                 for (int i = 1; i < grdMenuList.Rows.Count; i++) {
-                                    valueItem = grdMenuList.GetData(i, "Name").ToString();
-                                    if (valueItem.Substring(0, 1) == "◆") {
+                                    valueItem = Convert.ToString(grdMenuList.GetData(i, "Name"));
+                                    if (valueItem.Length > 0 && valueItem.Substring(0, 1) == "◆") {
                                         valueItem = valueItem.Substring(1);
                                     }
                                     if (valueItem != null) {
@@ -340,9 +339,9 @@ namespace NutritionControls.UserControls
                         //when itemname feild don't have item number
                         // 「品名」に、食品Noが無い場合
                         if (grdMenuList.Rows[grdMenuList.Row]["Name"].ToString().Trim().Length == 0) {
-                            int i = grdMenuList.Rows.Count;
+                            int i = grdMenuList.Rows.Count - 1;
                             for (; i > 0; i--) {
-                                if (grdMenuList.Rows[grdMenuList.Row]["Name"].ToString().Trim().Length != 0) {
+                                if (Convert.ToString(grdMenuList.Rows[i]["Name"]).Trim().Length != 0) {
                                     break;
                                 }
                             }
@@ -397,7 +396,7 @@ namespace NutritionControls.UserControls
                 // A "●" mark keeps the saved item ID from column 2 and clears the material list,
                 // so that item is stored by reference rather than rebuilt. A non-numeric ID
                 // becomes 0.
-                if ((string)grdMenuList.Rows[i][4] == "●") {
+                if ((string)grdMenuList.Rows[i][4] == "●" && i - 1 < objOneItemMenuData.Count) {
                     // update trial
                     int OneItemMenuMasterID = 0;
 
@@ -416,7 +415,7 @@ namespace NutritionControls.UserControls
                     if (i - 1 != objOneItemMenuData.Count) {
                         objOneItemMenuData[i - 1].OneItemMenuMasterItem.DisplayFlag = false;
                     }
-                    if (grdMenuList.Rows[i][5] != null) {
+                    if (grdMenuList.Rows[i][5] != null && i - 1 != objOneItemMenuData.Count) {
                         objOneItemMenuData[i - 1].OneItemMenuMasterItem.Recipe = (string)grdMenuList.Rows[i][5];
                     }
                 }
