@@ -520,7 +520,7 @@ namespace NutritionControlsBalance.UserControls
 
                     if ((i == 27) && ((dblNyuuka / dblTarget) * 100 != 0))
 
-                        break;
+                        continue;
 
                 }
                 else
