@@ -24,7 +24,7 @@ namespace NutritionControlsBalance.UserControls
             mokuDocosapentaenoicAcidn6 = (c1FlexGrid1.GetData(7, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(7, 5).ToString()));
             mokuDocosapentaenoicAcidn3 = (c1FlexGrid1.GetData(8, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(8, 5).ToString()));
             mokuCholesterol = (c1FlexGrid1.GetData(9, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(9, 5).ToString()));
-            mokuDietaryFiberGrosscheckData = (c1FlexGrid1.GetData(10, 5) == null ? 0 : NMService.ConvertToInt(c1FlexGrid1.GetData(10, 5).ToString()));
+            mokuDietaryFiberGrosscheckData = (c1FlexGrid1.GetData(10, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(10, 5).ToString()));
             mokuVitaminB1 = (c1FlexGrid1.GetData(11, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(11, 5).ToString()));
             mokuVitaminB2 = (c1FlexGrid1.GetData(12, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(12, 5).ToString()));
             mokuNiacin = (c1FlexGrid1.GetData(13, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(13, 5).ToString()));

@@ -57,8 +57,7 @@ namespace NutritionControlsBalance.UserControls
                     controlBalanceData.目標値06 = this.c1FlexGrid1.GetData(7, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(7, 5).ToString());
                     controlBalanceData.目標値07 = this.c1FlexGrid1.GetData(8, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(8, 5).ToString());
                     controlBalanceData.目標値08 = this.c1FlexGrid1.GetData(9, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(9, 5).ToString());
-                    // Row 10 alone is converted as an integer, unlike every other row.
-                    controlBalanceData.目標値09 = this.c1FlexGrid1.GetData(10, 5) == null ? 0 : NMService.ConvertToInt(this.c1FlexGrid1.GetData(10, 5).ToString());
+                    controlBalanceData.目標値09 = this.c1FlexGrid1.GetData(10, 5) == null ? 0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(10, 5).ToString());
                     controlBalanceData.目標値10 = this.c1FlexGrid1.GetData(11, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(11, 5).ToString());
                     controlBalanceData.目標値11 = this.c1FlexGrid1.GetData(12, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(12, 5).ToString());
                     controlBalanceData.目標値12 = this.c1FlexGrid1.GetData(13, 5) == null ? 0.0 : NMService.ConvertToDouble(this.c1FlexGrid1.GetData(13, 5).ToString());

@@ -126,6 +126,20 @@ namespace NutritionControlsBalance.Tests
         }
 
         [Fact]
+        public void AFibreTargetWithADecimalIsStoredAsEntered()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM ControlBalanceData WHERE GroupCode = '" + Group + "'");
+            using (var form = new Form())
+            {
+                var panel = Show(form, new NutritionControlBalance());
+                EnterPerson(panel, 1, 30, 1, 170, 65);
+                Find<C1FlexGrid>(panel, "c1FlexGrid1")[10, 5] = 18.5;   // dietary fibre, as the grid shows it
+                Click(panel, "btnRegist", true);
+            }
+            Assert.Equal(18.5, TestDb.Scalar("eiyoudb", "SELECT Target9 FROM ControlBalanceData WHERE GroupCode = '" + Group + "'"));
+        }
+
+        [Fact]
         public void ClearDeletesTheRegisteredTargetsAndResetsThePanel()
         {
             TestDb.Execute("eiyoudb", "DELETE FROM ControlBalanceData WHERE GroupCode = '" + Group + "'");

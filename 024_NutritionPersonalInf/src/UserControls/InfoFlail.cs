@@ -1935,7 +1935,7 @@ namespace NutritionPersonalInf.UserControls
             mokuCholestrol = GetTargetCell(13);
             mokuDietaryFiberGrosscheckData = (c1FlexGrid1.GetData(14, 5) == null)
                 ? 0
-                : NMService.ConvertToInt(c1FlexGrid1.GetData(14, 5).ToString());
+                : NMService.ConvertToDouble(c1FlexGrid1.GetData(14, 5).ToString());
             mokuVitaminB1 = GetTargetCell(15);
             mokuVitaminB2 = GetTargetCell(16);
             mokuNiacin = GetTargetCell(17);
