@@ -69,9 +69,8 @@ namespace NutritionCSV
             {
                 iLine += 1;
                 Key = csv.ReadFields();
-                // The column count is taken from the last row read; rows with more fields than
-                // that would not fit the table.
-                lenFld = Key.Length;
+                // The column count is taken from the widest row read, so every row fits the table.
+                lenFld = Math.Max(lenFld, Key.Length);
             }
             csv.Dispose();
 

@@ -275,6 +275,14 @@ namespace NutritionCSV.Tests
         }
 
         [Fact]
+        public void ARowWithATrailingCommaIsReadWithTheRest()
+        {
+            string kinds = Csv("kinds.csv", "FoodKind,食種名,説明", "FoodKind,021特食,試験の食種,", "FoodKind,021軟食,やわらかい食事");
+            Assert.Equal(new[] { "取り込みが完了しました。" }, Import(kinds).Messages);
+            Assert.Equal("021特食:試験の食種 021軟食:やわらかい食事", Scalar("SELECT string_agg(foodkindname || ':' || explanation, ' ' ORDER BY foodkindname) FROM foodkindmaster WHERE foodkindname LIKE '021%'"));
+        }
+
+        [Fact]
         public void PortionsAreAddedToKnownFoodsAndWrittenOut()
         {
             Import(DayFile());
