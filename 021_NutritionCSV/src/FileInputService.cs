@@ -44,8 +44,8 @@ namespace NutritionCSV {
         {
             // The source export repeats several column names (年月日, 食種, 廃棄率, 画像, コメント, 登録, ふりがな,
             // たんぱく質(g)). A DataTable needs unique column names, so the file header is swapped for
-            // one with prefixed names before it is read. This string must match the file's first
-            // line exactly, character for character.
+            // one with prefixed names before it is read. The file's own first line, read below,
+            // replaces this string.
             var old_Header = "年月日,食種,一日献立名,廃棄率,コメント,アミノレバンEN,年月日,食種,一食献立名,時間帯,登録,廃棄率,画像,コメント,一品献立名,ふりがな,登録,廃棄率,季節,種類,材料,調理,レシピ,画像,コメント,熱量,蛋白質,脂質,炭水化物,食塩,五訂食品番号,食品名,ふりがな,成分表での名称,緑黄色野菜,使用量,括弧,グループ名,廃棄率,エネルギー(kcal),エネルギー(kJ),水分(g),たんぱく質(g),脂質(g),炭水化物(g),灰分(g),ナトリウム(mg),カリウム(mg),カルシウム(mg),マグネシウム(mg),リン(mg),鉄(mg),亜鉛(mg),銅(mg),マンガン(mg),レチノール(μg),カロテン(μg),レチノール当量(μg),ビタミンD(μg),ビタミンE(mg),ビタミンK(μg),ビタミンB1(mg),ビタミンB2(mg),ナイアシン(mg),ビタミンB6(mg),ビタミンB12(μg),葉酸(μg),パントテン酸(mg),ビタミンC(mg),飽和脂肪酸(g),一価不飽和脂肪酸(g),多価不飽和脂肪酸(g),コレステロール(mg),水溶性食物繊維(g),不溶性食物繊維(g),食物繊維総量(g),食塩相当量(g),たんぱく質(g),イソロイシン(mg),ロイシン(mg),リジン(mg),メチオニン(mg),シスチン(mg),フェニルアラニン(mg),チロシン(mg),スレオニン(mg),トリプトファン(mg),バリン(mg),ヒスチジン(mg),アルギニン(mg),アラニン(mg),アスパラギン酸(mg),グルタミン酸(mg),グリシン(mg),プロリン(mg),セリン(mg),分枝鎖アミノ酸(mg),芳香族アミノ酸(mg),含硫アミノ酸(mg),酪酸(mg),ヘキサン酸(mg),オクタン酸(mg),デカン酸(mg),デセン酸(mg),ラウリン酸(mg),ミリスチン酸(mg),ミリストレイン酸(mg),ペンタデカン酸(mg),15:0ant(mg),ペンタデセン酸(mg),パルミチン酸(mg),16:0iso(mg),パルミトレイン酸(mg),ヘキサデカトリエン酸(mg),ヘプタデカン酸(mg),17:0ant(mg),ヘプタデセン酸(mg),ステアリン酸(mg),オレイン酸(mg),リノール酸(mg),リノレン酸(mg),γ-リノレン酸(mg),オクタデカテトラエン酸(mg),アラキジン酸(mg),イコセン酸(mg),イコサジエン酸(mg),イコサトリエン酸(mg),イコサテトラエン酸(mg),アラキドン酸(mg),イコサペンタエン酸(mg),ベヘン酸(mg),ドコセン酸(mg),ドコサジエン酸(mg),ドコサペンタエン酸n-3(mg),ドコサペンタエン酸n-6(mg),ドコサヘキサエン酸(mg),リグノセリン酸(mg),テトラコセン酸(mg)";
             if (old_Header == null)
             {
@@ -63,10 +63,13 @@ namespace NutritionCSV {
             if (File.Exists(path))
             {
                 var csvList = new List<string>(File.ReadAllLines(path, Encoding.Default));
-                // List.Remove drops only the first line that equals old_Header exactly. If the
-                // file's header differs in any way, nothing is removed, and the old header stays
-                // behind as a data row under the new one.
-                csvList.Remove(old_Header);
+                // The file's own first line is kept in old_Header so that the restore below puts
+                // back exactly what was there, and the new header takes its place.
+                if (csvList.Count > 0)
+                {
+                    old_Header = csvList[0];
+                    csvList.RemoveAt(0);
+                }
                 csvList.Insert(0, new_Header);
 
                 // CSVファイルへ再登録
@@ -78,17 +81,21 @@ namespace NutritionCSV {
             if (File.Exists(path))
             {
                 // This call reads the file while it still carries the unique header. If it throws,
-                // the restore below never runs and the file on disk keeps the new header.
-                dtCSV = NutritionService.Classes.CSVService.GetCSVData(path);
-
-                // CSVファイルヘッダーを戻す
-                var csvList = new List<string>(File.ReadAllLines(path, Encoding.Default));
-                // The restore always leaves old_Header as the first line. This holds even when the
-                // file did not start with it before the import.
-                csvList.Remove(new_Header);
-                csvList.Insert(0, old_Header);
-                // CSVファイルへ再登録
-                File.WriteAllLines(path, csvList.ToArray(), Encoding.Default);
+                // the restore below still runs.
+                try
+                {
+                    dtCSV = NutritionService.Classes.CSVService.GetCSVData(path);
+                }
+                finally
+                {
+                    // CSVファイルヘッダーを戻す
+                    var csvList = new List<string>(File.ReadAllLines(path, Encoding.Default));
+                    // The restore puts old_Header, the file's original first line, back in front.
+                    csvList.Remove(new_Header);
+                    csvList.Insert(0, old_Header);
+                    // CSVファイルへ再登録
+                    File.WriteAllLines(path, csvList.ToArray(), Encoding.Default);
+                }
             }
 
             return dtCSV;
@@ -540,7 +547,7 @@ namespace NutritionCSV {
             data.ItemClassificationID2 = BLogic.ItemClassificationManager.SearchByOrderNo((int)ClassificationType.Cooking, System.Convert.ToInt32(rowItem["調理"].ToString()));
             data.ItemClassificationID3 = BLogic.ItemClassificationManager.SearchByOrderNo((int)ClassificationType.Ingredients, System.Convert.ToInt32(rowItem["材料"].ToString()));
             data.ItemClassificationID4 = BLogic.ItemClassificationManager.SearchByOrderNo((int)ClassificationType.Type, System.Convert.ToInt32(rowItem["種類"].ToString()));
-            data.Pretreatment = rowItem["下処理"].ToString();
+            data.Pretreatment = "";
             data.Recipe = rowItem["レシピ"].ToString();
             data.ImageFileName = rowItem["画像"].ToString();
             data.Calorie = System.Convert.ToDouble(rowItem["熱量"].ToString());
@@ -621,6 +628,7 @@ namespace NutritionCSV {
             data.Magnesium = System.Convert.ToDouble(rowIngredient["マグネシウム(mg)"]);
             data.Phosphorus = System.Convert.ToDouble(rowIngredient["リン(mg)"]);
             data.Iron = System.Convert.ToDouble(rowIngredient["鉄(mg)"]);
+            data.Zinc = System.Convert.ToDouble(rowIngredient["亜鉛(mg)"]);
             data.Copper = System.Convert.ToDouble(rowIngredient["銅(mg)"]);
             data.Manganese = System.Convert.ToDouble(rowIngredient["マンガン(mg)"]);
             data.Retinol = System.Convert.ToDouble(rowIngredient["レチノール(μg)"]);
@@ -655,7 +663,7 @@ namespace NutritionCSV {
             // This overwrites the Protein value set earlier from 蛋白質. The last assignment is the
             // one that gets saved.
             data.Protein = System.Convert.ToDouble(rowIngredient["Tomatoたんぱく質(g)"]);
-            data.GreenAndYellowVegetableFlag = System.Convert.ToDouble(rowIngredient["ビタミンC(mg)"]);
+            data.GreenAndYellowVegetableFlag = System.Convert.ToDouble(rowIngredient["緑黄色野菜"]);
             data.Flag1 = 0;
             data.Flag2 = 0;
             data.Flag3 = 0;
