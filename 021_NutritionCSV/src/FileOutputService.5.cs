@@ -18,7 +18,7 @@ namespace NutritionCSV
 			// still add the row, but every column stays at its default.
 			if ((oneItemMenuMaster == null)
 			|| (oneItemMenuMeterialMaster == null)
-			|| (oneItemMenuMeterialMaster == null)
+			|| (foodIngredient == null)
 			|| (foodIngredientTomato == null)
 			|| (foodIngredientAmino == null)
 			|| (foodIngredientFatty == null)
