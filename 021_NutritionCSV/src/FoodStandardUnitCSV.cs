@@ -117,7 +117,7 @@ namespace NutritionCSV
 				row["PerUnit"] = foodStandardUnit.PerUnit;
 				dataTable.Rows.Add(row);
 			}
-			if (dataTable.Rows.Count > 24)
+			if (dataTable.Rows.Count >= 24)
 			{
 				this.grdFoodStandardUnit.DataSource = dataTable;
 			}
