@@ -702,7 +702,10 @@ namespace NutritionCSV
                                 {
                                     MenuName = Value[rRow + 1, i1];
                                     MenuName1 = Value[rRow + 1, i7];
-
+                                    if (j11 >= 0)
+                                    {
+                                        dt1 = DateTime.Parse(Value[rRow + 1, j11]);
+                                    }
                                 }
                                 rRow = rRow + 1;
                                 continue;

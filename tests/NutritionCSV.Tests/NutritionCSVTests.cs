@@ -235,6 +235,25 @@ namespace NutritionCSV.Tests
         }
 
         [Fact]
+        public void SkippingAnExistingMealKeepsTheNextMealWhole()
+        {
+            Import(DayFile());
+            // Breakfast, which exists, then a new supper of two dishes a day later.
+            string next = DateTime.Parse(Day).AddDays(1).ToString("yyyy/MM/dd");
+            const string rice = "1,T21001,試験の精白米,150,0,342,6.1,0", soup = "1,T21002,試験の味噌,12,0,192,12.5,12.4";
+            string again = Csv("meal_again.csv",
+                "Kondate,一食年月日,一食食種,一食献立名,一食時間帯,一食登録,一品年月日,一品食種,一品献立名,登録,一品人数,五訂食品番号,食品名,使用量,廃棄率,エネルギー(kcal),一品たんぱく質(g),食塩相当量(g)",
+                $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,ごはん,1,{rice}", $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,みそ汁,1,{soup}",
+                $"Kondate,{next},021食,夕の献立,3,1,{next},021食,ごはん,1,{rice}", $"Kondate,{next},021食,夕の献立,3,1,{next},021食,みそ汁,1,{soup}");
+
+            Shown shown = Import(again, "btnPass");
+            Assert.Equal(new[] { "取り込みが完了しました。" }, shown.Messages);
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM onemealmenumaster WHERE groupcode = 'T021' AND menuname = '夕の献立'"));
+            Assert.Equal(2L, Scalar("SELECT count(*) FROM oneitemmenudata d JOIN onemealmenumaster m ON m.mealmenumasterid = d.mealmenumasterid AND m.groupcode = 'T021'"
+                + " WHERE d.groupcode = 'T021' AND m.menuname = '夕の献立'"));
+        }
+
+        [Fact]
         public void ColumnSettingsChooseTheColumnsOfANutrientFile()
         {
             Import(DayFile());
