@@ -152,7 +152,7 @@ namespace NutritionCSV
 			num = 0;
 			while (num < this.grdFoodStandardUnit.Rows.Count)
 			{
-				if (this.grdFoodStandardUnit[num, "Selected"].ToString() == "●")
+				if (Convert.ToString(this.grdFoodStandardUnit[num, "Selected"]) == "●")
 				{
 					// A mark whose ID fails to convert is skipped without counting, so
 					// Selected_DataNum counts only the IDs actually added.

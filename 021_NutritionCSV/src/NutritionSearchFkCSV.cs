@@ -161,7 +161,7 @@ namespace NutritionCSV
 			for (i = 0; i < this.grdFoodKind.Rows.Count; i++)
 			{
 				// A row counts as selected only when its mark is exactly ●.
-				if (this.grdFoodKind[i, "Selected"].ToString() == "●")
+				if (Convert.ToString(this.grdFoodKind[i, "Selected"]) == "●")
 				{
 					try
 					{
