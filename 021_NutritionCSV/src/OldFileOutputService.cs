@@ -394,7 +394,10 @@ namespace NutritionCSV
             dr["材料"] = ItemClassificationManager.GetName(oneItemMenuMaster.ItemClassificationID3, 4);
             dr["種類"] = ItemClassificationManager.GetName(oneItemMenuMaster.ItemClassificationID4, 3);
 
-            dr["下処理"] = oneItemMenuMaster.Pretreatment;
+            if (dr.Table.Columns.Contains("下処理"))
+            {
+                dr["下処理"] = oneItemMenuMaster.Pretreatment;
+            }
             dr["レシピ"] = oneItemMenuMaster.Recipe;
             dr["画像3"] = oneItemMenuMaster.ImageFileName;
             dr["コメント3"] = oneItemMenuMaster.Remarks;
@@ -498,10 +501,10 @@ namespace NutritionCSV
             dr["ミリストレイン酸(mg)"] = foodIngredientFatty.MyristoleicAcid;
             dr["ペンタデカン酸(mg)"] = foodIngredientFatty.PentaDecanoicAcid;
             dr["15:0ant(mg)"] = foodIngredientFatty.Ant150;
-            dr["ペンタデセン酸(mg)"] = foodIngredientFatty.PentaDecanoicAcid;
+            dr["ペンタデセン酸(mg)"] = foodIngredientFatty.PentaDecenoicAcid;
             dr["パルミチン酸(mg)"] = foodIngredientFatty.PalmiticAcid;
             dr["16:0iso(mg)"] = foodIngredientFatty.Iso160;
-            dr["パルミトレイン酸(mg)"] = foodIngredientFatty.PalmiticAcid;
+            dr["パルミトレイン酸(mg)"] = foodIngredientFatty.PalmetoleicAcid;
             dr["ヘキサデカトリエン酸(mg)"] = foodIngredientFatty.Hexadecatrienoicacid;
             dr["ヘプタデカン酸(mg)"] = foodIngredientFatty.HeptadecanoicAcid;
             dr["17:0ant(mg)"] = foodIngredientFatty.Ant170;
@@ -514,7 +517,7 @@ namespace NutritionCSV
             dr["オクタデカテトラエン酸(mg)"] = foodIngredientFatty.OctadecatetraenoicAcid;
             dr["アラキジン酸(mg)"] = foodIngredientFatty.ArachicAcid;
             dr["イコセン酸(mg)"] = foodIngredientFatty.IcosenoicAcid;
-            dr["イコサジエン酸(mg)"] = foodIngredientFatty.IcosenoicAcid;
+            dr["イコサジエン酸(mg)"] = foodIngredientFatty.IcosadienoicAcid;
             dr["イコサトリエン酸(mg)"] = foodIngredientFatty.IcosatrienoicAcidn6;
             dr["イコサトリエン酸n3(mg)"] = foodIngredientFatty.IcosatrienoicAcidn3;
             dr["イコサテトラエン酸(mg)"] = foodIngredientFatty.IcosatetraenoicAcid;
