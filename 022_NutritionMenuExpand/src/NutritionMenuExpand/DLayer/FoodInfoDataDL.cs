@@ -84,6 +84,7 @@ namespace NutritionMenuExpand.DLayer
                 if (wFoodInfoData == null)
                 {
                     wFoodInfoData = new FoodInfoData();
+                    wFoodInfoData.食品番号 = wFoodIngredient.FoodNumber;
                 }
 
                 wFoodInfoData.食品名 = wFoodIngredient.FoodName;
