@@ -367,6 +367,20 @@ namespace NutritionOrder.Tests
         }
 
         [Fact]
+        public void ADivisionThatAFoodKindMarksIsNotDeleted()
+        {
+            Seed();   // 試験発注食 marks 一般食 (SortId 1) with ◎
+            var master = Show(new OrderSettingMaster());
+            var divisions = Field<C1FlexGrid>(master, "grdFoodKindDev");
+            divisions.Row = RowOf(divisions, "食種区分名", "一般食");
+            var popup = typeof(OrderSettingMaster).GetMethod("grdFoodKindDev_Popup", BindingFlags.NonPublic | BindingFlags.Instance);
+            List<string> messages = Run(() => popup.Invoke(master, new object[] { new MenuItem("削除"), EventArgs.Empty }));   // the grid's right-click menu
+            Assert.Equal(new[] { "使われているため削除できません。" }, messages);
+            Assert.Equal("一般食", divisions[RowOf(divisions, "食種区分名", "一般食"), "食種区分名"]);
+            master.FindForm().Close();
+        }
+
+        [Fact]
         public void TheMealCountSlipsAreRegisteredAfterARegistrationQuestion()
         {
             Seed();

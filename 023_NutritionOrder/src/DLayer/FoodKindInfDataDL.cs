@@ -216,19 +216,19 @@ namespace NutritionOrder.DLayer
             switch(rOrderNo)
             {
                 case 1:
-                    mySQL += "Len(Trim(Kbn1))<>0";
+                    mySQL += "length(Trim(Kbn1))<>0";
                     break;
                 case 2:
-                    mySQL += "Len(Trim(Kbn2))<>0";
+                    mySQL += "length(Trim(Kbn2))<>0";
                     break;
                 case 3:
-                    mySQL += "Len(Trim(Kbn3))<>0";
+                    mySQL += "length(Trim(Kbn3))<>0";
                     break;
                 case 4:
-                    mySQL += "Len(Trim(Kbn4))<>0";
+                    mySQL += "length(Trim(Kbn4))<>0";
                     break;
                 case 5:
-                    mySQL += "Len(Trim(Kbn5))<>0";
+                    mySQL += "length(Trim(Kbn5))<>0";
                     break;
                 default :
                     return -1;

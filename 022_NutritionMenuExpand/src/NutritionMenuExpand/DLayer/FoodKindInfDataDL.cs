@@ -206,23 +206,23 @@ namespace NutritionMenuExpand.DLayer
             switch (rOrderNo)
             {
                 case 1:
-                    aQuery += "Len(Trim(Kbn1))<>0";
+                    aQuery += "length(Trim(Kbn1))<>0";
                     break;
 
                 case 2:
-                    aQuery += "Len(Trim(Kbn2))<>0";
+                    aQuery += "length(Trim(Kbn2))<>0";
                     break;
 
                 case 3:
-                    aQuery += "Len(Trim(Kbn3))<>0";
+                    aQuery += "length(Trim(Kbn3))<>0";
                     break;
 
                 case 4:
-                    aQuery += "Len(Trim(Kbn4))<>0";
+                    aQuery += "length(Trim(Kbn4))<>0";
                     break;
 
                 case 5:
-                    aQuery += "Len(Trim(Kbn5))<>0";
+                    aQuery += "length(Trim(Kbn5))<>0";
                     break;
 
                 default:
@@ -335,9 +335,21 @@ namespace NutritionMenuExpand.DLayer
                 // list carried the same 食種ID. That row is then overwritten by this item instead of
                 // being inserted a second time.
                 aSql = "select count(*) from OrKindInfo WHERE FoodKindId = " + aData.食種ID;
-                aDb = aPosGreService.GetCommand(aSql);
-                int aRtn = NMService.ConvertToInt(aDb.ExecuteScalar().ToString());
-                aDb.Dispose();
+                int aRtn;
+                try
+                {
+                    aDb = aPosGreService.GetCommand(aSql);
+                    aRtn = NMService.ConvertToInt(aDb.ExecuteScalar().ToString());
+                    aDb.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I0001",
+                    NutritionService.Enums.MessageType.Error, ex.Message);
+
+                    DBService.RollbackTrans();
+                    return null;
+                }
                 if (aRtn == 0)
                 {
                     // The VALUES list is positional. After the group code part, the order must
