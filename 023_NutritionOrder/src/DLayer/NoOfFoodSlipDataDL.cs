@@ -135,7 +135,7 @@ namespace NutritionOrder.DLayer
                     i = NMService.ConvertToInt(cmdExec.ExecuteScalar().ToString());
                 }
                 // 存在しない場合はインサート
-                if (i == 0)
+                if (i == 0 || NoOfFoodSlipDataList.Exists(s => s.食数伝票ID == rNoOfFoodSlipData.食数伝票ID))
                 {
                     // The caller's object gets the new ID, so the returned list carries the stored
                     // IDs.

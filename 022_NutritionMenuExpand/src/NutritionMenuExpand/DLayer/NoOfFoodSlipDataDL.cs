@@ -161,14 +161,14 @@ namespace NutritionMenuExpand.DLayer
 
                 // After the delete, a match means this ID was already written earlier in the loop,
                 // including an ID just assigned from aID. That row is then updated instead of
-                // inserted.
+                // inserted only when this same item wrote it earlier in the loop.
                 aSql = "select count(*) from OrNumDenInfo WHERE NumDenId = " + aData.食数伝票ID;
                 int aRtn = 0;
                 using (aDb = aPosGreService.GetCommand(aSql))
                 {
                     aRtn = NMService.ConvertToInt(aDb.ExecuteScalar().ToString());
                 }
-                if (aRtn == 0)
+                if (aRtn == 0 || !aRtnDatas.Exists(aSaved => ReferenceEquals(aSaved, aData)))
                 {
                     aData.食数伝票ID = aID;
                     aBuilder.Append("INSERT INTO OrNumDenInfo VALUES(" + DBService.GetSqlGroupCode());
