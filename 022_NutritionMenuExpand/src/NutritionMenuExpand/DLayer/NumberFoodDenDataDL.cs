@@ -86,8 +86,8 @@ namespace NutritionMenuExpand.DLayer
             sSQL = sSQL + " FROM ((OrNumDenData INNER JOIN OrKindKbnInfo ON OrNumDenData.KindKbnId = OrKindKbnInfo.KindKbnId) INNER JOIN OrKindInfo ON OrNumDenData.KindId = OrKindInfo.FoodKindId) " +
                           "INNER JOIN OrNumDenInfo ON OrNumDenData.NumDenDataId = OrNumDenInfo.NumDenId";
             sSQL = sSQL + " WHERE (OrNumDenData.GroupCode = " + DBService.GetSqlGroupCodeS() + " AND OrKindKbnInfo.GroupCode = " + DBService.GetSqlGroupCodeS() +
-                   " AND (((OrNumDenData.KindKbnId)=1) AND ((OrKindInfo.Kbn1)='◎')) OR (((OrNumDenData.KindKbnId)=2) AND ((OrKindInfo.Kbn2)='◎')) " +
-                   "OR (((OrNumDenData.KindKbnId)=3) AND ((OrKindInfo.Kbn3)='◎')) OR (((OrNumDenData.KindKbnId)=4) AND ((OrKindInfo.Kbn4)='◎')) OR (((OrNumDenData.KindKbnId)=5) AND ((OrKindInfo.Kbn5)='◎')))";
+                   " AND ((((OrNumDenData.KindKbnId)=1) AND ((OrKindInfo.Kbn1)='◎')) OR (((OrNumDenData.KindKbnId)=2) AND ((OrKindInfo.Kbn2)='◎')) " +
+                   "OR (((OrNumDenData.KindKbnId)=3) AND ((OrKindInfo.Kbn3)='◎')) OR (((OrNumDenData.KindKbnId)=4) AND ((OrKindInfo.Kbn4)='◎')) OR (((OrNumDenData.KindKbnId)=5) AND ((OrKindInfo.Kbn5)='◎'))))";
             // Rows come out by slip sort order, then category, then diet type.
             sSQL = sSQL + " ORDER BY OrNumDenInfo.SortId,OrKindKbnInfo.SortId, OrKindInfo.SortId";
 
