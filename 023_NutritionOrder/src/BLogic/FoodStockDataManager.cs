@@ -233,7 +233,11 @@ namespace NutritionOrder.BLogic
                     {
                         // A failed archive returns false before the delete, so a stock row is
                         // never removed without its history copy. The connection opened here is
-                        // not released on this path.
+                        // released on this path.
+                        if (isTrans)
+                        {
+                            DBService.DisposeConnection();
+                        }
                         return retValue;
                     }
                 }
@@ -284,6 +288,10 @@ namespace NutritionOrder.BLogic
                     {
                         // Returns null without saving when archiving fails; the caller must check
                         // for null.
+                        if (isTrans)
+                        {
+                            DBService.DisposeConnection();
+                        }
                         return retValue;
                     }
                 }
