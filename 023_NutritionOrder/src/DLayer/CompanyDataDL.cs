@@ -145,8 +145,8 @@ namespace NutritionOrder.DLayer
             l_strSQL += "OrShireMst.Fax, ";
             l_strSQL += "OrShireMst.Mail, ";
             l_strSQL += "OrShireMst.Bikou ";
-            l_strSQL += "FROM OrShireMst ";
-            l_strSQL += "INNER JOIN OrFoodShireInfo ";
+            l_strSQL += "FROM (SELECT * FROM OrShireMst WHERE " + DBService.SetWhereGroupCode(pGroupCode) + ") OrShireMst ";
+            l_strSQL += "INNER JOIN (SELECT * FROM OrFoodShireInfo WHERE " + DBService.SetWhereGroupCode(pGroupCode) + ") OrFoodShireInfo ";
             l_strSQL += "ON OrShireMst.ShireId = OrFoodShireInfo.ShireId ";
             l_strSQL += "WHERE (((OrFoodShireInfo.FoodId) In (SELECT OrFoodShireInfo.FoodId ";
             l_strSQL += "FROM OrFoodShireInfo WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND " + DBService.SetWhereGroupCode(pGroupCode);
