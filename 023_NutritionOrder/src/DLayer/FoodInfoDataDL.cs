@@ -69,6 +69,7 @@ namespace NutritionOrder.DLayer
                 if (l_objData == null)
                 {
                     l_objData = new FoodInfoData();
+                    l_objData.食品番号 = l_objFI.FoodNumber;
                 }
 
                 l_objData.食品名 = l_objFI.FoodName;
