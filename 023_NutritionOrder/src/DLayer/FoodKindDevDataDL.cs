@@ -157,8 +157,8 @@ namespace NutritionOrder.DLayer
             DBService.BeginTrans();
             
             mySQL = "";
-            // The delete runs first, so every item below takes the insert branch unless an earlier
-            // item in this same list already produced a row with its ID.
+            // The delete runs first, so every item below takes the insert branch, even when an
+            // earlier item in this same list already produced a row with its ID.
             mySQL = "DELETE   FROM OrKindKbnInfo WHERE " + DBService.SetWhereGroupCode(pGroupCode);
             try
             {
@@ -183,7 +183,7 @@ namespace NutritionOrder.DLayer
                 int resi = NMService.ConvertToInt(comm.ExecuteScalar().ToString());
                 comm.Dispose();
 
-                if(resi == 0)
+                if(resi == 0 || rKindList.Exists(k => k.食種区分ID == rKind.食種区分ID))
                 {
                     // Each insert takes GetMaxID, which is the highest ID stored so far plus one,
                     // so IDs follow list order. If one insert gets 4, the next gets 5. The new ID

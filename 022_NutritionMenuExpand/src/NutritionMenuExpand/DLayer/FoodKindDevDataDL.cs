@@ -177,7 +177,7 @@ namespace NutritionMenuExpand.DLayer
             }
 
             // The delete above removed every row of this group inside the same transaction. This
-            // count can therefore only find a row written earlier in this loop. Otherwise the item
+            // count can therefore only find a row written earlier in this loop. Either way the item
             // is inserted under a fresh ID from GetMaxID, and the object's own ID is overwritten
             // with it.
             foreach (FoodKindDevData obj in rFoodKindDevDataList)
@@ -192,7 +192,7 @@ namespace NutritionMenuExpand.DLayer
                 Int32 result = NMService.ConvertToInt(wCommand.ExecuteScalar().ToString());
                 wCommand.Dispose();
 
-                if (result == 0)
+                if (result == 0 || rtnList.Exists(k => k.食種区分ID == obj.食種区分ID))
                 {
                     obj.食種区分ID = GetMaxID(pGroupCode);
                     // VALUES is positional: group code, ID, sort order, name, default flag, then
