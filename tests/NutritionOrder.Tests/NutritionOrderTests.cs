@@ -45,7 +45,7 @@ namespace NutritionOrder.Tests
         {
             string[] orTables = { "OrDayMenuInfo", "OrMealMenuInfo", "OrItemMenuInfo", "OrMenuFoodInfo", "OrFoodHatuInfo", "OrDayNumDen", "OrShireMst",
                 "OrFoodShireInfo", "OrFoodShireHistory", "OrKindKbnInfo", "OrKindInfo", "OrNumDenInfo", "OrBasicInfo" };
-            TestDb.Execute(Db, string.Concat(orTables.Select(t => $"DELETE FROM {t} WHERE groupcode = 'T023';")) +
+            TestDb.Execute(Db, string.Concat(orTables.Select(t => $"DELETE FROM {t} WHERE groupcode IN ('T023', 'T23X');")) +
                 "DELETE FROM onedaymenudata WHERE groupcode = 'T023'; DELETE FROM onemealmenudata WHERE groupcode = 'T023';" +
                 "DELETE FROM onemealmenumaster WHERE groupcode = 'T023'; DELETE FROM oneitemmenudata WHERE groupcode = 'T023';" +
                 "DELETE FROM oneitemmenumaster WHERE groupcode = 'T023'; DELETE FROM oneitemmenumaterialmaster WHERE groupcode = 'T023';" +
@@ -270,6 +270,21 @@ namespace NutritionOrder.Tests
             Assert.Contains("データを更新しました", string.Join(" ", Run(() => Field<Button>(setting, "btnRegister").PerformClick())));
             setting.FindForm().Close();
             Assert.Equal(600L, TestDb.Scalar(Db, "SELECT tanka FROM OrFoodShireInfo WHERE groupcode = 'T023' AND foodid = 'T023-01' AND NOT deletekbn"));
+        }
+
+        [Fact]
+        public void TheCostScreenListsTheGroupsOwnPurchasesAndFiltersThemByPurchaseName()
+        {
+            Seed();   // another group buys the same rice from its own supplier 1
+            TestDb.Execute(Db, "INSERT INTO OrShireMst (groupcode, shireid, shirename) VALUES ('T23X', 1, 'よその商店');" +
+                "INSERT INTO OrFoodShireInfo (groupcode, shireinfoid, foodid, shireid, shirefoodname, tanka, deletekbn) VALUES ('T23X', 1, 'T023-01', 1, '試験米（他）', 450, false)");
+            NMService.isOrderSettingChanged = true;
+            var setting = Show(new OrderSetting());
+            setting.IsLoad = true;
+            Field<TextBox>(setting, "txtSiire").Text = "試験米";
+            var grid = Field<C1FlexGrid>(setting, "grdFood");
+            Assert.Equal("T023-01 試験商店 試験米 /", $"{grid[1, "食品番号"]} {grid[1, "業者"]} {grid[1, "仕入食品名"]} /{grid[2, "食品番号"]}");
+            setting.FindForm().Close();
         }
 
         [Fact]

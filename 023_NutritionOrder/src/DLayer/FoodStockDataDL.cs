@@ -191,13 +191,13 @@ namespace NutritionOrder.DLayer
 
             if (rFoodGroupID > 0)
             {
-                string strTable = " And Int(Left(食品番号, 2)) = " + rFoodGroupID + " ";
+                string strTable = " And CAST(LEFT(FoodId, 2) AS INTEGER) = " + rFoodGroupID + " ";
                 sql = sql + strTable;
             }
 
             if (rFoodStockName != "")
             {
-                string strTable = " And 仕入食品名 LIKE @ShireFoodName ";
+                string strTable = " And ShireFoodName LIKE @ShireFoodName ";
                 sql = sql + strTable;
             }
 
@@ -336,12 +336,45 @@ namespace NutritionOrder.DLayer
             sql += " OrFoodShireInfo.DeleteKbn, OrFoodShireInfo.ShireInfoId, OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, OrFoodShireInfo.HatuKbn, OrFoodShireInfo.YoteiDate, OrFoodShireInfo.HatuDate, OrFoodShireInfo.NouhinDate, OrFoodShireInfo.HatuNum, OrFoodShireInfo.HatuTaisyouKbn, OrFoodShireInfo.ShireKbn, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.StartDate, OrFoodShireInfo.EndDate";
             // The LEFT JOINs keep foods that have no stock record or no supplier. For those rows
             // ShireInfoId reads as 0, and FillDataRecordDT relies on that value.
-            sql += " FROM ((FoodGroup INNER JOIN FoodIngredientChart ON FoodGroup.FoodGroupID = FoodIngredientChart.FoodGroupID) LEFT JOIN OrFoodShireInfo ON FoodIngredientChart.FoodNumber = OrFoodShireInfo.FoodId) LEFT JOIN OrShireMst ON OrFoodShireInfo.ShireId = OrShireMst.ShireId";
+            sql += " FROM ((FoodGroup INNER JOIN FoodIngredientChart ON FoodGroup.FoodGroupID = FoodIngredientChart.FoodGroupID) LEFT JOIN OrFoodShireInfo ON FoodIngredientChart.FoodNumber = OrFoodShireInfo.FoodId AND (" + DBService.SetWhereGroupCode("OrFoodShireInfo", pGroupCode) + ")";
+            if (rCompanyID > 0)
+            {
+                sql += " AND OrFoodShireInfo.ShireId = " + rCompanyID;
+            }
+            if (rFoodStockName != "")
+            {
+                sql += " AND OrFoodShireInfo.ShireFoodName LIKE @ShireFoodName";
+            }
+            sql += ") LEFT JOIN OrShireMst ON OrFoodShireInfo.ShireId = OrShireMst.ShireId AND " + DBService.SetWhereGroupCode("OrShireMst", pGroupCode);
             sql += " WHERE  ((FoodIngredientChart.FoodNumber) Is Not Null)";
+            if (rFoodNumber != "")
+            {
+                sql += " AND FoodIngredientChart.FoodNumber LIKE @FoodId";
+            }
+            if (rFoodName != "")
+            {
+                sql += " AND FoodIngredientChart.FoodName LIKE @FoodName";
+            }
+            if (rFoodGroupID > 0)
+            {
+                sql += " AND FoodIngredientChart.FoodGroupID = " + rFoodGroupID;
+            }
             sql += " ORDER BY FoodIngredientChart.FoodNumber, OrFoodShireInfo.ShireInfoId";
 
             using (cmd = dal.GetCommand(sql))
             {
+                if (rFoodStockName != "")
+                {
+                    cmd.Parameters.AddWithValue("@ShireFoodName", StringService.SearchString(rFoodStockName) + "%");
+                }
+                if (rFoodNumber != "")
+                {
+                    cmd.Parameters.AddWithValue("@FoodId", StringService.SearchString(rFoodNumber));
+                }
+                if (rFoodName != "")
+                {
+                    cmd.Parameters.AddWithValue("@FoodName", StringService.SearchString(rFoodName) + "%");
+                }
                 using (dtr = cmd.ExecuteReader())
                 {
                     if (dtr.HasRows)
@@ -694,7 +727,7 @@ namespace NutritionOrder.DLayer
                 {
                     if (rFoodNumberList[iTerms] == dt.Rows[iRow].ItemArray[findColF].ToString())
                     {
-                        iPrevNumber[iTerms] = Convert.ToInt32(dt.Rows[iRow].ItemArray[findColP].ToString());
+                        iPrevNumber[iTerms] = NMService.ConvertToInt(dt.Rows[iRow].ItemArray[findColP].ToString());
                         break;
                     }
                 }
@@ -737,7 +770,7 @@ namespace NutritionOrder.DLayer
                                     // was recorded, so the next row is always compared with its
                                     // immediate newer neighbour.
                                     iPrevNumber[i] = record.単価;
-                                    intP++;
+                                    intP = (intP + 1) % dtPrevDate.Length;
                                     dtPrevDate[intP] = record.終了日;
                                 }
                             }
