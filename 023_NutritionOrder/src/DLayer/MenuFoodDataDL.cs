@@ -113,7 +113,7 @@ namespace NutritionOrder.DLayer
                 sbSql.Append("GenkaLow = " + menuFoodData.原価安い + ",");
                 sbSql.Append("GenkaHigh = " + menuFoodData.原価高い + "");
                 sbSql.Append(DBService.GetSqlUpdateAdd() + "");
-                sbSql.Append(" WHERE MenuFoodId = " + menuFoodData.献立食品ID);
+                sbSql.Append(" WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND MenuFoodId = " + menuFoodData.献立食品ID);
             }
 
             using (NpgsqlCommand cmdUpdate = pPosGreService.GetCommand(sbSql.ToString()))
