@@ -145,6 +145,20 @@ namespace NutritionOrder.Tests
                 $"SELECT hatutani || ' ' || to_char(hatudate, 'YYYY-MM-DD') FROM OrFoodHatuInfo WHERE groupcode = 'T023' AND shirefoodname = '{food}' AND hatukbn"))));
         }
 
+        [Fact]
+        public void OrderingOneItemMenusLeavesAnotherGroupsMenusUnordered()
+        {
+            Seed();   // another group waits to order its own one-item menu of the same ID
+            TestDb.Execute(Db, "INSERT INTO OrItemMenuInfo (groupcode, itemmenuid, itemmenuname, menukbn, hatukbn, deletekbn, num, numyobi) VALUES" +
+                " ('T023', 1, '試験のご飯', true, false, false, 20, 0), ('T23X', 1, 'よその卵焼き', true, false, false, 10, 0);" +
+                "INSERT INTO OrMenuFoodInfo (groupcode, menufoodid, menukbn, itemmenuid, foodid, usa) VALUES ('T023', 1, 3, 1, 'T023-01', 80), ('T23X', 1, 3, 1, 'T023-02', 50)");
+            bool ordered = false;
+            Assert.Empty(Run(() => ordered = NutritionOrder.BLogic.OneItemMenuOrderDataManager.Order("T023", new DateTime(2030, 3, 28))));
+            Assert.True(ordered);
+            Assert.Equal("試験米 1600", TestDb.Scalar(Db, "SELECT string_agg(shirefoodname || ' ' || hatunum, ' ') FROM OrFoodHatuInfo WHERE groupcode = 'T023'"));
+            Assert.Equal(false, TestDb.Scalar(Db, "SELECT hatukbn FROM OrItemMenuInfo WHERE groupcode = 'T23X'"));
+        }
+
         /// <summary>Orders placed on 2030-03-28 for delivery on 2030-04-01: 2 bags of rice and 20 eggs.</summary>
         static void SeedOrders() => TestDb.Execute(Db,
             "INSERT INTO OrFoodHatuInfo (groupcode, foodhatuid, shireid, shirename, shirefoodname, shiretani, kikaku, tanka, tax, hatunum, hatutani, hatukbn, yoteidate, hatudate, foodid, shirekbn, zaikokbn, kindid, deletekbn, syori) VALUES" +

@@ -86,7 +86,12 @@ namespace NutritionOrder.DLayer
 
             tax = NutritionService.Classes.NMService.GetTax(OrderDate);
             
-            HatuList = GetHatuList();
+            HatuList = GetHatuList(pGroupCode);
+            if (HatuList == null)
+            {
+                NutritionService.Classes.DBService.RollbackTrans();
+                return false;
+            }
             try
             {
                 retCont = NutritionService.BLogic.ContlorManager.GetContolor(pGroupCode, "OrFoodHatuInfo", "FoodHatuId");
@@ -150,7 +155,7 @@ namespace NutritionOrder.DLayer
                     cmd.Dispose();
                 }
                 SQL = "UPDATE OrItemMenuInfo SET HatuKbn = True" + NutritionService.Classes.DBService.GetSqlUpdateAdd();
-                SQL = SQL + " WHERE (((HatuKbn)=False) AND ((MenuKbn)=True) AND ((HatuDate) Is Null))";
+                SQL = SQL + " WHERE " + NutritionService.Classes.DBService.SetWhereGroupCode(pGroupCode) + " AND (((HatuKbn)=False) AND ((MenuKbn)=True) AND ((HatuDate) Is Null))";
                 NpgsqlCommand cmd1 = clsDB.GetCommand(SQL);
                 cmd1.ExecuteNonQuery();
                 cmd1.Dispose();
@@ -164,15 +169,16 @@ namespace NutritionOrder.DLayer
             return true;
 
         }
-        public List<NutritionOrder.BObject.HatuData> GetHatuList()
+        public List<NutritionOrder.BObject.HatuData> GetHatuList(string pGroupCode)
         {
             List<NutritionOrder.BObject.HatuData> tmpHatuList = new List<NutritionOrder.BObject.HatuData>();
             NutritionService.Classes.PosGreService clsDB = new NutritionService.Classes.PosGreService();
 
             string strSQL = "";
+            string strGroup = NutritionService.Classes.DBService.SetWhereGroupCode("OrShireMst", pGroupCode) + " AND " + NutritionService.Classes.DBService.SetWhereGroupCode("OrFoodShireInfo", pGroupCode) + " AND " + NutritionService.Classes.DBService.SetWhereGroupCode("OrItemMenuInfo", pGroupCode) + " AND " + NutritionService.Classes.DBService.SetWhereGroupCode("OrMenuFoodInfo", pGroupCode) + " AND ";
             strSQL = "SELECT OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, Sum((Num+NumYobi)*Usa) AS HatuNum, OrFoodShireInfo.HatuKbn, '' AS YoteiDate, OrItemMenuInfo.HatuDate, '' AS NouhinDate, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName";
             strSQL = strSQL + " FROM (OrShireMst INNER JOIN (FoodGroup INNER JOIN OrFoodShireInfo ON FoodGroup.FoodGroupID = OrFoodShireInfo.ShireKbn) ON OrShireMst.ShireId = OrFoodShireInfo.ShireId) INNER JOIN (OrItemMenuInfo INNER JOIN OrMenuFoodInfo ON OrItemMenuInfo.ItemMenuId = OrMenuFoodInfo.ItemMenuId) ON OrFoodShireInfo.FoodId = OrMenuFoodInfo.FoodId";
-            strSQL = strSQL + " WHERE (((OrItemMenuInfo.HatuKbn)=False) AND ((OrFoodShireInfo.HatuTaisyouKbn)=True) AND ((OrItemMenuInfo.MenuKbn)=True))";
+            strSQL = strSQL + " WHERE (" + strGroup + "((OrItemMenuInfo.HatuKbn)=False) AND ((OrFoodShireInfo.HatuTaisyouKbn)=True) AND ((OrItemMenuInfo.MenuKbn)=True))";
             strSQL = strSQL + " GROUP BY OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, OrFoodShireInfo.HatuKbn, OrItemMenuInfo.HatuDate, YoteiDate, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName";
             strSQL = strSQL + " HAVING (((OrItemMenuInfo.HatuDate) Is Null))";
             try
@@ -193,7 +199,7 @@ namespace NutritionOrder.DLayer
                 }
                 strSQL = "SELECT OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, Sum((Num+NumYobi)*Usa) AS HatuNum, OrFoodShireInfo.HatuKbn, '' AS YoteiDate, OrItemMenuInfo.HatuDate, '' AS NouhinDate, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName";
                 strSQL = strSQL + " FROM (OrShireMst INNER JOIN (FoodGroup INNER JOIN OrFoodShireInfo ON FoodGroup.FoodGroupID = OrFoodShireInfo.ShireKbn) ON OrShireMst.ShireId = OrFoodShireInfo.ShireId) INNER JOIN (OrItemMenuInfo INNER JOIN OrMenuFoodInfo ON OrItemMenuInfo.ItemMenuId = OrMenuFoodInfo.ItemMenuId) ON OrFoodShireInfo.FoodId = OrMenuFoodInfo.FoodId";
-                strSQL = strSQL + " WHERE (((OrItemMenuInfo.HatuKbn)=False) AND ((OrFoodShireInfo.ZaikoKbn)=True) AND ((OrItemMenuInfo.MenuKbn)=True))";
+                strSQL = strSQL + " WHERE (" + strGroup + "((OrItemMenuInfo.HatuKbn)=False) AND ((OrFoodShireInfo.ZaikoKbn)=True) AND ((OrItemMenuInfo.MenuKbn)=True))";
                 strSQL = strSQL + " GROUP BY OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, OrFoodShireInfo.HatuKbn, OrItemMenuInfo.HatuDate, NouhinDate, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName";
                 strSQL = strSQL + " HAVING (((OrItemMenuInfo.HatuDate) Is Null))";
                 using (NpgsqlCommand cmd = clsDB.GetCommand(strSQL))
@@ -215,7 +221,7 @@ namespace NutritionOrder.DLayer
             catch (Exception err)
             {
                 NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, " ", NutritionService.Enums.MessageType.エラー, err.Message);
-                return tmpHatuList;
+                return null;
             }
 
         }
