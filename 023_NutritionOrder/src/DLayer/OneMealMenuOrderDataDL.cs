@@ -89,7 +89,7 @@ namespace NutritionOrder.DLayer
             else
             {
                 //更新
-                _sql.Append("UPDATE OrMealMenuInfo SET 年月日 = @MealDate,");
+                _sql.Append("UPDATE OrMealMenuInfo SET MealDate = @MealDate,");
 
                 _sql.Append("Kind = " + (oneMealMenuData.食種名 == null ? "null," : "@Kind,"));
                 _sql.Append("MealMenuName = " + (oneMealMenuData.一食献立名 == null ? "null," : "@MealMenuName,"));
@@ -188,9 +188,13 @@ namespace NutritionOrder.DLayer
             // OrderDate only picks the tax value. The same value goes into every row, and the
             // dates written come from the menu records.
             _TaxKbn = NMService.GetTax(OrderDate);
-            // Called outside the try block; GetHatuList handles its own errors and then returns
-            // whatever rows it had collected, possibly none.
+            // Called outside the try block; GetHatuList handles its own errors, and Order then
+            // returns false without writing anything.
             _lstHatuData = GetHatuList(pGroupCode);
+            if (hatuListError)
+            {
+                return false;
+            }
 
             try
             {
@@ -281,9 +285,12 @@ namespace NutritionOrder.DLayer
         }
 
 
+        private bool hatuListError;
+
         //発注前の検索
         public List<HatuData> GetHatuList(string pGroupCode)
         {
+            hatuListError = false;
             // Collects the purchase candidates from two queries. On error it shows the message,
             // rolls back and returns the rows read so far.
             PosGreService _posGre = new PosGreService();
@@ -348,6 +355,7 @@ namespace NutritionOrder.DLayer
             {
                 DisplayMessage.ShowDialogMessage(0, " ", MessageType.ERROR_DIALOG, ex.Message);
                 DBService.RollbackTrans();
+                hatuListError = true;
                 return _lstHatuData;
             }
         }
