@@ -116,7 +116,7 @@ namespace NutritionOrder.DLayer
                 納品日 = DBService.GetDateTime("NouhinDate", DateTime.MinValue, r_dtrRecord),
                 メーカー名 = DBService.GetString("MakerName", "", r_dtrRecord),
                 食品コード = DBService.GetString("FoodCode", "", r_dtrRecord),
-                規格 = DBService.GetDouble("MakerKikaklu", 0, r_dtrRecord),
+                規格 = DBService.GetDouble("MakerKikaku", 0, r_dtrRecord),
                 発注量 = DBService.GetDouble("HatuNum", 0, r_dtrRecord)
             };
         }
