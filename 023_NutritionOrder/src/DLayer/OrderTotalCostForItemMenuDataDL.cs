@@ -131,7 +131,7 @@ namespace NutritionOrder.DLayer
         {
             OrderTotalCostForItemMenu krhSource = new OrderTotalCostForItemMenu();
             krhSource.年月日 = DBService.GetDateTime("HatuDate", DateTime.MinValue, r_dtrRecord);
-            krhSource.一食献立ID = DBService.GetInt("MealMenuId", 0, r_dtrRecord);
+            krhSource.一食献立ID = DBService.GetInt("ItemMenuId", 0, r_dtrRecord);
             krhSource.一品献立名 = DBService.GetString("ItemMenuName", "", r_dtrRecord);
 
             // A costing method outside 0 to 3 leaves 一人当原価 unassigned.
