@@ -39,7 +39,7 @@ namespace NutritionOrder.DLayer
 
             FoodInfoData rFoodInfoData = null;
 
-            string strSql = "SELECT OrFoodShireInfo.FoodId, FoodIngredientChart.FoodName, FoodIngredientChart.Furigana, FoodIngredientChart.IngredientName, FoodIngredientChart.GroupName, OrFoodShireInfo.ScrappageFlag, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.TekiZaiko, OrFoodShireInfo.Zaiko, OrFoodShireInfo.DeleteKbn ";
+            string strSql = "SELECT OrFoodShireInfo.FoodId, FoodIngredientChart.FoodName, FoodIngredientChart.Furigana, FoodIngredientChart.IngredientName, FoodIngredientChart.FoodGroupID AS FoodGroupId, FoodIngredientChart.GroupName AS FoodGroupName, OrFoodShireInfo.ScrappageFlag, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.TekiZaiko, OrFoodShireInfo.Zaiko, OrFoodShireInfo.DeleteKbn ";
             strSql += " FROM OrFoodShireInfo INNER JOIN FoodIngredientChart ON OrFoodShireInfo.FoodId = FoodIngredientChart.FoodNumber ";
             strSql += "WHERE FoodId = @FoodId";
 
