@@ -304,6 +304,7 @@ namespace NutritionOrder.Forms
             list = OneMealMenuMasterManager.GetListDetail(GroupCode, dateFrom, dateTo, foodKind, menuName, 3);
             if (list != null)
             {
+                count = list.Count;
                 if (count <= NMService.SearchMax)
                 {
                     foreach (var r in list)
@@ -447,15 +448,16 @@ namespace NutritionOrder.Forms
             {
                 return;
             }
-            if (dayDateFrom.Text != null && dayDateFrom.Text.Trim().IndexOf("_") < 0)
+            DateTime parsedDate;
+            if (dayDateFrom.Text != null && dayDateFrom.Text.Trim().IndexOf("_") < 0 && DateTime.TryParse(dayDateFrom.Text, out parsedDate))
             {
-                // Convert.ToDateTime parses the mask text with the current culture and throws if
-                // the text cannot be read as a date.
-                dateFrom = Convert.ToDateTime(dayDateFrom.Text);
+                // DateTime.TryParse reads the mask text with the current culture; text that
+                // cannot be read as a date is ignored, the same as an incomplete date.
+                dateFrom = parsedDate;
             }
-            if (dayDateTo.Text != null && dayDateTo.Text.Trim().IndexOf("_") < 0)
+            if (dayDateTo.Text != null && dayDateTo.Text.Trim().IndexOf("_") < 0 && DateTime.TryParse(dayDateTo.Text, out parsedDate))
             {
-                dateTo = Convert.ToDateTime(dayDateTo.Text);
+                dateTo = parsedDate;
             }
             int foodKind;
             if (cmbDayFoodKind.SelectedValue != null)
