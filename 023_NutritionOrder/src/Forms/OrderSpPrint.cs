@@ -376,7 +376,7 @@ namespace NutritionOrder.Forms
                     SetMagen(rowCnt + 6, 6, 1, 2);
                     SetMagen(rowCnt + 6, 8, 1, 2);
                     SetMagen(rowCnt + 6, 10, 1, 2);
-                    SetMagen(rowCnt + 6, 12, 1, 4);
+                    SetMagen(rowCnt + 6, 12, 1, 2);
                     SetMagen(rowCnt + 6, 14, 2, 1);
                     SetMagen(rowCnt + 6, 15, 2, 1);
 
