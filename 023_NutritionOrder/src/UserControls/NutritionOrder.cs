@@ -288,7 +288,13 @@ namespace NutritionOrder.UserControls
 
             // SaveWorkData branches on searchType, so it must run before DispData, which resets
             // searchType to None.
-            if (this.SaveWorkData(GroupCode, this.menuIdList, this.menuTimeList, this.menuNoList, this.noOfFoodKindList, today) == false) return;
+            if (this.SaveWorkData(GroupCode, this.menuIdList, this.menuTimeList, this.menuNoList, this.noOfFoodKindList, today) == false)
+            {
+                DBService.RollbackTrans();
+                if (blnDispose == true) DBService.DisposeConnection();
+                Cursor.Current = prevCursor;
+                return;
+            }
 
             // The commit happens only after every save, order and date step in SaveWorkData has
             // succeeded.
@@ -420,7 +426,7 @@ namespace NutritionOrder.UserControls
                         // change (i - 1), which is the last entry of its group.
                         if (prIDListTemp != id && oim_order != null)
                         {
-                            oim_order.一食献立ID = -1;
+                            oim_order.一品献立ID = -1;
                             oim_order.発注日     = DateTime.MinValue;
                             oim_order.食数    = prNoList[i - 1];
                             oim_order.発注済     = false;
