@@ -200,7 +200,7 @@ namespace NutritionManagement.Forms
             NMService.isTaxDate3 = allBasic.TaxDate3;
 
             OwnCompanyData ownCompanyData = OwnCompanyDataManager.GetItem();
-            NMService.TaxCalcKbn = ownCompanyData.CostCalc;
+            NMService.TaxCalcKbn = ownCompanyData.TaxCalc;
             NMService.DecimalPoint = ownCompanyData.DecimalPoint;
             NMService.Scrappage = ownCompanyData.ScrappageFlag;
 

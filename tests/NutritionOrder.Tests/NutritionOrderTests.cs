@@ -357,6 +357,7 @@ namespace NutritionOrder.Tests
             Field<TextBox>(company, "txtOwnCompanyName").Text = "試験病院";
             Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(company, "cmbFractions").SelectedValue = 3;
             Run(() => Field<Button>(company, "btnOwnRegist").PerformClick());
+            Assert.Equal(3, NMService.TaxCalcKbn);   // later orders round their tax as chosen
             company.FindForm().Close();
             Assert.Equal("03-0000-0003", TestDb.Scalar(Db, "SELECT tel FROM OrShireMst WHERE groupcode = 'T023' AND shirename = '試験青果'"));
             Assert.Equal("試験病院 3", TestDb.Scalar(Db, "SELECT companyname || ' ' || taxcalc FROM OrBasicInfo WHERE groupcode = 'T023'"));

@@ -239,7 +239,7 @@ namespace NutritionOrder.UserControls
             // 会社情報
             // （原価計算用に端数計算、廃棄率登録）
             //------------------------
-            NMService.TaxCalcKbn = ownCompanyData.CostCalc;
+            NMService.TaxCalcKbn = ownCompanyData.TaxCalc;
             NMService.DecimalPoint = ownCompanyData.DecimalPoint;
             NMService.Scrappage = ownCompanyData.ScrappageFlag;
         }
