@@ -9,6 +9,9 @@ namespace NutritionOrder.UserControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
                 ThreadB_Dispose();
             }
             base.Dispose(disposing);
