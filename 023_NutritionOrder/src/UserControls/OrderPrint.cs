@@ -690,8 +690,12 @@ namespace NutritionOrder.UserControls
                 消費税額合計 += lOrderTotalForTrader.消費税額の合計;
             }
 
-            // On the last sheet, everything from below the data down to row 3999 is deleted.
-            tmpWorksheet.Range[DBService.setExcel(tmpRow + 6, 1) + ":" + DBService.setExcel(3999, 256), Type.Missing].Delete(Excel.XlDeleteShiftDirection.xlShiftUp);
+            // The last group has no following change, so its totals are written here.
+            hRange[tmpRow + 6, 4] = 発注額合計;
+            hRange[tmpRow + 6, 5] = 本体価格合計;
+            hRange[tmpRow + 6, 6] = 消費税額合計;
+            // On the last sheet, everything from below the total row down to row 3999 is deleted.
+            tmpWorksheet.Range[DBService.setExcel(tmpRow + 7, 1) + ":" + DBService.setExcel(3999, 256), Type.Missing].Delete(Excel.XlDeleteShiftDirection.xlShiftUp);
             ExcelSheetActive(tmpWorksheet);
             tmpWorksheet.Range[DBService.setExcel(1, 1) + ":" + DBService.setExcel(1, 1), Type.Missing].Select();
             // Sheet 1 is activated last so the workbook opens on it.
@@ -1036,8 +1040,8 @@ namespace NutritionOrder.UserControls
             tmpKbn = list[0].食種区分名;
             int tmpRow = 0;
             int GroupCount = 1;
-            // Counts rows per 食種区分名. tmpKbn is not updated inside this loop, so every row that
-            // differs from the first class starts a new count.
+            // Counts rows per 食種区分名. tmpKbn follows the current class, so each change of
+            // class starts a new count.
             foreach (OrderTotalForFoodNumber lOrderTotalForFoodNumber in list)
             {
                 if (tmpKbn != lOrderTotalForFoodNumber.食種区分名)
@@ -1045,6 +1049,7 @@ namespace NutritionOrder.UserControls
                     GroupSu.Add(tmpRow);
                     tmpRow = 0;
                     GroupCount++;
+                    tmpKbn = lOrderTotalForFoodNumber.食種区分名;
                 }
                 tmpRow++;
             }
@@ -1116,9 +1121,9 @@ namespace NutritionOrder.UserControls
                     合計_夕食食数 = 0;
                     合計_間食食数 = 0;
                     tmpRow++;                                                       // 印刷行数加算
-                    // The header goes at tmpRow+4, one row below the next counter position, and
-                    // the next data row lands there after tmpRow++ and +3.
-                    rangeFrom[tmpRow + 4, 2] = bKakko + lOrderTotalForFoodNumber.食種区分名 + sKakko;     // 次の食種区分名の印刷
+                    // The header goes at tmpRow+3, the row after the subtotal, and the next data
+                    // row lands below it after tmpRow++ and +3.
+                    rangeFrom[tmpRow + 3, 2] = bKakko + lOrderTotalForFoodNumber.食種区分名 + sKakko;     // 次の食種区分名の印刷
                     tmpKbn = lOrderTotalForFoodNumber.食種区分名;                  // 集合キー情報更新
                 }
 
