@@ -712,7 +712,7 @@ namespace NutritionOrder.UserControls
 
             if (this.txtSiire.Text != "")
             {
-                string str = " And 食品名 LIKE '" + StringService.SearchString(this.txtSiire.Text) + "%' ";
+                string str = " And 仕入食品名 LIKE '" + StringService.SearchString(this.txtSiire.Text) + "%' ";
                 strWhere = strWhere + str;
             }
 
