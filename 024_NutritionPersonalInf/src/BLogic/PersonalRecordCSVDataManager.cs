@@ -344,12 +344,12 @@ namespace NutritionPersonalInf.BLogic
                     objRecordData.str食種 = objData.食種名;
                     objRecordData.int目標エネルギー = objData.目標エネルギー;
 
-                    List<double> lsttmp = CalcEnergyRatio(objData.目標エネルギー, objData.基準たんぱく質g, objData.栄養量脂質, objData.基準炭水化物g);
+                    List<double> lsttmp = CalcEnergyRatio(objData.目標エネルギー, objData.基準たんぱく質g, objData.基準脂質g, objData.基準炭水化物g);
                     objRecordData.dblたんぱく質エネルギー比 = lsttmp[0];
                     objRecordData.dblたんぱく質数量g = objData.基準たんぱく質g;
 
                     objRecordData.dbl脂質エネルギー比 = lsttmp[1];
-                    objRecordData.dbl脂質数量g = objData.栄養量脂質;
+                    objRecordData.dbl脂質数量g = objData.基準脂質g;
                                         
                     objRecordData.dbl炭水化物エネルギー比率 = lsttmp[2];
                     objRecordData.dbl炭水化物数量g = objData.基準炭水化物g;
@@ -384,12 +384,12 @@ namespace NutritionPersonalInf.BLogic
                     objRecordData.str食種 = objData.食種名;
                     objRecordData.int目標エネルギー = objData.目標エネルギー;
 
-                    List<double> lsttmp = CalcEnergyRatio(objData.目標エネルギー, objData.基準たんぱく質g, objData.栄養量脂質, objData.基準炭水化物g);
+                    List<double> lsttmp = CalcEnergyRatio(objData.目標エネルギー, objData.基準たんぱく質g, objData.基準脂質g, objData.基準炭水化物g);
                     objRecordData.dblたんぱく質エネルギー比 = lsttmp[0];
                     objRecordData.dblたんぱく質数量g = objData.基準たんぱく質g;
 
                     objRecordData.dbl脂質エネルギー比 = lsttmp[1];
-                    objRecordData.dbl脂質数量g = objData.栄養量脂質;
+                    objRecordData.dbl脂質数量g = objData.基準脂質g;
                                         
                     objRecordData.dbl炭水化物エネルギー比率 = lsttmp[2];
                     objRecordData.dbl炭水化物数量g = objData.基準炭水化物g;
@@ -648,6 +648,14 @@ namespace NutritionPersonalInf.BLogic
 
             return lstRet;
         }
+
+        /// <summary>
+        /// Doubles embedded quotes so a quoted text value stays one CSV field.
+        /// </summary>
+        private static string EscapeCsvText(string strValue)
+        {
+            return (strValue == null) ? strValue : strValue.Replace("\"", "\"\"");
+        }
         /// <summary>
         /// 個人記録データをCSVファイルに出力する
         /// </summary>
@@ -873,17 +881,17 @@ namespace NutritionPersonalInf.BLogic
                             // bare.
                             strRecord = strRecord + "\"" + objIOPersonalRecordData.str指導日付 + "\"" + ",";
                             strRecord = strRecord + objIOPersonalRecordData.int指導回数 + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strNo + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str氏名 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strふりがな + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strNo) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str氏名) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strふりがな) + "\"" + ",";
                             strRecord = strRecord + "\"" + objIOPersonalRecordData.str性別 + "\"" + ",";
                             strRecord = strRecord + "\"" + objIOPersonalRecordData.str生年月日 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str主病名 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str既往歴 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str喫煙 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str喫煙本数 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str職業 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str写真ファイル名 + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str主病名) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str既往歴) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str喫煙) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str喫煙本数) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str職業) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str写真ファイル名) + "\"" + ",";
                             strRecord = strRecord + objIOPersonalRecordData.dbl身長.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.dbl体重.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.dbl腹回り.ToString() + ",";
@@ -892,39 +900,39 @@ namespace NutritionPersonalInf.BLogic
                             strRecord = strRecord + objIOPersonalRecordData.dblBMI.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.dbl体脂肪.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.int脈拍.ToString() + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strPostNo + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strAdr + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strTEL + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strFAX + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str携帯 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strEmail + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族構成 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str料理担当者 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str投薬 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str合併症 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴01 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴02 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴03 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴04 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴05 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴06 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴07 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴08 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴09 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴10 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴11 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str家族歴12 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str施設名 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str担当医師 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str病棟 + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strPostNo) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strAdr) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strTEL) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strFAX) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str携帯) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strEmail) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族構成) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str料理担当者) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str投薬) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str合併症) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴01) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴02) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴03) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴04) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴05) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴06) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴07) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴08) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴09) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴10) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴11) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str家族歴12) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str施設名) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str担当医師) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str病棟) + "\"" + ",";
                             strRecord = strRecord + "\"" + objIOPersonalRecordData.str入院外来区分 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str指導担当 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str病室 + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str指導担当) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str病室) + "\"" + ",";
                             strRecord = strRecord + "\"" + objIOPersonalRecordData.str加算非加算 + "\"" + ",";
                             strRecord = strRecord + "\"" + objIOPersonalRecordData.str労作 + "\"" + ",";
                             strRecord = strRecord + "\"" + objIOPersonalRecordData.strエネルギー計算値 + "\"" + ",";
                             strRecord = strRecord + "\"" + objIOPersonalRecordData.str栄養目標量 + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str食種 + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str食種) + "\"" + ",";
                             strRecord = strRecord + objIOPersonalRecordData.int目標エネルギー.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.dblたんぱく質エネルギー比.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.dblたんぱく質数量g.ToString() + ",";
@@ -982,9 +990,9 @@ namespace NutritionPersonalInf.BLogic
                             strRecord = strRecord + objIOPersonalRecordData.dbl目標値28.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.dbl目標値29.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.dbl目標値30.ToString() + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strSUBJECT + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strOBJECT + "\"" + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.strBikou + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strSUBJECT) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strOBJECT) + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.strBikou) + "\"" + ",";
                             strRecord = strRecord + "\"\""  + ",";
                             strRecord = strRecord + objIOPersonalRecordData.int食習慣設問1.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.int食習慣設問2.ToString() + ",";
@@ -1012,7 +1020,7 @@ namespace NutritionPersonalInf.BLogic
                             strRecord = strRecord + objIOPersonalRecordData.int食習慣設問24.ToString() + ",";
                             strRecord = strRecord + objIOPersonalRecordData.int食習慣設問25.ToString() + ",";
                             strRecord = strRecord + "\"\""  + ",";
-                            strRecord = strRecord + "\"" + objIOPersonalRecordData.str食品アレルギー + "\"" + ",";
+                            strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.str食品アレルギー) + "\"" + ",";
                             // j counts the five slots of this row, and k walks the allergy list
                             // starting at cnt. Positions past the end of the list are written as
                             // an empty number and an empty quoted name, so every row has as many
@@ -1022,7 +1030,7 @@ namespace NutritionPersonalInf.BLogic
                                 if (k < objIOPersonalRecordData.lstPersonalAllergyData.Count)
                                 {
                                     strRecord = strRecord + objIOPersonalRecordData.lstPersonalAllergyData[k].食品番号 + ",";
-                                    strRecord = strRecord + "\"" + objIOPersonalRecordData.lstPersonalAllergyData[k].食品名称 + "\"" + ",";
+                                    strRecord = strRecord + "\"" + EscapeCsvText(objIOPersonalRecordData.lstPersonalAllergyData[k].食品名称) + "\"" + ",";
                                 }
                                 else
                                 {
@@ -1369,7 +1377,7 @@ namespace NutritionPersonalInf.BLogic
                             case "パントテン酸":
                                 objIOPersonalRecordData.dbl目標値12 = Convert.ToDouble(Value[i, j]);
                                 break;
-                            case "ビタミンC ":
+                            case "ビタミンC":
                                 objIOPersonalRecordData.dbl目標値13 = Convert.ToDouble(Value[i, j]);
                                 break;
                             case "ビタミンA":

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.FileIO;
+using NutritionPersonalInf.BLogic;
+using NutritionPersonalInf.BObject;
+using NutritionPersonalInf.Forms;
+using NutritionService.BLogic;
+using NutritionService.Classes;
+using Suite.Tests;
+using Xunit;
+using static Suite.Tests.TestForms;
+
+namespace NutritionPersonalInf.Tests
+{
+    /// <summary>
+    /// The CSV export of personal records, the history list of the print tab, the intake record dialog and the
+    /// nutrient targets of a history (group T024).
+    /// </summary>
+    [Collection("registry")]
+    public class PersonalRecordExportAndSearchTests
+    {
+        const string Db = "eiyoudb";
+
+        static PersonalRecordExportAndSearchTests()
+        {
+            var s = ConfigurationManager.AppSettings;
+            DBService.ConnStringSet(s["DbServer"], s["DbPort"], s["DbUser"], s["DbPassword"], s["DbName"]);
+            NMService.isGroupId = "T024";
+            TimeZoneManager.GetList();
+        }
+
+        public PersonalRecordExportAndSearchTests()
+        {
+            string[] tables = { "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet", "prpromisemealdata" };
+            TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = 'T024';")));
+        }
+
+        /// <summary>A person (山田太郎, male, born 1970/4/1) with a history of 2024/6/1 on meal order 1, saved through the managers.</summary>
+        static int[] Seed(string memo = "")
+        {
+            var person = PersonalInfoDataManager.Save("T024", new PersonalInfoData { 氏名 = "山田太郎", ふりがな = "やまだたろう" });
+            var history = PersonalHistoryDataManager.Save("T024", new PersonalHistoryData
+            {
+                個人情報データID = person.個人情報データID, 指導日付 = new DateTime(2024, 6, 1), 指導回数 = 1, 性別 = 1, 生年月日 = "1970/4/1",
+                身長 = 170, 体重 = 65, 労作区分 = 2, Adr = "大阪市北区", EN設定区分 = 2, EN変更 = 1, Bikou = memo
+            });
+            return new[] { person.個人情報データID, history.履歴データID };
+        }
+
+        [Fact]
+        public void TheExportedRecordCarriesTheMealOrdersFatGramsAndAMemoWithQuotes()
+        {
+            TestDb.Execute(Db, "CREATE TEMP TABLE t024 AS SELECT * FROM prpromisemealdata_def; UPDATE t024 SET groupcode = 'T024';" +
+                "INSERT INTO prpromisemealdata SELECT * FROM t024; DROP TABLE t024;");
+            object fat = TestDb.Scalar(Db, "SELECT fatg FROM prpromisemealdata WHERE groupcode = 'T024' AND promisemealid = 1");
+            int[] ids = Seed("塩分を \"控えめ\" に、汁物は半分");
+            string file = Path.Combine(Path.GetTempPath(), "record-" + Guid.NewGuid().ToString("N") + ".csv");
+            // The export reads the 25 questions of the eating-habit survey, which a new database lacks.
+            TestDb.Execute(Db, "INSERT INTO prfoodhabitmaster (foodhabitid, no, question, answer1, answer2, answer3, answer4)" +
+                " SELECT 902400 + n, n, '設問' || n, 'はい', 'ときどき', 'いいえ', '' FROM generate_series(1, 25) n");
+            try
+            {
+                using (var manager = new PersonalRecordCSVDataManager())
+                    Assert.True(manager.SaveInputPersonalRecordData(file, new List<InputOutputPersonalRecordData> { manager.GetInputPersonalrecordData("T024", ids[1]) }));
+            }
+            finally { TestDb.Execute(Db, "DELETE FROM prfoodhabitmaster WHERE foodhabitid BETWEEN 902401 AND 902425"); }
+
+            string[] header, row;
+            using (var csv = new TextFieldParser(file, Encoding.Default))
+            {
+                csv.SetDelimiters(",");
+                header = csv.ReadFields();
+                row = csv.ReadFields();
+            }
+            File.Delete(file);
+            Assert.Equal(Convert.ToDouble(fat).ToString(), row[Array.IndexOf(header, "脂質数量g")]);
+            Assert.Contains("塩分を \"控えめ\" に、汁物は半分", row);
+        }
+    }
+}
