@@ -207,7 +207,7 @@ namespace NutritionPersonalInf.BLogic
             using (var tc = new PrNameConvertDL())
             {
                 // Fills name and furi for the same group code and ID on the same connection.
-                returnVal = tc.GetInfoConvert(pGroupCode, PersonalInfoId, ref name, ref furi);
+                returnVal = tc.GetInfoConvert(pGroupCode, PersonalInfoId, ref name, ref furi) && returnVal;
             }
             // Close only after both data-layer calls have run, and only if this method opened the
             // connection.
