@@ -96,7 +96,7 @@ namespace NutritionPersonalInf.BLogic
                 // reaches the final else and uses row 12.
                 if (age >= 1 && age <= 2)
                 {
-                    // Ages 0 to 7 do not use rousaku. They read only columns 1 and 4, the only
+                    // Ages 0 to 5 do not use rousaku. They read only columns 1 and 4, the only
                     // non-zero cells in rows 0 to 2.
                     if(sex == 1)
                     {
@@ -124,11 +124,21 @@ namespace NutritionPersonalInf.BLogic
                 {
                     if (sex == 1)
                     {
-                        result = stdValue[3, 1];
+                        switch (rousaku)
+                        {
+                            case 1: result = stdValue[3, 0]; break;
+                            case 2: result = stdValue[3, 1]; break;
+                            case 3: result = stdValue[3, 2]; break;
+                        }
                     }
                     else
                     {
-                        result = stdValue[3, 4];
+                        switch (rousaku)
+                        {
+                            case 1: result = stdValue[3, 3]; break;
+                            case 2: result = stdValue[3, 4]; break;
+                            case 3: result = stdValue[3, 5]; break;
+                        }
                     }
                 }
                 else if (age >= 8 && age <= 9)
