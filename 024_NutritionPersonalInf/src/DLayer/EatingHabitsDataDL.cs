@@ -128,7 +128,7 @@ namespace NutritionPersonalInf.DLayer
             strSQL += " ,a.Question ,a.Answer1 ,a.Answer2 ,a.Answer3 ,a.Answer4";
             // Same join as GetList. A question with no answer row for this history gets AnswerNo
             // -1.
-            strSQL += " ,IIF(ISNULL(b.AnswerNo), -1, b.AnswerNo) AS AnswerNo";
+            strSQL += " ,COALESCE(b.AnswerNo, -1) AS AnswerNo";
             strSQL += " FROM PrFoodHabitMaster a";
             strSQL += " LEFT OUTER JOIN";
             strSQL += "  (SELECT * FROM PrFoodHabitAnswerNoData WHERE HistoryId = " + rID + ") b";
