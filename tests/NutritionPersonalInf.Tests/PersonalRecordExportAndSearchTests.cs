@@ -81,5 +81,20 @@ namespace NutritionPersonalInf.Tests
             Assert.Equal(Convert.ToDouble(fat).ToString(), row[Array.IndexOf(header, "脂質数量g")]);
             Assert.Contains("塩分を \"控えめ\" に、汁物は半分", row);
         }
+
+        [Fact]
+        public void SavingAHistorysTargetsLeavesAnotherGroupsTargetsOfTheSameIdAlone()
+        {
+            TestDb.Execute(Db, "DELETE FROM prtagetdata WHERE groupcode IN ('T024', 'T24X');" +
+                "INSERT INTO prtagetdata (groupcode, targetid, historyid, target0) VALUES ('T24X', 902401, 1, 100), ('T024', 902401, 1, 100)");
+            using (var manager = new EiyoTargetDataManager())
+            {
+                EiyoTargetData targets = manager.GetItem("T024", 902401, false);
+                targets.目標値00 = 250;
+                Assert.True(manager.Save("T024", targets));
+            }
+            Assert.Equal(250.0, TestDb.Scalar(Db, "SELECT target0 FROM prtagetdata WHERE groupcode = 'T024' AND targetid = 902401"));
+            Assert.Equal(100.0, TestDb.Scalar(Db, "SELECT target0 FROM prtagetdata WHERE groupcode = 'T24X' AND targetid = 902401"));
+        }
     }
 }

@@ -141,7 +141,7 @@ namespace NutritionPersonalInf.DLayer
                     // No comma is added after the Target35 item, so any separator must come from
                     // the GetSqlUpdateAdd text.
                     strSQL += DBService.GetSqlUpdateAdd();
-                    strSQL += " WHERE TargetId=" + rEiyoTargetData.栄養目標値データID;
+                    strSQL += " WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND TargetId=" + rEiyoTargetData.栄養目標値データID;
                 }
                 else
                 {
