@@ -113,7 +113,7 @@ namespace NutritionPersonalInf.DLayer
             {
                 // Errors are swallowed so that an already existing table does not stop the save
                 // below.
-                string strSQL = "CREATE TABLE PrPasswdTable (Passwd Text(20));";
+                string strSQL = "CREATE TABLE PrPasswdTable (GroupCode varchar(10), Passwd varchar(20), UpdateDate timestamp, UpdateUser varchar(10), AddDate timestamp, AddUser varchar(10));";
                 using (NpgsqlCommand posGreCommand = posGre.GetCommand(strSQL))
                 {
                     posGreCommand.ExecuteNonQuery();
