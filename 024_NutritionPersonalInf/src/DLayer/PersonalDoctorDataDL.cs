@@ -207,8 +207,8 @@ namespace NutritionPersonalInf.DLayer {
 
         #region FillDataRecord 担当医データの値を取得し、クラスのメンバに格納する
         /// <summary>
-        /// Only DoctorName, DeleteFlg and DoctorId are copied, with fallbacks "", false and -1; 部署
-        /// and 入荷時フラグ keep the object's defaults.
+        /// DoctorName, DeleteFlg, DoctorId and NyukaFlg are copied, with fallbacks "", false, -1 and
+        /// false; 部署 keeps the object's default.
         /// </summary>
         private PersonalDoctorData FillDataRecord(NpgsqlDataReader r_dtrRecord) {
             PersonalDoctorData rPersonalDoctorData = new PersonalDoctorData();
@@ -216,6 +216,7 @@ namespace NutritionPersonalInf.DLayer {
             rPersonalDoctorData.名前 = DBService.GetString("DoctorName", "", r_dtrRecord);
             rPersonalDoctorData.削除フラグ = DBService.GetBool("DeleteFlg", false, r_dtrRecord);
             rPersonalDoctorData.医師ID = DBService.GetInt("DoctorId", -1, r_dtrRecord);
+            rPersonalDoctorData.入荷時フラグ = DBService.GetBool("NyukaFlg", false, r_dtrRecord);
 
             return rPersonalDoctorData;
         }

@@ -200,14 +200,15 @@ namespace NutritionPersonalInf.DLayer {
 
         #region FillDataRecord 施設名情報データの値を取得し、クラスのメンバに格納する
         /// <summary>
-        /// Only FacilityName and FacilityId are copied, with fallbacks "" and -1; the delete and
-        /// 入荷時 flags keep the object's defaults.
+        /// FacilityName, FacilityId and NyukaFlg are copied, with fallbacks "", -1 and false; the
+        /// delete flag keeps the object's default.
         /// </summary>
         private PersonalFacilitiesNameData FillDataRecord(NpgsqlDataReader r_dtrRecord) {
             PersonalFacilitiesNameData rPersonalFacilitiesNameData = new PersonalFacilitiesNameData();
 
             rPersonalFacilitiesNameData.施設名 = DBService.GetString("FacilityName", "", r_dtrRecord);
             rPersonalFacilitiesNameData.施設ID = DBService.GetInt("FacilityId", -1, r_dtrRecord);
+            rPersonalFacilitiesNameData.入荷時フラグ = DBService.GetBool("NyukaFlg", false, r_dtrRecord);
 
             return rPersonalFacilitiesNameData;
 

@@ -211,8 +211,8 @@ namespace NutritionPersonalInf.DLayer {
 
         #region FillDataRecord 栄養指導者データの値を取得し、クラスのメンバに格納する
         /// <summary>
-        /// Only NutritionistName and NutritionistId are copied, with fallbacks "" and -1; 部署 and
-        /// both flags keep the object's defaults.
+        /// NutritionistName, NutritionistId and NyukaFlg are copied, with fallbacks "", -1 and false;
+        /// 部署 and the delete flag keep the object's defaults.
         /// </summary>
         private PersonalGuidancePersonData FillDataRecord(NpgsqlDataReader r_dtrRecord) {
 
@@ -220,6 +220,7 @@ namespace NutritionPersonalInf.DLayer {
 
             rPersonalGuidancePersonData.名前 = DBService.GetString("NutritionistName", "", r_dtrRecord);
             rPersonalGuidancePersonData.栄養士ID = DBService.GetInt("NutritionistId", -1, r_dtrRecord);
+            rPersonalGuidancePersonData.入荷時フラグ = DBService.GetBool("NyukaFlg", false, r_dtrRecord);
 
             return rPersonalGuidancePersonData;
         }

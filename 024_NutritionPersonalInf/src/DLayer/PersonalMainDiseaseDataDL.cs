@@ -230,10 +230,10 @@ namespace NutritionPersonalInf.DLayer
             PersonalMainDiseaseData PMDD = new PersonalMainDiseaseData();
 
             PMDD.病名 = DBService.GetString("DiseaseName", "", r_dtrRecord);
-            // -1 when DiseaseId has no value. NyukaFlg is not read, so 入荷時フラグ keeps the object's
-            // default.
+            // -1 when DiseaseId has no value.
             PMDD.病名ID = DBService.GetInt("DiseaseId", -1, r_dtrRecord);
             PMDD.削除フラグ = DBService.GetBool("DeleteFlg", false, r_dtrRecord);
+            PMDD.入荷時フラグ = DBService.GetBool("NyukaFlg", false, r_dtrRecord);
 
             return PMDD;
         }

@@ -206,8 +206,8 @@ namespace NutritionPersonalInf.DLayer
         }
 
         /// <summary>
-        /// Reads only name, id and delete flag. 入荷時フラグ keeps the value the DTO sets on
-        /// construction, so saving a fetched DTO writes that value to NyukaFlg.
+        /// Reads name, id, delete flag and 入荷時フラグ, so saving a fetched DTO writes back the stored
+        /// NyukaFlg.
         /// </summary>
         private PersonalMainFamilyData FillDataRecord(Npgsql.NpgsqlDataReader r_dtrRecord)
         {
@@ -215,6 +215,7 @@ namespace NutritionPersonalInf.DLayer
             dto.家族名 = DBService.GetString("FamilyName", "", r_dtrRecord);
             dto.家族ID = DBService.GetInt("FamilyId", -1, r_dtrRecord);
             dto.削除フラグ = DBService.GetBool("DeleteFlg", false, r_dtrRecord);
+            dto.入荷時フラグ = DBService.GetBool("NyukaFlg", false, r_dtrRecord);
             return dto;
         }
 

@@ -191,6 +191,7 @@ namespace NutritionPersonalInf.DLayer
       rPersonalSickRoomData.病棟名 = DBService.GetString("WardName", "", r_dtrRecord);
       // -1 is the default id when the column gives no value.
       rPersonalSickRoomData.病棟ID = DBService.GetInt("WardId", -1, r_dtrRecord);
+      rPersonalSickRoomData.入荷時フラグ = DBService.GetBool("NyukaFlg", false, r_dtrRecord);
       return rPersonalSickRoomData;
     }
 

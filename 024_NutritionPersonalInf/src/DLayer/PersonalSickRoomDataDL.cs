@@ -190,6 +190,7 @@ namespace NutritionPersonalInf.DLayer
       rPersonalSickRoomData.病室名 = DBService.GetString("HospitalRoomName", "", r_dtrRecord);
       // -1 is the default id when the column gives no value.
       rPersonalSickRoomData.病室ID = DBService.GetInt("HospitalRoomId", -1 , r_dtrRecord);
+      rPersonalSickRoomData.入荷時フラグ = DBService.GetBool("NyukaFlg", false, r_dtrRecord);
 			return rPersonalSickRoomData;
 		}
 
