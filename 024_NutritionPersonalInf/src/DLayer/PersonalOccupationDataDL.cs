@@ -200,8 +200,7 @@ namespace NutritionPersonalInf.DLayer
         }
 
         /// <summary>
-        /// Only name, id and delete flag are read. 入荷時フラグ stays at the DTO's initial value, which a
-        /// later Save writes to NyukaFlg.
+        /// Name, id, delete flag and 入荷時フラグ are read, so a later Save writes back the stored NyukaFlg.
         /// </summary>
         private PersonalOccupationData FillDataRecord(Npgsql.NpgsqlDataReader r_dtrRecord)
         {
@@ -209,6 +208,7 @@ namespace NutritionPersonalInf.DLayer
             dto.職業 = DBService.GetString("OccupationName", "", r_dtrRecord);
             dto.職業ID = DBService.GetInt("OccupationId", -1, r_dtrRecord);
             dto.削除フラグ = DBService.GetBool("DeleteFlg", false, r_dtrRecord);
+            dto.入荷時フラグ = DBService.GetBool("NyukaFlg", false, r_dtrRecord);
             return dto;
         }
 
