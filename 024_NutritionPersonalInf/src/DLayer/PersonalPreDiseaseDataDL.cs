@@ -198,8 +198,7 @@ namespace NutritionPersonalInf.DLayer
         }
 
         /// <summary>
-        /// Fills name, id and delete flag only. 入荷時フラグ keeps the DTO's initial value, which Save
-        /// then writes to NyukaFlg.
+        /// Fills name, id, delete flag and 入荷時フラグ from the current row.
         /// </summary>
         private PersonalPreDiseaseData FillDataRecord(Npgsql.NpgsqlDataReader r_dtrRecord)
         {
@@ -207,6 +206,7 @@ namespace NutritionPersonalInf.DLayer
             dto.病名 = DBService.GetString("DiseaseName", "", r_dtrRecord);
             dto.病名ID = DBService.GetInt("DiseaseId", -1, r_dtrRecord);
             dto.削除フラグ = DBService.GetBool("DeleteFlg", false, r_dtrRecord);
+            dto.入荷時フラグ = DBService.GetBool("NyukaFlg", false, r_dtrRecord);
             return dto;
         }
 
