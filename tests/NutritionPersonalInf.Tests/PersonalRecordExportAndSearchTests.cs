@@ -96,5 +96,19 @@ namespace NutritionPersonalInf.Tests
             Assert.Equal(250.0, TestDb.Scalar(Db, "SELECT target0 FROM prtagetdata WHERE groupcode = 'T024' AND targetid = 902401"));
             Assert.Equal(100.0, TestDb.Scalar(Db, "SELECT target0 FROM prtagetdata WHERE groupcode = 'T24X' AND targetid = 902401"));
         }
+
+        [Fact]
+        public void TheHistoryListKeepsOnlyThePeopleOfTheAgesAsked()
+        {
+            int[] ids = Seed();
+            // The print tab's data manager (internal), as PersonalPrint calls it for 履歴一覧.
+            object manager = Activator.CreateInstance(typeof(PrintSearchData).Assembly.GetType("NutritionPersonalInf.BLogic.PersonalPrintDataManager"), true);
+            List<PrintHistoryList> List(PrintSearchData search) =>
+                (List<PrintHistoryList>)manager.GetType().GetMethod("GetHistoryList").Invoke(manager, new object[] { search, 0 });
+            // 54 at the guidance of 2024/6/1.
+            Assert.Single(List(new PrintSearchData { 患者ID = ids[0], 年齢From = 50, 年齢To = 54 }));
+            Assert.Empty(List(new PrintSearchData { 患者ID = ids[0], 年齢From = 55 }));
+            ((IDisposable)manager).Dispose();
+        }
     }
 }

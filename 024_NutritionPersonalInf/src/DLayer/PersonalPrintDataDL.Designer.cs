@@ -522,7 +522,7 @@ namespace NutritionPersonalInf.DLayer
             {
                 case 0:
                     {
-                        sql += "SELECT c.PersonalInfoId, to_char(a.GuidanceDate, 'yyyy/mm/dd') AS Hizuke";
+                        sql += "SELECT c.PersonalInfoId, a.HistoryId, a.GuidanceDate, to_char(a.GuidanceDate, 'yyyy/mm/dd') AS Hizuke";
                         sql += "      ,c.Name           AS KName";
                         sql += "      ,CASE WHEN a.Inpatient = 1 THEN '入院' WHEN  a.Inpatient = 2 THEN  '外来' ELSE '' END AS InpatientKbn";
                         sql += "      ,CASE WHEN a.Adding = 1    THEN '加算' WHEN  a.Adding = 2    THEN  '非加算' ELSE '' END AS AddingKbn";
@@ -538,7 +538,7 @@ namespace NutritionPersonalInf.DLayer
                     break;
                 case 1:
                     {
-                        sql += "SELECT c.PersonalInfoId, to_char(b.InspectionDate, 'yyyy/mm/dd') AS Hizuke";
+                        sql += "SELECT c.PersonalInfoId, a.HistoryId, a.GuidanceDate, to_char(b.InspectionDate, 'yyyy/mm/dd') AS Hizuke";
                         sql += "      ,c.Name           AS KName";
                         sql += "      ,CASE WHEN a.Inpatient = 1 THEN '入院' WHEN  a.Inpatient = 2 THEN  '外来' ELSE '' END AS InpatientKbn";
                         sql += "      ,CASE WHEN a.Adding = 1    THEN '加算' WHEN  a.Adding = 2    THEN  '非加算' ELSE '' END AS AddingKbn";
@@ -611,15 +611,9 @@ namespace NutritionPersonalInf.DLayer
                     break;
             }
 
-            //年齢条件
-            if (r_hJoken.年齢From != -1)
-            {
-                sql += " AND DATEDIFF('yyyy', a.Umare, a.GuidanceDate) >= " + r_hJoken.年齢From;
-            }
-            if (r_hJoken.年齢To != -1)
-            {
-                sql += " AND DATEDIFF('yyyy', a.Umare, a.GuidanceDate) <= " + r_hJoken.年齢To;
-            }
+            //年齢条件: the birth date is kept only in the converted table, so the age at the guidance
+            // date is worked out from it after the read, as PersonalSearch does.
+            List<KeyValuePair<int, DateTime>> ageKeys = new List<KeyValuePair<int, DateTime>>();
 
             //指導回数
             if (r_hJoken.指導回数 != -1)
@@ -675,10 +669,30 @@ namespace NutritionPersonalInf.DLayer
                                 team.入院外来 = DBService.GetString("InpatientKbn", "", dr);
                                 team.加算非加算 = DBService.GetString("AddingKbn", "", dr);
                                 ret.Add(team);
+                                ageKeys.Add(new KeyValuePair<int, DateTime>(DBService.GetInt("HistoryId", 0, dr), DBService.GetDateTime("GuidanceDate", DateTime.MinValue, dr)));
                             }
                         }
 
                         dr.Close();
+                    }
+                }
+
+                if (r_hJoken.年齢From != -1 || r_hJoken.年齢To != -1)
+                {
+                    for (int i = ret.Count - 1; i >= 0; i--)
+                    {
+                        string postno = "", adr = "", umare = "", tel = "", mobiletel = "", fax = "", mail = "";
+                        BLogic.PrNameConvertManager.GetHistryConvert(NMService.isGroupId, ageKeys[i].Key, ref postno, ref adr, ref umare, ref tel, ref mobiletel, ref fax, ref mail);
+                        int age = 0;
+                        if (umare.Length > 0)
+                        {
+                            DateTime birthday = DateTime.Parse(umare);
+                            age = Forms.PersonalSearch.IntCalcAge(birthday.Year.ToString(), birthday.Month.ToString(), birthday.Day.ToString(), ageKeys[i].Value);
+                        }
+                        if ((r_hJoken.年齢From != -1 && age < r_hJoken.年齢From) || (r_hJoken.年齢To != -1 && age > r_hJoken.年齢To))
+                        {
+                            ret.RemoveAt(i);
+                        }
                     }
                 }
 
@@ -733,7 +747,7 @@ namespace NutritionPersonalInf.DLayer
                 //最新の検査履歴IDを取得する
                 try
                 {
-                    sql = "SELECT HistoryId,InspectionDate FROM PrInspectionDateData ORDER BY InspectionDate desc, HistoryId DESC";
+                    sql = "SELECT InspectionDateId,HistoryId,InspectionDate FROM PrInspectionDateData ORDER BY InspectionDate desc, HistoryId DESC";
                     using (cm = pg.GetCommand(sql))
                     {
                         using (dr = cm.ExecuteReader())
@@ -742,7 +756,7 @@ namespace NutritionPersonalInf.DLayer
                             {
                                 while (dr.Read())
                                 {
-                                    LaboratoryID = DBService.GetInt("HistoryId", 0, dr);
+                                    LaboratoryID = DBService.GetInt("InspectionDateId", 0, dr);
                                     break;
                                 }
                             }
