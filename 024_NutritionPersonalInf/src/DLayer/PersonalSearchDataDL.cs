@@ -181,7 +181,7 @@ namespace NutritionPersonalInf.DLayer
             rPersonalSearchData.摂取日 = DBService.GetString("Ingestion", "", r_dtrRecord);
             rPersonalSearchData.主病名 = DBService.GetString("MainDiseaseName", "", r_dtrRecord);
             rPersonalSearchData.生年月日 = DBService.GetString("Umare","",r_dtrRecord);
-            rPersonalSearchData.年齢 = DBService.GetInt("Age", 0, r_dtrRecord);
+            rPersonalSearchData.年齢 = ageCalc(rPersonalSearchData.生年月日, DBService.GetDateTime("GuidDate", DateTime.Today, r_dtrRecord));
             rPersonalSearchData.担当医師 = DBService.GetString("TanDoctorName", "", r_dtrRecord);
             rPersonalSearchData.担当栄養士 = DBService.GetString("TanNutritionistName", "", r_dtrRecord);
             rPersonalSearchData.入院外来 = DBService.GetString("Inpatient", "", r_dtrRecord);
