@@ -890,6 +890,10 @@ namespace NutritionPersonalInf.Forms
                 if (liID == lngFrom)
                 {
                     idList.Add(liID);
+                    if (liID == lngTo)
+                    {
+                        break;
+                    }
                 }
                 else
                 {
@@ -1367,9 +1371,9 @@ namespace NutritionPersonalInf.Forms
         //------------------------------------------------------------
         private string ToCSVBool(object r_objValue)
         {
-            // Only a null reference becomes "False"; anything else is converted, and the result is
+            // A null reference or database null becomes "False"; anything else is converted, and the result is
             // written as True or False.
-            if (r_objValue == null)
+            if (r_objValue == null || r_objValue == DBNull.Value)
                 return false.ToString();
             else
                 return Convert.ToBoolean(r_objValue).ToString();
