@@ -110,5 +110,23 @@ namespace NutritionPersonalInf.Tests
             Assert.Empty(List(new PrintSearchData { 患者ID = ids[0], 年齢From = 55 }));
             ((IDisposable)manager).Dispose();
         }
+
+        [Fact]
+        public void ClearingTheIntakeRecordKeepsTheDialogOpen()
+        {
+            int[] ids = Seed();
+            int shown = 0;
+            using (var form = new IntakeRecord { int履歴データID = ids[1], 指導日 = new DateTime(2024, 6, 1) })
+            {
+                // The first look clears; a second look comes only while the dialog is still open.
+                WhileModal(() => form.ShowDialog(), f =>
+                {
+                    if (++shown == 1) f.BeginInvoke((Action)(() => Field<Button>(f, "btnClear").PerformClick()));
+                    else f.BeginInvoke((Action)(() => Field<Button>(f, "btnClose").PerformClick()));
+                    return shown > 1;
+                });
+            }
+            Assert.Equal(2, shown);
+        }
     }
 }

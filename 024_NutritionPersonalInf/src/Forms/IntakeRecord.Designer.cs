@@ -247,7 +247,7 @@ namespace NutritionPersonalInf.Forms
             // btnClear
             // 
             this.btnClear.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
-            this.btnClear.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClear.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnClear.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.btnClear.Location = new System.Drawing.Point(512, 535);
             this.btnClear.Name = "btnClear";
@@ -553,6 +553,7 @@ namespace NutritionPersonalInf.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Honeydew;
             this.CancelButton = this.btnClear;
+            this.btnClear.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ClientSize = new System.Drawing.Size(888, 588);
             this.Controls.Add(this.lblRemarks);
             this.Controls.Add(this.txtRemarks);

@@ -1075,8 +1075,9 @@ namespace NutritionPersonalInf.Forms
         private void btnClear_Click(object sender, EventArgs e)
         {
             ClearSearchItems();
-            // btnClear has DialogResult Cancel and is also the form's CancelButton, so Escape
-            // triggers it too. Setting None keeps the form open and only clears the search.
+            // btnClear is also the form's CancelButton, so Escape triggers it too. Its DialogResult
+            // is None (set after CancelButton, which turns None into Cancel), and setting None here
+            // too keeps the form open and only clears the search.
             this.DialogResult = DialogResult.None;
         }
 
