@@ -924,7 +924,7 @@ namespace NutritionPersonalInf.Forms
                         // whose meal differs from the row above it. For example, with breakfast in
                         // table rows 0 to 2 and lunch in 3 to 5, moving table row 5 stops at j =
                         // 3, so tmp is 3. If no boundary is found, tmp stays 0.
-                        for (int j = intRow - 1; j > 1; j--)
+                        for (int j = intRow - 1; j > 0; j--)
                         {
                             if (Convert.ToInt32(ds摂取[this.DateIndex].Tables[0].Rows[j][0]) !=
                                 Convert.ToInt32(ds摂取[this.DateIndex].Tables[0].Rows[j - 1][0]))
