@@ -3434,6 +3434,20 @@ namespace NutritionPersonalInf.Forms
 
             using (NutritionControlsBalance.UserControlClasses.NutritionControlBalnceClass userNutritionControlBalance = new NutritionControlsBalance.UserControlClasses.NutritionControlBalnceClass())
             {
+                PrintPersonalData PersonalData;
+                using (PersonalPrintDataManager personalPrint = new PersonalPrintDataManager())
+                {
+                    PersonalData = personalPrint.GetPersonalData(r_ID);
+                }
+                if (PersonalData.生年月日 != string.Empty)
+                {
+                    DateTime birthday = DateTime.Parse(PersonalData.生年月日);
+                    PersonalData.年齢 = PersonalRecord.CalcAge(birthday.Year.ToString(), birthday.Month.ToString(), birthday.Day.ToString(), PersonalData.指導日付);
+                }
+                userNutritionControlBalance.性別 = PersonalData.性別区分;
+                userNutritionControlBalance.年齢 = NMService.ConvertToInt(PersonalData.年齢);
+                userNutritionControlBalance.労作 = PersonalData.労作区分;
+                userNutritionControlBalance.妊婦区分 = PersonalData.妊婦区分;
                 // 栄養素バランスの目標値を取得する
                 userNutritionControlBalance.CalicurateTarget();
 

@@ -672,12 +672,12 @@ namespace NutritionPersonalInf.Forms
 
 
                     // Deletes the unused part of the 200-row menu area starting at row OutRowMax +
-                    // 3, which pulls the nutrient table written at rows 201 to 205 up under the
+                    // 4, which pulls the nutrient table written at rows 201 to 205 up under the
                     // menu. With OutRowMax 42 the count is 200 - 46 = 154 rows, so the table moves
                     // to rows 47 to 51. The RemoveRows must come after both grids are copied,
                     // because the HyouLine row positions assume the full 200-row area.
                     if (200 - (OutRowMax + 4) > 0)
-                        this.Spread1.ActiveSheet.RemoveRows(OutRowMax + 3, 200 - (OutRowMax + 4));
+                        this.Spread1.ActiveSheet.RemoveRows(OutRowMax + 4, 200 - (OutRowMax + 4));
 
 
                 }
@@ -748,13 +748,13 @@ namespace NutritionPersonalInf.Forms
                         this.Spread1.ActiveSheet.Cells[30000 + k, 5 + kk].Value = TempData[k, kk];
                     }
                 }
-                // The formula text appends the day count plus one to "3000": for three days it
-                // reads AVERAGE(F30002:F30004).
-                this.Spread1.ActiveSheet.Cells[30006, 5].Formula = "AVERAGE(F30002:F3000" + (r_listMenuDs.Count + 1) + ")";
-                this.Spread1.ActiveSheet.Cells[30006, 6].Formula = "AVERAGE(G30002:G3000" + (r_listMenuDs.Count + 1) + ")";
-                this.Spread1.ActiveSheet.Cells[30006, 7].Formula = "AVERAGE(H30002:H3000" + (r_listMenuDs.Count + 1) + ")";
-                this.Spread1.ActiveSheet.Cells[30006, 8].Formula = "AVERAGE(I30002:I3000" + (r_listMenuDs.Count + 1) + ")";
-                this.Spread1.ActiveSheet.Cells[30006, 9].Formula = "AVERAGE(J30002:J3000" + (r_listMenuDs.Count + 1) + ")";
+                // The formula text appends the day count to "3000": for three days it
+                // reads AVERAGE(F30001:F30003).
+                this.Spread1.ActiveSheet.Cells[30006, 5].Formula = "AVERAGE(F30001:F3000" + r_listMenuDs.Count + ")";
+                this.Spread1.ActiveSheet.Cells[30006, 6].Formula = "AVERAGE(G30001:G3000" + r_listMenuDs.Count + ")";
+                this.Spread1.ActiveSheet.Cells[30006, 7].Formula = "AVERAGE(H30001:H3000" + r_listMenuDs.Count + ")";
+                this.Spread1.ActiveSheet.Cells[30006, 8].Formula = "AVERAGE(I30001:I3000" + r_listMenuDs.Count + ")";
+                this.Spread1.ActiveSheet.Cells[30006, 9].Formula = "AVERAGE(J30001:J3000" + r_listMenuDs.Count + ")";
 
 
                 #endregion
@@ -1200,6 +1200,8 @@ namespace NutritionPersonalInf.Forms
                         100);   //レンジ区分表示
 
                     ctrGrah.Close();
+
+                    SetImage(30, 2, raderName);
                 }
 
                 //経過データ
@@ -1423,12 +1425,8 @@ namespace NutritionPersonalInf.Forms
                         j++;
                     }
 
-                    // Trims the sheet to 23 columns before the radar image is placed.
+                    // Trims the sheet to 23 columns.
                     Spread1.ActiveSheet.ColumnCount = 23;
-
-                    // The radar image is placed only inside the progress-data branch, so it
-                    // appears only when データ区分 2 rows exist.
-                    SetImage(30, 2, raderName);
                 }
 
                 return true;
@@ -3025,6 +3023,20 @@ namespace NutritionPersonalInf.Forms
 
             using (NutritionControlBalnceClass ctlBalance = new NutritionControlBalnceClass())
             {
+                PrintPersonalData PersonalData;
+                using (PersonalPrintDataManager ctrDataManager = new PersonalPrintDataManager())
+                {
+                    PersonalData = ctrDataManager.GetPersonalData((int)r_ID);
+                }
+                if (PersonalData.生年月日 != string.Empty)
+                {
+                    DateTime birthday = DateTime.Parse(PersonalData.生年月日);
+                    PersonalData.年齢 = PersonalRecord.CalcAge(birthday.Year.ToString(), birthday.Month.ToString(), birthday.Day.ToString(), PersonalData.指導日付);
+                }
+                ctlBalance.性別 = PersonalData.性別区分;
+                ctlBalance.年齢 = NMService.ConvertToInt(PersonalData.年齢);
+                ctlBalance.労作 = PersonalData.労作区分;
+                ctlBalance.妊婦区分 = PersonalData.妊婦区分;
                 ctlBalance.CalicurateTarget();
 
                 if (pYakusokuData != null)

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using NPOI.SS.UserModel;
+using NutritionControlsBalance.UserControlClasses;
+using NutritionPersonalInf.BLogic;
+using NutritionPersonalInf.BObject;
+using NutritionPersonalInf.Forms;
+using NutritionPersonalInf.UserControls;
+using NutritionService.BLogic;
+using NutritionService.Classes;
+using NutritionService.Enums;
+using NutritionService.Forms;
+using Suite.Tests;
+using Xunit;
+using static Suite.Tests.TestForms;
+
+namespace NutritionPersonalInf.Tests
+{
+    /// <summary>
+    /// The reports of the print tab, saved as xlsx under Xvfb (group T024), for 山田太郎 (male, born 1970/4/1, activity 2).
+    /// </summary>
+    [Collection("registry")]
+    public class PersonalReportsTests
+    {
+        const string Db = "eiyoudb";
+
+        static PersonalReportsTests()
+        {
+            var s = ConfigurationManager.AppSettings;
+            DBService.ConnStringSet(s["DbServer"], s["DbPort"], s["DbUser"], s["DbPassword"], s["DbName"]);
+            TimeZoneManager.GetList();
+        }
+
+        public PersonalReportsTests()
+        {
+            NMService.isGroupId = "T024";
+            string[] tables = { "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet", "prpromisemealdata",
+                "prtagetdata", "prbalanceselectdata", "prbalancetargetdata" };
+            TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = 'T024';")));
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\GallaNiaOnlineV90\").SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+        }
+
+        /// <summary>Presses a report button with the Demo option and saves the report it shows; returns the saved sheet.</summary>
+        static ISheet Print(PersonalPrint print, string button, string sheet)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "personal-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            OptionService.blOption[(int)OptionType.Demo] = true;
+            try
+            {
+                WhileModal(() => Field<Button>(print, button).PerformClick(), top =>
+                {
+                    if (top is DisplayMessage) Field<Button>(top, "btnOk").PerformClick();
+                    else if (top is PersonalSpPrint report)
+                        report.BeginInvoke((Action)(() =>
+                        {
+                            Field<Button>(report, "btnSave").PerformClick();
+                            Field<Button>(report, "button1").PerformClick();
+                        }));
+                    else SaveAs(top, file);
+                });
+            }
+            finally { OptionService.blOption[(int)OptionType.Demo] = false; }
+            using (var stream = File.OpenRead(file))
+            {
+                ISheet saved = WorkbookFactory.Create(stream).GetSheet(sheet);
+                File.Delete(file);
+                return saved;
+            }
+        }
+
+        static int[] Seed(DateTime guidance, int intakeMenu = -1)
+        {
+            var person = PersonalInfoDataManager.Save("T024", new PersonalInfoData { 氏名 = "山田太郎", ふりがな = "やまだたろう" });
+            var history = PersonalHistoryDataManager.Save("T024", new PersonalHistoryData
+            {
+                個人情報データID = person.個人情報データID, 指導日付 = guidance, 指導回数 = 1, 性別 = 1, 生年月日 = "1970/4/1",
+                身長 = 170, 体重 = 65, 労作区分 = 2, EN設定区分 = 2, 摂取献立１ID = intakeMenu
+            });
+            return new[] { person.個人情報データID, history.履歴データID };
+        }
+
+        static PersonalPrint Show(PersonalPrint print)
+        {
+            var form = new Form { Width = 1220, Height = 760 };
+            form.Controls.Add(print);
+            form.Show();
+            Application.DoEvents();
+            return print;
+        }
+
+        [Fact]
+        public void TheReportTargetsTheEnergyOfThePersonsSexAgeAndActivity()
+        {
+            int[] ids = Seed(new DateTime(2024, 6, 1));
+            var print = Show(new PersonalPrint { 履歴データID = ids[1], 個人情報ID = ids[0] });
+            ISheet sheet = Print(print, "btnPrintMenu10", "レポート");
+            double expected;
+            using (var balance = new NutritionControlBalnceClass { 性別 = 1, 年齢 = 54, 労作 = 2 }) expected = balance.エネルギー;
+            Assert.Equal("ｴﾈﾙｷﾞｰ", sheet.GetRow(5).GetCell(1).StringCellValue);
+            Assert.Equal(expected, sheet.GetRow(5).GetCell(4).NumericCellValue);
+            print.FindForm().Close();
+        }
+
+        [Fact]
+        public void TheIntakeRecordKeepsTheDaysRemarksAndAveragesTheDaysItHolds()
+        {
+            TestDb.Execute(Db, "DELETE FROM onedaymenudata WHERE groupcode = 'T024' AND onedaymenuid = 902401;" +
+                "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname, remarks)" +
+                " VALUES ('T024', 902401, '2024-06-01', 0, '試験の一日', '塩分を控えた一日');");
+            int[] ids = Seed(new DateTime(2024, 6, 1), 902401);
+            var print = Show(new PersonalPrint { 履歴データID = ids[1], 個人情報ID = ids[0] });
+            ISheet day = Print(print, "btnPrintMenu03", "摂取記録1日目");
+            var cells = Enumerable.Range(0, day.LastRowNum + 1).Select(day.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString());
+            Assert.Contains("塩分を控えた一日", cells);
+            ISheet average = day.Workbook.GetSheet("摂取記録平均");
+            Assert.Equal("AVERAGE(F30001:F30001)", average.GetRow(30006).GetCell(5).CellFormula);
+            print.FindForm().Close();
+        }
+    }
+}
