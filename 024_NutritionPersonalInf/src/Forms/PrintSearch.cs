@@ -186,8 +186,10 @@ namespace NutritionPersonalInf.Forms
                 if (NMService.IsNumeric(cboPreDisease.SelectedValue.ToString()))
                     一覧印刷条件.病名ID = Convert.ToInt32(cboPreDisease.SelectedValue);
 
-            一覧印刷条件.日付FROM = (DateTime)dtDateFrom.Value;
-            一覧印刷条件.日付To = (DateTime)dtDateTo.Value;
+            if (dtDateFrom.Value != null)
+                一覧印刷条件.日付FROM = (DateTime)dtDateFrom.Value;
+            if (dtDateTo.Value != null)
+                一覧印刷条件.日付To = (DateTime)dtDateTo.Value;
 
             if (NMService.IsNumeric(txtAgeStart.Text))
                 一覧印刷条件.年齢From = Convert.ToInt32(txtAgeStart.Text);
