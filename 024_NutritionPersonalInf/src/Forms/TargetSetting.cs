@@ -404,7 +404,7 @@ namespace NutritionPersonalInf.Forms
         private void FillGridOtherTarget()
         {
             //データチェック
-            if (this.pData != null)
+            if (this.pOtherData != null)
             {
                 // This runs after FillGridTarget, so energy and the three gram targets come from
                 // 目標値31, 33, 34 and 35 and replace what was just written from pData. The
@@ -449,7 +449,7 @@ namespace NutritionPersonalInf.Forms
             }
             else //食品構成栄養素計算後データを表示しないようにする
             {
-                // When pData is null, the whole value column is zeroed.
+                // When pOtherData is null, the whole value column is zeroed.
                 for (int i = 0; i < grdOtherTarget.Rows.Count; i++)
                 {
                     grdOtherTarget[i, 2] = 0;
