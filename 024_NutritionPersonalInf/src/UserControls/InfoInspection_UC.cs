@@ -126,6 +126,7 @@ namespace NutritionPersonalInf.UserControls
             {
                 // Row 0 is the header, so results start at row 1 and the grid grows one row per
                 // shown entry.
+                ctrl.Rows.Count = 1;
                 int WKCnt = 1;
                 foreach (PersonalInspectionData PersonalInspection in li)
                 {
