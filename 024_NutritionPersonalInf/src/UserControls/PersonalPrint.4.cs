@@ -290,6 +290,9 @@ namespace NutritionPersonalInf.UserControls
 			{
 				foreach (PrintHistoryList dtlRow in m_履歴一覧)
 				{
+					if (intRow >= 1000)
+						break;
+
 					//詳細部データ
 					intCntRow = intRow + 1;
 					// The first column shows a running number that starts at 1.
