@@ -416,7 +416,7 @@ namespace NutritionPersonalInf.UserControls {
                 range = r_Sheet.Range[NutritionService.Classes.DBService.setExcel(5, 4) + ":" + NutritionService.Classes.DBService.setExcel(16, 6), Type.Missing];
                 this.SetBorderLines(r_Sheet, 3, 3, 2, 6, Microsoft.Office.Interop.Excel.XlLineStyle.xlDot, Microsoft.Office.Interop.Excel.XlBorderWeight.xlHairline, Microsoft.Office.Interop.Excel.XlBordersIndex.xlEdgeBottom);
                 int num12 = 0;
-                for (int l = 0; l < 36; l++) {
+                for (int l = 0; l < 37; l++) {
                     if (array7[l]) {
                         range2[5 + num12, 2] = array8[l];
                         range2[5 + num12, 4] = array6[l, 1];
