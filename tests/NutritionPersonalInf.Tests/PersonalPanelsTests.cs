@@ -78,6 +78,28 @@ namespace NutritionPersonalInf.Tests
         }
 
         [Fact]
+        public void AMealOrderChosenInAutoSettingIsHandedOnAsAutoSetting()
+        {
+            TestDb.Execute(Db, "CREATE TEMP TABLE t024 AS SELECT * FROM prpromisemealdata_def; UPDATE t024 SET groupcode = 'T024';" +
+                "INSERT INTO prpromisemealdata SELECT * FROM t024; DROP TABLE t024;");
+            int[] ids = Seed("山田太郎", DateTime.Today);
+            var rec = Show(new PersonalRecord());
+            rec.IsLoad = true;
+            Field<ClassicComboBox>(rec, "cboName").SelectedValue = ids[0];
+            var modes = new List<int>();
+            rec.PersonalDataChanged += (person, history, mode, meal, target, unsaved) => modes.Add(mode);
+            WhileModal(() => Click(rec, "btnConfirmation_Click"), f =>
+            {
+                // 1600 kcal, a meal order other than the history's own.
+                Field<ListView>(f, "lvwYakusoku").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "1600").Selected = true;
+                f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));
+            });
+            Assert.Equal(new[] { 1 }, modes);
+            Assert.True(Field<RadioButton>(rec, "rdbAutoSet").Checked);
+            rec.FindForm().Close();
+        }
+
+        [Fact]
         public void ADateWithoutShownLabValuesEmptiesTheLabPanel()
         {
             int[] ids = Seed("山田太郎", new DateTime(2024, 6, 1));

@@ -334,10 +334,11 @@ namespace NutritionPersonalInf.UserControls
 
             //個人情報データの取得・設定
             perInfData.ふりがな = txtFurigana.Text.Trim();
-            // From here every save runs inside the transaction opened just above. A failure shows
-            // I2001 and returns; this method calls neither rollback nor commit on that path.
+            // From here every save runs inside the transaction opened just above. A failure rolls
+            // the transaction back, shows I2001 and returns.
             if (PersonalInfoDataManager.Save(GroupCode, perInfData) == null)
             {
+                NutritionService.Classes.DBService.RollbackTrans();
                 NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I2001",
                                 NutritionService.Enums.MessageType.INFOMATION);
                 return;
@@ -371,6 +372,7 @@ namespace NutritionPersonalInf.UserControls
             // rows.
             if (PersonalHistoryDataManager.Save(GroupCode, perHisData) == null)
             {
+                NutritionService.Classes.DBService.RollbackTrans();
                 NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I2001",
                                 NutritionService.Enums.MessageType.INFOMATION);
                 return;
@@ -390,6 +392,7 @@ namespace NutritionPersonalInf.UserControls
                     {
                         if (mgr.Save(GroupCode, pYakusokuData) == false)
                         {
+                            NutritionService.Classes.DBService.RollbackTrans();
                             NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I2001",
                                                 NutritionService.Enums.MessageType.INFOMATION);
                             return;
@@ -405,6 +408,7 @@ namespace NutritionPersonalInf.UserControls
                     {
                         if (mgr.Delete(pYakusokuData) == false)
                         {
+                            NutritionService.Classes.DBService.RollbackTrans();
                             NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I2001",
                                                 NutritionService.Enums.MessageType.INFOMATION);
                             return;
@@ -421,6 +425,7 @@ namespace NutritionPersonalInf.UserControls
                 {
                     if (mgr.Save(GroupCode, pEiyoTargetData) == false)
                     {
+                        NutritionService.Classes.DBService.RollbackTrans();
                         NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I2001",
                                             NutritionService.Enums.MessageType.INFOMATION);
                         return;
@@ -434,6 +439,7 @@ namespace NutritionPersonalInf.UserControls
                 // passed through as is.
                 if (mgr.Save(GroupCode, perHisData.履歴データID, itemList) == false)
                 {
+                    NutritionService.Classes.DBService.RollbackTrans();
                     NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I2001",
                                         NutritionService.Enums.MessageType.INFOMATION);
                     return;
@@ -611,10 +617,10 @@ namespace NutritionPersonalInf.UserControls
                 //先にあった約束食事箋と栄養ターゲットは、この段階では削除していない
                 if (frm.int約束食事箋ID != instructionID || instruction == 3)
                 {
-                    // Choosing auto setting sets instruction to 2, the same value the food-intake
-                    // button uses, while the history's EN設定区分 is taken from the radio buttons
+                    // Choosing auto setting sets instruction to 1, the auto-setting mode, while
+                    // the history's EN設定区分 is taken from the radio buttons
                     // instead.
-                    instruction = 2;
+                    instruction = 1;
                     instructionID = frm.int約束食事箋ID;
 
                     using (YakusokuSyokujiSenDataManager mgr = new YakusokuSyokujiSenDataManager())
