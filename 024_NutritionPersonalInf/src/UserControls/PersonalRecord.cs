@@ -633,7 +633,12 @@ namespace NutritionPersonalInf.UserControls
 
                     // 該当が無かったときはnull
                     if (!yakusokuFlg)
+                    {
                         this.pYakusokuData = null;
+                        this.txtAutoSet.Text = "";
+                        this.txtInputInstruction.Text = "";
+                        this.txtFoodIntake.Text = "";
+                    }
                 }
             }
             else
