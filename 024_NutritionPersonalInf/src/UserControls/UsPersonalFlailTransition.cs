@@ -154,6 +154,8 @@ namespace NutritionPersonalInf.UserControls
             List<PersonalHistoryData> list = PersonalHistoryDataManager.GetList(this.m_PersonalID);
             if (list.Count == 0)
             {
+                // Only the fixed header row remains, so no rows or marks are carried over.
+                this.grdRecordList.Rows.Count = 1;
                 return;
             }
 
