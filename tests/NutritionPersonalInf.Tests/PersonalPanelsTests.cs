@@ -100,6 +100,24 @@ namespace NutritionPersonalInf.Tests
         }
 
         [Fact]
+        public void ThePersonalTrendPanelKeepsNoMarkOfThePersonShownBefore()
+        {
+            int[] taro = Seed("山田太郎", new DateTime(2024, 6, 1));
+            int hanako = PersonalInfoDataManager.Save("T024", new PersonalInfoData { 氏名 = "山田花子", ふりがな = "やまだ" }).個人情報データID;
+            var panel = Show(new UsPersonalTransition());
+            panel.InitForm();
+            panel.個人情報ID = taro[0];
+            var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(panel, "grdRecordList");
+            grid[1, "Select"] = "●";
+
+            panel.個人情報ID = hanako;
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(new[] { "指導日を選択してください。" }, Run(() => Click(panel, "btnOK_Click")).Select(m => m.Trim()));
+            Assert.Empty(panel.履歴一覧);
+            panel.FindForm().Close();
+        }
+
+        [Fact]
         public void ADateWithoutShownLabValuesEmptiesTheLabPanel()
         {
             int[] ids = Seed("山田太郎", new DateTime(2024, 6, 1));

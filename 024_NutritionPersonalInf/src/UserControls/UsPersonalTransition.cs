@@ -123,6 +123,7 @@ namespace NutritionPersonalInf.UserControls
             List<PersonalHistoryData> lst = PersonalHistoryDataManager.GetList(m_PersonalID);
             if (lst.Count == 0)
             {
+                grdRecordList.Rows.Count = 1;
                 return;
             }
             // Row 0 is the header, so 5 history entries need 6 rows. Every loop over this grid
