@@ -136,7 +136,7 @@ namespace NutritionPersonalInf.UserControls
                     一覧印刷条件.病名ID = Convert.ToInt32(cboPreDisease.SelectedValue);
 
             一覧印刷条件.日付FROM = (DateTime)dtDateFrom.Value;
-            一覧印刷条件.日付To = (DateTime)dtDateTo.Value;
+            一覧印刷条件.日付To = dtDateTo.Value != null ? (DateTime)dtDateTo.Value : new PrintSearchData().日付To;
 
             if (NMService.IsNumeric(txtAgeStart.Text))
                 一覧印刷条件.年齢From = Convert.ToInt32(txtAgeStart.Text);
