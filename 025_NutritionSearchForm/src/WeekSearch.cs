@@ -680,9 +680,12 @@ namespace NutritionSearchForm
                 // time the dialog opens.
                 if (dayMenuIDList.Count > 0)
                 {
-                    // The from date is cast straight from the control, so an empty from date
-                    // throws here.
-                    m_DateFrom = (DateTime)dayDateFrom.Value;
+                    // The from date is taken from the control only when it is set; an empty
+                    // from date keeps the previous value.
+                    if (dayDateFrom.Value != null)
+                    {
+                        m_DateFrom = (DateTime)dayDateFrom.Value;
+                    }
                     if (dayDateTo.Value == null)
                     {
                         m_DateTo = DateTime.MaxValue;
@@ -701,7 +704,10 @@ namespace NutritionSearchForm
                 this.isGroupSelected = false;
                 if (mealMenuMasterIDList.Count > 0)
                 {
-                    m_DateFrom = (DateTime)mealDateFrom.Value;
+                    if (mealDateFrom.Value != null)
+                    {
+                        m_DateFrom = (DateTime)mealDateFrom.Value;
+                    }
                     if (mealDateTo.Value == null)
                     {
                         m_DateTo = DateTime.MaxValue;
@@ -718,8 +724,8 @@ namespace NutritionSearchForm
             {
                 GetItemMenuID();
                 this.isGroupSelected = false;
-                // itemList is appended to and never cleared, so pressing OK again adds duplicate
-                // entries.
+                // itemList is rebuilt from the current selection each time OK is pressed.
+                this.itemList = new List<OneItemWeekMenu>();
                 foreach (ItemWeekSeachData item in ItemSeachData)
                 {
                     OneItemWeekMenu itemMenu = new OneItemWeekMenu();
