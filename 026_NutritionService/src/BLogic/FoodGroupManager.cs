@@ -80,8 +80,8 @@ namespace NutritionService.BLogic
         }
 
         /// <summary>
-        /// Insert, Update and Delete do not clear NMService.isFoodGroup, so GetList can keep
-        /// returning the old groups after a change.
+        /// Insert, Update and Delete clear NMService.isFoodGroup, so GetList reloads the groups
+        /// after a change.
         /// </summary>
         public static bool Insert(FoodGroup Fgroup)
         {
@@ -90,6 +90,7 @@ namespace NutritionService.BLogic
             using (FoodGroupDL fgdl = new FoodGroupDL())
             {
                 bFlg = fgdl.Add(Fgroup);
+                NMService.isFoodGroup.Clear();
             }
             if (isTemporaryCon)
             {
@@ -104,6 +105,7 @@ namespace NutritionService.BLogic
             using (FoodGroupDL fgdl = new FoodGroupDL())
             {
                 bFlg = fgdl.Update(Fgroup);
+                NMService.isFoodGroup.Clear();
             }
             if (isTemporaryCon)
             {
@@ -118,6 +120,7 @@ namespace NutritionService.BLogic
             using (FoodGroupDL fgdl = new FoodGroupDL())
             {
                 bFlg = fgdl.Delete(pGroupCode, GroupID);
+                NMService.isFoodGroup.Clear();
             }
             if (isTemporaryCon)
             {
