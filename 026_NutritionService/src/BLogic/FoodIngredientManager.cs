@@ -39,18 +39,19 @@ namespace NutritionService.BLogic
         }
 
         /// <summary>
-        /// This reads the same data layer method as GetScrappage, so it returns the waste value for
-        /// the code rather than a separate weight-change value.
+        /// This reads the weight-change value for the code through the data layer's scrappage-rate
+        /// lookup.
         /// </summary>
         public static double GetweightchangeFlag(string strFoodCode)
         {
             double value = 0;
+            double scrappageRate = 0;
 
             bool blnOpenConnection = DBService.GetConnection();
 
             using (FoodIngredientDL foodIngredient = new FoodIngredientDL())
             {
-                value = foodIngredient.GetScrappage(strFoodCode);
+                foodIngredient.GetScrappageRate(ref scrappageRate, ref value, strFoodCode);
             }
 
             if (blnOpenConnection)
@@ -549,10 +550,8 @@ namespace NutritionService.BLogic
                         // null, so callers may get null entries.
                         value.Add(GetItem(meterial.FoodNumber));
                     }
-                    // The dish's material list is cleared after reading, so the passed dish no
-                    // longer holds its materials; calling this twice on the same dish yields an
-                    // empty list the second time.
-                    meterialList.Clear();
+                    // The dish's material list is only read, so the passed dish keeps its
+                    // materials.
                 }
             }
 
@@ -589,13 +588,11 @@ namespace NutritionService.BLogic
                             {
                                 value.Add(ingredient);
                             }
-                            // Each dish's temporary list is cleared once its items are copied, and
-                            // the meal's dish list is cleared after the loop, emptying the
-                            // caller's meal data.
+                            // Each dish's temporary list is cleared once its items are copied; the
+                            // meal's dish list is left as passed in.
                             ingredientList.Clear();
                         }
                     }
-                    mealMenuList.Clear();
                 }
             }
 
@@ -640,9 +637,8 @@ namespace NutritionService.BLogic
                             ingredientList.Clear();
                         }
                     }
-                    // The day's meal list is cleared after reading, so the passed OneDayMenuData
-                    // loses its meals.
-                    oneMealMenuDataList.Clear();
+                    // The day's meal list is only read, so the passed OneDayMenuData keeps its
+                    // meals.
                 }
 
                 if (blnOpenConnection)
@@ -1097,9 +1093,9 @@ namespace NutritionService.BLogic
         }
 
         /// <summary>
-        /// Dish, meal and day overloads first collect the ingredient records, which clears the
-        /// passed-in lists, then total them in one data layer call; false when nothing could be
-        /// collected.
+        /// Dish, meal and day overloads first collect the ingredient records, leaving the
+        /// passed-in lists intact, then total them in one data layer call; false when nothing
+        /// could be collected.
         /// </summary>
         public static bool GetItems(OneItemMenuMaster oneItemMenuMaster, ref FoodIngredientTomato foodIngredientTomato, ref FoodIngredientFatty foodIngredientFatty, ref FoodIngredientAmino foodIngredientAmino, ref FoodIngredientCar foodIngredientCar)
         {

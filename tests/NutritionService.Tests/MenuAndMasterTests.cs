@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using NutritionService.BLogic;
+using NutritionService.BObject;
+using NutritionService.Classes;
+using Suite.Tests;
+using Xunit;
+
+namespace NutritionService.Tests
+{
+    /// <summary>
+    /// Menus, masters and targets read and saved through the managers. The code under test shares one static
+    /// connection (DBService.conPosGre), so these run in NutritionServiceTests' collection, never beside it.
+    /// </summary>
+    [Collection("Test collection for NutritionService.Tests.NutritionServiceTests")]
+    public class MenuAndMasterTests
+    {
+        const string Group = "0000";
+
+        static MenuAndMasterTests()
+        {
+            var s = System.Configuration.ConfigurationManager.AppSettings;
+            DBService.ConnStringSet(s["DbServer"], s["DbPort"], s["DbUser"], s["DbPassword"], s["DbName"]);
+        }
+
+        [Fact]
+        public void TotallingADayLeavesItsMealsDishesAndMaterialsInPlace()
+        {
+            var dish = new OneItemMenuMaster { Name = "026料理", ObjOneItemMenuMeterialMaster = new List<OneItemMenuMeterialMaster> { new OneItemMenuMeterialMaster { FoodNumber = "T9260" } } };
+            var meal = new OneMealMenuMaster { ObjOneItemMenuData = new List<OneItemMenuData> { new OneItemMenuData { OneItemMenuMasterItem = dish } } };
+            var day = new OneDayMenuData { OneMealMenuDataList = new List<OneMealMenuData> { new OneMealMenuData { ObjOneMealMenuMaster = meal } } };
+
+            FoodIngredientManager.GetList(day);
+            Assert.Single(day.OneMealMenuDataList);
+            Assert.Single(meal.ObjOneItemMenuData);
+            Assert.Single(dish.ObjOneItemMenuMeterialMaster);
+        }
+    }
+}
