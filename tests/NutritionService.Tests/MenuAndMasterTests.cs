@@ -36,5 +36,16 @@ namespace NutritionService.Tests
             Assert.Single(meal.ObjOneItemMenuData);
             Assert.Single(dish.ObjOneItemMenuMeterialMaster);
         }
+
+        [Fact]
+        public void ANewDishShownInADayMealIsSavedAsItsOwnMaster()
+        {
+            var dish = new OneItemMenuData { OneItemMenuMasterItem = new OneItemMenuMaster { Name = "026新しい料理", DisplayFlag = true, ObjOneItemMenuMeterialMaster = new List<OneItemMenuMeterialMaster>() } };
+            var meal = new OneMealMenuMaster { MenuName = "026日の食事", MenuDate = new DateTime(2024, 7, 1), Displayflag = false, ObjOneItemMenuData = new List<OneItemMenuData> { dish } };
+
+            OneMealMenuMasterManager.Save(Group, meal, 1);
+            Assert.True(dish.OneItemMenuMasterID > 0);
+            Assert.Equal("026新しい料理", TestDb.Scalar("eiyoudb", "SELECT menuname FROM oneitemmenumaster WHERE oneitemmenumasterid = " + dish.OneItemMenuMasterID));
+        }
     }
 }

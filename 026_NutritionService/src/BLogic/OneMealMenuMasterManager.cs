@@ -433,10 +433,10 @@ namespace NutritionService.BLogic
 
                 foreach (OneItemMenuData OneItemMenuData in oneMealMenuMaster.ObjOneItemMenuData)
                 {
-                    // A shown dish keeps the id it already has, even when that id is 0 or less.
+                    // A shown dish keeps the id it already has when that id is positive.
                     int oneItemMasterId = 0;
                     // 台帳から検索した一品献立はＩＤ保持そのまま
-                    if (OneItemMenuData.OneItemMenuMasterItem.DisplayFlag == false)
+                    if (OneItemMenuData.OneItemMenuMasterItem.DisplayFlag == false || OneItemMenuData.OneItemMenuMasterItem.OneItemMasterID <= 0)
                     {
                         // 登録時には台帳化しない
                         oneItemMasterId = OneItemMenuMasterManager.Save(pGroupCode, OneItemMenuData.OneItemMenuMasterItem);

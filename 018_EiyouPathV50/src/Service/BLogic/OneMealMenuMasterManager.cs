@@ -216,7 +216,7 @@ namespace EiyouPathV50.Service.BLogic
 				{
 					int OneItemMenuMasterId = 0;
 
-					if (!oneItemMenuData.OneItemMenuMasterItem.DisplayFlag)
+					if (!oneItemMenuData.OneItemMenuMasterItem.DisplayFlag || oneItemMenuData.OneItemMenuMasterItem.OneItemMasterID <= 0)
 					{
 						//献立項目保存
 						OneItemMenuMasterId = OneItemMenuMasterManager.Save(oneItemMenuData.OneItemMenuMasterItem);
