@@ -131,7 +131,8 @@ namespace NutritionService.BLogic
             else
             {
                 // This early return skips the DisposeConnection call below, so a connection this
-                // call opened is left open.
+                // call opened is closed here first.
+                if (ret) DBService.DisposeConnection();
                 return -1;
             }
 
