@@ -48,25 +48,33 @@ namespace NutritionService.Classes
 			if (File.Exists(filePath))
 			{
 				FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
+				try
+				{
 				int width = picImage.Width;
 				int height = picImage.Height;
+                using (System.Drawing.Image src = System.Drawing.Image.FromStream(fs))
+                {
                 // SIZING FIXED.
-                double width_rate = Convert.ToDouble(picImage.Width) / Convert.ToDouble(System.Drawing.Image.FromStream(fs).Size.Width);
-                double height_rate = Convert.ToDouble(picImage.Height) / Convert.ToDouble(System.Drawing.Image.FromStream(fs).Size.Height);
+                double width_rate = Convert.ToDouble(picImage.Width) / Convert.ToDouble(src.Size.Width);
+                double height_rate = Convert.ToDouble(picImage.Height) / Convert.ToDouble(src.Size.Height);
 
                 // Taking the smaller ratio fits the whole image in the box with its aspect kept; a
                 // 200x100 box and a 400x400 image give rates 0.5 and 0.25, so 0.25 and a 100x100
                 // bitmap.
                 double rate = width_rate > height_rate ? height_rate : width_rate;
 
-                width = Convert.ToInt32(MathService.Round(System.Drawing.Image.FromStream(fs).Size.Width * rate, 0));
-                height = Convert.ToInt32(MathService.Round(System.Drawing.Image.FromStream(fs).Size.Height * rate, 0));
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(fs), width, height);
+                width = Convert.ToInt32(MathService.Round(src.Size.Width * rate, 0));
+                height = Convert.ToInt32(MathService.Round(src.Size.Height * rate, 0));
+                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(src, width, height);
                 picImage.Image = bmp;
-
+                }
+				}
+				finally
+				{
 				fs.Close();
 				fs.Dispose();
 				fs = null;
+				}
 			}
 		}
 		/// <summary>
@@ -98,18 +106,21 @@ namespace NutritionService.Classes
 			}
 			else
 			{
-				System.IO.MemoryStream ms = new System.IO.MemoryStream(photobin);
+				using (System.IO.MemoryStream ms = new System.IO.MemoryStream(photobin))
+				using (System.Drawing.Image src = System.Drawing.Image.FromStream(ms))
+				{
 
 				// SIZING FIXED.
-				double width_rate = Convert.ToDouble(picImage.Width) / Convert.ToDouble(System.Drawing.Image.FromStream(ms).Size.Width);
-				double height_rate = Convert.ToDouble(picImage.Height) / Convert.ToDouble(System.Drawing.Image.FromStream(ms).Size.Height);
+				double width_rate = Convert.ToDouble(picImage.Width) / Convert.ToDouble(src.Size.Width);
+				double height_rate = Convert.ToDouble(picImage.Height) / Convert.ToDouble(src.Size.Height);
 
 				double rate = width_rate > height_rate ? height_rate : width_rate;
 
-				width = Convert.ToInt32(MathService.Round(System.Drawing.Image.FromStream(ms).Size.Width * rate, 0));
-				height = Convert.ToInt32(MathService.Round(System.Drawing.Image.FromStream(ms).Size.Height * rate, 0));
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms), width, height);
+				width = Convert.ToInt32(MathService.Round(src.Size.Width * rate, 0));
+				height = Convert.ToInt32(MathService.Round(src.Size.Height * rate, 0));
+                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(src, width, height);
 				picImage.Image = bmp;
+				}
 			}
 		}
 
