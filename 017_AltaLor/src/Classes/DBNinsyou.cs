@@ -31,8 +31,6 @@ namespace AltaLor.Classes
                 // than reopened.
                 if (conPosGre == null)
                 {
-                    // If Open throws, conPosGre stays assigned to an unopened connection, and
-                    // later calls skip opening until DisposeConnection resets it.
                     conPosGre = new NpgsqlConnection(connString);
                     conPosGre.Open();
 
@@ -42,6 +40,8 @@ namespace AltaLor.Classes
             }
             catch (Exception)
             {
+                // If Open throws, conPosGre is released and cleared so the next call retries.
+                DisposeConnection();
                 return ret;
             }
         }

@@ -53,8 +53,8 @@ namespace NutritionService.Classes
             }
             catch (Exception ee) {
 
-                // If Open throws, conPosGre stays set. Later calls then return false without
-                // retrying until DisposeConnection clears it.
+                // If Open throws, conPosGre is released and cleared so the next call retries.
+                DisposeConnection();
                 return bReturn;
             }
 
