@@ -47,5 +47,13 @@ namespace NutritionService.Tests
             Assert.True(dish.OneItemMenuMasterID > 0);
             Assert.Equal("026新しい料理", TestDb.Scalar("eiyoudb", "SELECT menuname FROM oneitemmenumaster WHERE oneitemmenumasterid = " + dish.OneItemMenuMasterID));
         }
+
+        [Fact]
+        public void RoundingUpKeepsExactValues()
+        {
+            Assert.Equal(1.2, MathService.RoundUp(1.2, 1));
+            Assert.Equal(1.3, MathService.RoundUp(1.21, 1));
+            Assert.Equal(0.35, MathService.RoundUp(0.35, 2));
+        }
     }
 }

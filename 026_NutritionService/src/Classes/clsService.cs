@@ -309,7 +309,7 @@ namespace NutritionService.Classes
         public static double RoundUp(double dValue, int iDigits)
         {
             double dCoef = System.Math.Pow(10, iDigits);
-            dValue += 0.00000001;
+            dValue += 0.00000001 / dCoef;
             // Any fractional part beyond iDigits pushes the value up to the next step. 1.201 at 1
             // digit gives 12.0100001 + 0.99999998, which floors to 13, so the result is 1.3. An
             // exact 1.2 gives 12.9999999..., which floors to 12, so it stays 1.2. The added
@@ -413,13 +413,19 @@ namespace NutritionService.Classes
 
             DataTable dtTemp = new DataTable();
 
-            using (OleDbDataAdapter adapter = new OleDbDataAdapter("SELECT * FROM [" + path + "]", GetCSVConnection(dir)))
+            try
             {
-                adapter.Fill(dtTemp);
+                using (OleDbDataAdapter adapter = new OleDbDataAdapter("SELECT * FROM [" + path + "]", GetCSVConnection(dir)))
+                {
+                    adapter.Fill(dtTemp);
+                }
             }
-            // The connection is closed after the fill so that the next call can set a new
-            // connection string.
-            CSVConnectionClose();
+            finally
+            {
+                // The connection is closed after the fill so that the next call can set a new
+                // connection string.
+                CSVConnectionClose();
+            }
 
             return dtTemp;
         }

@@ -32,7 +32,7 @@ namespace EiyouPath.Service.Classes
             double dTest1;
             double dTest2;
 
-            dValue = dValue + 0.00000001;
+            dValue = dValue + 0.00000001 / dCoef;
             // Adds almost one unit away from zero. At 0 digits, 3.0 stays 3 and 3.01 becomes 4.
             dTest1 = dValue * dCoef - 0.99999998;
             dTest2 = dValue * dCoef + 0.99999998;
