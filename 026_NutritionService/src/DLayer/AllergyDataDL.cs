@@ -73,7 +73,7 @@ namespace NutritionService.DLayer
             }
             finally
             {
-                cmd.Dispose();
+                if (cmd != null) cmd.Dispose();
             }
         }
 
@@ -107,7 +107,7 @@ namespace NutritionService.DLayer
             }
             finally
             {
-                cmd.Dispose();
+                if (cmd != null) cmd.Dispose();
             }
         }
 
@@ -136,7 +136,7 @@ namespace NutritionService.DLayer
             }
             finally
             {
-                cmd.Dispose();
+                if (cmd != null) cmd.Dispose();
             }
         }
 
