@@ -30,7 +30,7 @@ namespace NutritionService.DLayer{
 			PosGreService pgs = new PosGreService();
 
 			string strSQL = "";
-			strSQL = "SELECT * FROM BalanceTargetData ORDER BY BalanceTargetCode";
+			strSQL = "SELECT * FROM BalanceTargetData WHERE " + DBService.GetWhereGroupCode() + " ORDER BY BalanceTargetCode";
 
 			List<BalanceTargetData> List = new List<BalanceTargetData>();
 
