@@ -122,14 +122,19 @@ namespace NutritionService.DLayer
                 id++;		                                                    // カウントアップ
 
                 // 2007.11.11  ------------------ Start
-                strSetSql = "UPDATE " + strTblName + " SET " + ItemName + " = " + id + DBService.GetSqlUpdateAdd();
+                strSetSql = "UPDATE " + strTblName + " SET " + ItemName + " = COALESCE(" + ItemName + ", 0) + 1" + DBService.GetSqlUpdateAdd();
 
                 if ( strCode != "" ) {
                     strSetSql = strSetSql + " WHERE " + strCode;
                 }
+                strSetSql = strSetSql + " RETURNING " + ItemName;
 
                 using ( NpgsqlCommand cmd = pg.GetCommand( strSetSql ) ) {
-                    intRetCode = cmd.ExecuteNonQuery();		                    // UPDATEの実行
+                    object objRet = cmd.ExecuteScalar();		                    // UPDATEの実行
+                    if ( objRet != null && objRet != DBNull.Value ) {
+                        id = Convert.ToInt32( objRet );
+                        intRetCode = 1;
+                    }
                 }
 
                 // The new value is returned once the UPDATE matched a row.
