@@ -55,5 +55,25 @@ namespace NutritionService.Tests
             Assert.Equal(1.3, MathService.RoundUp(1.21, 1));
             Assert.Equal(0.35, MathService.RoundUp(0.35, 2));
         }
+
+        [Fact]
+        public void TargetsOfAnotherGroupAreNeitherListedNorOverwritten()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM balancetargetdata WHERE groupcode IN ('T26D', 'T26E'); DELETE FROM flailtargetdata WHERE groupcode IN ('T26D', 'T26E');"
+                + " INSERT INTO balancetargetdata (groupcode, balancetargetcode, name) VALUES ('T26D', 1, '自分の目標'), ('T26E', 1, '他の目標');"
+                + " INSERT INTO flailtargetdata (groupcode, flailtargetcode, sex, age, elaborationkbn, name, calorie) VALUES ('T26D', 1, 1, 0, 1, '', 999), ('T26E', 1, 1, 0, 1, '', 999)");
+            NMService.isGroupId = "T26D";
+            try
+            {
+                Assert.Equal(new[] { "自分の目標" }, BalanceTargetDataManager.GetListItem(false).Select(t => t.Name));
+                List<FlailTargetData> flail = FlailTargetDataManager.GetListItem();
+                Assert.Single(flail);
+                flail[0].Calorie = 1234;
+                Assert.True(FlailTargetDataManager.Save(flail));
+            }
+            finally { NMService.isGroupId = Group; }
+            Assert.Equal(1234.0, TestDb.Scalar("eiyoudb", "SELECT calorie FROM flailtargetdata WHERE groupcode = 'T26D'"));
+            Assert.Equal(999.0, TestDb.Scalar("eiyoudb", "SELECT calorie FROM flailtargetdata WHERE groupcode = 'T26E'"));
+        }
     }
 }

@@ -31,9 +31,8 @@ namespace NutritionService.DLayer
             PosGreService PosGreService = new PosGreService();
 
             string sqlStatement = "";
-            // No group-code condition is applied here, unlike GetItem, so rows of every group are
-            // returned, sorted by FlailTargetCode.
-            sqlStatement = "SELECT * FROM FlailTargetData ORDER BY FlailTargetCode";
+            // Like GetItem, only the current group's rows are returned, sorted by FlailTargetCode.
+            sqlStatement = "SELECT * FROM FlailTargetData WHERE " + DBService.GetWhereGroupCode() + " ORDER BY FlailTargetCode";
 
             List<FlailTargetData> ListFlailTargetData = new List<FlailTargetData>();
 
@@ -372,7 +371,7 @@ namespace NutritionService.DLayer
                         sqlStatement += ",Iodine \t\t= " + Item.Iodine     ;  
                         sqlStatement += ",Sodium \t\t= " + Item.Sodium     ;  
                         sqlStatement += ",Potassium \t\t= " + Item.Potassium  ;                          
-                        sqlStatement += " WHERE   FlailTargetCode = " + Item.FlailTargetCode;
+                        sqlStatement += " WHERE " + DBService.GetWhereGroupCode() + " AND FlailTargetCode = " + Item.FlailTargetCode;
                     }
                     using (dbCommand = PosGreService.GetCommand(sqlStatement))
                     {
