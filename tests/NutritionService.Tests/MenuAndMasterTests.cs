@@ -75,5 +75,26 @@ namespace NutritionService.Tests
             Assert.Equal(1234.0, TestDb.Scalar("eiyoudb", "SELECT calorie FROM flailtargetdata WHERE groupcode = 'T26D'"));
             Assert.Equal(999.0, TestDb.Scalar("eiyoudb", "SELECT calorie FROM flailtargetdata WHERE groupcode = 'T26E'"));
         }
+
+        [Fact]
+        public void AnEditedFoodGroupIsReadBackWithItsOrder()
+        {
+            // Group 12 (卵類) is seeded with sort order 12; the edit goes in as a new object, as a
+            // settings screen builds it from what the list gave.
+            FoodGroup listed = FoodGroupManager.GetList().Single(g => g.FoodGroupID == 12);
+            var edited = new FoodGroup { FoodGroupID = 12, FoodGroupName = "026変更群", SortID = listed.SortID, ItemClassificationID = listed.ItemClassificationID, KiloCalorie = listed.KiloCalorie, Mokuhyou = listed.Mokuhyou };
+            try
+            {
+                Assert.True(FoodGroupManager.Update(edited));
+                FoodGroup group = FoodGroupManager.GetList().Single(g => g.FoodGroupID == 12);
+                Assert.Equal("026変更群", group.FoodGroupName);
+                Assert.Equal(12, group.SortID);
+            }
+            finally
+            {
+                edited.FoodGroupName = listed.FoodGroupName;
+                FoodGroupManager.Update(edited);
+            }
+        }
     }
 }

@@ -179,6 +179,7 @@ namespace NutritionService.DLayer
             result.FoodGroupName = DBService.GetString("FoodGroupName", "", r_dtrRecord);
             result.ItemClassificationID = DBService.GetInt("ItemClassificationID", 0, r_dtrRecord);
             result.KiloCalorie = DBService.GetDouble("KiloCalorie", 0, r_dtrRecord);
+            result.SortID = DBService.GetInt("SortID", 0, r_dtrRecord);
             result.Mokuhyou = DBService.GetDouble("Mokuhyou", 0, r_dtrRecord);
             return result;
         }
