@@ -96,5 +96,14 @@ namespace NutritionService.Tests
                 FoodGroupManager.Update(edited);
             }
         }
+
+        [Fact]
+        public void FoodsWithoutServingsAreListed()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM foodingredientchart WHERE foodid = 99261;"
+                + " INSERT INTO foodingredientchart (foodid, foodnumber, foodname, foodgroupid) VALUES (99261, 'T9261', '026目安なし', 6)");
+            var found = FoodGuideDataManager.GetList(new FoodGuideData { FoodGuideMasterID = -1, FoodGroupID = 6 });
+            Assert.Contains("T9261", found.Select(f => f.FoodNumber));
+        }
     }
 }

@@ -48,13 +48,13 @@ namespace NutritionService.DLayer
 			else
 			{
 				// A negative FoodGuideMasterID keeps rows whose SV1 to SV5 add up to 0, with null
-				// or empty counted as 0. SV6 is not part of this sum.
+				// counted as 0. SV6 is not part of this sum.
 				L_sSql += " WHERE";
-				L_sSql += " ( CASE WHEN (COALESCE(FoodGuideData.SV1 , '') = '') THEN 0 ELSE FoodGuideData.SV1 END";
-				L_sSql += " + CASE WHEN (COALESCE(FoodGuideData.SV2 , '') = '') THEN 0 ELSE FoodGuideData.SV2 END";
-				L_sSql += " + CASE WHEN (COALESCE(FoodGuideData.SV3 , '') = '') THEN 0 ELSE FoodGuideData.SV3 END";
-				L_sSql += " + CASE WHEN (COALESCE(FoodGuideData.SV4 , '') = '') THEN 0 ELSE FoodGuideData.SV4 END";
-				L_sSql += " + CASE WHEN (COALESCE(FoodGuideData.SV5 , '') = '') THEN 0 ELSE FoodGuideData.SV5 END";
+				L_sSql += " ( COALESCE(FoodGuideData.SV1 , 0)";
+				L_sSql += " + COALESCE(FoodGuideData.SV2 , 0)";
+				L_sSql += " + COALESCE(FoodGuideData.SV3 , 0)";
+				L_sSql += " + COALESCE(FoodGuideData.SV4 , 0)";
+				L_sSql += " + COALESCE(FoodGuideData.SV5 , 0)";
 				L_sSql += " ) = 0";
 			}
 
