@@ -363,7 +363,7 @@ WHERE NOT EXISTS (SELECT 1 FROM foodkbnmokuhyo WHERE groupcode = '0000' AND food
 INSERT INTO flailtargetdata (groupcode, flailtargetcode, sex, age, elaborationkbn, name)
 SELECT '0000', (s - 1) * 6 + a * 3 + e, s, a, e, '' FROM generate_series(1, 2) s, generate_series(0, 1) a, generate_series(1, 3) e
 WHERE NOT EXISTS (SELECT 1 FROM flailtargetdata WHERE groupcode = '0000');
--- The five dish groups of the food balance guide, whose servings SV1-SV5 count (FoodGuideMasterDL reads IDs below 6).
+-- The five dish groups of the food balance guide, whose servings SV1-SV5 count.
 INSERT INTO foodguidemaster (foodguidemasterid, foodguidename)
 SELECT v.id, v.name FROM (VALUES (1, '主食'), (2, '副菜'), (3, '主菜'), (4, '牛乳・乳製品'), (5, '果物')) AS v(id, name)
 WHERE NOT EXISTS (SELECT 1 FROM foodguidemaster WHERE foodguidemasterid = v.id);

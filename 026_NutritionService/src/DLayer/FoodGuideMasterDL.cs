@@ -20,8 +20,8 @@ namespace NutritionService.DLayer
             NpgsqlDataReader dr = null;
             PosGreService myProvider = new PosGreService();
 			List<FoodGuideMaster> FoodGuideMasterList = new List<FoodGuideMaster>();
-			// Only IDs below 6 are read, even though the list Save replaces the whole table.
-			string L_sSql = "SELECT * FROM FoodGuideMaster WHERE FoodGuideMasterID<6";
+			// All IDs are read, matching the list Save that replaces the whole table.
+			string L_sSql = "SELECT * FROM FoodGuideMaster";
 			try
 			{
                 using (NpgsqlComm = myProvider.GetCommand(L_sSql))
