@@ -105,5 +105,25 @@ namespace NutritionService.Tests
             var found = FoodGuideDataManager.GetList(new FoodGuideData { FoodGuideMasterID = -1, FoodGroupID = 6 });
             Assert.Contains("T9261", found.Select(f => f.FoodNumber));
         }
+
+        [Fact]
+        public void NutrientsSavedAgainForAFoodUpdateItsStoredRow()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM foodingredientchartaminoacid WHERE foodid = 99262; DELETE FROM foodingredientchartcar WHERE foodid = 99262;"
+                + " DELETE FROM foodingredientchartfattyacid WHERE foodid = 99262; DELETE FROM foodingredientcharttomato WHERE foodid = 99262; DELETE FROM foodingredientchart WHERE foodid = 99262;"
+                + " INSERT INTO foodingredientchart (foodid, foodnumber) VALUES (99262, 'T026-62');"
+                + " INSERT INTO foodingredientchartaminoacid (id, foodid, protein) VALUES (9926201, 99262, 1);"
+                + " INSERT INTO foodingredientchartfattyacid (id, foodid, butyricacid) VALUES (9926201, 99262, 1);"
+                + " INSERT INTO foodingredientcharttomato (id, foodid, calorie) VALUES (9926201, 99262, 1);"
+                + " INSERT INTO foodingredientchartcar (id, foodid, starch) VALUES (9926201, 99262, 1)");
+            Assert.NotNull(FoodIngredientAminoManager.Save(new FoodIngredientAmino { FoodID = 99262, Protein = 5 }));
+            Assert.NotNull(FoodIngredientCarManager.Save(new FoodIngredientCar { FoodID = 99262, Starch = 7 }));
+            Assert.NotNull(FoodIngredientFattyManager.Save(new FoodIngredientFatty { FoodID = 99262, ButyricAcid = 3 }));
+            Assert.NotNull(FoodIngredientTomatoManager.Save(new FoodIngredientTomato { FoodID = 99262, Calorie = 9 }));
+            Assert.Equal(5, FoodIngredientAminoManager.GetItem(99262).Protein);
+            Assert.Equal(7, FoodIngredientCarManager.GetItem(99262).Starch);
+            Assert.Equal(3, FoodIngredientFattyManager.GetItem(99262).ButyricAcid);
+            Assert.Equal(9, FoodIngredientTomatoManager.GetItem(99262).Calorie);
+        }
     }
 }

@@ -280,11 +280,12 @@ namespace NutritionService.DLayer
             string strSQL = "";
             try
             {
-                // Existence is checked by FoodID, but the update below matches on ID, so an update
-                // reaches the stored row only when this object's ID equals that row's ID. If the
+                // Existence is checked by FoodID, and the update below matches on ID, so the stored
+                // row's ID is copied to this object before updating. If the
                 // lookup itself fails, it logs and returns null, which sends the save down the
                 // insert path.
-                if (GetItem(foodIngredientAmino.FoodID, 1) == null)
+                FoodIngredientAmino existingAmino = GetItem(foodIngredientAmino.FoodID, 1);
+                if (existingAmino == null)
                 {
                     // New rows get ID equal to FoodID, so a later lookup by either key finds the
                     // same row.
@@ -295,6 +296,8 @@ namespace NutritionService.DLayer
                 }
                 else
                 {
+                    foodIngredientAmino.ID = existingAmino.ID;
+
                     //UPDATE のSQLを取得します。
                     strSQL = GetUpdateQuery(foodIngredientAmino);
 

@@ -196,9 +196,8 @@ namespace NutritionService.DLayer
             string r_strSql = "";
             try
             {
-                // The existing-row check looks up by FoodID (IDType 1), but the update below
-                // matches on the ID carried by the argument. For a food that already has a row,
-                // the caller must supply that row's ID.
+                // The existing-row check looks up by FoodID (IDType 1), and the update below
+                // matches on ID, so the stored row's ID is copied to the argument before updating.
                 FoodIngredientCar pResult = GetItem(foodIngredientCar.FoodID,1);
                 if (pResult == null)
                 {
@@ -208,6 +207,7 @@ namespace NutritionService.DLayer
                 }
                 else
                 {
+                    foodIngredientCar.ID = pResult.ID;
                     r_strSql = GetUpdateQuery(foodIngredientCar);
                 }
 

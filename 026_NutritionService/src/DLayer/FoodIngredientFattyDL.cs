@@ -276,7 +276,8 @@ namespace NutritionService.DLayer
 
                 // GetItem with IDType 1 searches by FoodID, and a null result selects the insert
                 // path.
-                if (GetItem(foodIngredientFatty.FoodID, 1) == null)
+                FoodIngredientFatty existingFatty = GetItem(foodIngredientFatty.FoodID, 1);
+                if (existingFatty == null)
                 {
                     // New rows take FoodID as their primary key, so ID and FoodID are equal for
                     // rows created here.
@@ -285,6 +286,7 @@ namespace NutritionService.DLayer
                 }
                 else
                 {
+                    foodIngredientFatty.ID = existingFatty.ID;
                     strQry = GetUpdateQuery(foodIngredientFatty);
                 }
 

@@ -408,13 +408,15 @@ namespace NutritionService.DLayer
 			{
 				string strQuery = "";
 
-				if (this.GetItem(foodIngredientTomato.FoodID, 1) == null)
+				FoodIngredientTomato existingTomato = this.GetItem(foodIngredientTomato.FoodID, 1);
+				if (existingTomato == null)
 				{
 					foodIngredientTomato.ID = foodIngredientTomato.FoodID;
 					strQuery = GetInsertQuery(foodIngredientTomato);
 				}
 				else
 				{
+					foodIngredientTomato.ID = existingTomato.ID;
 					strQuery = GetUpdateQuery(foodIngredientTomato);
 				}
 
