@@ -535,7 +535,7 @@ namespace NutritionService.DLayer
                 foodIngredientFatty.Water = DBService.GetDouble("Water", 0, r_dtrRecord);
                 foodIngredientFatty.Triacylglycerol = DBService.GetDouble("Triacylglycerol", 0, r_dtrRecord);
                 foodIngredientFatty.Shisubakusen = DBService.GetDouble("SysVaccenicAcid", 0, r_dtrRecord);
-                foodIngredientFatty.F18D1Total = DBService.GetInt("F18D1Total", 0, r_dtrRecord);
+                foodIngredientFatty.F18D1Total = DBService.GetDouble("F18D1Total", 0, r_dtrRecord);
                 foodIngredientFatty.Heputadekajien = DBService.GetDouble("Heputadekajien", 0, r_dtrRecord);
                 foodIngredientFatty.Octadecadienoic = DBService.GetDouble("Octadecadienoic", 0, r_dtrRecord);
                 foodIngredientFatty.Octadecatrienoate = DBService.GetDouble("Octadecatrienoate", 0, r_dtrRecord);
