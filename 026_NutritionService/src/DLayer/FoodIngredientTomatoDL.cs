@@ -28,9 +28,9 @@ namespace NutritionService.DLayer
 			{
 				// SQL文章セット
 				strQuery = "Select FoodIngredientChartTomato.*,  FoodIngredientChartCar.DietaryFiberGross AS DietaryFiberGrossCar " +
-					"FROM FoodIngredientChartTomato　 " +
+					"FROM FoodIngredientChartTomato " +
 					"INNER JOIN FoodIngredientChartCar ON FoodIngredientChartTomato.FoodId = FoodIngredientChartCar.FoodId " +
-					"Where ID = " + ID;
+					"Where FoodIngredientChartTomato.ID = " + ID;
 			}
 			else
 			{
@@ -38,7 +38,7 @@ namespace NutritionService.DLayer
 				strQuery = "Select FoodIngredientChartTomato.*, FoodIngredientChartCar.DietaryFiberGross AS DietaryFiberGrossCar " +
 					"FROM FoodIngredientChartTomato " +
 					"INNER JOIN FoodIngredientChartCar ON FoodIngredientChartTomato.FoodId = FoodIngredientChartCar.FoodId " +
-					"Where  FoodID = " + ID;
+					"Where  FoodIngredientChartTomato.FoodID = " + ID;
 			}
 
 			FoodIngredientTomato foodIngredientTomato = null;
@@ -50,7 +50,7 @@ namespace NutritionService.DLayer
 				{
 					if (r_dtrRecord.Read())
 					{
-						foodIngredientTomato = this.FillDataRecord(r_dtrRecord);
+						foodIngredientTomato = this.FillReportDataRecord(r_dtrRecord, QuantityConsumed, Retu);
 					}
 					r_dtrRecord.Close();
 				}
@@ -199,7 +199,7 @@ namespace NutritionService.DLayer
 				strQuery = "Select FoodIngredientChartTomato.*, FoodIngredientChartCar.DietaryFiberGross AS DietaryFiberGrossCar " +
 					"FROM FoodIngredientChartTomato " +
 					"INNER JOIN FoodIngredientChartCar ON FoodIngredientChartTomato.FoodId = FoodIngredientChartCar.FoodId " +
-					"Where ID = CAST(@ID AS integer)";
+					"Where FoodIngredientChartTomato.ID = CAST(@ID AS integer)";
 			}
 			else
 			{
@@ -261,7 +261,7 @@ namespace NutritionService.DLayer
 					strQuery = "SELECT FoodIngredientChartTomato.*, FoodIngredientChartCar.DietaryFiberGross AS DietaryFiberGrossCar " +
 					"FROM FoodIngredientChartTomato " +
 					"INNER JOIN FoodIngredientChartCar ON FoodIngredientChartTomato.FoodId = FoodIngredientChartCar.FoodId " +
-					"Where FoodID = " + r_djnRecord.FoodID.ToString();
+					"Where FoodIngredientChartTomato.FoodID = " + r_djnRecord.FoodID.ToString();
 					r_cmdExecCommand = cls.GetCommand(strQuery);
 
 					using (r_dtrRecord = r_cmdExecCommand.ExecuteReader())
@@ -694,6 +694,11 @@ namespace NutritionService.DLayer
 				ret.Aceac = MathService.Round(foodIngredientTomato.Aceac, fint.Aceac);
 				ret.CookingOil = MathService.Round(foodIngredientTomato.CookingOil, fint.CookingOil);
 				ret.Oa = MathService.Round(foodIngredientTomato.Oa, fint.Oa);
+				ret.FoodID = foodIngredientTomato.FoodID;
+				ret.FoodGroupID = foodIngredientTomato.FoodGroupID;
+				ret.QuantityConsumed = foodIngredientTomato.QuantityConsumed;
+				ret.CerealsCalorie = foodIngredientTomato.CerealsCalorie;
+				ret.AnimalProtein = foodIngredientTomato.AnimalProtein;
 
 
 				if (ret.VitaminE == 0)
