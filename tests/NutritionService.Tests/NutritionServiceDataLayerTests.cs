@@ -11,6 +11,9 @@ namespace NutritionService.Tests
     // Same class as NutritionServiceTests, so these share its database setup and never run beside it.
     public partial class NutritionServiceTests
     {
+        static object FoodKbnOf(int foodId) =>
+            TestDb.Scalar("eiyoudb", "SELECT foodkbnmasterid FROM foodkbndata WHERE groupcode = '0000' AND foodid = " + foodId);
+
         [Fact]
         public void DishNutrientsAreTotalledFromItsFoods()
         {
@@ -19,6 +22,23 @@ namespace NutritionService.Tests
             Assert.Equal(250, FoodIngredientTomatoManager.GetItem(dish).Calorie);
             // 30 g of the food: 250 / 100 * 30.
             Assert.Equal(75, FoodIngredientTomatoManager.GetReportItem(food.FoodID, 30, 1).Calorie);
+        }
+
+        [Fact]
+        public void FoodCategoriesThatSwapIdsKeepTheirFoods()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM foodkbnmaster WHERE groupcode = '0000'; DELETE FROM foodkbndata WHERE groupcode = '0000';"
+                + " INSERT INTO foodkbnmaster (groupcode, foodkbnmasterid, sortid, foodkbnname) VALUES ('0000', 1, 1, '026主菜'), ('0000', 2, 2, '026副菜');"
+                + " INSERT INTO foodkbndata (groupcode, foodkbnmasterid, foodid) VALUES ('0000', 1, 990701), ('0000', 2, 990702)");
+
+            Assert.True(FoodKbnMasterManager.Save(Group, new List<FoodKbnMaster>
+            {
+                new FoodKbnMaster { FoodKbnMasterID = 1, SortID = 1, FoodKbnName = "026副菜" },
+                new FoodKbnMaster { FoodKbnMasterID = 2, SortID = 2, FoodKbnName = "026主菜" },
+            }));
+            Assert.Equal(2L, FoodKbnOf(990701));
+            Assert.Equal(1L, FoodKbnOf(990702));
+            TestDb.Execute("eiyoudb", "DELETE FROM foodkbnmaster WHERE groupcode = '0000'; DELETE FROM foodkbndata WHERE groupcode = '0000'");
         }
     }
 }

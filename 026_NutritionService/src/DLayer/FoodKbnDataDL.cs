@@ -63,10 +63,10 @@ namespace NutritionService.DLayer
             }
             else
             {
-                // Only the master side is filtered by group here, since a food with no assignment
-                // has no FoodKbnData row to filter on.
-                sQuery += " WHERE " + DBService.SetWhereGroupCode("FoodKbnMaster", pGroupCode) +
-                    " AND (FoodKbnMaster.FoodKbnMasterID IS NULL";
+                // Only the master side is filtered by group here, and rows with no master pass,
+                // since a food with no assignment has no FoodKbnData row to filter on.
+                sQuery += " WHERE (" + DBService.SetWhereGroupCode("FoodKbnMaster", pGroupCode) +
+                    " OR FoodKbnMaster.GroupCode IS NULL) AND (FoodKbnMaster.FoodKbnMasterID IS NULL";
                 sQuery += " OR FoodKbnMaster.FoodKbnMasterID <= 0 )";
             }
 
@@ -321,6 +321,7 @@ namespace NutritionService.DLayer
         public bool ConvertMasterID(string pGroupCode, List<FoodKbnMaster> rNewList, List<FoodKbnMaster> rOldList)
         {
             var oDBService = new PosGreService();
+            var oMovedFoodIDs = new List<int>();
             foreach (FoodKbnMaster oNewData in rNewList)
             {
                 foreach (FoodKbnMaster oOldData in rOldList)
@@ -333,8 +334,9 @@ namespace NutritionService.DLayer
                         }
                         string sQuery = "";
                         bool blBeUpdate = false;
+                        string sMovedFilter = oMovedFoodIDs.Count > 0 ? " AND FoodID NOT IN (" + string.Join(",", oMovedFoodIDs) + ")" : "";
                         sQuery = "SELECT COUNT(*) FROM FoodKbnData WHERE " + DBService.SetWhereGroupCode(pGroupCode) +
-                            " AND FoodKbnMasterID =" + oOldData.FoodKbnMasterID;
+                            " AND FoodKbnMasterID =" + oOldData.FoodKbnMasterID + sMovedFilter;
                         using (var oCmd = oDBService.GetCommand(sQuery))
                         {
                             if (NMService.ConvertToInt(oCmd.ExecuteScalar().ToString()) > 0)
@@ -346,12 +348,25 @@ namespace NutritionService.DLayer
                         // through the remaining old categories.
                         if (blBeUpdate)
                         {
+                            sQuery = "SELECT FoodID FROM FoodKbnData WHERE " + DBService.SetWhereGroupCode(pGroupCode) +
+                                " AND FoodKbnMasterID =" + oOldData.FoodKbnMasterID + sMovedFilter;
+                            using (var oCmd = oDBService.GetCommand(sQuery))
+                            {
+                                using (var oDataReader = oCmd.ExecuteReader())
+                                {
+                                    while (oDataReader.Read())
+                                    {
+                                        oMovedFoodIDs.Add(DBService.GetInt("FoodID", 0, oDataReader));
+                                    }
+                                    oDataReader.Close();
+                                }
+                            }
                             sQuery = "";
                             sQuery += "UPDATE FoodKbnData SET ";
                             sQuery += " FoodKbnMasterID=" + oNewData.FoodKbnMasterID;
                             sQuery += DBService.GetSqlUpdateAdd();
                             sQuery += " WHERE " + DBService.SetWhereGroupCode(pGroupCode) +
-                                " AND  FoodKbnMasterID =" + oOldData.FoodKbnMasterID;
+                                " AND  FoodKbnMasterID =" + oOldData.FoodKbnMasterID + sMovedFilter;
 
                             using (var oCmd = oDBService.GetCommand(sQuery))
                             {
@@ -405,7 +420,12 @@ namespace NutritionService.DLayer
                 oCalorieList.Add(0);
             }
 
-            List<FoodKbnData> oTmp = GetList(pGroupCode, rOneItemMenuMeterialMaster);
+            List<FoodKbnData> oTmp = GetList(pGroupCode, rOneItemMenuMeterialMaster) ?? new List<FoodKbnData>();
+
+            foreach (FoodKbnData rFoodKbnData in oTmp)
+            {
+                iTotalCalorie += (int)rFoodKbnData.Calorie;
+            }
 
             foreach (FoodKbnData rFoodKbnData in oTmp)
             {
@@ -444,7 +464,7 @@ namespace NutritionService.DLayer
             sQuery += " GROUP BY FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, FoodKbnData.FoodKbnMasterID";
             // Within a food group, assigned categories come first in ID order. Rows with no
             // category, or an ID below 1, sort last by way of the large sentinel.
-            sQuery += " ORDER BY FoodGroup.FoodGroupID, iif(FoodKbnData.FoodKbnMasterID>=1,FoodKbnData.FoodKbnMasterID,99999999)";
+            sQuery += " ORDER BY FoodGroup.FoodGroupID, CASE WHEN FoodKbnData.FoodKbnMasterID>=1 THEN FoodKbnData.FoodKbnMasterID ELSE 99999999 END";
             using (var oCmd = oDBService.GetCommand(sQuery))
             {
                 using (var oDataReader = oCmd.ExecuteReader())
