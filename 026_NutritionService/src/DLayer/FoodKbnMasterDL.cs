@@ -10,6 +10,8 @@ namespace NutritionService.DLayer
     /// </summary>
     public class FoodKbnMasterDL : IDisposable
     {
+        private bool getListFailed = false;
+
         /// <summary>
         /// 食品区分リストを取得する
         /// </summary>
@@ -23,6 +25,7 @@ namespace NutritionService.DLayer
             string sqlStatement;
             sqlStatement = "SELECT * FROM FoodKbnMaster WHERE " + DBService.SetWhereGroupCode(pGroupCode);
             sqlStatement += " ORDER BY SortID";
+            getListFailed = false;
             try
             {
                 using (dbcCommand = posGre.GetCommand(sqlStatement))
@@ -40,7 +43,7 @@ namespace NutritionService.DLayer
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { getListFailed = true; }
             return rFoodKbnMasterList;
 
         }
@@ -65,15 +68,22 @@ namespace NutritionService.DLayer
             querySql = "";
             bool isExists = false;
             querySql = "SELECT COUNT(*) FROM FoodKbnMaster WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND FoodKbnMasterID=" + rFoodKbnMaster.FoodKbnMasterID;
-            // This count runs outside the try, so its exceptions reach the caller.
-            using (dbcCommand = posGre.GetCommand(querySql))
+            // A failure of this count is reported to the caller as false.
+            try
             {
-                // Inside Save(list) the group was just emptied, so this finds a row only when the
-                // list repeats an ID. The later entry then updates the earlier one.
-                if (NMService.ConvertToInt(dbcCommand.ExecuteScalar().ToString()) > 0)
+                using (dbcCommand = posGre.GetCommand(querySql))
                 {
-                    isExists = true;
+                    // Inside Save(list) the group was just emptied, so this finds a row only when the
+                    // list repeats an ID. The later entry then updates the earlier one.
+                    if (NMService.ConvertToInt(dbcCommand.ExecuteScalar().ToString()) > 0)
+                    {
+                        isExists = true;
+                    }
                 }
+            }
+            catch
+            {
+                return false;
             }
 
             #region and Insert and Update
@@ -134,8 +144,12 @@ namespace NutritionService.DLayer
             {
                 // Gets the current masters before the delete below. After the delete the old IDs
                 // could no longer be read for conversion.
-                if (!foodKbnDataDL.ConvertMasterID(pGroupCode, rFoodKbnMasterList, GetList(pGroupCode)))
+                List<NutritionService.BObject.FoodKbnMaster> currentList = GetList(pGroupCode);
+                if (getListFailed || !foodKbnDataDL.ConvertMasterID(pGroupCode, rFoodKbnMasterList, currentList))
+                {
+                    NutritionService.Classes.DBService.RollbackTrans();
                     return false;
+                }
             }
             string querySql;
             querySql = "";
