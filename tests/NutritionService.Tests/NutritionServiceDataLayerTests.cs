@@ -14,6 +14,9 @@ namespace NutritionService.Tests
         static object FoodKbnOf(int foodId) =>
             TestDb.Scalar("eiyoudb", "SELECT foodkbnmasterid FROM foodkbndata WHERE groupcode = '0000' AND foodid = " + foodId);
 
+        static object FoodUnitOf(int foodId) =>
+            TestDb.Scalar("eiyoudb", "SELECT foodunitmasterid FROM foodunitdata WHERE foodid = " + foodId);
+
         [Fact]
         public void DishNutrientsAreTotalledFromItsFoods()
         {
@@ -39,6 +42,23 @@ namespace NutritionService.Tests
             Assert.Equal(2L, FoodKbnOf(990701));
             Assert.Equal(1L, FoodKbnOf(990702));
             TestDb.Execute("eiyoudb", "DELETE FROM foodkbnmaster WHERE groupcode = '0000'; DELETE FROM foodkbndata WHERE groupcode = '0000'");
+        }
+
+        [Fact]
+        public void FoodUnitsThatSwapIdsKeepTheirFoods()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM foodunitmaster; DELETE FROM foodunitdata WHERE foodid IN (990711, 990712);"
+                + " INSERT INTO foodunitmaster (foodunitmasterid, foodunitname) VALUES (1, '026個'), (2, '026本');"
+                + " INSERT INTO foodunitdata (foodunitmasterid, foodid) VALUES (1, 990711), (2, 990712)");
+
+            Assert.True(FoodUnitMasterManager.Save(new List<FoodUnitMaster>
+            {
+                new FoodUnitMaster { FoodUnitMasterID = 1, FoodUnitName = "026本" },
+                new FoodUnitMaster { FoodUnitMasterID = 2, FoodUnitName = "026個" },
+            }));
+            Assert.Equal(2L, FoodUnitOf(990711));
+            Assert.Equal(1L, FoodUnitOf(990712));
+            TestDb.Execute("eiyoudb", "DELETE FROM foodunitmaster; DELETE FROM foodunitdata WHERE foodid IN (990711, 990712)");
         }
     }
 }

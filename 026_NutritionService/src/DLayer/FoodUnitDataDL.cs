@@ -317,6 +317,8 @@ namespace NutritionService.DLayer
 			List<FoodUnitMaster> rNewList, List<FoodUnitMaster> rOldList)
 		{
             PosGreService psService = new PosGreService();
+            string CaseSQL = "";
+            string OldIDs = "";
 
             // 新・旧リストを名前で紐付けし、旧MaterIDを新MaterIDで更新
 			foreach (FoodUnitMaster newFoodUnitMaster in rNewList)
@@ -350,37 +352,42 @@ namespace NutritionService.DLayer
 						// SQL文の作成
 						if (Flag)
 						{
-							ExecSQL = "";
-							ExecSQL += "UPDATE FoodUnitData SET ";
-							ExecSQL += " FoodUnitMasterID="
-								+ newFoodUnitMaster.FoodUnitMasterID;
-							ExecSQL += DBService.GetSqlUpdateAdd();
-							ExecSQL += " WHERE FoodUnitMasterID="
-								+ oldFoodUnitMaster.FoodUnitMasterID;
+							// 更新は全件の紐付け後に一括で実行
+							CaseSQL += " WHEN " + oldFoodUnitMaster.FoodUnitMasterID
+								+ " THEN " + newFoodUnitMaster.FoodUnitMasterID;
+							OldIDs += (OldIDs == "" ? "" : ",") + oldFoodUnitMaster.FoodUnitMasterID;
 
-							iCmd = psService.GetCommand(ExecSQL);
-
-							try
-							{
-								// An update that changes no rows stops the whole conversion with
-								// false.
-								if (iCmd.ExecuteNonQuery() <= 0) return false;
-							}
-							catch
-							{
-								return false;
-							}
-							finally
-							{
-								iCmd.Dispose();
-							}
-
-							// The inner loop ends only after a move. An old group with no rows
+							// The inner loop ends only after a move is recorded. An old group with no rows
 							// lets the search go on to another old entry with the same name.
 							break;
 						}
 					}
 
+				}
+			}
+			if (CaseSQL != "")
+			{
+				string ExecSQL = "";
+				ExecSQL += "UPDATE FoodUnitData SET ";
+				ExecSQL += " FoodUnitMasterID=CASE FoodUnitMasterID" + CaseSQL + " END";
+				ExecSQL += DBService.GetSqlUpdateAdd();
+				ExecSQL += " WHERE FoodUnitMasterID IN (" + OldIDs + ")";
+
+				var iCmd = psService.GetCommand(ExecSQL);
+
+				try
+				{
+					// An update that changes no rows stops the whole conversion with
+					// false.
+					if (iCmd.ExecuteNonQuery() <= 0) return false;
+				}
+				catch
+				{
+					return false;
+				}
+				finally
+				{
+					iCmd.Dispose();
 				}
 			}
 			return true;
