@@ -137,8 +137,19 @@ namespace NutritionService.DLayer
             {
                 // GetList is read here, before the DELETE below, so ConvertMasterID still sees the
                 // old IDs to map from.
-                if (!foodUnitDataDL.ConvertMasterID(rFoodUnitMasterList, this.GetList()))
+                bool converted;
+                try
                 {
+                    converted = foodUnitDataDL.ConvertMasterID(rFoodUnitMasterList, this.GetList());
+                }
+                catch
+                {
+                    DBService.RollbackTrans();
+                    throw;
+                }
+                if (!converted)
+                {
+                    DBService.RollbackTrans();
                     return false;
                 }
             }
