@@ -117,12 +117,13 @@ namespace NutritionService.DLayer
         /// <returns></returns>
         private ItemClassification FillDataRecord(NpgsqlDataReader r_dtrRecord)
         {
-            // OrderNo and SortID are not read here, so items from GetList keep whatever the
-            // ItemClassification instance holds for them.
+            // OrderNo is not read here, so items from GetList keep whatever the
+            // ItemClassification instance holds for it.
             ItemClassification ret = new ItemClassification();
             ret.ItemClassificationID = DBService.GetInt("ItemClassificationID", 0, r_dtrRecord);
             ret.ItemClassificationName = DBService.GetString("ItemClassificationName", "", r_dtrRecord);
             ret.ItemClassificationType = DBService.GetInt("ItemClassificationType", 0, r_dtrRecord);
+            ret.SortID = DBService.GetInt("SortID", 0, r_dtrRecord);
             return ret;
         }
 
