@@ -673,7 +673,7 @@ namespace NutritionService.DLayer {
                 return lstOneDayMenuData;
             }
             strSQL += "SELECT";
-            strSQL += " Q_OneDayDetail.onedaymenudata.OneDayMenuID,";
+            strSQL += " Q_OneDayDetail.OneDayMenuID,";
             strSQL += " Q_OneDayDetail.MenuDate,";
             strSQL += " Q_OneDayDetail.FoodKindCode,";
             strSQL += " Q_OneDayDetail.FoodKindName,";
@@ -726,7 +726,7 @@ namespace NutritionService.DLayer {
             strSQL += " ORDER BY onedaymenudata.MenuDate, onemealmenudata.TimeZoneID, oneitemmenudata.OrderNo)";
             strSQL += " Q_OneDayBF";
             strSQL += " ON (Q_OneDayDetail.OrderNo = Q_OneDayBF.OrderNo)";
-            strSQL += " AND (Q_OneDayDetail.onedaymenudata.OneDayMenuID = Q_OneDayBF.OneDayMenuID))";
+            strSQL += " AND (Q_OneDayDetail.OneDayMenuID = Q_OneDayBF.OneDayMenuID))";
             strSQL += " LEFT JOIN";
             strSQL += " (SELECT";
             strSQL += " onedaymenudata.OneDayMenuID,";
@@ -748,7 +748,7 @@ namespace NutritionService.DLayer {
             strSQL += " ORDER BY onedaymenudata.MenuDate, onemealmenudata.TimeZoneID, oneitemmenudata.OrderNo)";
             strSQL += " Q_OneDayLunch";
             strSQL += " ON (Q_OneDayDetail.OrderNo = Q_OneDayLunch.OrderNo)";
-            strSQL += " AND (Q_OneDayDetail.onedaymenudata.OneDayMenuID = Q_OneDayLunch.OneDayMenuID))";
+            strSQL += " AND (Q_OneDayDetail.OneDayMenuID = Q_OneDayLunch.OneDayMenuID))";
             strSQL += " LEFT JOIN";
             strSQL += " (SELECT";
             strSQL += " onedaymenudata.OneDayMenuID,";
@@ -770,7 +770,7 @@ namespace NutritionService.DLayer {
             strSQL += " ORDER BY onedaymenudata.MenuDate, onemealmenudata.TimeZoneID, oneitemmenudata.OrderNo)";
             strSQL += " Q_OneDayDinner";
             strSQL += " ON (Q_OneDayDetail.OrderNo = Q_OneDayDinner.OrderNo)";
-            strSQL += " AND (Q_OneDayDetail.onedaymenudata.OneDayMenuID = Q_OneDayDinner.OneDayMenuID))";
+            strSQL += " AND (Q_OneDayDetail.OneDayMenuID = Q_OneDayDinner.OneDayMenuID))";
             strSQL += " LEFT JOIN";
             strSQL += " (SELECT";
             strSQL += " onedaymenudata.OneDayMenuID,";
@@ -792,9 +792,9 @@ namespace NutritionService.DLayer {
             strSQL += " ORDER BY onedaymenudata.MenuDate, onemealmenudata.TimeZoneID, oneitemmenudata.OrderNo";
             strSQL += ") Q_OneDaySnacks";
             strSQL += " ON (Q_OneDayDetail.OrderNo = Q_OneDaySnacks.OrderNo)";
-            strSQL += " AND (Q_OneDayDetail.onedaymenudata.OneDayMenuID = Q_OneDaySnacks.OneDayMenuID)";
-            strSQL += " GROUP BY Q_OneDayDetail.MenuDate, Q_OneDayDetail.onedaymenudata.OneDayMenuID, Q_OneDayDetail.MenuDate, Q_OneDayDetail.FoodKindCode, Q_OneDayDetail.FoodKindName, Q_OneDayDetail.MenuName, Q_OneDayBF.BreakFast, Q_OneDayLunch.Lunch, Q_OneDayDinner.Dinner, Q_OneDaySnacks.Snacks, Q_OneDayDetail.OrderNo";
-            strSQL += " ORDER BY Q_OneDayDetail.MenuDate DESC, Q_OneDayDetail.onedaymenudata.OneDayMenuID, Q_OneDayDetail.OrderNo;";
+            strSQL += " AND (Q_OneDayDetail.OneDayMenuID = Q_OneDaySnacks.OneDayMenuID)";
+            strSQL += " GROUP BY Q_OneDayDetail.MenuDate, Q_OneDayDetail.OneDayMenuID, Q_OneDayDetail.MenuDate, Q_OneDayDetail.FoodKindCode, Q_OneDayDetail.FoodKindName, Q_OneDayDetail.MenuName, Q_OneDayBF.BreakFast, Q_OneDayLunch.Lunch, Q_OneDayDinner.Dinner, Q_OneDaySnacks.Snacks, Q_OneDayDetail.OrderNo";
+            strSQL += " ORDER BY Q_OneDayDetail.MenuDate DESC, Q_OneDayDetail.OneDayMenuID, Q_OneDayDetail.OrderNo;";
             using (ctrCommand = conPosGreService.GetCommand(strSQL))
             {
                 using (dtrRecord = ctrCommand.ExecuteReader())
@@ -1698,7 +1698,7 @@ namespace NutritionService.DLayer {
         private OneDayWeekMenu FillWeekDataRecord(NpgsqlDataReader r_dtrRecord, int day)
         {
             OneDayWeekMenu ctrWeekMenu = new OneDayWeekMenu();
-            ctrWeekMenu.MenuId = DBService.GetInt("OneDayMenuID", 0, r_dtrRecord);
+            ctrWeekMenu.MenuId = DBService.GetInt("DayDataMenuID", 0, r_dtrRecord);
             ctrWeekMenu.Day = day;
             if (DBService.GetInt("Allergy", 0, r_dtrRecord) > 0)
             {
