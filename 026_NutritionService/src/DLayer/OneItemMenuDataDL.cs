@@ -477,8 +477,9 @@ namespace NutritionService.DLayer
                     
                     try 
                     {
-                        using (Npgsql.NpgsqlCommand cmd = DB.GetCommand(cmdText1))
+                        using (Npgsql.NpgsqlCommand cmd = DB.GetCommand(cmdText2))
                         {
+                            cmd.ExecuteNonQuery();
                             itemMenuMasterID++;
                         }
                         ret++;
@@ -491,9 +492,9 @@ namespace NutritionService.DLayer
                 }
                 ContlorNewManageer.SetContolor("controlitemmenudataid", itemMenuMasterID);
 
-                cmdText.Append("UPDATE (((OneDayMenuData INNER JOIN OneMealMenuData ON OneDayMenuData.OneDayMenuID = OneMealMenuData.OneDayMenuID) INNER JOIN OneMealMenuMaster ON OneMealMenuData.MealMenuMasterID = OneMealMenuMaster.MealMenuMasterID) INNER JOIN OneItemMenuData ON OneMealMenuMaster.MealMenuMasterID = OneItemMenuData.MealMenuMasterID) INNER JOIN OneMealMenuMaster AS OneMealMenuMaster_1 ON OneItemMenuData.MealMenuMasterID = OneMealMenuMaster_1.MealMenuMasterID SET OneMealMenuMaster_1.Displayflag = True" + DBService.GetSqlUpdateAdd("OneMealMenuMaster_1"));
-                cmdText.Append(" WHERE (((OneDayMenuData.OneDayMenuID)=" + NewId + ") AND " + DBService.GetWhereGroupCode() + ");");
-                using (Npgsql.NpgsqlCommand cmd = DB.GetCommand(cmdText1))
+                cmdText.Append("UPDATE OneMealMenuMaster SET Displayflag = True" + DBService.GetSqlUpdateAdd());
+                cmdText.Append(" WHERE " + DBService.SetWhereGroupCode("OneMealMenuMaster", pGroupCode) + " AND MealMenuMasterID IN (SELECT OneItemMenuData.MealMenuMasterID FROM OneMealMenuData INNER JOIN OneItemMenuData ON OneMealMenuData.MealMenuMasterID = OneItemMenuData.MealMenuMasterID WHERE OneMealMenuData.OneDayMenuID = " + NewId + ");");
+                using (Npgsql.NpgsqlCommand cmd = DB.GetCommand(cmdText.ToString()))
                 {
                     cmd.ExecuteNonQuery();
                 }
@@ -743,7 +744,8 @@ namespace NutritionService.DLayer
             {
                 //新規
                 sbCmd.Append("INSERT INTO OneItemMenuData VALUES(" + DBService.GetSqlGroupCode());
-                sbCmd.Append((itemMenuMasterID + 1) + ",");
+                itemMenuMasterID = itemMenuMasterID + 1;
+                sbCmd.Append(itemMenuMasterID + ",");
                 sbCmd.Append(oneItemMenuData.MealMenuMasterID + ",");
                 sbCmd.Append(oneItemMenuData.OrderNo + ",");
                 sbCmd.Append(oneItemMenuData.OneItemMenuMasterID + DBService.GetSqlInsertAdd() + ")");
