@@ -1372,9 +1372,10 @@ namespace NutritionService.DLayer
                 if (Trans) { DBService.CommitTrans(); }
                 return true;
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                return true;
+                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                return false;
             }
 
         }
