@@ -220,7 +220,7 @@ namespace NutritionService.DLayer
             StringBuilder sb = new StringBuilder();
             string pItemName = "";
             pCode = ContlorNewManageer.GetContolor("controlitemmenumaterialmasterid");
-            if (oneItemMenuMeterialMaster.IngredientName.Substring(0,1) == "◆")
+            if (oneItemMenuMeterialMaster.IngredientName.StartsWith("◆", StringComparison.Ordinal))
             {
                 pItemName = oneItemMenuMeterialMaster.IngredientName.Substring(1);
             }
@@ -718,7 +718,7 @@ namespace NutritionService.DLayer
             {
                 food.GetScrappageRate(ref ScrappageRate, ref WeightChageRate, FoodNumber);
             }
-            Weight = Weight * (100 + WeightChageRate) / 100;
+            Weight = Weight * (100 + ScrappageRate) / 100;
             return Weight;
         }
         /// <summary>
