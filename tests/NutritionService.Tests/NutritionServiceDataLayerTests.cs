@@ -60,5 +60,23 @@ namespace NutritionService.Tests
             Assert.Equal(1L, FoodUnitOf(990712));
             TestDb.Execute("eiyoudb", "DELETE FROM foodunitmaster; DELETE FROM foodunitdata WHERE foodid IN (990711, 990712)");
         }
+
+        [Fact]
+        public void MealAllergyListCarriesTheMenuDate()
+        {
+            MakeFood("T9702", "アレルギー食品");
+            TestDb.Execute("eiyoudb", "DELETE FROM foodkindmaster WHERE foodkindid = 971; DELETE FROM onemealmenumaster WHERE mealmenumasterid = 990721;"
+                + " DELETE FROM oneitemmenudata WHERE itemmenuid = 990721; DELETE FROM oneitemmenumaster WHERE oneitemmenumasterid = 990721;"
+                + " DELETE FROM oneitemmenumaterialmaster WHERE oneitemmenumaterialmasterid = 990721;"
+                + " INSERT INTO foodkindmaster (foodkindid, foodkindcode, foodkindname) VALUES (971, 9971, '026アレルギー食');"
+                + " INSERT INTO onemealmenumaster (groupcode, mealmenumasterid, menudate, foodkindcode, menuname, displayflag) VALUES ('0000', 990721, '2024-05-01', 9971, '026一食', true);"
+                + " INSERT INTO oneitemmenudata (groupcode, itemmenuid, mealmenumasterid, orderno, oneitemmenumasterid) VALUES ('0000', 990721, 990721, 1, 990721);"
+                + " INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname) VALUES ('0000', 990721, '026一品');"
+                + " INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber, quantityconsumed) VALUES ('0000', 990721, 990721, 1, 'T9702', 30)");
+
+            OneMealMenuAllergy row = OneMealMenuDataManager.GetAllergyItem(Group, 990721).Single();
+            Assert.Equal("026一品", row.ItemMenuName);
+            Assert.Equal(new DateTime(2024, 5, 1), row.MealDate);
+        }
     }
 }

@@ -459,8 +459,7 @@ namespace NutritionService.DLayer
             var oDBService = new PosGreService();
             List<FoodKbnReportData> oList = new List<FoodKbnReportData>();
             string sQuery = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, FoodKbnData.FoodKbnMasterID";
-            sQuery += " FROM (FoodIngredientChart INNER JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) LEFT JOIN FoodKbnData ON FoodIngredientChart.FoodID = FoodKbnData.FoodID";
-            sQuery += " WHERE " + DBService.SetWhereGroupCode("FoodKbnData", pGroupCode);
+            sQuery += " FROM (FoodIngredientChart INNER JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) LEFT JOIN FoodKbnData ON FoodIngredientChart.FoodID = FoodKbnData.FoodID AND " + DBService.SetWhereGroupCode("FoodKbnData", pGroupCode);
             sQuery += " GROUP BY FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, FoodKbnData.FoodKbnMasterID";
             // Within a food group, assigned categories come first in ID order. Rows with no
             // category, or an ID below 1, sort last by way of the large sentinel.

@@ -39,8 +39,8 @@ namespace NutritionService.DLayer
             List<FoodKbnReportData> oneItemMenuReportsList = new List<FoodKbnReportData>();
             string cmdText = "";
             cmdText = "SELECT OneItemMenuMaster.GroupCode, OneItemMenuMaster.OneItemMenuMasterID, OneItemMenuMaster.ItemCreationDate, OneItemMenuMaster.MenuName, OneItemMenuMaster.ScrappageFlag, OneItemMenuMaster.WeightchangeFlag, FoodIngredientChart.FoodID, OneItemMenuMaterialMaster.QuantityConsumed, FoodIngredientChart.FoodName, FoodIngredientChart.ScrappageRate, FoodIngredientChart.WeightChangeRate, FoodIngredientChart.FoodGroupID, FoodKbnData.FoodKbnMasterID ";
-            cmdText += " FROM ((OneItemMenuMaster INNER   JOIN OneItemMenuMaterialMaster ON OneItemMenuMaster.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID ) INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) LEFT JOIN FoodKbnData ON FoodIngredientChart.FoodID = FoodKbnData.FoodID ";
-            cmdText = cmdText + " WHERE " + DBService.GetWhereGroupCode("OneItemMenuMaster") + " AND  " + DBService.GetWhereGroupCode("OneItemMenuMaterialMaster") + " AND " + DBService.GetWhereGroupCode("FoodKbnData") + " AND OneItemMenuMaster.OneItemMenuMasterID = " + oneItemMenuID;
+            cmdText += " FROM ((OneItemMenuMaster INNER   JOIN OneItemMenuMaterialMaster ON OneItemMenuMaster.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID ) INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) LEFT JOIN FoodKbnData ON FoodIngredientChart.FoodID = FoodKbnData.FoodID AND " + DBService.GetWhereGroupCode("FoodKbnData") + " ";
+            cmdText = cmdText + " WHERE " + DBService.GetWhereGroupCode("OneItemMenuMaster") + " AND  " + DBService.GetWhereGroupCode("OneItemMenuMaterialMaster") + " AND OneItemMenuMaster.OneItemMenuMasterID = " + oneItemMenuID;
             cmdText += " ORDER BY FoodIngredientChart.FoodGroupID, FoodKbnData.FoodKbnMasterID DESC";
 
             using (Npgsql.NpgsqlCommand cmd = DB.GetCommand(cmdText))

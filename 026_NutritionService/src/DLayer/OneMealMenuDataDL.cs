@@ -62,8 +62,8 @@ namespace NutritionService.DLayer
             string strWhere = "";
 
             strWhere = @"SELECT OneMealMenuMaster.GroupCode, OneMealMenuMaster.MealMenuMasterID, OneMealMenuMaster.MenuDate, OneMealMenuMaster.MenuName, OneMealMenuMaster.ScrappageFlag, OneMealMenuMaster.WeightchangeFlag, FoodIngredientChart.FoodID, OneItemMenuMaterialMaster.QuantityConsumed, FoodIngredientChart.FoodName, FoodIngredientChart.ScrappageRate, FoodIngredientChart.WeightChangeRate, FoodIngredientChart.FoodGroupID, FoodKbnData.FoodKbnMasterID ";
-            strWhere += " FROM (((OneItemMenuMaster INNER JOIN (OneMealMenuMaster INNER JOIN OneItemMenuData ON OneMealMenuMaster.MealMenuMasterID = OneItemMenuData.MealMenuMasterID AND OneMealMenuMaster.GroupCode = OneItemMenuData.GroupCode) ON OneItemMenuMaster.OneItemMenuMasterID = OneItemMenuData.OneItemMenuMasterID AND OneItemMenuMaster.GroupCode = OneItemMenuData.GroupCode) INNER JOIN OneItemMenuMaterialMaster ON OneItemMenuMaster.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID AND OneItemMenuMaster.GroupCode = OneItemMenuMaterialMaster.GroupCode) INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) LEFT JOIN FoodKbnData ON FoodIngredientChart.FoodID = FoodKbnData.FoodID ";
-            strWhere += " WHERE " + DBService.SetWhereGroupCode("OneItemMenuMaster", pGroupCode) + " AND  " + DBService.SetWhereGroupCode("OneMealMenuMaster", pGroupCode) + " AND  " + DBService.SetWhereGroupCode("OneItemMenuData", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OneItemMenuMaterialMaster", pGroupCode) + " AND  " + DBService.SetWhereGroupCode("FoodKbnData", pGroupCode) + " AND OneMealMenuMaster.MealMenuMasterID = " + oneMealMenuID;
+            strWhere += " FROM (((OneItemMenuMaster INNER JOIN (OneMealMenuMaster INNER JOIN OneItemMenuData ON OneMealMenuMaster.MealMenuMasterID = OneItemMenuData.MealMenuMasterID AND OneMealMenuMaster.GroupCode = OneItemMenuData.GroupCode) ON OneItemMenuMaster.OneItemMenuMasterID = OneItemMenuData.OneItemMenuMasterID AND OneItemMenuMaster.GroupCode = OneItemMenuData.GroupCode) INNER JOIN OneItemMenuMaterialMaster ON OneItemMenuMaster.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID AND OneItemMenuMaster.GroupCode = OneItemMenuMaterialMaster.GroupCode) INNER JOIN FoodIngredientChart ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) LEFT JOIN FoodKbnData ON FoodIngredientChart.FoodID = FoodKbnData.FoodID AND " + DBService.SetWhereGroupCode("FoodKbnData", pGroupCode) + " ";
+            strWhere += " WHERE " + DBService.SetWhereGroupCode("OneItemMenuMaster", pGroupCode) + " AND  " + DBService.SetWhereGroupCode("OneMealMenuMaster", pGroupCode) + " AND  " + DBService.SetWhereGroupCode("OneItemMenuData", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OneItemMenuMaterialMaster", pGroupCode) + " AND OneMealMenuMaster.MealMenuMasterID = " + oneMealMenuID;
             // Rows come grouped by food group, with the highest FoodKbnMasterID first inside each
             // group.
             strWhere += " ORDER BY FoodIngredientChart.FoodGroupID, FoodKbnData.FoodKbnMasterID DESC";
@@ -481,7 +481,7 @@ namespace NutritionService.DLayer
             return new OneMealMenuAllergy() 
             { 
                 OneMealMenuMasterID = DBService.GetInt("MealMenuMasterID", 0, r_dtrRecord)
-                , MealDate = DBService.GetDateTime("MealDate", DateTime.Today, r_dtrRecord)
+                , MealDate = DBService.GetDateTime("MenuDate", DateTime.Today, r_dtrRecord)
                 , KindName = DBService.GetString("FoodKindName", "", r_dtrRecord)
                 , MealMenuName = DBService.GetString("MenuName", "", r_dtrRecord)
                 , ItemMenuName = DBService.GetString("ItemName", "", r_dtrRecord)
@@ -916,7 +916,7 @@ namespace NutritionService.DLayer
             // target day. The source day id only decides which rows are read.
             strWhere = "SELECT " + NewId + " AS OneDayMenuID, OneMealMenuData.TimeZoneID, OneMealMenuData.MealMenuDataID, OneMealMenuData.MealMenuMasterID, ";					
             strWhere += " OneMealMenuMaster.menudate, OneMealMenuMaster.foodkindcode, OneMealMenuMaster.menuname, OneMealMenuMaster.furigana, OneMealMenuMaster.scrappageflag, OneMealMenuMaster.remarks, OneMealMenuMaster.ImageFileName,  OneMealMenuMaster.displayflag, OneMealMenuMaster.calorietargetrate,";
-            strWhere += " OneMealMenuMaster.proteintargetrate, OneMealMenuMaster.fattargetrate, OneMealMenuMaster.sugartargetrate, OneMealMenuMaster.salttargetrate, OneMealMenuMaster.noofpersons";
+            strWhere += " OneMealMenuMaster.proteintargetrate, OneMealMenuMaster.fattargetrate, OneMealMenuMaster.sugartargetrate, OneMealMenuMaster.salttargetrate, OneMealMenuMaster.noofpersons, OneMealMenuMaster.weightchangeflag";
             strWhere += " FROM OneMealMenuData INNER JOIN OneMealMenuMaster ON OneMealMenuData.MealMenuMasterID = OneMealMenuMaster.MealMenuMasterID  ";
             strWhere += " WHERE (OneMealMenuData.OneDayMenuID=" + OneDayMenuID + " ) " ;
             // New ids are handed out in this order, so the copies keep the source day's time-zone
@@ -1015,11 +1015,11 @@ namespace NutritionService.DLayer
                     {
                         intcount = intcount + 1;
 
-                        strQuery = "INSERT INTO OneMealMenuMaster (" + DBService.GetSqlGroupCodeName() + "mealmenumasterid,menudate,foodkindcode,menuname,furigana,scrappageflag,remarks,imagefilename,displayflag,calorietargetrate,proteintargetrate,fattargetrate,sugartargetrate,salttargetrate,noofpersons" + DBService.GetSqlInsertName() + " ) ";
+                        strQuery = "INSERT INTO OneMealMenuMaster (" + DBService.GetSqlGroupCodeName() + "mealmenumasterid,menudate,foodkindcode,menuname,furigana,scrappageflag,remarks,imagefilename,displayflag,calorietargetrate,proteintargetrate,fattargetrate,sugartargetrate,salttargetrate,noofpersons,weightchangeflag" + DBService.GetSqlInsertName() + " ) ";
                         // The clone keeps the source master's date, kind, flags, target rates and
                         // head count. Text fields go in as parameters, and null becomes an empty
                         // string.
-                        strQuery += " VALUES(" + DBService.GetSqlGroupCode() + iMeMasterID + "," + DBService.GetSqlDate(mMasterData.MenuDate) + "," + mMasterData.FoodKindCode + ",@MenuName,@Furigana," + mMasterData.ScrappageFlag + ",@Remarks,@ImageFileName," + mMasterData.Displayflag + "," + mMasterData.CalorieTargetRate + "," + mMasterData.ProteinTargetRate + "," + mMasterData.FatTargetRate + "," + mMasterData.SugarTargetRate + "," + mMasterData.SaltTargetRate + "," + mMasterData.NoOfPersons + DBService.GetSqlInsertAdd() + ")";
+                        strQuery += " VALUES(" + DBService.GetSqlGroupCode() + iMeMasterID + "," + DBService.GetSqlDate(mMasterData.MenuDate) + "," + mMasterData.FoodKindCode + ",@MenuName,@Furigana," + mMasterData.ScrappageFlag + ",@Remarks,@ImageFileName," + mMasterData.Displayflag + "," + mMasterData.CalorieTargetRate + "," + mMasterData.ProteinTargetRate + "," + mMasterData.FatTargetRate + "," + mMasterData.SugarTargetRate + "," + mMasterData.SaltTargetRate + "," + mMasterData.NoOfPersons + "," + mMasterData.WeightchangeFlag + DBService.GetSqlInsertAdd() + ")";
 
                         using (dbCommand = posGreService.GetCommand(strQuery))
                         {
