@@ -457,10 +457,12 @@ namespace NutritionService.DLayer
             result = NMService.ConvertToInt(cmd1.ExecuteScalar().ToString());
             cmd1.Dispose();
 
+            int controlID = 0;
             if (result == 0)
             {
+                controlID = ContlorNewManageer.GetContolor("controlMealMenuMasterId");
                 stringBuilder.Append("INSERT INTO OneMealMenuMaster(" + DBService.GetSqlGroupCodeName());
-                stringBuilder.Append(" MenuDate,");
+                stringBuilder.Append(" MealMenuMasterID, MenuDate,");
                 stringBuilder.Append(" FoodKindCode,");
                 stringBuilder.Append(" MenuName,Furigana,");
                 stringBuilder.Append(" ScrappageFlag,");
@@ -471,8 +473,8 @@ namespace NutritionService.DLayer
                 stringBuilder.Append(" WeightchangeFlag,");
                 stringBuilder.Append(" FoodKbnGroupID,");
                 stringBuilder.Append(" BalanceTargetCode" + DBService.GetSqlInsertName());
-                stringBuilder.Append(" ) VALUES(" + DBService.GetSqlGroupCode());
-                stringBuilder.Append(" ) VALUES('" + pGroupCode + "',");
+                stringBuilder.Append(" ) VALUES('" + pGroupCode + "'," + controlID + ",");
+                stringBuilder.Append("'" + oneMealMenuMaster.MenuDate + "',");
                 stringBuilder.Append(oneMealMenuMaster.FoodKindCode + ",");
                 stringBuilder.Append("'" + StringService.SQLInjection(oneMealMenuMaster.MenuName) + "',");
                 stringBuilder.Append("'" + StringService.SQLInjection(oneMealMenuMaster.Furigana) + "',");
@@ -513,6 +515,7 @@ namespace NutritionService.DLayer
                 {
                     if (isSave)
                     {
+                        ContlorNewManageer.SetContolor("controlMealMenuMasterId", controlID);
                         strSQL1 = "SELECT MAX(MealMenuMasterID) FROM OneMealMenuMaster WHERE " + DBService.SetWhereGroupCode(pGroupCode);
                         NpgsqlCommand cmd2 = posGreService.GetCommand(strSQL1);
 
@@ -749,7 +752,7 @@ namespace NutritionService.DLayer
             controlID = ContlorNewManageer.GetContolor("controlMealMenuDataId");
 
             stringBuilder.Append("INSERT INTO OneMealMenuData (" + DBService.GetSqlGroupCodeName() + "MealMenuDataID, OneDayMenuID, TimeZoneID, MealMenuMasterID" + DBService.GetSqlInsertName() + " ) ");
-            stringBuilder.Append("SELECT '" + pGroupCode + "'," + controlID + "," + Id + " AS ID, OneMealMenuData.TimeZoneID, OneMealMenuData.MealMenuMasterID " + DBService.GetSqlInsertAdd());
+            stringBuilder.Append("SELECT '" + pGroupCode + "'," + controlID + " - 1 + ROW_NUMBER() OVER (ORDER BY OneMealMenuData.MealMenuDataID)," + Id + " AS ID, OneMealMenuData.TimeZoneID, OneMealMenuData.MealMenuMasterID " + DBService.GetSqlInsertAdd());
             stringBuilder.Append("FROM OneMealMenuData ");
             stringBuilder.Append("WHERE (((OneMealMenuData.[OneDayMenuID])=" + OneDayMenuID + ")) ");
             stringBuilder.Append("ORDER BY MealMenuDataID");
@@ -761,7 +764,7 @@ namespace NutritionService.DLayer
 
                 cmd.Dispose();
 
-                ContlorNewManageer.SetContolor("controlMealMenuDataId", controlID);
+                ContlorNewManageer.SetContolor("controlMealMenuDataId", controlID + Math.Max(result - 1, 0));
 
                 return result;
             }
