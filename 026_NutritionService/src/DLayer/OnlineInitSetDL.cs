@@ -480,10 +480,11 @@ namespace NutritionService.DLayer
                         }
                     }
 
-                    // This read is not filtered by GroupCode, and maxRecNo keeps the value from
-                    // the last row returned. The UPDATE below, however, is limited to the current
+                    // This read is filtered by GroupCode, and maxRecNo keeps the value from
+                    // the last row returned. The UPDATE below is likewise limited to the current
                     // group.
                     strSQL = "SELECT " + table + " AS RecId FROM " + tName;
+                    strSQL = strSQL + " WHERE GroupCode = " + DBService.GetSqlGroupCodeS();
                     using (NpgsqlCommand cmd = service.GetCommand(strSQL))
                     {
                         using (NpgsqlDataReader rs = cmd.ExecuteReader())
