@@ -15,7 +15,7 @@ using Xunit;
 
 namespace NutritionService.Tests
 {
-    public class NutritionServiceTests
+    public partial class NutritionServiceTests
     {
         const string Group = "0000";
 

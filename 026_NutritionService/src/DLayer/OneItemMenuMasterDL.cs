@@ -599,7 +599,7 @@ namespace NutritionService.DLayer
                     if (oneItemMenuMaster.ImageFileName.Length > 0)
                     {
                         wkStr = PathService.ImageFileName(oneItemMenuMaster.ImageFileName);
-                        PhotoId = PhotoMasterManager.Save(10, oneItemMenuMaster.ImageFileName, wkStr);
+                        PhotoId = PhotoMasterManager.Save(10, wkStr, oneItemMenuMaster.ImageFileName);
                         oneItemMenuMaster.PhotoId = PhotoId;
                     }
                 }

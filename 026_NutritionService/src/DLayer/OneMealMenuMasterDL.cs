@@ -565,7 +565,7 @@ namespace NutritionService.DLayer
             if (oneMealMenuMaster.ImageFileName != null && oldphotoID == 0 && oneMealMenuMaster.ImageFileName.Length > 0)
             {
                 strFileName = PathService.ImageFileName(oneMealMenuMaster.ImageFileName);
-                oldphotoID = PhotoMasterManager.Save(20, oneMealMenuMaster.ImageFileName, strFileName);
+                oldphotoID = PhotoMasterManager.Save(20, strFileName, oneMealMenuMaster.ImageFileName);
                 oneMealMenuMaster.PhotoId = oldphotoID;
             }
 

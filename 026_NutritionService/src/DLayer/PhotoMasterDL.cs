@@ -56,7 +56,7 @@ namespace NutritionService.DLayer
             {
                 // Save stores its second argument in the filename column and opens the file named
                 // by its third.
-                Save(10, @"C:\ProgramData\GallaNia\栄養マイスターOnline\Pictures\" + fileName, fileName);
+                Save(10, fileName, @"C:\ProgramData\GallaNia\栄養マイスターOnline\Pictures\" + fileName);
             }
 
             _List.Clear();
@@ -79,7 +79,7 @@ namespace NutritionService.DLayer
             }
             foreach (string fileName in _List)
             {
-                Save(20, @"C:\ProgramData\GallaNia\栄養マイスターOnline\Pictures\" + fileName, fileName);
+                Save(20, fileName, @"C:\ProgramData\GallaNia\栄養マイスターOnline\Pictures\" + fileName);
             }
             return _photoId;
         }
@@ -102,7 +102,12 @@ namespace NutritionService.DLayer
             }
             // The bytes read come from the resized temp file, not the source. The same temp name
             // is reused on every call for a given format.
-            FileStream fs = new FileStream(ResizeImageWhileMaintainingAspectRatio(FileName), FileMode.Open, FileAccess.Read);
+            String resizedFile = ResizeImageWhileMaintainingAspectRatio(FileName);
+            if (resizedFile.Length == 0)
+            {
+                return 0;
+            }
+            FileStream fs = new FileStream(resizedFile, FileMode.Open, FileAccess.Read);
             BinaryReader br = new BinaryReader(new BufferedStream(fs));
 
             // The cast to int caps the read at 2 GB, far above anything a 420×350 image produces.
