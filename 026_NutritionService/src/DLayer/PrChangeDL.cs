@@ -42,7 +42,7 @@ namespace NutritionService.DLayer
             }
             catch (System.Exception err)
             {
-
+                throw;
             }
             return retList;
         }
