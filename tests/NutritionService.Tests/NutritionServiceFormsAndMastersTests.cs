@@ -16,6 +16,23 @@ namespace NutritionService.Tests
     public partial class NutritionServiceTests
     {
         [Fact]
+        public void MealTimesStayWhenANewOneCannotBeStored()
+        {
+            List<TimeZoneMaster> before = TimeZoneManager.GetList();
+            var zones = new List<TimeZoneMaster>
+            {
+                new TimeZoneMaster { TimeID = 1, TimeName = "朝" },
+                new TimeZoneMaster { TimeID = 2, TimeName = new string('昼', 21) },   // one longer than the column
+            };
+            try
+            {
+                Assert.False(TimeZoneManager.Add(zones));
+                Assert.Equal(before.Select(z => z.TimeName), TimeZoneManager.GetList().Select(z => z.TimeName));
+            }
+            finally { TimeZoneManager.Add(before); }
+        }
+
+        [Fact]
         public void AGifPictureIsNotStoredAndDoesNotStopTheSave()
         {
             string gif = Path.Combine(Path.GetTempPath(), "photo026.gif");

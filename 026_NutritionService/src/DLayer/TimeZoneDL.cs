@@ -79,27 +79,32 @@ namespace NutritionService.DLayer
                 timeNames.Add(tzList.TimeName ?? "");
             }
 
-            //DELETE文とINSERT文を一つづつ実行
-            for (int i = 0; i < strSQLs.Count; i++)
+            //DELETE文とINSERT文を一つのトランザクション内で一つづつ実行
+            try
             {
-                try
+                using (dbCommand = pService.GetCommand(strSQLs[0]))
+                using (NpgsqlTransaction tran = dbCommand.Connection.BeginTransaction())
                 {
-                    using (dbCommand = pService.GetCommand(strSQLs[i]))
+                    dbCommand.Transaction = tran;
+                    for (int i = 0; i < strSQLs.Count; i++)
                     {
+                        dbCommand.CommandText = strSQLs[i];
+                        dbCommand.Parameters.Clear();
                         if (timeNames[i] != null)
                         {
                             dbCommand.Parameters.AddWithValue("@TimeName", timeNames[i]);
                         }
                         dbCommand.ExecuteNonQuery();
                     }
+                    tran.Commit();
                 }
-                catch (Exception err)
-                {
-                    //エラーのログ  Serviceのため。
-                    LogTblManager.Save((int)MessageIndex.ERROR_MSG,
-                           this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, err.Message);
-                    return retVal;
-                }
+            }
+            catch (Exception err)
+            {
+                //エラーのログ  Serviceのため。
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG,
+                       this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, err.Message);
+                return retVal;
             }
             return true;
         }
