@@ -16,6 +16,19 @@ namespace NutritionService.Tests
     public partial class NutritionServiceTests
     {
         [Fact]
+        public void LineChartTakesTwoSeriesOverThreeVisits()
+        {
+            // As the personal report passes them: the series count (weight, obesity) before the visits.
+            using (var chart = new ChartLine())
+            {
+                string file = chart.SetGraph("LineTest", new[] { "4/1", "5/1", "6/1" }, new double[2, 3] { { 60, 61, 62 }, { 10, 11, 12 } }, 2, 3, 297, 203, 0, 200, 100);
+                File.Delete(file);
+                Assert.Equal(3, chart.GrathDt.Rows.Count);
+                Assert.Equal(new object[] { "6/1", 62.0, 12.0 }, chart.GrathDt.Rows[2].ItemArray);
+            }
+        }
+
+        [Fact]
         public void MealTimesStayWhenANewOneCannotBeStored()
         {
             List<TimeZoneMaster> before = TimeZoneManager.GetList();

@@ -28,10 +28,11 @@ namespace NutritionService.Forms
 
         /// <summary>
         /// Adds one value column and one series per ColNum, up to 10. Row i takes name[i] and
-        /// val[s, i] for each series s, with i running up to ColNum. A ColNum below 1 or above 10
-        /// adds no rows, giving an empty chart.
+        /// val[s, i] for each series s, with i running up to RowNum. A ColNum below 1 or above 10
+        /// adds no rows, giving an empty chart. The callers pass the series count (the first
+        /// dimension of val) before the number of points, so ColNum comes first.
         /// </summary>
-        public string SetGraph(string GraphFile, string[] name, double [,] val, int RowNum, int ColNum, int w, int h, double ValMin, double ValMax, double ValUnit)
+        public string SetGraph(string GraphFile, string[] name, double [,] val, int ColNum, int RowNum, int w, int h, double ValMin, double ValMax, double ValUnit)
         {
             // This is the category column for the X axis, bound by name below.
             GrathDt.Columns.Add("Beverages", typeof(string));
@@ -75,7 +76,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 1)
             {
-                for(int i=0;i<ColNum;i++)
+                for(int i=0;i<RowNum;i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0,i]);
                 }
@@ -83,7 +84,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 2)
             {
-                for (int i = 0; i < ColNum; i++)
+                for (int i = 0; i < RowNum; i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0, i], val[1,i]);
                 }
@@ -91,7 +92,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 3)
             {
-                for (int i = 0; i < ColNum; i++)
+                for (int i = 0; i < RowNum; i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0, i], val[1, i], val[2, i]);
                 }
@@ -99,7 +100,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 4)
             {
-                for (int i = 0; i < ColNum; i++)
+                for (int i = 0; i < RowNum; i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0, i], val[1, i], val[2, i], val[3,i]);
                 }
@@ -107,7 +108,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 5)
             {
-                for (int i = 0; i < ColNum; i++)
+                for (int i = 0; i < RowNum; i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0, i], val[1, i], val[2, i], val[3, i], val[4, i]);
                 }
@@ -115,7 +116,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 6)
             {
-                for (int i = 0; i < ColNum; i++)
+                for (int i = 0; i < RowNum; i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0, i], val[1, i], val[2, i], val[3, i], val[4, i], val[5, i]);
                 }
@@ -123,7 +124,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 7)
             {
-                for (int i = 0; i < ColNum; i++)
+                for (int i = 0; i < RowNum; i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0, i], val[1, i], val[2, i], val[3, i], val[4, i], val[5, i], val[6, i]);
                 }
@@ -131,7 +132,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 8)
             {
-                for (int i = 0; i < ColNum; i++)
+                for (int i = 0; i < RowNum; i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0, i], val[1, i], val[2, i], val[3, i], val[4, i], val[5, i], val[6, i], val[7, i]);
                 }
@@ -139,7 +140,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 9)
             {
-                for (int i = 0; i < ColNum; i++)
+                for (int i = 0; i < RowNum; i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0, i], val[1, i], val[2, i], val[3, i], val[4, i], val[5, i], val[6, i], val[7, i], val[8, i]);
                 }
@@ -147,7 +148,7 @@ namespace NutritionService.Forms
 
             if (ColNum == 10)
             {
-                for (int i = 0; i < ColNum; i++)
+                for (int i = 0; i < RowNum; i++)
                 {
                     GrathDt.Rows.Add(name[i], val[0, i], val[1, i], val[2, i], val[3, i], val[4, i], val[5, i], val[6, i], val[7, i], val[8, i], val[9, i]);
                 }
