@@ -159,10 +159,9 @@ namespace NutritionService.Forms
                     break;
             }
             this.PieChart.Legend.Position = Position.Right;
-            // The bitmap takes the primary screen's size, but the chart is drawn only into its
-            // top-left w by h area. The saved picture therefore keeps the full screen size around
-            // the chart.
-            Bitmap bitmap = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height); // 解像度
+            // The bitmap takes the chart's w by h size, so the saved picture holds just the
+            // chart.
+            Bitmap bitmap = new Bitmap(PieChart.Width, PieChart.Height); // 解像度
             PieChart.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, PieChart.Width, PieChart.Height));
             // PathService.Temp() is joined without a separator, so any separator must end its
             // return value. hh is the 12-hour clock: GraphFile "pie" at 15:04:09 gives
