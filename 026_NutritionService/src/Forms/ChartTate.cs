@@ -127,6 +127,16 @@ namespace NutritionService.Forms
                     {
                         Dt.Rows.Add(name[i], val[0, i], val[1, i], val[2, i], val[3, i], val[4, i]);
                     }
+                    if (ColNum > 5 && ColNum <= 10)
+                    {
+                        object[] cells = new object[ColNum + 1];
+                        cells[0] = name[i];
+                        for (int c = 0; c < ColNum; c++)
+                        {
+                            cells[c + 1] = val[c, i];
+                        }
+                        Dt.Rows.Add(cells);
+                    }
                 }
                 else
                 {
@@ -149,6 +159,15 @@ namespace NutritionService.Forms
                     if (ColNum == 5)
                     {
                         Dt.Rows.Add(val[0, i], val[1, i], val[2, i], val[3, i], val[4, i]);
+                    }
+                    if (ColNum > 5 && ColNum <= 10)
+                    {
+                        object[] cells = new object[ColNum];
+                        for (int c = 0; c < ColNum; c++)
+                        {
+                            cells[c] = val[c, i];
+                        }
+                        Dt.Rows.Add(cells);
                     }
                 }
             }
@@ -185,6 +204,12 @@ namespace NutritionService.Forms
                 C1.Win.Chart.Series series5 = new C1.Win.Chart.Series();
                 this.GraphLine.Series.Add(series5);
                 series5.Binding = "Units Val5";
+            }
+            for (int c = 6; c <= ColNum && c <= 10; c++)
+            {
+                C1.Win.Chart.Series seriesN = new C1.Win.Chart.Series();
+                this.GraphLine.Series.Add(seriesN);
+                seriesN.Binding = "Units Val" + c;
             }
 
             GraphLine.AxisY.AxisLine = true;
