@@ -16,6 +16,19 @@ namespace NutritionService.Tests
     public partial class NutritionServiceTests
     {
         [Fact]
+        public void ClosingAConfirmationWithoutItsButtonsAnswersNo()
+        {
+            bool first = false, second = true;
+            TestForms.WhileModal(() => first = DisplayMessage.ShowDialogMessage(0, "C3024", MessageType.Confirmation),
+                f => ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick());
+            Assert.True(first);
+
+            // The next dialog is closed by the window, not by はい or いいえ.
+            TestForms.WhileModal(() => second = DisplayMessage.ShowDialogMessage(0, "C3024", MessageType.Confirmation), f => f.Close());
+            Assert.False(second);
+        }
+
+        [Fact]
         public void LineChartTakesTwoSeriesOverThreeVisits()
         {
             // As the personal report passes them: the series count (weight, obesity) before the visits.

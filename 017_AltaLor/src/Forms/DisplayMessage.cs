@@ -51,6 +51,7 @@ namespace AltaLor.Forms
 
         private void DisplayMessage_Load(object sender, EventArgs e)
         {
+            result = false;
             this.lblMessage.Text = message;
 
             // Single-button layouts put OK at x=140. Confirmation puts OK at x=105 and Cancel at

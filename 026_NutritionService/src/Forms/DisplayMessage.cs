@@ -80,6 +80,7 @@ namespace NutritionService.Forms
         private void DisplayMessage_Load(object sender, EventArgs e)
         {
             // Message types not handled below keep the designer layout and show both buttons.
+            result = false;
             lblMessage.Text = message;
             //センタリング
             Point OkOnly = new Point(140, 155);
@@ -161,7 +162,7 @@ namespace NutritionService.Forms
         {
 
             // Only the two buttons set result. Closing the form any other way leaves result at
-            // whatever the last dialog set.
+            // false, as cleared in Load.
             result = false;
             //ダイアログを閉じる
             this.Close();
