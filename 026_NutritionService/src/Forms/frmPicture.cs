@@ -131,7 +131,7 @@ namespace NutritionService.Forms
 			if (this.lbxFiles.SelectedItem != null)
 			{
 				string path = this.root + "\\" + this.lbxFiles.SelectedItem;
-				CtrlService.SetImage(this.pictureBox1, path, false);
+				this.GetPicture(path);
 			}
 		}
 		private void lbxFiles_DoubleClick(object sender, EventArgs e)
