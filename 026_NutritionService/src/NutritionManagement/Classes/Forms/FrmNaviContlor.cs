@@ -334,9 +334,9 @@ namespace NutritionManagement.Classes.Forms
         public int GetSyoriId(int kbn)
         {
             // Returns the position of the first entry with this SyoriKbn. For entries 3, 5, 7 and
-            // kbn 5 it returns 1. When none match, kbn itself is returned.
+            // kbn 5 it returns 1. When none match, 0 (the first entry) is returned.
             int ret = 0;
-            int id = kbn;
+            int id = 0;
             foreach (NaviSyoriData ndata in NaviSyoriList)
             {
                 if (ndata.SyoriKbn == kbn)
