@@ -425,5 +425,22 @@ namespace NutritionOrder.Tests
             master.FindForm().Close();
             Assert.Equal("病棟A 病棟B", TestDb.Scalar(Db, "SELECT string_agg(numdenname, ' ' ORDER BY sortid) FROM OrNumDenInfo WHERE groupcode = 'T023'"));
         }
+
+        [Fact]
+        public void AMealCountSlipIsWrittenOnceWhenAnotherGroupHasTheSameDivisionAndSlip()
+        {
+            Seed();
+            TestDb.Execute(Db, "UPDATE OrKindInfo SET kbn2 = '◎' WHERE groupcode = 'T023';" +
+                "INSERT INTO OrKindKbnInfo (groupcode, kindkbnid, sortid, kindkbnname) VALUES ('T023', 2, 2, '特別食'), ('T23X', 2, 2, '特別食');" +
+                "INSERT INTO OrKindInfo (groupcode, foodkindid, foodkindname, sortid, kbn2) VALUES ('T23X', 9023, '試験発注食', 1, '◎');" +
+                "INSERT INTO OrNumDenInfo (groupcode, numdenid, sortid, numdenname) VALUES ('T23X', 1, 1, '病棟A')");
+            var date = new DateTime(2030, 3, 28);
+            // 試験の一日 followed by another menu (written when the menu changes), then on its own (written at the end)
+            Assert.True(NutritionOrder.BLogic.OneDayNumberOfFoodSlipManager.DataAdd("T023", new List<int> { 902301, 0 }, new List<int> { 2, 2 },
+                new List<int> { 20, 20 }, new List<string> { "特別食", "特別食" }, "病棟A", date));
+            Assert.True(NutritionOrder.BLogic.OneDayNumberOfFoodSlipManager.DataAdd("T023", new List<int> { 902301 }, new List<int> { 2 },
+                new List<int> { 20 }, new List<string> { "特別食" }, "病棟A", date));
+            Assert.Equal(2L, TestDb.Scalar(Db, "SELECT count(*) FROM OrDayNumDen WHERE groupcode = 'T023'"));
+        }
     }
 }

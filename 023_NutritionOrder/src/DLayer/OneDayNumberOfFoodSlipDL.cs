@@ -211,7 +211,7 @@ namespace NutritionOrder.DLayer
                             // INSERT ... SELECT writes one row for each match of the join, so a
                             // combination with no match writes nothing.
                             sqlCommand += " FROM OrNumDenInfo, OrKindKbnInfo, OrKindInfo INNER JOIN OneDayMenuData ON OrKindInfo.FoodKindId = OneDayMenuData.FoodKindCode";
-                            sqlCommand += " WHERE (" + DBService.SetWhereGroupCode("OrKindKbnInfo", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OneDayMenuData", pGroupCode) + " AND ((((OrKindKbnInfo.SortId)=1) AND ((OrKindInfo.Kbn1)='◎')) OR (((OrKindKbnInfo.SortId)=2) AND ((OrKindInfo.Kbn2)='◎')) OR (((OrKindKbnInfo.SortId)=3) AND ((OrKindInfo.Kbn3)='◎')) OR (((OrKindKbnInfo.SortId)=4) AND ((OrKindInfo.Kbn4)='◎')) OR (((OrKindKbnInfo.SortId)=5) AND ((OrKindInfo.Kbn5)='◎'))))";
+                            sqlCommand += " WHERE (" + DBService.SetWhereGroupCode("OrNumDenInfo", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OrKindKbnInfo", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OrKindInfo", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OneDayMenuData", pGroupCode) + " AND ((((OrKindKbnInfo.SortId)=1) AND ((OrKindInfo.Kbn1)='◎')) OR (((OrKindKbnInfo.SortId)=2) AND ((OrKindInfo.Kbn2)='◎')) OR (((OrKindKbnInfo.SortId)=3) AND ((OrKindInfo.Kbn3)='◎')) OR (((OrKindKbnInfo.SortId)=4) AND ((OrKindInfo.Kbn4)='◎')) OR (((OrKindKbnInfo.SortId)=5) AND ((OrKindInfo.Kbn5)='◎'))))";
                             sqlCommand += " AND OneDayMenuData.OneDayMenuID=" + view.一日献立情報ID;
                             sqlCommand += " AND OrKindKbnInfo.KindKbnName=@kindKbnName";
                             sqlCommand += " AND  OrNumDenInfo.NumDenName=@numDenName";
@@ -366,7 +366,7 @@ namespace NutritionOrder.DLayer
                     sqlCommand += " " + rTemp.間食食数 + ",";
                     sqlCommand += " " + rTemp.間食食数予備 + DBService.GetSqlInsertAdd();
                     sqlCommand += " FROM OrNumDenInfo, OrKindKbnInfo, OrKindInfo INNER JOIN OneDayMenuData ON OrKindInfo.FoodKindId = OneDayMenuData.FoodKindCode";
-                    sqlCommand += " WHERE (" + DBService.SetWhereGroupCode("OrNumDenInfo", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OneDayMenuData", pGroupCode) + " AND ((((OrKindKbnInfo.SortId)=1) AND ((OrKindInfo.Kbn1)='◎')) OR (((OrKindKbnInfo.SortId)=2) AND ((OrKindInfo.Kbn2)='◎')) OR (((OrKindKbnInfo.SortId)=3) AND ((OrKindInfo.Kbn3)='◎')) OR (((OrKindKbnInfo.SortId)=4) AND ((OrKindInfo.Kbn4)='◎')) OR (((OrKindKbnInfo.SortId)=5) AND ((OrKindInfo.Kbn5)='◎'))))";
+                    sqlCommand += " WHERE (" + DBService.SetWhereGroupCode("OrNumDenInfo", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OrKindKbnInfo", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OrKindInfo", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OneDayMenuData", pGroupCode) + " AND ((((OrKindKbnInfo.SortId)=1) AND ((OrKindInfo.Kbn1)='◎')) OR (((OrKindKbnInfo.SortId)=2) AND ((OrKindInfo.Kbn2)='◎')) OR (((OrKindKbnInfo.SortId)=3) AND ((OrKindInfo.Kbn3)='◎')) OR (((OrKindKbnInfo.SortId)=4) AND ((OrKindInfo.Kbn4)='◎')) OR (((OrKindKbnInfo.SortId)=5) AND ((OrKindInfo.Kbn5)='◎'))))";
                     sqlCommand += " AND OneDayMenuData.OneDayMenuID=" + rTemp.一日献立情報ID;
                     sqlCommand += " AND OrKindKbnInfo.KindKbnName=@kindKbnName";
                     sqlCommand += " AND  OrNumDenInfo.NumDenName=@numDenName";
