@@ -136,5 +136,30 @@ namespace NutritionPersonalInf.Tests
             Assert.Equal(1, grid.Rows.Count);
             panel.FindForm().Close();
         }
+
+        [Fact]
+        public void TheFrailtyPanelListsOnlyTheBloodValuesOfTheChosenPeriod()
+        {
+            int[] ids = Seed("山田太郎", new DateTime(2024, 6, 1));
+            var panel = Show(new InfoFlail());
+            panel.int個人情報データID = ids[0];
+            var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(panel, "c1HistoryGrd");
+            var from = Field<Date>(panel, "dayDateFrom");
+            from.Value = new DateTime(2024, 5, 1);
+            Assert.Equal("2024/06/01", grid[1, 1]);
+            from.Value = new DateTime(2024, 7, 1);
+            Assert.Equal(1, grid.Rows.Count);
+            panel.FindForm().Close();
+        }
+
+        [Fact]
+        public void AFrailtyDayShowsNoAlbuminTargetWhereNoneIsSet()
+        {
+            var panel = Show(new InfoFlail());
+            Click(panel, "btnDate1_Click");
+            var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(panel, "c1FlexGrid1");
+            Assert.Equal(0.0, Convert.ToDouble(grid[1, 5]));
+            panel.FindForm().Close();
+        }
     }
 }

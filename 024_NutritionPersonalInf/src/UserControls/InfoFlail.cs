@@ -353,9 +353,9 @@ namespace NutritionPersonalInf.UserControls
             fstrIngredientTomato fstr = new fstrIngredientTomato();
             fintIngredientTomato fint = new fintIngredientTomato();
             // The totals are rounded to the digit counts in fintIngredientTomato, formatted with
-            // the matching fstr pattern, and written to intake column 3 of rows 11 and 12.
-            c1FlexGrid1.SetData(11, 3, MathService.Round(U, fint.n6).ToString(fstr.n6));
-            c1FlexGrid1.SetData(12, 3, MathService.Round(N, fint.n3).ToString(fstr.n3));
+            // the matching fstr pattern, and written to intake column 3 of rows 14 and 15.
+            c1FlexGrid1.SetData(14, 3, MathService.Round(U, fint.n6).ToString(fstr.n6));
+            c1FlexGrid1.SetData(15, 3, MathService.Round(N, fint.n3).ToString(fstr.n3));
         }
 
         //-------------------------------------------------------------------------
@@ -604,6 +604,7 @@ namespace NutritionPersonalInf.UserControls
             // each record. Columns 1–5 are the date as yyyy/MM/dd, albumin, total cholesterol,
             // hemoglobin and muscle.
             int row = 1;
+            c1HistoryGrd.Rows.Count = 1;
             foreach (PersonalHistoryData body in bodyList)
             {
                 c1HistoryGrd.Rows.Count = row + 1;
@@ -1918,49 +1919,47 @@ namespace NutritionPersonalInf.UserControls
         /// </summary>
         public void getTargetMokuhyou()
         {
-            // Reads column 5 of c1FlexGrid1, rows 1–39. Empty cells come back as 0.
+            // Reads column 5 of c1FlexGrid1, rows 1–5 and 9–42. Empty cells come back as 0.
             c1FlexGrid1.Refresh();
             mokuAlbumin = GetTargetCell(1);                    // 血清アルブミン目標値
             mokuCholesterol = GetTargetCell(2);                // 血清総コレステロール目標値
             mokuHemoglobin = GetTargetCell(3);                 // 血清ヘモグロビン目標値
             mokuCalorie = GetTargetCell(4);                    // エネルギー目標値
             mokuProtein = GetTargetCell(5);                    // たんぱく質目標値
-            mokuCalcium = GetTargetCell(6);                    // カルシウム目標値
-            mokuVitaminD = GetTargetCell(7);                   // ビタミンD目標値
-            mokuFatty = GetTargetCell(8);                      // 脂質目標値
-            mokuCarbohydrate = GetTargetCell(9);               // 炭水化物目標値
-            mokuFattyAcidSaturation = GetTargetCell(10);       // 飽和脂肪酸目標値
-            mokuDocosapentaenoicAcidn6 = GetTargetCell(11);
-            mokuDocosapentaenoicAcidn3 = GetTargetCell(12);
-            mokuCholestrol = GetTargetCell(13);
-            mokuDietaryFiberGrosscheckData = (c1FlexGrid1.GetData(14, 5) == null)
-                ? 0
-                : NMService.ConvertToDouble(c1FlexGrid1.GetData(14, 5).ToString());
-            mokuVitaminB1 = GetTargetCell(15);
-            mokuVitaminB2 = GetTargetCell(16);
-            mokuNiacin = GetTargetCell(17);
-            mokuNiacinEquivalent = GetTargetCell(18);
-            mokuVitaminB6 = GetTargetCell(19);
-            mokuFolicAcid = GetTargetCell(20);
-            mokuVitaminB12 = GetTargetCell(21);
-            mokuBiotin = GetTargetCell(22);
-            mokuPantothenicAcid = GetTargetCell(23);
-            mokuVitaminC = GetTargetCell(24);
-            mokuRetinolEquivalance = GetTargetCell(25);
-            mokuVitaminE = GetTargetCell(26);
-            mokuVitaminK = GetTargetCell(27);
-            mokuMagnesium = GetTargetCell(28);
-            mokuPhosphorus = GetTargetCell(29);
-            mokuChromium = GetTargetCell(30);
-            mokuMolybdenum = GetTargetCell(31);
-            mokuManganese = GetTargetCell(32);
-            mokuIron = GetTargetCell(33);
-            mokuCopper = GetTargetCell(34);
-            mokuZinc = GetTargetCell(35);
-            mokuCeric = GetTargetCell(36);
-            mokuIodine = GetTargetCell(37);
-            mokuSodium = GetTargetCell(38);
-            mokuPotassium = GetTargetCell(39);
+            mokuCalcium = GetTargetCell(9);                    // カルシウム目標値
+            mokuVitaminD = GetTargetCell(10);                  // ビタミンD目標値
+            mokuFatty = GetTargetCell(11);                     // 脂質目標値
+            mokuCarbohydrate = GetTargetCell(12);              // 炭水化物目標値
+            mokuFattyAcidSaturation = GetTargetCell(13);       // 飽和脂肪酸目標値
+            mokuDocosapentaenoicAcidn6 = GetTargetCell(14);
+            mokuDocosapentaenoicAcidn3 = GetTargetCell(15);
+            mokuCholestrol = GetTargetCell(16);
+            mokuDietaryFiberGrosscheckData = GetTargetCell(17);
+            mokuVitaminB1 = GetTargetCell(18);
+            mokuVitaminB2 = GetTargetCell(19);
+            mokuNiacin = GetTargetCell(20);
+            mokuNiacinEquivalent = GetTargetCell(21);
+            mokuVitaminB6 = GetTargetCell(22);
+            mokuFolicAcid = GetTargetCell(23);
+            mokuVitaminB12 = GetTargetCell(24);
+            mokuBiotin = GetTargetCell(25);
+            mokuPantothenicAcid = GetTargetCell(26);
+            mokuVitaminC = GetTargetCell(27);
+            mokuRetinolEquivalance = GetTargetCell(28);
+            mokuVitaminE = GetTargetCell(29);
+            mokuVitaminK = GetTargetCell(30);
+            mokuMagnesium = GetTargetCell(31);
+            mokuPhosphorus = GetTargetCell(32);
+            mokuChromium = GetTargetCell(33);
+            mokuMolybdenum = GetTargetCell(34);
+            mokuManganese = GetTargetCell(35);
+            mokuIron = GetTargetCell(36);
+            mokuCopper = GetTargetCell(37);
+            mokuZinc = GetTargetCell(38);
+            mokuCeric = GetTargetCell(39);
+            mokuIodine = GetTargetCell(40);
+            mokuSodium = GetTargetCell(41);
+            mokuPotassium = GetTargetCell(42);
         }
 
         private double GetTargetCell(int row)
@@ -2253,19 +2252,19 @@ namespace NutritionPersonalInf.UserControls
         }
         private void btnDate3_Click(object sender, EventArgs e)
         {
-            SetDataBalance(m_DayMenuID[2], 2);
+            SetDataBalance(m_DayMenuID[2], 3);
             m_DayId = 3;
             btnDate3.Enabled = false;
         }
         private void btnDate4_Click(object sender, EventArgs e)
         {
-            SetDataBalance(m_DayMenuID[3], 2);
+            SetDataBalance(m_DayMenuID[3], 4);
             m_DayId = 4;
             btnDate4.Enabled = false;
         }
         private void btnDate5_Click(object sender, EventArgs e)
         {
-            SetDataBalance(m_DayMenuID[4], 2);
+            SetDataBalance(m_DayMenuID[4], 5);
             m_DayId = 5;
             btnDate5.Enabled = false;
         }
@@ -2313,8 +2312,8 @@ namespace NutritionPersonalInf.UserControls
                 // Each of these assignments redraws a chart, so the chart is drawn several times
                 // during one reload.
                 this.foodAminoIngredient = aminoIngredient;
-                this.foodFattyIngredient = fattyIngredient;
                 this.SetfoodTomatoIngredient(tomatoIngredient, fattyIngredient);
+                this.foodFattyIngredient = fattyIngredient;
                 this.foodCarIngredient = carIngredient;
             }
             else
@@ -2419,8 +2418,8 @@ namespace NutritionPersonalInf.UserControls
                         ref carIngredient);
 
                     this.foodAminoIngredient = aminoIngredient;
-                    this.foodFattyIngredient = fattyIngredient;
                     this.SetfoodTomatoIngredient(tomatoIngredient,fattyIngredient);
+                    this.foodFattyIngredient = fattyIngredient;
                     this.foodCarIngredient = carIngredient;
 
                     setSelectData(DayId);
@@ -2676,7 +2675,6 @@ namespace NutritionPersonalInf.UserControls
                     c1FlexGrid1[i2, 7] = 0;
                 }
             }
-            c1FlexGrid1.SetData(1, 5, 5000);
             c1FlexGrid1.Refresh();
         }
 
