@@ -125,5 +125,15 @@ namespace NutritionService.Tests
             Assert.Equal(3, FoodIngredientFattyManager.GetItem(99262).ButyricAcid);
             Assert.Equal(9, FoodIngredientTomatoManager.GetItem(99262).Calorie);
         }
+
+        [Fact]
+        public void CallsThatOpenTheConnectionCloseItOnEveryPath()
+        {
+            DBService.DisposeConnection();
+            Assert.Equal(-1, WeekMenuMasterManager.Update(Group, "026無い週", new DateTime(2024, 7, 1), new List<int>()));
+            Assert.Null(DBService.conPosGre);
+            OneItemMenuMasterManager.Delete(Group, 99263);
+            Assert.Null(DBService.conPosGre);
+        }
     }
 }

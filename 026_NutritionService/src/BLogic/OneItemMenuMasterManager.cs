@@ -462,12 +462,15 @@ namespace NutritionService.BLogic
         /// </summary>
         public static bool Delete(string pGroupCode, int ItemMenuId)
         {
-            // The connection opened here is never closed in this method, unlike the other methods.
             bool intRetCount = false;
             bool ChkConFlg = DBService.GetConnection();
             using (OneItemMenuMasterDL ObjOneItemMenuMasterDL = new OneItemMenuMasterDL())
             {
                 intRetCount = ObjOneItemMenuMasterDL.Delete(pGroupCode, ItemMenuId);
+            }
+            if (ChkConFlg)
+            {
+                DBService.DisposeConnection();
             }
             return intRetCount;
         }
