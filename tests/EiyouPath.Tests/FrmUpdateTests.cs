@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EiyouPath.Tests
 {
-    /// <summary>The updater on a data file of revision 1 (003_EiyouPath/MeisterV50.sql), found through the
+    /// <summary>The updater on a data file of revision 1 (EiyouPath/MeisterV50.sql), found through the
     /// registry value AccessIntelligentV50\DB as the program finds it.</summary>
     [Collection("registry")]
     public class FrmUpdateTests : IDisposable
