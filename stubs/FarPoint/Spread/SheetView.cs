@@ -26,7 +26,7 @@ namespace FarPoint.Win.Spread
         public SheetView()
         {
             Cells = new Cells(this);
-            Models = new SheetModels(this);
+            Models = new DocumentModels(this);
         }
 
         /// <summary>Raised when the sheet changes, so that the spread redraws.</summary>
@@ -34,7 +34,7 @@ namespace FarPoint.Win.Spread
 
         public string SheetName { get; set; } = "Sheet1";
         public Cells Cells { get; }
-        public SheetModels Models { get; }
+        public DocumentModels Models { get; }
         public PrintInfo PrintInfo { get; set; } = new PrintInfo();
         public GridLine HorizontalGridLine { get; set; } = new GridLine(GridLineType.Flat);
         public GridLine VerticalGridLine { get; set; } = new GridLine(GridLineType.Flat);
