@@ -1,5 +1,6 @@
-// Stand-in for Microsoft.Office.Interop.Excel.RangeIndexer: the indexed property Worksheet.Range[Cell1, Cell2]
-// (get_Range in the interop), over an address such as "B2" or "A6:M8", or the block from Cell1 to Cell2.
+// Part of the Excel interop stand-in: the indexed property Worksheet.Range[Cell1, Cell2] (get_Range in the interop),
+// over an address such as "B2" or "A6:M8", or the block from Cell1 to Cell2. The interop has no such type: C# declares
+// no indexed property, so Range returns this indexer, which callers write the same way.
 using System;
 using NPOI.SS.Util;
 
