@@ -172,18 +172,18 @@ namespace EiyouPath
 			OleDbConnection Cnn = null;		//c# add
 			OleDbDataReader reader = null;	//c# mod
 
-			Cnn    = this.m_conn;											// #6/#10
+			Cnn    = this.m_conn;
 
 			// MAX over an empty VerMnt table yields one NULL row, which leaves the revision at 0.
-			string strSql = "SELECT MAX(Rev) AS Reve FROM VerMnt";			// バージョン番号取得 #6/#10 ※とりあえず、VerMntからの取得
+			string strSql = "SELECT MAX(Rev) AS Reve FROM VerMnt";			// バージョン番号取得 ※とりあえず、VerMntからの取得
 
 			try
 			{
-				OleDbCommand icmd = new OleDbCommand(strSql, Cnn);			// #6/#10
+				OleDbCommand icmd = new OleDbCommand(strSql, Cnn);
 				
 				Cnn.Open();
 
-                reader = icmd.ExecuteReader();								// #6/#10
+                reader = icmd.ExecuteReader();
 
 				if(reader.Read())
 				{
@@ -217,8 +217,8 @@ namespace EiyouPath
 			}
 			finally
 			{
-				if(Cnn != null)		Cnn.Close();							// #6/#10
-				if(reader != null)	reader.Close();							// #6/#10
+				if(Cnn != null)		Cnn.Close();
+				if(reader != null)	reader.Close();
 			}
         }
 

@@ -113,7 +113,7 @@ namespace EiyouPath.Service.Classes
             // Removes the image folder prefix wherever it appears, so a full path under
             // ImageRoot() turns back into its relative name; paths elsewhere are only trimmed.
             string root = ImageRoot();
-            string ImageFileName = string.IsNullOrEmpty(root) ? strImageFileName.Trim() : strImageFileName.Replace(root, "").Trim();             // #2017 +I- cc
+            string ImageFileName = string.IsNullOrEmpty(root) ? strImageFileName.Trim() : strImageFileName.Replace(root, "").Trim();
 			return ImageFileName;
         }
 
