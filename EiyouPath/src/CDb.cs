@@ -86,11 +86,9 @@ namespace EiyouPath
         
         public static string ChangeString( string r_strOriginal )
         {
-            string strRe = "";
             // Single quotes become backticks so a value pasted into SQL text cannot end the string
             // literal; the stored text keeps the backtick.
-            strRe = r_strOriginal.Replace("'", "`");
-			return strRe;
+            return r_strOriginal.Replace("'", "`");
         }
         /// <summary>
         /// テーブルの存在チェック

@@ -314,13 +314,8 @@ namespace EiyouPath.Service.Classes
         /// <returns>置換した文字列</returns>
         public static String ChangeString(String r_strOriginal)
         {
-            String strChanged = "";
-
             //まずシングルコーテーションを置換する
-            strChanged = r_strOriginal.Replace("'", "`");
-
-            //置換した文字列を返す
-            return strChanged;
+            return r_strOriginal.Replace("'", "`");
         }
 		#endregion
 

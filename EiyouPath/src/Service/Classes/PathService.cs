@@ -53,8 +53,7 @@ namespace EiyouPath.Service.Classes
         public static string UploadImagePath() {
             // Same trailing separator rule applies to the Pictures value; "C:\Img\" gives
             // "C:\Img\USER\".
-            string targetPath = ImageRoot() + @"USER\";
-            return targetPath;
+            return ImageRoot() + @"USER\";
         }
 
         public static string AppRoot()
@@ -90,7 +89,7 @@ namespace EiyouPath.Service.Classes
 
         public static string FullImageFile(string strImageFileName)
 		{
-			string strRe = System.Convert.ToString(strImageFileName);
+			string strRe = strImageFileName;
 
 			// A name without a colon is treated as relative to the image folder; "a.jpg" becomes
 			// ImageRoot() + "a.jpg", while "C:\x\a.jpg" is kept.
@@ -113,8 +112,7 @@ namespace EiyouPath.Service.Classes
             // Removes the image folder prefix wherever it appears, so a full path under
             // ImageRoot() turns back into its relative name; paths elsewhere are only trimmed.
             string root = ImageRoot();
-            string ImageFileName = string.IsNullOrEmpty(root) ? strImageFileName.Trim() : strImageFileName.Replace(root, "").Trim();
-			return ImageFileName;
+            return string.IsNullOrEmpty(root) ? strImageFileName.Trim() : strImageFileName.Replace(root, "").Trim();
         }
 
 

@@ -86,12 +86,8 @@ namespace EiyouPathV50.Service.BObject
 		/// <returns>加工後文字列</returns>
         public static string ChangeString(string r_strOriginal)
         {
-            string strRet = "";
-
             //シングルクオートをバッククオートに変換する。
-            strRet = r_strOriginal.Replace("'", "`");
-
-            return strRet;
+            return r_strOriginal.Replace("'", "`");
         }
 
         #endregion 一般関数

@@ -237,9 +237,7 @@ namespace EiyouPathV50.Service.Classes
 		/// <returns>変換後の文字列</returns>
 		public static string ChangeString(string r_strOriginal)
 		{
-			string r_strTarget = "";
-			r_strTarget = r_strOriginal.Replace("'", "`");
-			return r_strTarget;
+			return r_strOriginal.Replace("'", "`");
 		}
 
 		/// <summary>
