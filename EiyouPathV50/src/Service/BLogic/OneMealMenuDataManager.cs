@@ -134,25 +134,25 @@ namespace EiyouPathV50.Service.BLogic
         {
             // The data layer is disposed before the detail lookup, so the master load below runs
             // on a separate data-layer instance.
-            OneMealMenuData obj;
+            OneMealMenuData mealMenuData;
             using (OneMealMenuDataDL dl = new OneMealMenuDataDL())
             {
-                obj = dl.GetItem(oneMealMenuDataId);
+                mealMenuData = dl.GetItem(oneMealMenuDataId);
             }
 
             // A missing record comes back as null; the detail lookup is skipped so null is
             // returned without dereferencing it.
-            if (obj != null)
+            if (mealMenuData != null)
             {
                 if (getDetailRecords)
                 {
                     // getDetailRecords is forwarded unchanged, so asking for details here also
                     // asks for the master's own detail records.
-                    obj.ObjOneMealMenuMaster = OneMealMenuMasterManager.GetItem(obj.MealMenuMasterID, getDetailRecords);
+                    mealMenuData.ObjOneMealMenuMaster = OneMealMenuMasterManager.GetItem(mealMenuData.MealMenuMasterID, getDetailRecords);
                 }
             }
 
-            return obj;
+            return mealMenuData;
         }
 
         #endregion

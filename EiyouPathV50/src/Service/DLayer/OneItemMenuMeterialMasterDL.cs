@@ -232,7 +232,7 @@ namespace EiyouPathV50.Service.DLayer
         public int Save(OneItemMenuMeterialMaster oneItemMenuMeterialMaster)
         {
             int contlor = 0;
-            object obj;
+            object maxId;
             string str;
             StringBuilder strCmd = new StringBuilder();
 
@@ -242,14 +242,14 @@ namespace EiyouPathV50.Service.DLayer
                 str = "SELECT MAX(OneItemMenuMaterialMasterID) FROM OneItemMenuMaterialMaster";
                 using (OleDbCommand cmd = new OleDbCommand(str, DBService.conMeister, DBService.trnMeister))
                 {
-                    obj = cmd.ExecuteScalar();
-                    if (obj == System.DBNull.Value)
+                    maxId = cmd.ExecuteScalar();
+                    if (maxId == System.DBNull.Value)
                     {
                         contlor = 0;
                     }
                     else
                     {
-                        contlor = Convert.ToInt32(obj.ToString());
+                        contlor = Convert.ToInt32(maxId.ToString());
                     }
                     contlor = contlor + 1;
                 }
@@ -284,7 +284,7 @@ namespace EiyouPathV50.Service.DLayer
         public int Save(int Id, OneItemMenuMeterialMaster oneItemMenuMeterialMaster)
         {
             int contlor = 0;
-            object obj;
+            object maxId;
             string str;
             StringBuilder strCmd = new StringBuilder();
 
@@ -296,14 +296,14 @@ namespace EiyouPathV50.Service.DLayer
                     DBService.conMeister,
                     DBService.trnMeister))
                 {
-                    obj = cmd.ExecuteScalar();
-                    if (obj == System.DBNull.Value)
+                    maxId = cmd.ExecuteScalar();
+                    if (maxId == System.DBNull.Value)
                     {
                         contlor = 0;
                     }
                     else
                     {
-                        contlor = Convert.ToInt32(obj.ToString());
+                        contlor = Convert.ToInt32(maxId.ToString());
                     }
                     contlor = contlor + 1;
                 }
@@ -369,7 +369,7 @@ namespace EiyouPathV50.Service.DLayer
         public int Update(OneItemMenuMeterialMaster oneItemMenuMeterialMaster)
         {
             int contlor = 0;
-            object obj;
+            object maxId;
             string str;
             StringBuilder strCmd = new StringBuilder();
 
@@ -381,14 +381,14 @@ namespace EiyouPathV50.Service.DLayer
                     DBService.conMeister,
                     DBService.trnMeister))
                 {
-                    obj = cmd.ExecuteScalar();
-                    if (obj == System.DBNull.Value)
+                    maxId = cmd.ExecuteScalar();
+                    if (maxId == System.DBNull.Value)
                     {
                         contlor = 0;
                     }
                     else
                     {
-                        contlor = Convert.ToInt32(obj.ToString());
+                        contlor = Convert.ToInt32(maxId.ToString());
                     }
                     contlor = contlor + 1;
                 }
@@ -695,8 +695,7 @@ namespace EiyouPathV50.Service.DLayer
                     DBService.conMeister,
                     DBService.trnMeister))
                 {
-                    object obj = cmd.ExecuteScalar();
-                    intResult = Convert.ToInt32(obj);
+                    intResult = Convert.ToInt32(cmd.ExecuteScalar());
                 }
                 return intResult;
             }

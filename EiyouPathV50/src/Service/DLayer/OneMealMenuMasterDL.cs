@@ -46,7 +46,7 @@ namespace EiyouPathV50.Service.DLayer
         #region 検索されて取得した self.allergyObject
         public OneMealMenuAllergy GetAllergyItem(int rOneMealMenuMasterID)
         {
-            OneMealMenuAllergy obj = null;
+            OneMealMenuAllergy allergy = null;
             try
             {
                 string strSQL = "SELECT OneMealMenuMaster.MealMenuMasterID, OneMealMenuMaster.MenuDate, OneMealMenuMaster.MenuName, FoodKindMaster.FoodKindName ";
@@ -59,7 +59,7 @@ namespace EiyouPathV50.Service.DLayer
                     {
                         if (dtrRecord.Read())
                         {
-                            obj = FillAllergyDataRecord(dtrRecord);
+                            allergy = FillAllergyDataRecord(dtrRecord);
                         }
                         dtrRecord.Close();
                     }
@@ -68,7 +68,7 @@ namespace EiyouPathV50.Service.DLayer
             catch
             {
             }
-            return obj;
+            return allergy;
         }
 
         #endregion
@@ -82,7 +82,7 @@ namespace EiyouPathV50.Service.DLayer
         /// </summary>
         public OneMealMenuMaster GetItem(int rOneMealMenuMasterID)
         {
-            OneMealMenuMaster obj = null;
+            OneMealMenuMaster mealMenuMaster = null;
             try
             {
                 string strSQL = "SELECT * FROM OneMealMenuMaster";
@@ -94,7 +94,7 @@ namespace EiyouPathV50.Service.DLayer
                     {
                         if (dtrRecord.Read())
                         {
-                            obj = FillDataRecord(dtrRecord);
+                            mealMenuMaster = FillDataRecord(dtrRecord);
                         }
                         dtrRecord.Close();
                     }
@@ -103,7 +103,7 @@ namespace EiyouPathV50.Service.DLayer
             catch
             {
             }
-            return obj;
+            return mealMenuMaster;
         }
         #endregion
 
@@ -116,7 +116,7 @@ namespace EiyouPathV50.Service.DLayer
         /// </summary>
         public OneMealMenuMaster GetItem(string rMenuName)
         {
-            OneMealMenuMaster obj = null;
+            OneMealMenuMaster mealMenuMaster = null;
             try
             {
                 string strSQL = "SELECT * FROM OneMealMenuMaster";
@@ -128,7 +128,7 @@ namespace EiyouPathV50.Service.DLayer
                     {
                         if (dtrRecord.Read())
                         {
-                            obj = FillDataRecord(dtrRecord);
+                            mealMenuMaster = FillDataRecord(dtrRecord);
                         }
                         dtrRecord.Close();
                     }
@@ -137,7 +137,7 @@ namespace EiyouPathV50.Service.DLayer
             catch
             {
             }
-            return obj;
+            return mealMenuMaster;
         }
         #endregion
 
@@ -836,13 +836,13 @@ namespace EiyouPathV50.Service.DLayer
                 //OneItemMenuMaster削除
                 if (list != null)
                 {
-                    foreach (OneItemMenuMaster obj in list)
+                    foreach (OneItemMenuMaster itemMenuMaster in list)
                     {
-                        if (obj.DisplayFlag == false)
+                        if (itemMenuMaster.DisplayFlag == false)
                         {
                             using (OneItemMenuMasterDL dlOneItemMenuMaster = new OneItemMenuMasterDL())
                             {
-                                if (dlOneItemMenuMaster.Delete(obj.OneItemMasterID) == false)
+                                if (dlOneItemMenuMaster.Delete(itemMenuMaster.OneItemMasterID) == false)
                                 {
                                     if (tFlg)
                                     {
@@ -1130,14 +1130,14 @@ namespace EiyouPathV50.Service.DLayer
         /// </summary>
         private OneMealMenuAllergy FillAllergyDataRecord(IDataRecord r_dtrRecord)
         {
-            OneMealMenuAllergy obj = new OneMealMenuAllergy();
+            OneMealMenuAllergy allergy = new OneMealMenuAllergy();
 
-            obj.OneMealMenuMasterID = DBService.GetInt("MealMenuMasterID", 0, r_dtrRecord);
-            obj.MealDate = DBService.GetDateTime("MenuDate", System.DateTime.Today, r_dtrRecord);
-            obj.MealMenuName = DBService.GetString("MenuName", "", r_dtrRecord);
-            obj.KindName = DBService.GetString("FoodKindName", "", r_dtrRecord);
+            allergy.OneMealMenuMasterID = DBService.GetInt("MealMenuMasterID", 0, r_dtrRecord);
+            allergy.MealDate = DBService.GetDateTime("MenuDate", System.DateTime.Today, r_dtrRecord);
+            allergy.MealMenuName = DBService.GetString("MenuName", "", r_dtrRecord);
+            allergy.KindName = DBService.GetString("FoodKindName", "", r_dtrRecord);
 
-            return obj;
+            return allergy;
         }
         #endregion
 
