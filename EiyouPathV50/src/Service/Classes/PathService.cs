@@ -110,7 +110,7 @@ namespace EiyouPathV50.Service.Classes
         /// <returns>画像ファイルのフルパス</returns>
         public static string FullImageFile(string strImageFileName)
         {
-            string file = System.Convert.ToString(strImageFileName);
+            string file = strImageFileName;
             // Any colon marks the name as already full, so drive paths are left unchanged. A name
             // without a colon is prefixed with the image root.
             if (file.IndexOf(":") < 0)

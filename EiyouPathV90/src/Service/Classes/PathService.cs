@@ -77,7 +77,7 @@ namespace EiyouPathV90.Service.Classes
         /// <summary>画像ファイル名フルパスを返却する。</summary>
 		public static string FullImageFile( string strImageFileName ){
 
-			String strFile = Convert.ToString( strImageFileName );
+			String strFile = strImageFileName;
 
 			if( strFile.IndexOf( @":" ) < 0 ){
 				strFile = ImageRoot() + @"" + strFile;
