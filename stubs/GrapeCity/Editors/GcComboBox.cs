@@ -66,10 +66,10 @@ namespace GrapeCity.Win.Editors
         public ContentAlignment ContentAlignment { get; set; }
         public new FlatStyleEx FlatStyle { get; set; }
         public bool UseCompatibleDrawing { get; set; }
-        public DropDownSettings DropDown { get; } = new DropDownSettings();
-        public ListHeaderPaneSettings ListHeaderPane { get; } = new ListHeaderPaneSettings();
-        public StatusBarSettings StatusBar { get; } = new StatusBarSettings();
-        public SpinSettings Spin { get; } = new SpinSettings();
+        public DropDown DropDown { get; } = new DropDown();
+        public ListHeaderPane ListHeaderPane { get; } = new ListHeaderPane();
+        public StatusBar StatusBar { get; } = new StatusBar();
+        public Spin Spin { get; } = new Spin();
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -25,7 +25,7 @@ namespace GrapeCity.Win.Editors
 
         public List<DateField> Fields { get; } = new List<DateField>();
         public List<DateDisplayField> DisplayFields { get; } = new List<DateDisplayField>();
-        public DropDownCalendarSettings DropDownCalendar { get; } = new DropDownCalendarSettings();
+        public DropDownCalendar DropDownCalendar { get; } = new DropDownCalendar();
         public SideButtonCollection SideButtons { get; }
         public MaxMinBehavior MaxMinBehavior { get; set; }
         public HighlightText HighlightText { get; set; }

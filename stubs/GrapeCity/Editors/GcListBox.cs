@@ -26,8 +26,8 @@ namespace GrapeCity.Win.Editors
 
         public new ListColumnCollection Columns { get; } = new ListColumnCollection();
         public new ListItemCollection Items { get; }
-        public new GridLinesSettings GridLines { get; } = new GridLinesSettings();
-        public ListHeaderPaneSettings ListHeaderPane { get; } = new ListHeaderPaneSettings();
+        public new ListGridLines GridLines { get; } = new ListGridLines();
+        public ListHeaderPane ListHeaderPane { get; } = new ListHeaderPane();
         public ScrollBars ScrollBars { get; set; }
         public int TextSubItemIndex => 0;
 

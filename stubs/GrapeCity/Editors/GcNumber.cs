@@ -31,9 +31,9 @@ namespace GrapeCity.Win.Editors
 
         public NumberFields Fields { get; } = new NumberFields();
         public List<NumberDisplayField> DisplayFields { get; } = new List<NumberDisplayField>();
-        public DropDownSettings DropDown { get; } = new DropDownSettings();
+        public DropDown DropDown { get; } = new DropDown();
         public SideButtonCollection SideButtons { get; }
-        public SpinSettings Spin { get; } = new SpinSettings();
+        public Spin Spin { get; } = new Spin();
         public decimal MinValue { get; set; } = -999999999m;
         public decimal MaxValue { get; set; } = 999999999m;
         public Color ActiveBackColor { get; set; } = Color.Empty;

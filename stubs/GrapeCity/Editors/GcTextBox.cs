@@ -26,7 +26,7 @@ namespace GrapeCity.Win.Editors
 
         public FlatStyleEx FlatStyle { get; set; }
         public Color SingleBorderColor { get; set; }
-        public DropDownSettings DropDown { get; } = new DropDownSettings();
+        public DropDown DropDown { get; } = new DropDown();
 
         public Color ActiveBackColor { get; set; } = Color.Empty;
         public Color DisabledBackColor { get; set; }

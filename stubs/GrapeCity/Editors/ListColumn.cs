@@ -16,6 +16,6 @@ namespace GrapeCity.Win.Editors
         public bool Visible { get; set; } = true;
         public int Width { get; set; } = 80;
         public bool AutoWidth { get; set; }
-        public ListColumnHeader Header { get; } = new ListColumnHeader();
+        public ListHeader Header { get; } = new ListHeader();
     }
 }

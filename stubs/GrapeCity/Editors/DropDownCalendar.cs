@@ -1,10 +1,10 @@
-// Stand-in for the drop-down calendar settings of a GrapeCity InputMan GcDate (kept; the calendar is a plain
-// WinForms MonthCalendar).
+// Stand-in for GrapeCity InputMan's GrapeCity.Win.Editors.DropDownCalendar: the drop-down calendar settings of a GcDate
+// (kept; the calendar is a plain WinForms MonthCalendar).
 using System.Drawing;
 
 namespace GrapeCity.Win.Editors
 {
-    public class DropDownCalendarSettings
+    public class DropDownCalendar
     {
         public Style LegendStyle { get; set; }
         public bool ShowToday { get; set; } = true;
