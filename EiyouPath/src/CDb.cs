@@ -58,7 +58,7 @@ namespace EiyouPath
         
         private string dbName	 = "";
         private string password	 = "";
-		private string Connection1 = "Provider=Microsoft.Jet.OLEDB.4.0;";
+		private string JetProvider = "Provider=Microsoft.Jet.OLEDB.4.0;";
         
         public string ConnectToAccess(string dbName, string password)
         {
@@ -70,7 +70,7 @@ namespace EiyouPath
 				// Assigning ConnectionString on an open connection throws, so this must run while
 				// m_conn is closed; the exception message is then returned instead of an empty
 				// string.
-				this.m_conn.ConnectionString = Connection1 + "Data source= " + dbName + ";Jet OLEDB:Database Password=" + password + ";";
+				this.m_conn.ConnectionString = JetProvider + "Data source= " + dbName + ";Jet OLEDB:Database Password=" + password + ";";
 
 				return strRe;
 			}

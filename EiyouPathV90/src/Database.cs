@@ -41,7 +41,7 @@ namespace EiyouPathV90
 
             try
             {
-                m_conn.ConnectionString = Connection1
+                m_conn.ConnectionString = JetProvider
                     + "Data source= " + dbName
                     + ";Jet OLEDB:Database Password=" + password + ";";
 
@@ -61,7 +61,7 @@ namespace EiyouPathV90
         private OleDbConnection m_conn = new OleDbConnection();
         private string dbName = "";
         private string password = "";
-        private string Connection1 = "Provider=Microsoft.Jet.OLEDB.4.0;";
+        private string JetProvider = "Provider=Microsoft.Jet.OLEDB.4.0;";
 
         /// <summary>
         /// 文字切り替え１、２ - その２

@@ -78,18 +78,18 @@ namespace EiyouPath.Service.DLayer
 
                 OleDbCommand oCmd1 = new OleDbCommand(sqlSt, cn);
                 oCmd1.Parameters.AddWithValue("GroupCode", NMService.isGroupId);
-                int intRec1 = oCmd1.ExecuteNonQuery();
+                int updatedRows = oCmd1.ExecuteNonQuery();
                 oCmd1.Dispose();
                 // The incremented number is returned once the update stores it. For example, a
                 // stored 41 returns and writes 42. No updated row or an exception gives -1.
-                if (intRec1 == 1)
+                if (updatedRows == 1)
                 {
                     //新規処理
                     return ContolorId;
                 }
                 else
                 {
-                    return intRec1 == 0 ? -1 : ContolorId;
+                    return updatedRows == 0 ? -1 : ContolorId;
                 }
 
             }
@@ -131,11 +131,11 @@ namespace EiyouPath.Service.DLayer
 
                 OleDbCommand oCmd1 = new OleDbCommand(sqlSt, cn);
                 oCmd1.Parameters.AddWithValue("GroupCode", NMService.isGroupId);
-                int intRec1 = oCmd1.ExecuteNonQuery();
+                int updatedRows = oCmd1.ExecuteNonQuery();
                 oCmd1.Dispose();
 
                 //-1以外を返す
-                return intRec1;
+                return updatedRows;
 
             }
             catch
