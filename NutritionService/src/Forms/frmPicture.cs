@@ -12,7 +12,7 @@ namespace NutritionService.Forms
 {
 	public class frmPicture : Form
 	{
-		private bool count;
+		private bool navigated;
 		private string picPath;
 		private string root;
 		private string rootpath;
@@ -109,7 +109,7 @@ namespace NutritionService.Forms
 			// UploadImagePath.
 			this.rootpath = PathService.UploadImagePath().Substring(0, PathService.UploadImagePath().LastIndexOf("\\"));
 			new DirectoryInfo(this.root);
-			this.count = false;
+			this.navigated = false;
 			this.GetDirAndFiles(this.root);
 			if (this.PicturePathName == null)
 			{
@@ -139,7 +139,7 @@ namespace NutritionService.Forms
 			// Each double-click rebuilds the path from root, which always holds the folder
 			// currently listed.
 			this.currentPath = this.root;
-			this.count = true;
+			this.navigated = true;
 			if (this.lbxFiles.SelectedItem != null)
 			{
 				// This text is the parent-folder entry that GetDirAndFiles adds once the user has
@@ -156,8 +156,8 @@ namespace NutritionService.Forms
 					{
 						this.currentPath = this.currentPath + "\\" + this.lbxFiles.SelectedItem.ToString();
 					}
-					string text = Path.GetExtension(this.currentPath).ToLower();
-					if (text == ".jpg" || text == ".png" || text == ".bmp" || text == ".gif")
+					string extension = Path.GetExtension(this.currentPath).ToLower();
+					if (extension == ".jpg" || extension == ".png" || extension == ".bmp" || extension == ".gif")
 					{
 						this.lblPicture.Visible = false;
 						this.GetPicture(this.currentPath);
@@ -184,30 +184,30 @@ namespace NutritionService.Forms
 		}
 		private void lbxFiles_Click(object sender, EventArgs e)
 		{
-			string text = "";
+			string picturePath = "";
 			if (this.lbxFiles.SelectedItem != null)
 			{
-				string text2 = this.lbxFiles.SelectedItem.ToString();
-				string text3 = Path.GetExtension(text2).ToLower();
-				if (text3 == ".jpg" || text3 == ".gif" || text3 == ".bmp" || text3 == ".png")
+				string fileName = this.lbxFiles.SelectedItem.ToString();
+				string extension = Path.GetExtension(fileName).ToLower();
+				if (extension == ".jpg" || extension == ".gif" || extension == ".bmp" || extension == ".png")
 				{
-					bool flag = true;
+					bool hasCurrentPath = true;
 					if (this.currentPath == null)
 					{
-						flag = false;
+						hasCurrentPath = false;
 					}
 					else if (this.currentPath.Trim().Length == 0)
 					{
-						flag = false;
+						hasCurrentPath = false;
 					}
 					// If no folder has been entered yet, the preview path falls back to ImageRoot.
-					if (!flag)
+					if (!hasCurrentPath)
 					{
 						this.currentPath = PathService.ImageRoot();
 					}
 					this.lblPicture.Visible = false;
-					text = this.currentPath + "\\" + text2;
-					this.GetPicture(text);
+					picturePath = this.currentPath + "\\" + fileName;
+					this.GetPicture(picturePath);
 					return;
 				}
 				this.GetLabel();
@@ -223,8 +223,8 @@ namespace NutritionService.Forms
 		{
 			if (this.lbxFiles.SelectedItem != null)
 			{
-				string text = Path.GetExtension(this.lbxFiles.SelectedItem.ToString()).ToLower();
-				if (text == ".jpg" || text == ".gif" || text == ".bmp" || text == ".png")
+				string extension = Path.GetExtension(this.lbxFiles.SelectedItem.ToString()).ToLower();
+				if (extension == ".jpg" || extension == ".gif" || extension == ".bmp" || extension == ".png")
 				{
 					// Returns the path last set by GetPicture, which is the image shown in the
 					// preview.
@@ -266,7 +266,7 @@ namespace NutritionService.Forms
 			this.lbxFiles.Items.Clear();
 			// The parent entry is offered only after navigation has started and only while below
 			// the starting folder.
-			if (this.count && this.currentPath != PathService.ImageRoot().Substring(0, PathService.ImageRoot().LastIndexOf("\\")))
+			if (this.navigated && this.currentPath != PathService.ImageRoot().Substring(0, PathService.ImageRoot().LastIndexOf("\\")))
 			{
 				this.lbxFiles.Items.Add("（上のフォルダ）￥");
 			}
@@ -274,8 +274,8 @@ namespace NutritionService.Forms
 			for (int i = 0; i < fileSystemInfos.Length; i++)
 			{
 				FileSystemInfo fileSystemInfo = fileSystemInfos[i];
-				string text = fileSystemInfo.Extension.ToLower();
-				if (text == "" || text == ".jpg" || text == ".gif" || text == ".bmp" || text == ".png")
+				string extension = fileSystemInfo.Extension.ToLower();
+				if (extension == "" || extension == ".jpg" || extension == ".gif" || extension == ".bmp" || extension == ".png")
 				{
 					this.lbxFiles.Items.Add(fileSystemInfo.Name);
 				}
@@ -285,29 +285,29 @@ namespace NutritionService.Forms
 		{
 			if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Right || e.KeyCode == Keys.Left || e.KeyCode == Keys.Up)
 			{
-				string text = "";
+				string picturePath = "";
 				if (this.lbxFiles.SelectedItem != null)
 				{
-					string text2 = this.lbxFiles.SelectedItem.ToString();
-					string text3 = Path.GetExtension(text2).ToLower();
-					if (text3 == ".jpg" || text3 == ".gif" || text3 == ".bmp" || text3 == ".png")
+					string fileName = this.lbxFiles.SelectedItem.ToString();
+					string extension = Path.GetExtension(fileName).ToLower();
+					if (extension == ".jpg" || extension == ".gif" || extension == ".bmp" || extension == ".png")
 					{
-						bool flag = true;
+						bool hasCurrentPath = true;
 						if (this.currentPath == null)
 						{
-							flag = false;
+							hasCurrentPath = false;
 						}
 						else if (this.currentPath.Trim().Length == 0)
 						{
-							flag = false;
+							hasCurrentPath = false;
 						}
-						if (!flag)
+						if (!hasCurrentPath)
 						{
 							this.currentPath = PathService.ImageRoot();
 						}
 						this.lblPicture.Visible = false;
-						text = this.currentPath + "\\" + text2;
-						this.GetPicture(text);
+						picturePath = this.currentPath + "\\" + fileName;
+						this.GetPicture(picturePath);
 						return;
 					}
 					this.GetLabel();
@@ -318,7 +318,7 @@ namespace NutritionService.Forms
 		{
 			if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				string text = "";
+				string importName = "";
 				string fileName = this.openFileDialog1.FileName;
 				// Walks back from five characters before the end until a separator lies at or
 				// after i, and takes the rest as the name; e.g. "C:\p\a.jpg" gives "a.jpg".
@@ -326,32 +326,32 @@ namespace NutritionService.Forms
 				{
 					if (fileName.IndexOf("\\", i) >= 0)
 					{
-						text = fileName.Substring(i + 1);
+						importName = fileName.Substring(i + 1);
 						break;
 					}
 				}
 				// If a file of that name already exists it is overwritten only after the user
 				// confirms.
-				if (File.Exists(this.rootpath + "\\" + text) && !DisplayMessage.ShowDialogMessage(0, "C3026", MessageType.Confirmation))
+				if (File.Exists(this.rootpath + "\\" + importName) && !DisplayMessage.ShowDialogMessage(0, "C3026", MessageType.Confirmation))
 				{
 					return;
 				}
 				try
 				{
-					File.Copy(fileName, this.rootpath + "\\" + text, true);
+					File.Copy(fileName, this.rootpath + "\\" + importName, true);
 					// Clearing attributes keeps imported copies from being read-only, which
 					// btnDelete_Click would refuse to delete.
-					File.SetAttributes(this.rootpath + "\\" + text, FileAttributes.Normal);
+					File.SetAttributes(this.rootpath + "\\" + importName, FileAttributes.Normal);
 				}
 				catch
 				{
-					DisplayMessage.ShowDialogMessage(0, "I0101", MessageType.Error, "ファイル名:" + text);
+					DisplayMessage.ShowDialogMessage(0, "I0101", MessageType.Error, "ファイル名:" + importName);
 					return;
 				}
-				DisplayMessage.ShowDialogMessage(0, "I0102", MessageType.Information, "ファイル名:" + text);
+				DisplayMessage.ShowDialogMessage(0, "I0102", MessageType.Information, "ファイル名:" + importName);
 				// After an import the list switches to the upload folder with the parent entry
 				// enabled.
-				this.count = true;
+				this.navigated = true;
 				this.currentPath = this.rootpath;
 				this.root = this.rootpath;
 				this.GetDirAndFiles(this.rootpath);
@@ -380,22 +380,22 @@ namespace NutritionService.Forms
 			}
 			// The database usage checks compare against this full path, so it must be built the
 			// same way paths were stored.
-			string text = this.currentPath + "\\" + this.lbxFiles.SelectedItem.ToString();
-			if (OneItemMenuMasterManager.GetCountByImage(DBService.GetGroupId(), text) > 0)
+			string filePath = this.currentPath + "\\" + this.lbxFiles.SelectedItem.ToString();
+			if (OneItemMenuMasterManager.GetCountByImage(DBService.GetGroupId(), filePath) > 0)
 			{
 				DisplayMessage.ShowDialogMessage(0, "I2061", MessageType.Information);
 				return;
 			}
-			if (OneMealMenuMasterManager.GetCountByImage(DBService.GetGroupId(), text) > 0)
+			if (OneMealMenuMasterManager.GetCountByImage(DBService.GetGroupId(), filePath) > 0)
 			{
 				DisplayMessage.ShowDialogMessage(0, "I2061", MessageType.Information);
 				return;
 			}
 			if (this.picturePathNameList != null)
 			{
-				foreach (string current in this.picturePathNameList)
+				foreach (string listedPath in this.picturePathNameList)
 				{
-					if (current.IndexOf(this.lbxFiles.SelectedItem.ToString()) >= 0)
+					if (listedPath.IndexOf(this.lbxFiles.SelectedItem.ToString()) >= 0)
 					{
 						DisplayMessage.ShowDialogMessage(0, "I2061", MessageType.Information);
 						return;
@@ -404,7 +404,7 @@ namespace NutritionService.Forms
 			}
 			// All in-use checks come before the read-only check and the confirmation, and
 			// File.Delete runs last.
-			if ((File.GetAttributes(text) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+			if ((File.GetAttributes(filePath) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
 			{
 				DisplayMessage.ShowDialogMessage(0, "I3045", MessageType.Information);
 				return;
@@ -413,7 +413,7 @@ namespace NutritionService.Forms
 			{
 				return;
 			}
-			File.Delete(text);
+			File.Delete(filePath);
 			this.GetDirAndFiles(this.currentPath);
 			this.GetLabel();
 		}
