@@ -50,12 +50,12 @@ namespace NutritionService.BLogic
         /// </summary>
         public static Int32 SetContolor00(string pGroupCode, string ItemName, Int32 id)
         {
-            int flag = 0;
+            int result = 0;
             bool isNeedDBDisposeConnection = DBService.GetConnection();
 
             using (ContlorDL dal = new ContlorDL())
             {
-                flag = dal.SetContolor(pGroupCode, ItemName, id);
+                result = dal.SetContolor(pGroupCode, ItemName, id);
             }
 
             if (isNeedDBDisposeConnection)
@@ -63,7 +63,7 @@ namespace NutritionService.BLogic
                 DBService.DisposeConnection();
             }
 
-            return flag;
+            return result;
         }
         /// <summary>
         /// These two methods do not open a connection, so they rely on the caller having one open.

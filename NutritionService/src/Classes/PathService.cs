@@ -26,14 +26,14 @@ namespace NutritionService.Classes
       try
       {
         //レジストリからソフトのパスを取得
-        RegistryKey keys2 = Registry.LocalMachine.OpenSubKey(fname);
-        if (keys2 == null)
+        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(fname);
+        if (registryKey == null)
         {
           fname = @"SOFTWARE\GallaNiaOnlineV90\";
-          keys2 = Registry.LocalMachine.OpenSubKey(fname);
+          registryKey = Registry.LocalMachine.OpenSubKey(fname);
         }
-        string strDB = (string)keys2.GetValue(pathname);
-        keys2.Close();
+        string strDB = (string)registryKey.GetValue(pathname);
+        registryKey.Close();
         if (strDB == null) strDB = @"C:\ProgramData\GallaNia\栄養マイスターOnline\Pictures\";
         return strDB;
       }
@@ -55,9 +55,9 @@ namespace NutritionService.Classes
       try
       {
         //レジストリからソフトのパスを取得
-        RegistryKey keys2 = Registry.LocalMachine.OpenSubKey(fname);
-        string strDB = (string)keys2.GetValue(pathname) + @"EiyouV50Data";
-        keys2.Close();
+        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(fname);
+        string strDB = (string)registryKey.GetValue(pathname) + @"EiyouV50Data";
+        registryKey.Close();
         if (strDB == null) strDB = @"C:\ProgramData\GallaNia\栄養マイスターOnline\";
         return strDB;
       }
@@ -121,9 +121,9 @@ namespace NutritionService.Classes
 	        try
 	        {
 	          //レジストリからソフトのパスを取得
-	          RegistryKey keys2 = Registry.LocalMachine.OpenSubKey(fname);
-	          string strDB = (string)keys2.GetValue(pathname);
-	          keys2.Close();
+	          RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(fname);
+	          string strDB = (string)registryKey.GetValue(pathname);
+	          registryKey.Close();
 	          if (strDB == null) strDB = @"C:\ProgramData\GallaNia\栄養マイスターOnline\";
 	          return strDB;
 	        }

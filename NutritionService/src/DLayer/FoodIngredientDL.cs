@@ -124,10 +124,10 @@ namespace NutritionService.DLayer
             {
 
                 //行に食材栄養価を直接書く
-                FoodIngredientCar Car1 = FillDataRecordCar(r_dtrRecord);
+                FoodIngredientCar recordCar = FillDataRecordCar(r_dtrRecord);
 
                 //行を追加するときに食材栄養価を集計する
-                dl.Sum(foodIngredientCar, Car1);
+                dl.Sum(foodIngredientCar, recordCar);
 
                 //小数点以下5桁未満を丸める
                 return dl.RoundValue(foodIngredientCar);

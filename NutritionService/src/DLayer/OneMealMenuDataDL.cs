@@ -691,7 +691,7 @@ namespace NutritionService.DLayer
             PosGreService posGreService = new PosGreService();
             StringBuilder strQuery = new StringBuilder();
             int id = 0;
-            bool flag = false;
+            bool isInsert = false;
 
             // MealMenuDataID 0 marks a new row. Any other value updates the row with that id.
             if (oneMealMenuData.MealMenuDataID == 0)
@@ -706,7 +706,7 @@ namespace NutritionService.DLayer
                 // The new id is stored on the object before the INSERT runs, and it becomes the
                 // return value when the insert succeeds.
                 oneMealMenuData.MealMenuDataID = id;
-                flag = true;
+                isInsert = true;
             }
             else
             {
@@ -725,7 +725,7 @@ namespace NutritionService.DLayer
 
                 // The control value is written only after the INSERT has succeeded, and never on
                 // the update path.
-                if (flag)
+                if (isInsert)
                 {
                     ContlorNewManageer.SetContolor("controlMealMenuDataId", id);
                 }
@@ -749,7 +749,7 @@ namespace NutritionService.DLayer
         {
             PosGreService posGreService = new PosGreService();
             int retValue = 0;
-            bool flag = false;
+            bool isInsert = false;
             StringBuilder strQuery = new StringBuilder();
             // This existence check runs outside the try, so a database error here reaches the
             // caller instead of being logged.
@@ -773,7 +773,7 @@ namespace NutritionService.DLayer
                 strQuery.Append(oneMealMenuData.DayMenuDataID + ",");
                 strQuery.Append(oneMealMenuData.TimeZoneID + ",");
                 strQuery.Append(oneMealMenuData.MealMenuMasterID + DBService.GetSqlInsertAdd() + ")");
-                flag = true;
+                isInsert = true;
             }
             else
             {
@@ -805,7 +805,7 @@ namespace NutritionService.DLayer
             // after an update. Any other count, or an error, returns -1.
             if (retValue == 1)
             {
-                if (flag)
+                if (isInsert)
                 {
                     retValue = id;
                 }
