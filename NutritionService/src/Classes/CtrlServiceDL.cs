@@ -139,7 +139,7 @@ namespace NutritionService.Classes
 			}
 			else
 			{
-				cbo.DataSource = (object)ItemClassificationManager.GetList((int)ItemClassificationType );
+				cbo.DataSource = ItemClassificationManager.GetList((int)ItemClassificationType );
 			}
 			cbo.ValueMember = "ItemClassificationID";
 			cbo.DisplayMember = "ItemClassificationName";

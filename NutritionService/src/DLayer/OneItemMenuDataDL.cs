@@ -323,15 +323,15 @@ namespace NutritionService.DLayer
                         cmdText += " " + dataa[n].CalorieTargetRate + "," + dataa[n].ProteinTargetRate + "," + dataa[n].FatTargetRate + "," + dataa[n].SugarTargetRate + "," + dataa[n].SaltTargetRate + "," + DBService.GetSqlDate(dataa[n].ItemCreationDate) + "," + dataa[n].NoOfPersons + "," + dataa[n].FoodKind + "," + dataa[n].WeightchangeFlag + "," + dataa[n].FoodKindCode + ",@Pretreatment" + DBService.GetSqlInsertAdd() + ")";
                         using (Npgsql.NpgsqlCommand cm = DB.GetCommand(cmdText))
                         {
-                            cm.Parameters.AddWithValue("@Name", (object)dataa[n].Name ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Furigana", (object)dataa[n].Furigana ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Remarks", (object)dataa[n].Remarks ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Recipe", (object)dataa[n].Recipe ?? string.Empty);
-                            cm.Parameters.AddWithValue("@ImageFileName", (object)dataa[n].ImageFileName ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Keyword", (object)dataa[n].Keyword ?? string.Empty);
-                            cm.Parameters.AddWithValue("@DisplayUnit", (object)dataa[n].DisplayUnit ?? string.Empty);
-                            cm.Parameters.AddWithValue("@PerUnit", (object)dataa[n].PerUnit ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Pretreatment", (object)dataa[n].Pretreatment ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Name", dataa[n].Name ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Furigana", dataa[n].Furigana ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Remarks", dataa[n].Remarks ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Recipe", dataa[n].Recipe ?? string.Empty);
+                            cm.Parameters.AddWithValue("@ImageFileName", dataa[n].ImageFileName ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Keyword", dataa[n].Keyword ?? string.Empty);
+                            cm.Parameters.AddWithValue("@DisplayUnit", dataa[n].DisplayUnit ?? string.Empty);
+                            cm.Parameters.AddWithValue("@PerUnit", dataa[n].PerUnit ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Pretreatment", dataa[n].Pretreatment ?? string.Empty);
                             cm.ExecuteNonQuery();
                         }
 
@@ -376,10 +376,10 @@ namespace NutritionService.DLayer
 
                                 using (Npgsql.NpgsqlCommand cmdd = DB.GetCommand(cmdText))
                                 {
-                                    cmdd.Parameters.AddWithValue("@FoodNumber", (object)MeterialAitem.FoodNumber ?? string.Empty);
-                                    cmdd.Parameters.AddWithValue("@IngredientName", (object)MeterialAitem.IngredientName ?? string.Empty);
-                                    cmdd.Parameters.AddWithValue("@Parenthesis", (object)MeterialAitem.Parenthesis ?? string.Empty);
-                                    cmdd.Parameters.AddWithValue("@GroupName", (object)MeterialAitem.GroupName ?? string.Empty);
+                                    cmdd.Parameters.AddWithValue("@FoodNumber", MeterialAitem.FoodNumber ?? string.Empty);
+                                    cmdd.Parameters.AddWithValue("@IngredientName", MeterialAitem.IngredientName ?? string.Empty);
+                                    cmdd.Parameters.AddWithValue("@Parenthesis", MeterialAitem.Parenthesis ?? string.Empty);
+                                    cmdd.Parameters.AddWithValue("@GroupName", MeterialAitem.GroupName ?? string.Empty);
                                     cmdd.ExecuteNonQuery();
                                 }
                                 xxx++;
