@@ -50,7 +50,7 @@ namespace NutritionService.Classes
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
 
                 //FanctionName,ExceptionId,ExceptionMessage
                 NutritionService.Forms.DisplayMessage.ShowDialogMessage(0, "I0001", Enums.MessageType.Information, ex.Message);

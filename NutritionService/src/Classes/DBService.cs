@@ -39,7 +39,7 @@ namespace NutritionService.Classes
           "Database=" + Db + "; " +
           "SSL Mode =Require; " +
           "Timeout=300");
-      LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
+      LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
     }
 
 
@@ -63,7 +63,7 @@ namespace NutritionService.Classes
             DisplayMessage.ShowDialogMessage(0, "I3310", Enums.MessageType.Information);
             NMService.isErrorEnd = true;
             Environment.Exit(0);
-            LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
+            LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
             return blnRet;
           }
         }
@@ -82,7 +82,7 @@ namespace NutritionService.Classes
               DisplayMessage.ShowDialogMessage(0, "I3310", Enums.MessageType.Information);
               NMService.isErrorEnd = true;
               Environment.Exit(0);
-              LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
+              LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
               return blnRet;
             }
           }
@@ -160,7 +160,7 @@ namespace NutritionService.Classes
       }
       catch (Exception ex)
       {
-        LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+        LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
         if (blnMessage)
         {
           DisplayMessage.ShowDialogMessage(0, "I0001", Enums.MessageType.Information, ex.Message);
@@ -192,7 +192,7 @@ namespace NutritionService.Classes
       catch (Exception ex)
       {
         DisplayMessage.ShowDialogMessage(0, "I0001", Enums.MessageType.Information, ex.Message);
-        LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+        LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
         return false;
       }
     }
@@ -212,7 +212,7 @@ namespace NutritionService.Classes
       catch (Exception ex)
       {
         DisplayMessage.ShowDialogMessage(0, "I0001", Enums.MessageType.Information, ex.Message);
-        LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+        LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
         return false;
       }
     }
@@ -232,7 +232,7 @@ namespace NutritionService.Classes
       catch (Exception ex)
       {
         DisplayMessage.ShowDialogMessage(0, "I0001", Enums.MessageType.Information, ex.Message);
-        LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+        LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
         return false;
       }
     }
@@ -270,7 +270,7 @@ namespace NutritionService.Classes
         catch (Exception ex)
         {
           DisplayMessage.ShowDialogMessage(0, "I0001", Enums.MessageType.Information, ex.Message);
-          LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+          LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
         }
       }
       maxID++;
@@ -309,7 +309,7 @@ namespace NutritionService.Classes
       }
       catch (Exception ex)
       {
-        LogTblManager.Save(990, "NutritionService.DBService SelectSQL", ex.Message);
+        LogTblManager.Save((int)MessageIndex.ERROR_MSG, "NutritionService.DBService SelectSQL", ex.Message);
       }
 
       return dtb;
@@ -337,7 +337,7 @@ namespace NutritionService.Classes
       }
       catch (Exception ex)
       {
-        LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+        LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
       }
     }
 
@@ -393,7 +393,7 @@ namespace NutritionService.Classes
       }
       catch (Exception ex)
       {
-        LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message + r_strSQL);
+        LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message + r_strSQL);
       }
     }
 

@@ -48,7 +48,7 @@ namespace NutritionService.DLayer
 			}
 			catch (Exception ex)
 			{
-				BLogic.LogTblManager.Save(990, base.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+				BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, base.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
 				Forms.DisplayMessage.ShowDialogMessage(0, "I0001", MessageType.Information, ex.Message);
 			}
 			result = allBasic;

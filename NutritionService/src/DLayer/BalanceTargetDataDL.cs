@@ -68,7 +68,7 @@ namespace NutritionService.DLayer{
 			{
 				// On failure the list is returned with whatever rows were read before the error,
 				// so it may be empty or partial. The error is only logged.
-				LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exp.Message);
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exp.Message);
 
 				//*********************
 				//戻り値
@@ -125,7 +125,7 @@ namespace NutritionService.DLayer{
 			{
 				// On failure the value returned is whatever data held at that point: the default
 				// instance or a row already read.
-				LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exp.Message);
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exp.Message);
 
 				//*********************
 				//戻り値
@@ -184,7 +184,7 @@ namespace NutritionService.DLayer{
 			{
 				// The same rule as GetItem(int) applies here: the default or last-read record is
 				// returned, never null.
-				LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exp.Message);
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exp.Message);
 
 				//*********************
 				//戻り値
@@ -507,7 +507,7 @@ namespace NutritionService.DLayer{
 			{
 				// The error is logged under code 990 with the class and method name, and the
 				// caller sees only false.
-				LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exp.Message);
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exp.Message);
 				return false;
 			}
 		}

@@ -66,7 +66,7 @@ namespace NutritionService.DLayer
                 id ++;
             
             }catch (Exception ex){
-                BLogic.LogTblManager.Save(990 ,GetType().FullName + "," + MethodBase.GetCurrentMethod().Name,ex.Message);
+                BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG ,GetType().FullName + "," + MethodBase.GetCurrentMethod().Name,ex.Message);
                 return -1;
             }
             return id;
@@ -140,7 +140,7 @@ namespace NutritionService.DLayer
                 // The new value is returned once the UPDATE matched a row.
                 return intRetCode == 0 ? -1 : id;
             } catch ( Exception ex ) {
-                BLogic.LogTblManager.Save( 990 , GetType().FullName + "," + MethodBase.GetCurrentMethod().Name , ex.Message );
+                BLogic.LogTblManager.Save( (int)MessageIndex.ERROR_MSG , GetType().FullName + "," + MethodBase.GetCurrentMethod().Name , ex.Message );
                 return -1;
             }
         }
@@ -188,7 +188,7 @@ namespace NutritionService.DLayer
 
                 return id;
             } catch ( Exception ex ) {
-                BLogic.LogTblManager.Save( 990 , GetType().FullName + "," + MethodBase.GetCurrentMethod().Name , ex.Message );
+                BLogic.LogTblManager.Save( (int)MessageIndex.ERROR_MSG , GetType().FullName + "," + MethodBase.GetCurrentMethod().Name , ex.Message );
                 return -1;
             }
         }
@@ -236,7 +236,7 @@ namespace NutritionService.DLayer
 
                 return intRetCode;
             } catch ( Exception ex ) {
-                BLogic.LogTblManager.Save( 990 , GetType().FullName + "," + MethodBase.GetCurrentMethod().Name , ex.Message );
+                BLogic.LogTblManager.Save( (int)MessageIndex.ERROR_MSG , GetType().FullName + "," + MethodBase.GetCurrentMethod().Name , ex.Message );
                 return -1;
             }
         }

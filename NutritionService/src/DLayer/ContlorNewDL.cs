@@ -63,7 +63,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
             return ret;
@@ -97,7 +97,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
             return id;
@@ -127,7 +127,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
             return ret;

@@ -64,7 +64,7 @@ namespace NutritionService.DLayer
                 // Errors are logged under code 990 with the class and method name and never shown
                 // to the user. The caller only sees null, or the record already read if the
                 // failure came later.
-                BLogic.LogTblManager.Save(990,
+                BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG,
                      this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name.ToString(), ex.Message);
                 return recControlBalanceData;
             }

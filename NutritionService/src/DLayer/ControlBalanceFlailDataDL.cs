@@ -75,7 +75,7 @@ namespace NutritionService.DLayer
                 // A failure is logged under code 990 with the class and method name, and is not
                 // shown to the user. The returned value is null, or the last row that was fully
                 // read before the failure.
-                BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
 
 
                 return objRec;

@@ -56,7 +56,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception exc)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exc.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exc.Message);
                 return ListFlailTargetData;
             }
         }
@@ -93,7 +93,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception exc)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exc.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exc.Message);
                 return FlailTargetData;
             }
         }
@@ -130,7 +130,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception exc)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exc.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exc.Message);
                 return FlailTargetData;
             }
         }
@@ -392,7 +392,7 @@ namespace NutritionService.DLayer
             {
                 // Any failure, including one in the count query, is logged and reported to the
                 // caller only as false.
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exc.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exc.Message);
                 return false;
             }
         }

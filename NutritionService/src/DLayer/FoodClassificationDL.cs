@@ -197,7 +197,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return intCount;
             }
             return intCount;
@@ -232,7 +232,7 @@ namespace NutritionService.DLayer
             {
                 // A failure here is only logged. A failure in the loop below also shows a message
                 // box.
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 DBService.RollbackTrans();
                 return false;
             }
@@ -259,7 +259,7 @@ namespace NutritionService.DLayer
 					}
 					catch (Exception ex)
 					{
-                        LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                        LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                         MessageBox.Show(ex.Message);
 						DBService.RollbackTrans();
 						return false;

@@ -52,7 +52,7 @@ namespace NutritionService.DLayer
 			}
 			catch (Exception ex)
 			{
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
 				DisplayMessage.ShowDialogMessage(0, "I0001", MessageType.Information, ex.Message);
 				return results;
 			}
@@ -129,7 +129,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 DisplayMessage.ShowDialogMessage(0, "I0001", MessageType.Information, ex.Message);
                 return results;
             }
@@ -164,7 +164,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 DisplayMessage.ShowDialogMessage(0, "I0001", MessageType.Information, ex.Message);
                 return results;
             }
@@ -215,7 +215,7 @@ namespace NutritionService.DLayer
 			}
 			catch (Exception ex)
 			{
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
 				return false;
 			}
 		}
@@ -250,7 +250,7 @@ namespace NutritionService.DLayer
 			}
 			catch (Exception ex)
 			{
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
 				return false;
 			}
 		}
@@ -285,7 +285,7 @@ namespace NutritionService.DLayer
 			}
 			catch (Exception ex)
 			{
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
 				return false;
 			}
 		}
@@ -325,7 +325,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return false;
             }
 
@@ -366,7 +366,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return result;
             }
             return result;
@@ -407,7 +407,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return results;
             }
         }

@@ -64,7 +64,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 // A missing row and a failed query both return null. Failures are logged with code
                 // 990.
                 return oFoodIngredientAmino;
@@ -123,7 +123,7 @@ namespace NutritionService.DLayer
             catch (Exception ex)
             {
                 // A failure part way through logs and returns the sums gathered so far, not null.
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return oFoodIngredientAmino;
             }
         }
@@ -316,7 +316,7 @@ namespace NutritionService.DLayer
             {
                 // The log keeps the SQL text of the failed statement. Callers detect failure by
                 // the null return.
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message + " SQL=" + strSQL);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message + " SQL=" + strSQL);
                 return null;
             }
         }

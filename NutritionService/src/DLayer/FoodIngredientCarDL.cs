@@ -66,7 +66,7 @@ namespace NutritionService.DLayer
             {
                 // Failures are logged with code 990 and reported as null, the same as a missing
                 // row, so callers cannot tell the two apart.
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, eException.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, eException.Message);
                 return pRet;
             }
         }
@@ -225,7 +225,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception eException)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, eException.Message + " SQL=" + r_strSql);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, eException.Message + " SQL=" + r_strSql);
                 return null;
             }
         }

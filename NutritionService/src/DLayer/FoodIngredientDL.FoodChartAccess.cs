@@ -127,7 +127,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
             }
             return list;
         }
@@ -311,7 +311,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
             }
             return count;
         }
@@ -340,7 +340,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
             }
             return -1;
         }
@@ -363,7 +363,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return null;
             }
         }
@@ -417,7 +417,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
             }
             return list;
         }
@@ -453,7 +453,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
             return count;
@@ -535,7 +535,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -590,7 +590,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return false;
             }
         }
@@ -747,7 +747,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
             }
             foodIngredientCar = car ?? new FoodIngredientCar();
             return true;
@@ -912,7 +912,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
             }
             return null;
         }

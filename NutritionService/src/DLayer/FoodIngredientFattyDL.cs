@@ -106,7 +106,7 @@ namespace NutritionService.DLayer
                 // Errors are shown to the user and logged, and the caller gets null, the same
                 // result as a missing row.
                 DisplayMessage.ShowDialogMessage(0, "I0001", MessageType.Information, ex.Message);
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message);
                 return null;
             }
         }
@@ -149,7 +149,7 @@ namespace NutritionService.DLayer
             catch (Exception ex)
             {
                 DisplayMessage.ShowDialogMessage(0, "I0001", MessageType.Information, ex.Message);
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message);
                 return null;
             }
         }
@@ -305,7 +305,7 @@ namespace NutritionService.DLayer
                 DisplayMessage.ShowDialogMessage(0, "I0001", MessageType.Information, ex.Message);
                 // strQry is appended so the log shows which statement was being run. It is still
                 // empty when the failure happened before a query was built.
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message + " SQL=" + strQry);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message + " SQL=" + strQry);
                 return null;
             }
         }
@@ -549,7 +549,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message);
                 return null;
             }
         }
@@ -582,7 +582,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodInfo.GetCurrentMethod().Name, ex.Message);
                 return null;
             }
         }

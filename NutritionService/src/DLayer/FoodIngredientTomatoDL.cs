@@ -62,7 +62,7 @@ namespace NutritionService.DLayer
 			}
 			catch (System.Exception e)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+				LogTblManager.Save((int)Classes.MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
 				return foodIngredientTomato;
 			}
 		}
@@ -117,7 +117,7 @@ namespace NutritionService.DLayer
 			}
 			catch (System.Exception e)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+				LogTblManager.Save((int)Classes.MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
 				return null;
 			}
 
@@ -175,7 +175,7 @@ namespace NutritionService.DLayer
 			}
 			catch (System.Exception e)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+				LogTblManager.Save((int)Classes.MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
 				return foodIngredientTomato;
 			}
 		}
@@ -234,7 +234,7 @@ namespace NutritionService.DLayer
 			}
 			catch (System.Exception e)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+				LogTblManager.Save((int)Classes.MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
 				return foodIngredientTomato;
 			}
 
@@ -279,7 +279,7 @@ namespace NutritionService.DLayer
 			}
 			catch (System.Exception e)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+				LogTblManager.Save((int)Classes.MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
 				return foodIngredientTomato;
 			}
 		}
@@ -428,7 +428,7 @@ namespace NutritionService.DLayer
 			}
 			catch (System.Exception e)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+				LogTblManager.Save((int)Classes.MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
 				return null;
 			}
 		}

@@ -98,7 +98,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception oExp)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                     System.Reflection.MethodInfo.GetCurrentMethod().Name,
                     oExp.Message);
                 oRetList = new List<FoodKbnData>();
@@ -204,7 +204,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception oExp)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                     System.Reflection.MethodInfo.GetCurrentMethod().Name,
                     oExp.Message);
                 return null;

@@ -49,7 +49,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception oExp)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                     System.Reflection.MethodInfo.GetCurrentMethod().Name,
                     oExp.Message);
                 DBService.RollbackTrans();

@@ -56,7 +56,7 @@ namespace NutritionService.DLayer
             {
                 // Log code 990 is used for every failure in this layer. The list is returned, so
                 // rows read before the error are kept.
-                NutritionService.BLogic.LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)Classes.MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return FoodKbnMokuhyoList;
             }
 
@@ -244,7 +244,7 @@ namespace NutritionService.DLayer
             }
             catch (System.Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)Classes.MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 Classes.DBService.RollbackTrans();
                 return false;
             }

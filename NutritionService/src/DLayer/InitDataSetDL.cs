@@ -88,7 +88,7 @@ namespace NutritionService.DLayer
 	}
 	catch(Exception ex)
 	{
-		NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," +System.Reflection.MethodBase.GetCurrentMethod().Name,ex.Message);
+		NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +System.Reflection.MethodBase.GetCurrentMethod().Name,ex.Message);
 		return false;
 	}
 }

@@ -63,7 +63,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ce)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
                 return foodUnitMasterList;
             }
         }
@@ -105,7 +105,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ce)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
                 return foodUnitMasterList;
             }
         }
@@ -191,7 +191,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ce)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
                 return false;
             }
         }
@@ -222,7 +222,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ce)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
                 return false;
             }
         }
@@ -263,7 +263,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ce)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
                 // An error reports true, the same as a match.
                 return true;
             }
@@ -298,7 +298,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ce)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
                 return Id;
             }
 
@@ -352,7 +352,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ce)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ce.Message);
                 // On error the ItemID argument comes back in place of an OrderNo.
                 return ItemID;
             }

@@ -389,7 +389,7 @@ namespace NutritionService.DLayer
             {
                 // Errors are logged with code 990 and "class,method"; the rows read so far are
                 // returned, so an empty or short list can also mean failure.
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
                     ex.Message);
                 return list;
             }
@@ -461,7 +461,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
                     ex.Message);
                 return list;
             }
@@ -513,7 +513,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
                     ex.Message);
                 return list;
             }
@@ -557,7 +557,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
                     ex.Message);
                 return list;
             }

@@ -54,7 +54,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name,
                     ex.Message);
                 return list;
             }

@@ -56,7 +56,7 @@ namespace NutritionService.DLayer
             {
                 // Errors are logged with code 990 and not rethrown. The caller gets whatever rows
                 // were read before the failure, which may be none.
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return lst;
             }
         }

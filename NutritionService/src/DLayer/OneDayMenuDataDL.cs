@@ -53,7 +53,7 @@ namespace NutritionService.DLayer {
 			}
 			catch (Exception err)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + ","
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
 					+ MethodInfo.GetCurrentMethod().Name, err.Message);
 				return lstItem;
 			}
@@ -94,7 +94,7 @@ namespace NutritionService.DLayer {
 			}
 			catch (Exception err)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + ","
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
 					+ MethodInfo.GetCurrentMethod().Name, err.Message);
 				return lstFood;
 			}
@@ -132,7 +132,7 @@ namespace NutritionService.DLayer {
 			}
 			catch (Exception err)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + ","
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
 					+ MethodInfo.GetCurrentMethod().Name, err.Message);
 				return lstItem;
 			}
@@ -170,7 +170,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return ctrOneDayMenuData;
             }
@@ -206,7 +206,7 @@ namespace NutritionService.DLayer {
 			}
 			catch (Exception err)
 			{
-				LogTblManager.Save(990, this.GetType().FullName + ","
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
 					+ MethodInfo.GetCurrentMethod().Name, err.Message);
 				return lstOneDayMenuData;
 			}
@@ -244,7 +244,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return intResult;
             }
@@ -287,7 +287,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return lstFoodKbnReportData;
             }
@@ -344,7 +344,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return ctrOneDayMenuData;
             }
@@ -380,7 +380,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return ctrOneDayMenuData;
             }
@@ -415,7 +415,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return intResult;
             }
@@ -451,7 +451,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return lstOneDayMenuData;
             }
@@ -495,7 +495,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return lstOneDayMenuData;
             }
@@ -544,7 +544,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return intResult;
             }
@@ -570,7 +570,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return intResult;
             }
@@ -646,7 +646,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return lstOneDayMenuData;
             }
@@ -860,7 +860,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return lstOneDayMenuData;
             }
@@ -948,7 +948,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return -1;
             }
@@ -981,7 +981,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return -1;
             }
@@ -1012,7 +1012,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return intResult;
             }
@@ -1045,7 +1045,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return false;
             }
@@ -1104,7 +1104,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 DBService.RollbackTrans();
                 return false;
@@ -1183,7 +1183,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return -1;
             }
@@ -1224,7 +1224,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return -1;
             }
@@ -1376,7 +1376,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return lstKondateEiyouData;
             }
@@ -1408,7 +1408,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return lstMeterial;
             }
@@ -2021,7 +2021,7 @@ namespace NutritionService.DLayer {
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + ","
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ","
                     + MethodInfo.GetCurrentMethod().Name, err.Message);
                 return -1;
             }

@@ -27,7 +27,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return 0;
             }
         }
@@ -87,7 +87,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
             }
             return oneItemMenuAllergyList;
         }
@@ -158,7 +158,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return dataCount;
             }
         }
@@ -187,7 +187,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return oneItemMenuData;
             }
         }
@@ -221,7 +221,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return dataList;
             }
         }
@@ -262,7 +262,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return dataList;
             }
         }
@@ -409,7 +409,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + "ItemCopy", ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + "ItemCopy", ex.Message);
                 DBService.RollbackTrans();
                 return n;
             }
@@ -503,7 +503,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 DBService.RollbackTrans();
                 return ret;
             }
@@ -585,7 +585,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -613,7 +613,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return ret;
             }
         }
@@ -635,7 +635,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 ret =0;
             }
             return ret;
@@ -662,7 +662,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
             
@@ -716,7 +716,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -842,7 +842,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -861,7 +861,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                NutritionService.BLogic.LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                NutritionService.BLogic.LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }

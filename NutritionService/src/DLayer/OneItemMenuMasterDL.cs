@@ -39,7 +39,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
         }
@@ -74,7 +74,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return 0;
             }
         }
@@ -102,7 +102,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
         }
@@ -132,7 +132,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
         }
@@ -165,7 +165,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
         }
@@ -198,7 +198,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
         }
@@ -233,7 +233,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
         }
@@ -276,7 +276,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
 
@@ -318,7 +318,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
 
@@ -360,7 +360,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
         }
@@ -508,7 +508,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
             }
         }
@@ -655,7 +655,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
         }
@@ -678,7 +678,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return false;
             }
         }
@@ -784,7 +784,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return result;
             }
         }
@@ -1279,7 +1279,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return true;
             }
         }
@@ -1309,7 +1309,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return 0;
             }
         }
@@ -1340,7 +1340,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return 0;
             }
         }
@@ -1374,7 +1374,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return false;
             }
 
@@ -1447,7 +1447,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
             }
         }
@@ -1471,7 +1471,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
             }
         }
@@ -1505,7 +1505,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
             }
         }
@@ -1528,7 +1528,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
             }
         }
@@ -1549,7 +1549,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return "";
             }
         }
@@ -1570,7 +1570,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return "";
             }
         }
@@ -1593,7 +1593,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
             }
         }
@@ -1614,7 +1614,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
             }
         }
@@ -1683,7 +1683,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
             }
         }

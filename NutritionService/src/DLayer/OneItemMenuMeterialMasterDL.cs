@@ -38,7 +38,7 @@ namespace NutritionService.DLayer
             }
 			catch(Exception err)
 			{
-				LogTblManager.Save(990,this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name ,err.Message);
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG,this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name ,err.Message);
 				return oneItemMenuMeterialMaster;
 			}
 		}
@@ -70,7 +70,7 @@ namespace NutritionService.DLayer
 			}
 			catch(Exception err)
 			{
-				LogTblManager.Save(990,this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name ,err.Message);
+				LogTblManager.Save((int)MessageIndex.ERROR_MSG,this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name ,err.Message);
 				return listOfItems;
 			}
 		}
@@ -104,7 +104,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
                 return listOfItems;
             }
         }
@@ -154,7 +154,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
                 return oneItemMenuMeterialMaster;
             }
         }
@@ -300,7 +300,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
                 reValue = -1;
             }
           return reValue;
@@ -339,7 +339,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
                 pCode = -1;
             }
 
@@ -413,7 +413,7 @@ namespace NutritionService.DLayer
             }
             catch(Exception e)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
 
             }
@@ -437,7 +437,7 @@ namespace NutritionService.DLayer
             }
             catch(Exception err)
             {
-                LogTblManager.Save(990,this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name ,err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG,this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name ,err.Message);
                 return pCode;
             }
             
@@ -466,7 +466,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception err)
             {
-               LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
+               LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
                 return false;
             }
         }
@@ -591,7 +591,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
                 return listOfItems;
             }
         }
@@ -622,7 +622,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
                 return 0;
             }
         }
@@ -642,7 +642,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
                 return -1;
             }
         }
@@ -662,7 +662,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
                 return false;
             }
         }
@@ -682,7 +682,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception err)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, err.Message);
                 return 0;
             }
         }

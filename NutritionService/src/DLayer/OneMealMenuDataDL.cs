@@ -130,7 +130,7 @@ namespace NutritionService.DLayer
         }
         catch (Exception e)
         {
-            LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+            LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             // On an error, the rows read so far are returned and the failure is only logged.
             return objList;
         }
@@ -177,7 +177,7 @@ namespace NutritionService.DLayer
         }
         catch (Exception e)
         {
-            LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+            LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
         }
         return objList;
     }
@@ -226,7 +226,7 @@ namespace NutritionService.DLayer
         }
         catch (Exception e)
         {
-            LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+            LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
         }
         // The return value is the number of matching rows. Callers can use a value above 1 to
         // detect duplicate names on the same date.
@@ -275,7 +275,7 @@ namespace NutritionService.DLayer
         }
         catch (Exception e)
         {
-            LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+            LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
         }
         return iMealMenuID;
     }
@@ -307,7 +307,7 @@ namespace NutritionService.DLayer
         }
         catch (Exception e)
         {
-            LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+            LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
         }
         // 0 comes back both when no row linked to OldId and when the update failed.
         return retValue;     
@@ -340,7 +340,7 @@ namespace NutritionService.DLayer
         }
         catch (Exception e)
         {
-            LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+            LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             retValue = 0;
         }
         return retValue;
@@ -374,7 +374,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             }
             return objData;
         }
@@ -415,7 +415,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             }
             return objList;
             
@@ -528,7 +528,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             }
             return objData;
         }
@@ -566,7 +566,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             }
             return objList;
         }
@@ -615,7 +615,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             }
             return objList;
         }
@@ -647,7 +647,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             }
             return iReturn;
         }
@@ -677,7 +677,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             }
             return iReturn;
         }
@@ -732,7 +732,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
                 // 0 signals failure, because real ids come from the control table.
                 return 0;
             }
@@ -797,7 +797,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
                 retValue = 0;
             }
 
@@ -852,7 +852,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
             }
             return iReturn;
         }
@@ -882,7 +882,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
                 return -1;
             }
         }
@@ -1066,7 +1066,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
                 DBService.RollbackTrans();
                 return -1;
             }
@@ -1132,7 +1132,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
-                LogTblManager.Save(990, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
                 if(blnFlag)
                     DBService.RollbackTrans();
                 return false;

@@ -52,7 +52,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             return itemList;
@@ -93,7 +93,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             return oneMealMenuMaster;
@@ -136,7 +136,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             return itemList;
@@ -178,7 +178,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             return oneMealMenuMaster;
@@ -261,7 +261,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             return itemList;
@@ -329,7 +329,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             return itemList;
@@ -431,7 +431,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             return itemList;
@@ -536,7 +536,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -608,7 +608,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -682,7 +682,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
 
@@ -721,7 +721,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 DBService.RollbackTrans();
                 return -1;
             }
@@ -770,7 +770,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 DBService.RollbackTrans();
                 return -1;
             }
@@ -901,7 +901,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -942,7 +942,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             return result;
@@ -981,7 +981,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             if (result > 0) return true;
@@ -1041,7 +1041,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return result;
             }
         }
@@ -1110,7 +1110,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
 
                 if (isTrans) DBService.RollbackTrans();
                 return false;
@@ -1157,7 +1157,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1188,7 +1188,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1231,7 +1231,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1274,7 +1274,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1298,7 +1298,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1326,7 +1326,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1351,7 +1351,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1380,7 +1380,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1409,7 +1409,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1434,7 +1434,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }
@@ -1474,7 +1474,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
             }
 
             return result;
@@ -1626,7 +1626,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
                 return -1;
             }
         }

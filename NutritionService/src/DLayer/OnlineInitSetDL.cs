@@ -50,7 +50,7 @@ namespace NutritionService.DLayer
             catch (Exception ex)
             {
                 DisplayMessage.ShowDialogMessage(0, " ", MessageType.Error, ex.Message);
-                LogTblManager.Save(990, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, ex.Message);
                 DBService.RollbackTrans();
                 return false;
             }

@@ -56,7 +56,7 @@ namespace NutritionService.DLayer
             catch (Exception ex)
             {
                 // On error the list still holds whatever rows were read before the failure.
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                         System.Reflection.MethodBase.GetCurrentMethod().Name
                                      , ex.Message);
             }
@@ -98,7 +98,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                         System.Reflection.MethodBase.GetCurrentMethod().Name
                                      , ex.Message);
                 return false;
@@ -137,7 +137,7 @@ namespace NutritionService.DLayer
             catch (Exception ex)
             {
 
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                         System.Reflection.MethodBase.GetCurrentMethod().Name
                                      , ex.Message);
                 return false;

@@ -50,7 +50,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                         System.Reflection.MethodBase.GetCurrentMethod().Name
                                      , ex.Message);
                 return objItem;
@@ -92,7 +92,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                         System.Reflection.MethodBase.GetCurrentMethod().Name
                                      , ex.Message);
                 return -1;
@@ -135,7 +135,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                         System.Reflection.MethodBase.GetCurrentMethod().Name
                                      , ex.Message);
                 return -1;
@@ -235,7 +235,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                         System.Reflection.MethodBase.GetCurrentMethod().Name
                                      , ex.Message);
                 return colItems;
@@ -300,7 +300,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception ex)
             {
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                         System.Reflection.MethodBase.GetCurrentMethod().Name
                                      , ex.Message);
                 return result;
@@ -343,7 +343,7 @@ namespace NutritionService.DLayer
             catch (Exception ex)
             {
 
-                LogTblManager.Save(990, this.GetType().FullName + "," +
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," +
                         System.Reflection.MethodBase.GetCurrentMethod().Name
                                      , ex.Message);
                 return -1;
