@@ -274,7 +274,7 @@ namespace NutritionService.DLayer
             string cmdText = string.Empty;
             StringBuilder containerLoadNoCmdText = new StringBuilder();
             List<OneItemMenuData> dataList = new List<OneItemMenuData>();
-            List<OneItemMenuMaster> dataa = new List<OneItemMenuMaster>();
+            List<OneItemMenuMaster> menuMasters = new List<OneItemMenuMaster>();
             int n = 0;
             try
             {
@@ -304,7 +304,7 @@ namespace NutritionService.DLayer
                                     danItem = dl.FillDataRecord(dtrReader);
                                 }
                                 dataList.Add(aItem);
-                                dataa.Add(danItem);
+                                menuMasters.Add(danItem);
                             }
                         }
                         dtrReader.Close();
@@ -314,24 +314,24 @@ namespace NutritionService.DLayer
                 n = 0;
                 foreach (OneItemMenuData aItem in dataList)
                 {
-                    if (!dataa[n].DisplayFlag)
+                    if (!menuMasters[n].DisplayFlag)
                     {
                         cmdText = "INSERT INTO OneItemMenuMaster(" + DBService.GetSqlGroupCodeName() + "oneitemmenumasterid, menuname, furigana, scrappageflag, remarks, itemclassificationid1, itemclassificationid2, itemclassificationid3, itemclassificationid4, recipe, imagefilename, displayflag, calorie, protein, fat, sugar, salt, majordivisionid, minordivisionid, companyid, keyword, displayunit, perunit, perquantity, ";
                         cmdText += " calorietargetrate, proteintargetrate, fattargetrate, sugartargetrate, salttargetrate, itemcreationdate, noofpersons, foodkind, WeightchangeFlag, FoodKindCode, Pretreatment" + DBService.GetSqlInsertName() + " ) ";
-                        cmdText += " VALUES('" + pGroupCode + "'," + itemid + ",@Name,@Furigana," + dataa[n].ScrapFlag + ",@Remarks," + dataa[n].ItemClassificationID1 + "," + dataa[n].ItemClassificationID2 + "," + dataa[n].ItemClassificationID3 + "," + dataa[n].ItemClassificationID4 + ",";
-                        cmdText += "@Recipe,@ImageFileName," + dataa[n].DisplayFlag.ToString() + "," + dataa[n].Calorie + "," + dataa[n].Protein + "," + dataa[n].Fat + "," + dataa[n].Sugar + "," + dataa[n].Salt + "," + dataa[n].MajorDivisionID + "," + dataa[n].MinorDivisionID + "," + dataa[n].CompanyID + ",@Keyword,@DisplayUnit,@PerUnit," + dataa[n].PerQuantity + ",";
-                        cmdText += " " + dataa[n].CalorieTargetRate + "," + dataa[n].ProteinTargetRate + "," + dataa[n].FatTargetRate + "," + dataa[n].SugarTargetRate + "," + dataa[n].SaltTargetRate + "," + DBService.GetSqlDate(dataa[n].ItemCreationDate) + "," + dataa[n].NoOfPersons + "," + dataa[n].FoodKind + "," + dataa[n].WeightchangeFlag + "," + dataa[n].FoodKindCode + ",@Pretreatment" + DBService.GetSqlInsertAdd() + ")";
+                        cmdText += " VALUES('" + pGroupCode + "'," + itemid + ",@Name,@Furigana," + menuMasters[n].ScrapFlag + ",@Remarks," + menuMasters[n].ItemClassificationID1 + "," + menuMasters[n].ItemClassificationID2 + "," + menuMasters[n].ItemClassificationID3 + "," + menuMasters[n].ItemClassificationID4 + ",";
+                        cmdText += "@Recipe,@ImageFileName," + menuMasters[n].DisplayFlag.ToString() + "," + menuMasters[n].Calorie + "," + menuMasters[n].Protein + "," + menuMasters[n].Fat + "," + menuMasters[n].Sugar + "," + menuMasters[n].Salt + "," + menuMasters[n].MajorDivisionID + "," + menuMasters[n].MinorDivisionID + "," + menuMasters[n].CompanyID + ",@Keyword,@DisplayUnit,@PerUnit," + menuMasters[n].PerQuantity + ",";
+                        cmdText += " " + menuMasters[n].CalorieTargetRate + "," + menuMasters[n].ProteinTargetRate + "," + menuMasters[n].FatTargetRate + "," + menuMasters[n].SugarTargetRate + "," + menuMasters[n].SaltTargetRate + "," + DBService.GetSqlDate(menuMasters[n].ItemCreationDate) + "," + menuMasters[n].NoOfPersons + "," + menuMasters[n].FoodKind + "," + menuMasters[n].WeightchangeFlag + "," + menuMasters[n].FoodKindCode + ",@Pretreatment" + DBService.GetSqlInsertAdd() + ")";
                         using (Npgsql.NpgsqlCommand cm = DB.GetCommand(cmdText))
                         {
-                            cm.Parameters.AddWithValue("@Name", dataa[n].Name ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Furigana", dataa[n].Furigana ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Remarks", dataa[n].Remarks ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Recipe", dataa[n].Recipe ?? string.Empty);
-                            cm.Parameters.AddWithValue("@ImageFileName", dataa[n].ImageFileName ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Keyword", dataa[n].Keyword ?? string.Empty);
-                            cm.Parameters.AddWithValue("@DisplayUnit", dataa[n].DisplayUnit ?? string.Empty);
-                            cm.Parameters.AddWithValue("@PerUnit", dataa[n].PerUnit ?? string.Empty);
-                            cm.Parameters.AddWithValue("@Pretreatment", dataa[n].Pretreatment ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Name", menuMasters[n].Name ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Furigana", menuMasters[n].Furigana ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Remarks", menuMasters[n].Remarks ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Recipe", menuMasters[n].Recipe ?? string.Empty);
+                            cm.Parameters.AddWithValue("@ImageFileName", menuMasters[n].ImageFileName ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Keyword", menuMasters[n].Keyword ?? string.Empty);
+                            cm.Parameters.AddWithValue("@DisplayUnit", menuMasters[n].DisplayUnit ?? string.Empty);
+                            cm.Parameters.AddWithValue("@PerUnit", menuMasters[n].PerUnit ?? string.Empty);
+                            cm.Parameters.AddWithValue("@Pretreatment", menuMasters[n].Pretreatment ?? string.Empty);
                             cm.ExecuteNonQuery();
                         }
 
@@ -345,7 +345,7 @@ namespace NutritionService.DLayer
                         itemid++;
                         n++;
                         List<OneItemMenuMeterialMaster> MeterialMasterdatalist = new List<OneItemMenuMeterialMaster>();
-                        cmdText = "SELECT oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber,ingredientname, quantityconsumed, parenthesis, groupname, standardunitid FROM oneitemmenumaterialmaster WHERE oneitemmenumasterid =" + dataa[n-1].OneItemMasterID + " ORDER BY orderno";
+                        cmdText = "SELECT oneitemmenumaterialmasterid, oneitemmenumasterid, orderno, foodnumber,ingredientname, quantityconsumed, parenthesis, groupname, standardunitid FROM oneitemmenumaterialmaster WHERE oneitemmenumasterid =" + menuMasters[n-1].OneItemMasterID + " ORDER BY orderno";
                         using (Npgsql.NpgsqlCommand cmd = DB.GetCommand(cmdText))
                         {
                             using (dtrReader = cmd.ExecuteReader())
@@ -367,12 +367,12 @@ namespace NutritionService.DLayer
                         }
                         if (MeterialMasterdatalist.Count > 0)
                         {
-                            int xxx = 0;
-                            xxx = ContlorNewManageer.GetContolor("controlitemmenumaterialmasterid");
+                            int materialMasterId = 0;
+                            materialMasterId = ContlorNewManageer.GetContolor("controlitemmenumaterialmasterid");
                             foreach (OneItemMenuMeterialMaster MeterialAitem in MeterialMasterdatalist)
                             {
                                 cmdText = "INSERT INTO oneitemmenumaterialmaster ";
-                                cmdText += " VALUES('" + pGroupCode + "'," + xxx + "," + (itemid - 1) + "," + MeterialAitem.OrderNo + ",@FoodNumber,@IngredientName," + MeterialAitem.QuantityConsumed + ",@Parenthesis,@GroupName," + MeterialAitem.StandardUnitID + DBService.GetSqlInsertAdd() + ")";
+                                cmdText += " VALUES('" + pGroupCode + "'," + materialMasterId + "," + (itemid - 1) + "," + MeterialAitem.OrderNo + ",@FoodNumber,@IngredientName," + MeterialAitem.QuantityConsumed + ",@Parenthesis,@GroupName," + MeterialAitem.StandardUnitID + DBService.GetSqlInsertAdd() + ")";
 
                                 using (Npgsql.NpgsqlCommand cmdd = DB.GetCommand(cmdText))
                                 {
@@ -382,9 +382,9 @@ namespace NutritionService.DLayer
                                     cmdd.Parameters.AddWithValue("@GroupName", MeterialAitem.GroupName ?? string.Empty);
                                     cmdd.ExecuteNonQuery();
                                 }
-                                xxx++;
+                                materialMasterId++;
                             }
-                            ContlorNewManageer.SetContolor("controlitemmenumaterialmasterid", xxx);
+                            ContlorNewManageer.SetContolor("controlitemmenumaterialmasterid", materialMasterId);
                         }
                     }
                     else
