@@ -255,13 +255,13 @@ namespace NutritionPersonalInf.BLogic
             // A missing menu still leads to the GetItems call below, with an empty material list.
             if (objMenu != null)
             {
-                foreach (NutritionService.BObject.OneMealMenuData obj in objMenu.OneMealMenuDataList)
+                foreach (NutritionService.BObject.OneMealMenuData meal in objMenu.OneMealMenuDataList)
                 {
-                    foreach (NutritionService.BObject.OneItemMenuData obj1 in obj.ObjOneMealMenuMaster.ObjOneItemMenuData)
+                    foreach (NutritionService.BObject.OneItemMenuData menuItem in meal.ObjOneMealMenuMaster.ObjOneItemMenuData)
                     {
-                        foreach (NutritionService.BObject.OneItemMenuMeterialMaster obj2 in obj1.OneItemMenuMasterItem.ObjOneItemMenuMeterialMaster)
+                        foreach (NutritionService.BObject.OneItemMenuMeterialMaster material in menuItem.OneItemMenuMasterItem.ObjOneItemMenuMeterialMaster)
                         {
-                            list.Add(obj2);
+                            list.Add(material);
                         }
                     }
                 }
@@ -407,15 +407,15 @@ namespace NutritionPersonalInf.BLogic
                 NutritionService.BObject.OneDayMenuData objMenu = NutritionService.BLogic.OneDayMenuDataManager.GetItem(NutritionService.Classes.DBService.GetGroupId(), i, true);
                 if (objMenu != null)
                 {
-                    foreach (NutritionService.BObject.OneMealMenuData obj in objMenu.OneMealMenuDataList)
+                    foreach (NutritionService.BObject.OneMealMenuData meal in objMenu.OneMealMenuDataList)
                     {
-                        foreach (NutritionService.BObject.OneItemMenuData obj1 in obj.ObjOneMealMenuMaster.ObjOneItemMenuData)
+                        foreach (NutritionService.BObject.OneItemMenuData menuItem in meal.ObjOneMealMenuMaster.ObjOneItemMenuData)
                         {
-                            foreach (NutritionService.BObject.OneItemMenuMeterialMaster obj2 in obj1.OneItemMenuMasterItem.ObjOneItemMenuMeterialMaster)
+                            foreach (NutritionService.BObject.OneItemMenuMeterialMaster material in menuItem.OneItemMenuMasterItem.ObjOneItemMenuMeterialMaster)
                             {
                                 // Materials are added as they appear, so the same food from
                                 // several dishes or days appears several times.
-                                listRtn.Add(obj2);
+                                listRtn.Add(material);
                             }
                         }
                     }

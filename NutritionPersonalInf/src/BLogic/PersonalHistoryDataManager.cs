@@ -390,18 +390,18 @@ namespace NutritionPersonalInf.BLogic
         }
 
         public static int CheckIntakeRecord(int oneDayMenuID) {
-            int num = 0;
+            int historyID = 0;
             bool bRet = NutritionService.Classes.DBService.GetConnection();
 
             using (PersonalHistoryDataDL DLayer = new PersonalHistoryDataDL()) {
-                num = DLayer.CheckIntakeRecord(oneDayMenuID);
+                historyID = DLayer.CheckIntakeRecord(oneDayMenuID);
             }
 
             //DB切断
             if (bRet) {
                 NutritionService.Classes.DBService.DisposeConnection();
             }
-            return num;
+            return historyID;
         }
 
         /// <summary>
@@ -429,18 +429,18 @@ namespace NutritionPersonalInf.BLogic
         /// HistoryDayDeleteAll treats a negative value as failure.
         /// </summary>
         public static int HistoryDayDelete(int oneDayMenuID, int indx) {
-            int num = 0;
+            int rowCount = 0;
             bool bRet = NutritionService.Classes.DBService.GetConnection();
 
             using (PersonalHistoryDataDL DLayer = new PersonalHistoryDataDL()) {
-                num = DLayer.HistoryDayDelete(oneDayMenuID, indx);
+                rowCount = DLayer.HistoryDayDelete(oneDayMenuID, indx);
             }
 
             //DB切断
             if (bRet) {
                 NutritionService.Classes.DBService.DisposeConnection();
             }
-            return num;
+            return rowCount;
         }
 
 
