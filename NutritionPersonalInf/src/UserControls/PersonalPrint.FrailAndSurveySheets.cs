@@ -725,7 +725,7 @@ namespace NutritionPersonalInf.UserControls
 
                 // The double border goes three rows below the first unused row, at iRow+8.
                 iListRow = iRow + 5 + 3;
-                SetBorderLines(r_Sheet, iListRow, iListRow, 2, 8, (int)Excel.XlLineStyle.xlDouble, 2, 9);
+                SetBorderLines(r_Sheet, iListRow, iListRow, 2, 8, Excel.XlLineStyle.xlDouble, Excel.XlBorderWeight.xlThin, Excel.XlBordersIndex.xlEdgeBottom);
                 Excelレンジ = r_Sheet.get_Range(DBService.setExcel(2, 2) + ":" + DBService.setExcel(2, 2), Type.Missing);
                 Excelレンジ.Select();
 

@@ -325,7 +325,7 @@ namespace NutritionPersonalInf.UserControls
 				r_Sheet.PageSetup.PrintArea = @"$B$3:$I$" + intCntRow.ToString();
 				r_Sheet.PageSetup.PrintGridlines = false;
 
-				SetBorderLines(r_Sheet, intCntRow, intCntRow, 2, 9, -4119, 2, 9);
+				SetBorderLines(r_Sheet, intCntRow, intCntRow, 2, 9, XlLineStyle.xlDouble, XlBorderWeight.xlThin, XlBordersIndex.xlEdgeBottom);
 
 				rng = r_Sheet.get_Range(DBService.setExcel(3, 2) + @":" + DBService.setExcel(3, 21));//見出しセル
 				rng.Select();

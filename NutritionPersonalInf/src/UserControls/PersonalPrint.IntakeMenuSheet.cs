@@ -353,9 +353,9 @@ namespace NutritionPersonalInf.UserControls
                     , 1
                     , 1
                     , 55
-                    , -4119     //破線
-                    , 2         //細線
-                    , 9
+                    , XlLineStyle.xlDouble
+                    , XlBorderWeight.xlThin  //細線
+                    , XlBordersIndex.xlEdgeBottom
                         );
 
                     // The vertical line in column 27 separates the left and right blocks. It runs
@@ -366,9 +366,9 @@ namespace NutritionPersonalInf.UserControls
                     , OtRow + 2
                     , 27
                     , 27
-                    , -4119     //破線
-                    , 2         //細線
-                    , 10
+                    , XlLineStyle.xlDouble
+                    , XlBorderWeight.xlThin  //細線
+                    , XlBordersIndex.xlEdgeRight
                         );
 
                     SetBorderLines(
@@ -377,9 +377,9 @@ namespace NutritionPersonalInf.UserControls
                     , OtRow + 2
                     , 1
                     , 55
-                    , -4119     //破線
-                    , 2         //細線
-                    , 9
+                    , XlLineStyle.xlDouble
+                    , XlBorderWeight.xlThin  //細線
+                    , XlBordersIndex.xlEdgeBottom
                         );
 
                     // The remarks go on the row just after the lists, below the closing border.
