@@ -220,10 +220,10 @@ namespace NutritionPersonalInf.BLogic
                 // For example, 4 menus give a factor of 25 and 3 menus give 33.33…. The inner cast
                 // to double makes this a floating division; integer division would give 33 for 3
                 // menus.
-                foodIngredientAmino = NutritionService.BLogic.FoodIngredientAminoManager.GetItem(foodIngredientAmino, (double)(100 / (double)int摂取日数));
-                foodIngredientFatty = NutritionService.BLogic.FoodIngredientFattyManager.GetItem(foodIngredientFatty, (double)(100 / (double)int摂取日数));
-                foodIngredientTomato = NutritionService.BLogic.FoodIngredientTomatoManager.GetItem(foodIngredientTomato, (double)(100 / (double)int摂取日数));
-                foodIngredientCar = NutritionService.BLogic.FoodIngredientCarManager.GetItem(foodIngredientCar, (double)(100 / (double)int摂取日数));
+                foodIngredientAmino = NutritionService.BLogic.FoodIngredientAminoManager.GetItem(foodIngredientAmino, 100 / (double)int摂取日数);
+                foodIngredientFatty = NutritionService.BLogic.FoodIngredientFattyManager.GetItem(foodIngredientFatty, 100 / (double)int摂取日数);
+                foodIngredientTomato = NutritionService.BLogic.FoodIngredientTomatoManager.GetItem(foodIngredientTomato, 100 / (double)int摂取日数);
+                foodIngredientCar = NutritionService.BLogic.FoodIngredientCarManager.GetItem(foodIngredientCar, 100 / (double)int摂取日数);
             }
             objData = null;
         }

@@ -27,11 +27,11 @@ namespace NutritionPersonalInf.BLogic
                 {
                     // Age formula × 1.1 for the overweight elderly. Example: stdWeight 60, height
                     // 170, age 80 gives 66.5 + 825 + 850 − 542.4 = 1199.1, and × 1.1 = 1319.01.
-                    result = (66.5 + (13.75 * stdWeight) + ((double)5 * height) - (6.78 * age)) * 1.1;
+                    result = (66.5 + (13.75 * stdWeight) + (5 * height) - (6.78 * age)) * 1.1;
                 }
                 else
                 {
-                    result = (655.1 + (9.56 * stdWeight) + ((double)1.85 * height) - ((double)4.68 * age)) * 1.1;
+                    result = (655.1 + (9.56 * stdWeight) + (1.85 * height) - (4.68 * age)) * 1.1;
                 }
             }
             else if (bmi > 25)
@@ -44,13 +44,13 @@ namespace NutritionPersonalInf.BLogic
                 {
                     // Same formula as above, but × 1.3 for the non-overweight elderly. Example:
                     // stdWeight 60, height 170, age 80 gives 1199.1 × 1.3 = 1558.83.
-                    result = (66.5 + (13.75 * stdWeight) + ((double)5 * height) - (6.78 * age)) * 1.3;
+                    result = (66.5 + (13.75 * stdWeight) + (5 * height) - (6.78 * age)) * 1.3;
                 }
                 else
                 {
                     // Example: stdWeight 55, height 155, age 80 gives 655.1 + 525.8 + 286.75 −
                     // 374.4 = 1093.25, and × 1.3 = 1421.225.
-                    result = (655.1 + (9.56 * stdWeight) + ((double)1.85 * height) - ((double)4.68 * age)) * 1.3;
+                    result = (655.1 + (9.56 * stdWeight) + (1.85 * height) - (4.68 * age)) * 1.3;
                 }
             }
             else if(mainDisease == 3)

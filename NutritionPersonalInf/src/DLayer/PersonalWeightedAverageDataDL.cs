@@ -57,16 +57,16 @@ namespace NutritionPersonalInf.DLayer
                             rDrIn["荷重平均マスタID"] = DBService.GetInt("LoadAverageId", (int)0, rDr);
                             rDrIn["分類区分"] = DBService.GetByte("BunKbn", (byte)0, rDr);
                             rDrIn["エネルギー"] = DBService.GetInt("Calorie", (int)0, rDr);
-                            rDrIn["たんぱく質"] = DBService.GetDouble("Protein", (double)0, rDr);
-                            rDrIn["脂質"] = DBService.GetDouble("Fat", (double)0, rDr);
-                            rDrIn["炭水化物"] = DBService.GetDouble("CarboHydrate", (double)0, rDr);
-                            rDrIn["カルシウム"] = DBService.GetDouble("Potassium", (double)0, rDr);
-                            rDrIn["鉄"] = DBService.GetDouble("Iron", (double)0, rDr);
-                            rDrIn["レチノール当量"] = DBService.GetDouble("RetinolEquivalance", (double)0, rDr);
-                            rDrIn["ビタミンB1"] = DBService.GetDouble("VitaminB1", (double)0, rDr);
-                            rDrIn["ビタミンB2"] = DBService.GetDouble("VitaminB2", (double)0, rDr);
-                            rDrIn["ビタミンC"] = DBService.GetDouble("VitaminC", (double)0, rDr);
-                            rDrIn["入荷時フラグ"] = DBService.GetBool("NyukaFlg", (bool)false, rDr);
+                            rDrIn["たんぱく質"] = DBService.GetDouble("Protein", 0, rDr);
+                            rDrIn["脂質"] = DBService.GetDouble("Fat", 0, rDr);
+                            rDrIn["炭水化物"] = DBService.GetDouble("CarboHydrate", 0, rDr);
+                            rDrIn["カルシウム"] = DBService.GetDouble("Potassium", 0, rDr);
+                            rDrIn["鉄"] = DBService.GetDouble("Iron", 0, rDr);
+                            rDrIn["レチノール当量"] = DBService.GetDouble("RetinolEquivalance", 0, rDr);
+                            rDrIn["ビタミンB1"] = DBService.GetDouble("VitaminB1", 0, rDr);
+                            rDrIn["ビタミンB2"] = DBService.GetDouble("VitaminB2", 0, rDr);
+                            rDrIn["ビタミンC"] = DBService.GetDouble("VitaminC", 0, rDr);
+                            rDrIn["入荷時フラグ"] = DBService.GetBool("NyukaFlg", false, rDr);
                             // 新規行を挿入
                             // 値が格納された行を末尾に追加
                             rDt.Rows.Add(rDrIn);
@@ -113,16 +113,16 @@ namespace NutritionPersonalInf.DLayer
                             wPersonalWeightedAverageData.荷重平均マスタID = DBService.GetInt("LoadAverageId", (int)0, rDr);
                             wPersonalWeightedAverageData.分類区分 = DBService.GetByte("BunKbn", (byte)0, rDr);
                             wPersonalWeightedAverageData.エネルギー = DBService.GetInt("Calorie", (int)0, rDr);
-                            wPersonalWeightedAverageData.たんぱく質 = DBService.GetDouble("Protein", (double)0, rDr);
-                            wPersonalWeightedAverageData.脂質 = DBService.GetDouble("Fat", (double)0, rDr);
-                            wPersonalWeightedAverageData.炭水化物 = DBService.GetDouble("CarboHydrate", (double)0, rDr);
-                            wPersonalWeightedAverageData.カルシウム = DBService.GetDouble("Potassium", (double)0, rDr);
-                            wPersonalWeightedAverageData.鉄 = DBService.GetDouble("Iron", (double)0, rDr);
-                            wPersonalWeightedAverageData.レチノール当量 = DBService.GetDouble("RetinolEquivalance", (double)0, rDr);
-                            wPersonalWeightedAverageData.ビタミンB1 = DBService.GetDouble("VitaminB1", (double)0, rDr);
-                            wPersonalWeightedAverageData.ビタミンB2 = DBService.GetDouble("VitaminB2", (double)0, rDr);
-                            wPersonalWeightedAverageData.ビタミンC = DBService.GetDouble("VitaminC", (double)0, rDr);
-                            wPersonalWeightedAverageData.入荷時フラグ = DBService.GetBool("NyukaFlg", (bool)false, rDr);
+                            wPersonalWeightedAverageData.たんぱく質 = DBService.GetDouble("Protein", 0, rDr);
+                            wPersonalWeightedAverageData.脂質 = DBService.GetDouble("Fat", 0, rDr);
+                            wPersonalWeightedAverageData.炭水化物 = DBService.GetDouble("CarboHydrate", 0, rDr);
+                            wPersonalWeightedAverageData.カルシウム = DBService.GetDouble("Potassium", 0, rDr);
+                            wPersonalWeightedAverageData.鉄 = DBService.GetDouble("Iron", 0, rDr);
+                            wPersonalWeightedAverageData.レチノール当量 = DBService.GetDouble("RetinolEquivalance", 0, rDr);
+                            wPersonalWeightedAverageData.ビタミンB1 = DBService.GetDouble("VitaminB1", 0, rDr);
+                            wPersonalWeightedAverageData.ビタミンB2 = DBService.GetDouble("VitaminB2", 0, rDr);
+                            wPersonalWeightedAverageData.ビタミンC = DBService.GetDouble("VitaminC", 0, rDr);
+                            wPersonalWeightedAverageData.入荷時フラグ = DBService.GetBool("NyukaFlg", false, rDr);
                             wList.Add(wPersonalWeightedAverageData);
                         }
                     }

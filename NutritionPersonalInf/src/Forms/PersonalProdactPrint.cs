@@ -2242,15 +2242,15 @@ namespace NutritionPersonalInf.Forms
                             // Percent of the daily standard, averaged over the counted entries:
                             // value * 100 / count / standard, to one decimal. For example, 3600
                             // kcal over 2 entries against 1800 kcal gives 100.0.
-                            Add_Graph_Circular[0, c] = MathService.Round((double)ingredientTomato.Calorie * 100 / 魚_數量 / 栄養基準.エネルギー, 1);
-                            Add_Graph_Circular[1, c] = MathService.Round((double)ingredientTomato.Protein * 100 / 魚_數量 / 栄養基準.たんぱく質, 1); //
-                            Add_Graph_Circular[2, c] = MathService.Round((double)ingredientTomato.Fat * 100 / 魚_數量 / 栄養基準.脂質, 1); //
-                            Add_Graph_Circular[3, c] = MathService.Round((double)ingredientTomato.Carbohydrate * 100 / 魚_數量 / 栄養基準.炭水化物, 1);  //
-                            Add_Graph_Circular[4, c] = MathService.Round((double)ingredientTomato.DietaryFiberGross * 100 / 魚_數量 / 栄養基準.食物繊維総量, 1);  //
-                            Add_Graph_Circular[5, c] = MathService.Round((double)ingredientTomato.VitaminB2 * 100 / 魚_數量 / 栄養基準.ビタミンB2, 1);  //
-                            Add_Graph_Circular[6, c] = MathService.Round((double)ingredientTomato.VitaminC * 100 / 魚_數量 / 栄養基準.ビタミンC, 1); //
-                            Add_Graph_Circular[7, c] = MathService.Round((double)ingredientTomato.Calcium * 100 / 魚_數量 / 栄養基準.カルシウム, 1); //
-                            Add_Graph_Circular[8, c] = MathService.Round((double)ingredientTomato.Iron * 100 / 魚_數量 / 栄養基準.鉄, 1);   //
+                            Add_Graph_Circular[0, c] = MathService.Round(ingredientTomato.Calorie * 100 / 魚_數量 / 栄養基準.エネルギー, 1);
+                            Add_Graph_Circular[1, c] = MathService.Round(ingredientTomato.Protein * 100 / 魚_數量 / 栄養基準.たんぱく質, 1); //
+                            Add_Graph_Circular[2, c] = MathService.Round(ingredientTomato.Fat * 100 / 魚_數量 / 栄養基準.脂質, 1); //
+                            Add_Graph_Circular[3, c] = MathService.Round(ingredientTomato.Carbohydrate * 100 / 魚_數量 / 栄養基準.炭水化物, 1);  //
+                            Add_Graph_Circular[4, c] = MathService.Round(ingredientTomato.DietaryFiberGross * 100 / 魚_數量 / 栄養基準.食物繊維総量, 1);  //
+                            Add_Graph_Circular[5, c] = MathService.Round(ingredientTomato.VitaminB2 * 100 / 魚_數量 / 栄養基準.ビタミンB2, 1);  //
+                            Add_Graph_Circular[6, c] = MathService.Round(ingredientTomato.VitaminC * 100 / 魚_數量 / 栄養基準.ビタミンC, 1); //
+                            Add_Graph_Circular[7, c] = MathService.Round(ingredientTomato.Calcium * 100 / 魚_數量 / 栄養基準.カルシウム, 1); //
+                            Add_Graph_Circular[8, c] = MathService.Round(ingredientTomato.Iron * 100 / 魚_數量 / 栄養基準.鉄, 1);   //
 
                             // 下段の2個の円グラフ （PFC）
                             ingredientTomato.Calorie = 栄養基準.エネルギー;
@@ -3301,11 +3301,11 @@ namespace NutritionPersonalInf.Forms
                 Row_Double = new double[6, 1];
                 for (int LabelCounter = 0; LabelCounter < Add_Circular_Wk_List.Count; LabelCounter++)
                 {
-                    intPoint += (double)Add_Circular_Wk_List[LabelCounter];
+                    intPoint += Add_Circular_Wk_List[LabelCounter];
                     // Each habit score is shown as a percent of 20, rounded to a whole number; for
                     // example, 15 shows as 75. Row_Double has 6 rows with row 0 for the total, so
                     // at most 5 scores fit.
-                    Row_Double[LabelCounter + 1, 0] = MathService.Round((double)Add_Circular_Wk_List[LabelCounter] / 20 * 100, 0);
+                    Row_Double[LabelCounter + 1, 0] = MathService.Round(Add_Circular_Wk_List[LabelCounter] / 20 * 100, 0);
                 }
                 // intPoint / 100 * 100 leaves the summed score unchanged, apart from rounding to a
                 // whole number.

@@ -2620,9 +2620,9 @@ namespace NutritionPersonalInf.Forms
                     out arrSMP[1], out arrSMP[2], out WashokuSakana);
 
                 // Default reference ratio 15, 25 and 60, replaced at the end of the block below.
-                arrRatio[0, 0] = (double)15.0;
-                arrRatio[1, 0] = (double)25.0;
-                arrRatio[2, 0] = (double)60.0;
+                arrRatio[0, 0] = 15.0;
+                arrRatio[1, 0] = 25.0;
+                arrRatio[2, 0] = 60.0;
 
                 double[,] arrX;
                 arrX = new double[12, 3];
@@ -2908,8 +2908,8 @@ namespace NutritionPersonalInf.Forms
                 // has six rows, so at most five scores fit.
                 while (ii2 < LisDayo.Count)
                 {
-                    allScore += (double)LisDayo[ii2];
-                    strC[ii2 + 1, 0] = MathService.Round((double)LisDayo[ii2] / 20 * 100, 0);
+                    allScore += LisDayo[ii2];
+                    strC[ii2 + 1, 0] = MathService.Round(LisDayo[ii2] / 20 * 100, 0);
                     ii2++;
                 }
                 // allScore / 100 * 100 equals allScore, so the total cell shows the sum rounded to

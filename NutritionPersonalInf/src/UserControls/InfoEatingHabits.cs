@@ -88,19 +88,19 @@ namespace NutritionPersonalInf.UserControls
                     case 0:
                         // Each group label is stacked one character per line. The percentage is
                         // out of 20 points per group, e.g. 15 points gives 75%.
-                        strPoint[j] = "食\n事\n時\n間\n\n" + lstDaly[j] + "点\n" + MathService.Round((double)lstDaly[j] / 20d * 100, 0) + "%";
+                        strPoint[j] = "食\n事\n時\n間\n\n" + lstDaly[j] + "点\n" + MathService.Round(lstDaly[j] / 20d * 100, 0) + "%";
                         break;
                     case 1:
-                        strPoint[j] = "食\nべ\n方\nと\n食\n事\n量\n\n" + lstDaly[j] + "点\n" + MathService.Round((double)lstDaly[j] / 20d * 100, 0) + "%";
+                        strPoint[j] = "食\nべ\n方\nと\n食\n事\n量\n\n" + lstDaly[j] + "点\n" + MathService.Round(lstDaly[j] / 20d * 100, 0) + "%";
                         break;
                     case 2:
-                        strPoint[j] = "食\n事\n傾\n向\n\n" + lstDaly[j] + "点\n" + MathService.Round((double)lstDaly[j] / 20d * 100, 0) + "%";
+                        strPoint[j] = "食\n事\n傾\n向\n\n" + lstDaly[j] + "点\n" + MathService.Round(lstDaly[j] / 20d * 100, 0) + "%";
                         break;
                     case 3:
-                        strPoint[j] = "間\n食\n\n" + lstDaly[j] + "点\n" + MathService.Round((double)lstDaly[j] / 20d * 100, 0) + "%";
+                        strPoint[j] = "間\n食\n\n" + lstDaly[j] + "点\n" + MathService.Round(lstDaly[j] / 20d * 100, 0) + "%";
                         break;
                     case 4:
-                        strPoint[j] = "食\n環\n境\n\n" + lstDaly[j] + "点\n" + MathService.Round((double)lstDaly[j] / 20d * 100, 0) + "%";
+                        strPoint[j] = "食\n環\n境\n\n" + lstDaly[j] + "点\n" + MathService.Round(lstDaly[j] / 20d * 100, 0) + "%";
                         break;
                 }
                 for (int k = 1; k <= 5; k++)

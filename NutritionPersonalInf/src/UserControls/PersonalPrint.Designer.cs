@@ -466,8 +466,8 @@ namespace NutritionPersonalInf.UserControls {
                 eatingHabits = NutritionPersonalInf.BLogic.EatingHabitsDataManager.CalcEatingHabits((int)this.m_HistoryID, false);
                 dblworkbox = new double[6, 1];
                 for (int m = 0; m < eatingHabits.Count; m++) {
-                    habitScore += (double)eatingHabits[m];
-                    dblworkbox[m + 1, 0] = NutritionService.Classes.MathService.Round((double)eatingHabits[m] / 20.0 * 100.0, 0);
+                    habitScore += eatingHabits[m];
+                    dblworkbox[m + 1, 0] = NutritionService.Classes.MathService.Round(eatingHabits[m] / 20.0 * 100.0, 0);
                 }
                 dblworkbox[0, 0] = NutritionService.Classes.MathService.Round(habitScore / 100.0 * 100.0, 0);
                 range = r_Sheet.Range[NutritionService.Classes.DBService.setExcel(30008, 10) + ":" + NutritionService.Classes.DBService.setExcel(30013, 10), Type.Missing];

@@ -719,8 +719,8 @@ namespace NutritionPersonalInf.UserControls
             {
                 // Both allergy lists are fetched before FillCheckBox, which only receives the main
                 // list.
-                this.prohibitionFoodListSub = bLogic.GetList((long)personalHistoryData.履歴データID, string.Empty);
-                this.prohibitionFoodListMain = bLogic.GetList(this.GroupCode, (long)personalHistoryData.履歴データID);
+                this.prohibitionFoodListSub = bLogic.GetList(personalHistoryData.履歴データID, string.Empty);
+                this.prohibitionFoodListMain = bLogic.GetList(this.GroupCode, personalHistoryData.履歴データID);
             }
             this.FillCheckBox(this.prohibitionFoodListMain);
 
