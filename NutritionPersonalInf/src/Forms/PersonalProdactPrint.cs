@@ -3296,8 +3296,7 @@ namespace NutritionPersonalInf.Forms
 
                 double intPoint = 0;
 
-                List<double> Add_Circular_Wk_List = new List<double>();
-                Add_Circular_Wk_List = EatingHabitsDataManager.CalcEatingHabits(HistoryID, false);
+                List<double> Add_Circular_Wk_List = EatingHabitsDataManager.CalcEatingHabits(HistoryID, false);
                 Row_Double = new double[6, 1];
                 for (int LabelCounter = 0; LabelCounter < Add_Circular_Wk_List.Count; LabelCounter++)
                 {

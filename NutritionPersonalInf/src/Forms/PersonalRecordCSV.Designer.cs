@@ -739,8 +739,7 @@ namespace NutritionPersonalInf.Forms
             data = NutritionPersonalInf.BLogic.PersonalHistoryDataManager.GetDataSearch(strDateFrom, strDateTo);
 
             // ＤｔａＴａｂｌｅオブジェクト生成
-            System.Data.DataTable dt = new System.Data.DataTable();
-            dt = this.FncCreateDataTableHistory();
+            System.Data.DataTable dt = this.FncCreateDataTableHistory();
 
             // グリッドに表示
             this.FncInsDataGridHistory(dt, data);
@@ -783,8 +782,7 @@ namespace NutritionPersonalInf.Forms
                 AddNotAddID);
 
             // ＤｔａＴａｂｌｅオブジェクト生成
-            System.Data.DataTable dt = new System.Data.DataTable();
-            dt = this.FncCreateDataTableHistory();
+            System.Data.DataTable dt = this.FncCreateDataTableHistory();
 
             // グリッドに表示
             this.FncInsDataGridHistory(dt, data);

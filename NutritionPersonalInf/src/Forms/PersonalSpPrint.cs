@@ -2897,8 +2897,7 @@ namespace NutritionPersonalInf.Forms
 
                 //食習慣の確認
                 double allScore = 0;
-                List<double> LisDayo = new List<double>();
-                LisDayo = EatingHabitsDataManager.CalcEatingHabits(HistoryID, false);
+                List<double> LisDayo = EatingHabitsDataManager.CalcEatingHabits(HistoryID, false);
                 double[,] strC;
                 strC = new double[6, 1];
 

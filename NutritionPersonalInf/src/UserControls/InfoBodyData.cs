@@ -68,8 +68,7 @@ namespace NutritionPersonalInf.UserControls
         /// <param name="DateTo">期間TO</param>
         private void SetPersonalBodyData(int rID, DateTime DateFrom, DateTime DateTo)
         {
-            List<PersonalHistoryData> lstData = new List<PersonalHistoryData>();
-            lstData = PersonalHistoryDataManager.GetBodyData(rID, DateFrom, DateTo);
+            List<PersonalHistoryData> lstData = PersonalHistoryDataManager.GetBodyData(rID, DateFrom, DateTo);
 
             int i = 1;
             // Row 0 is the header. Setting the count to 1 drops earlier rows, so an empty list

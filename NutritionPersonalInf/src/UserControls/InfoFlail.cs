@@ -597,8 +597,7 @@ namespace NutritionPersonalInf.UserControls
         /// </summary>
         private void SetPersonalBodyData(int rID, DateTime DateFrom, DateTime DateTo)
         {
-            List<PersonalHistoryData> bodyList = new List<PersonalHistoryData>();
-            bodyList = PersonalHistoryDataManager.GetBodyData(rID, DateFrom, DateTo);
+            List<PersonalHistoryData> bodyList = PersonalHistoryDataManager.GetBodyData(rID, DateFrom, DateTo);
 
             // Row 0 is the header. Records fill from row 1, and the row count grows by one for
             // each record. Columns 1–5 are the date as yyyy/MM/dd, albumin, total cholesterol,

@@ -462,8 +462,7 @@ namespace NutritionPersonalInf.UserControls {
                     Microsoft.Office.Interop.Excel.XlAxisGroup.xlPrimary);
                 axis.MajorUnit = axis.MaximumScale;
                 double habitScore = 0.0;
-                List<double> eatingHabits = new List<double>();
-                eatingHabits = NutritionPersonalInf.BLogic.EatingHabitsDataManager.CalcEatingHabits((int)this.m_HistoryID, false);
+                List<double> eatingHabits = NutritionPersonalInf.BLogic.EatingHabitsDataManager.CalcEatingHabits((int)this.m_HistoryID, false);
                 dblworkbox = new double[6, 1];
                 for (int m = 0; m < eatingHabits.Count; m++) {
                     habitScore += eatingHabits[m];

@@ -215,8 +215,7 @@ namespace NutritionPersonalInf.UserControls
                     d_PFCデータ[2, i] = MathService.Round(d_PFCデータ[2, i] / d_PFC目標値[2] * 100, 1);
                 }
 
-                List<double> l_食習慣項目 = new List<double>();
-                l_食習慣項目 = NutritionPersonalInf.BLogic.EatingHabitsDataManager.CalcEatingHabits(m_推移_履歴[i], true);
+                List<double> l_食習慣項目 = NutritionPersonalInf.BLogic.EatingHabitsDataManager.CalcEatingHabits(m_推移_履歴[i], true);
                 for (int j = 0; j < l_食習慣項目.Count; j++)
                 {
                     d_食習慣データ[j, i] = l_食習慣項目[j];
