@@ -2319,7 +2319,7 @@ namespace NutritionPersonalInf.Forms
                 {
                     // Age, standard weight and BMI are recalculated from the birth date, height
                     // and weight; with no birth date they stay as GetPersonalData returned them.
-                    PersonalData = ctrDataManager.GetPersonalData((int)HistoryID);
+                    PersonalData = ctrDataManager.GetPersonalData(HistoryID);
                     // 目標BMI
                     if (PersonalData.BMI目標値 != 0)
                     {
@@ -2452,8 +2452,8 @@ namespace NutritionPersonalInf.Forms
 
                 // Get選択 decides which of the 37 items appear on the sheet; Get目標値 supplies their
                 // targets.
-                selectData = Get選択((int)HistoryID);
-                mokuhyouData = Get目標値((int)HistoryID);
+                selectData = Get選択(HistoryID);
+                mokuhyouData = Get目標値(HistoryID);
 
                 // Index i of aryHyoji, strTable and strName must name the same nutrient; strName
                 // fixes the order, from energy at 0 to potassium at 36. Adding an item means
