@@ -1178,7 +1178,7 @@ namespace NutritionPersonalInf.Forms
                 this.flexPreview.SetData(43, 16, str施設名);
 
                 // 上段の数値表
-                dv.RowFilter = "データ区分 = " + 1;
+                dv.RowFilter = "データ区分 = " + (int)InspectionTokeiData.enumDataKbn.RaderChart;
                 if(dv.Count > 0){
 
                     Row_String = new string[dv.Count, 3];              // 文字列格納
@@ -1315,7 +1315,7 @@ namespace NutritionPersonalInf.Forms
                 int draw_cnt = 0;
                 int column_cnt = 0;
 
-                dv.RowFilter = "データ区分 = " + 2;
+                dv.RowFilter = "データ区分 = " + (int)InspectionTokeiData.enumDataKbn.TokeiGraph;
                 if (dv.Count > 0)
                 {
                     // Each item holds up to 10 dates. Row_String slots 0 and 1 are the name and a

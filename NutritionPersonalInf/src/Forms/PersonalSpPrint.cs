@@ -1076,7 +1076,7 @@ namespace NutritionPersonalInf.Forms
                 Spread1.ActiveSheet.Cells[43, 15].Value = str施設名;
 
                 //年間データ
-                Dview.RowFilter = "データ区分 = " + 1;
+                Dview.RowFilter = "データ区分 = " + (int)InspectionTokeiData.enumDataKbn.RaderChart;
                 // データ区分 1 rows are the yearly list: one row per test item in date order, with the
                 // first and last dates forming the range text in cell (4, 1).
                 if (Dview.Count > 0)
@@ -1212,7 +1212,7 @@ namespace NutritionPersonalInf.Forms
                 // makes each test item's results consecutive and in date order. A group is written
                 // out when the item number changes, and the final group after the loop, since no
                 // change follows it.
-                Dview.RowFilter = "データ区分 = " + 2;
+                Dview.RowFilter = "データ区分 = " + (int)InspectionTokeiData.enumDataKbn.TokeiGraph;
                 if (Dview.Count > 0)
                 {
                     // Each item holds at most ten results. arrTokei has room for the name, a blank
