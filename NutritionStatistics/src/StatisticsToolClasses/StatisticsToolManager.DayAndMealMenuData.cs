@@ -259,24 +259,24 @@ namespace NutritionStatistics.StatisticsToolClasses
                                 Blc.FoodIngredientCarManager.Sum(TotalCar, Car);
 
                                 // Group 0 or below is not added to any group. If no entry in
-                                // FoodKbnMokuhyoList has the matching FoodKbnId, num stays 0 and
+                                // FoodKbnMokuhyoList has the matching FoodKbnId, groupIndex stays 0 and
                                 // the first group receives the amount.
                                 if (int_0 > 0)
                                 {
-                                    int num = 0;
+                                    int groupIndex = 0;
                                     for (int mintF = 0; mintF < FoodKbnMokuhyoList.Count; mintF++)
                                     {
                                         if (int_0 == FoodKbnMokuhyoList[mintF].FoodKbnId)
                                         {
-                                            num = mintF;
+                                            groupIndex = mintF;
                                             break;
                                         }
                                     }
-                                    totalWeight[num] = totalWeight[num] + Ccls.MathService.Round(temp_3, 2);
-                                    Blc.FoodIngredientAminoManager.Sum(totalAmino[num], Amino);
-                                    Blc.FoodIngredientFattyManager.Sum(totalFatty[num], Fatty);
-                                    Blc.FoodIngredientTomatoManager.Sum(totalTomato[num], Tomato);
-                                    Blc.FoodIngredientCarManager.Sum(totalCar[num], Car);
+                                    totalWeight[groupIndex] = totalWeight[groupIndex] + Ccls.MathService.Round(temp_3, 2);
+                                    Blc.FoodIngredientAminoManager.Sum(totalAmino[groupIndex], Amino);
+                                    Blc.FoodIngredientFattyManager.Sum(totalFatty[groupIndex], Fatty);
+                                    Blc.FoodIngredientTomatoManager.Sum(totalTomato[groupIndex], Tomato);
+                                    Blc.FoodIngredientCarManager.Sum(totalCar[groupIndex], Car);
                                 }
 
                                 // Merges the ingredient into the combined list. A matching food
@@ -285,8 +285,8 @@ namespace NutritionStatistics.StatisticsToolClasses
                                 // equal to its own, which keeps the list in descending prefix
                                 // order. For example, with [01002, 01001], inserting 01003 puts it
                                 // at index 0.
-                                bool flag = false;
-                                int num3 = 0;
+                                bool found = false;
+                                int insertAt = 0;
                                 Obj.FoodIngredient foodItem = new Obj.FoodIngredient();
                                 for (int k = 0; k < foodIngredientList.Count; k++)
                                 {
@@ -294,7 +294,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                                     if (temp_0 == foodItem.FoodNumber)
                                     {
                                         foodItem.Weight = foodItem.Weight + Ccls.MathService.Round(temp_3, 2);
-                                        flag = true;
+                                        found = true;
                                         break;
                                     }
                                     int int_2 = 0;
@@ -308,9 +308,9 @@ namespace NutritionStatistics.StatisticsToolClasses
                                     {
                                         break;
                                     }
-                                    num3 = k + 1;
+                                    insertAt = k + 1;
                                 }
-                                if (!flag)
+                                if (!found)
                                 {
                                     foodItem = Blc.FoodIngredientManager.GetItem((string)temp_0);
                                     if (foodItem == null)
@@ -318,7 +318,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                                         foodItem = new Obj.FoodIngredient();
                                     }
                                     foodItem.Weight = Ccls.MathService.Round(temp_3, 2);
-                                    foodIngredientList.Insert(num3, foodItem);
+                                    foodIngredientList.Insert(insertAt, foodItem);
                                 }
                                 // Stops the whole run with -1 once the summary arrays are full,
                                 // because each ingredient row uses one of the pc_MaxSyukeiRowCount
@@ -560,18 +560,18 @@ namespace NutritionStatistics.StatisticsToolClasses
                     totalAmino[intD] = new Obj.FoodIngredientAmino();
                     totalCar[intD] = new Obj.FoodIngredientCar();
                 }
-                bool flag = false;
+                bool newDish = false;
                 int mintB = 0;
                 for (; mintB < ITEM.Rows.Count; mintB++)
                 {
                     dataRow = ITEM.Rows[mintB];
                     otoko = (string)dataRow[3];
                     // A "★" row is a dish header and sets the dish name for the ingredient rows
-                    // that follow. flag marks the first ingredient after it.
+                    // that follow. newDish marks the first ingredient after it.
                     if (otoko.Trim() == "★")
                     {
                         strKitchin = (string)dataRow[4];
-                        flag = true;
+                        newDish = true;
                         continue;
                     }
                     else if (otoko.Trim() == "")
@@ -627,10 +627,10 @@ namespace NutritionStatistics.StatisticsToolClasses
                         Blc.FoodIngredientTomatoManager.Sum(TotalTomato, Tomato);
                         Blc.FoodIngredientCarManager.Sum(TotalCar, Car);
                         bool bol = false;
-                        int num3 = 0;
+                        int insertAt = 0;
                         Obj.FoodIngredient foodItem = new Obj.FoodIngredient();
                         // Finds the food in the combined list using the same descending five-digit
-                        // prefix order as the one-day method, and inserts a new food at num3.
+                        // prefix order as the one-day method, and inserts a new food at insertAt.
                         for (int k = 0; k < foodIngredientList.Count; k++)
                         {
                             foodItem = foodIngredientList[k];
@@ -644,7 +644,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                             {
                                 break;
                             }
-                            num3 = k + 1;
+                            insertAt = k + 1;
                         }
                         if (!bol)
                         {
@@ -654,7 +654,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                                 foodItem = new Obj.FoodIngredient();
                             }
                             foodItem.Weight = Ccls.MathService.Round(temp_3, 2);
-                            foodIngredientList.Insert(num3, foodItem);
+                            foodIngredientList.Insert(insertAt, foodItem);
                         }
                         // When the summary rows are full, only this menu's remaining rows are
                         // skipped. The method still goes on to the next menu.
@@ -664,7 +664,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                             break;
                         }
 
-                        Sf_一食献立_食品集計(ref intC, ref flag, ref stcSyukei, ref stcSLevel, item, Tomato, Fatty, Amino, Car, strKitchin, ref stcJava, ref stcJavaU, ref stcDK, ref dblNyugaSu, ref dblNyugaTo, ref stcQ, ref stcCST, ref stcKKgw, ref stcJCK);
+                        Sf_一食献立_食品集計(ref intC, ref newDish, ref stcSyukei, ref stcSLevel, item, Tomato, Fatty, Amino, Car, strKitchin, ref stcJava, ref stcJavaU, ref stcDK, ref dblNyugaSu, ref dblNyugaTo, ref stcQ, ref stcCST, ref stcKKgw, ref stcJCK);
 
                         Obj.PrMenuMei prMenuMei = new Obj.PrMenuMei();
                         prMenuMei.ItemMenu = strKitchin;
@@ -683,7 +683,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                         // Weight including scrappage. For example, 40 g at a 25% rate gives 50 g.
                         prItemMenuMei.ScrapageWeight = prItemMenuMei.Weight * (100d + foodItem.ScrapageRate) / 100d;
                         PrItemMenu.MenuMei.Add(prItemMenuMei);
-                        flag = false;
+                        newDish = false;
                         intC++;
                     }
                 }

@@ -69,17 +69,17 @@ namespace NutritionStatistics.StatisticsToolClasses
             ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 3, 4) + ":" + DBService.setExcel(rRow + listCount + 2, 4)), Type.Missing).Value2 = (object)strBuff一品毎_食品名;
             ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 3, 5) + ":" + DBService.setExcel(rRow + listCount + 2, 5)), Type.Missing).Value2 = (object)dblBuff一品毎;
             ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 3, 15) + ":" + DBService.setExcel(rRow + listCount + 2, 16)), Type.Missing).Value2 = (object)dblBuff一品毎_集計用;
-            int num1 = rRow;
-            int num2 = rRow + 5;
-            int num3 = 0;
+            int topRow = rRow;
+            int bottomRow = rRow + 5;
+            int itemOffset = 0;
             for (int index = 0; index < listCount; ++index)
             {
                 // Columns F and G multiply the weight in O and the adjusted weight in P by $C$ at
                 // rRow+3. That is the top cell of column C, which gets merged over the item rows.
                 // For example, with rRow 10 this writes F13 as =O13*$C$13.
-                pv_一品指定食品集計表.Cells[(object)(num1 + num3 + 3), (object)6] = (object)("=O" + (object)(num1 + num3 + 3) + "*$C$" + (object)(num2 - 2));
-                pv_一品指定食品集計表.Cells[(object)(num1 + num3 + 3), (object)7] = (object)("=P" + (object)(num1 + num3 + 3) + "*$C$" + (object)(num2 - 2));
-                ++num3;
+                pv_一品指定食品集計表.Cells[(object)(topRow + itemOffset + 3), (object)6] = (object)("=O" + (object)(topRow + itemOffset + 3) + "*$C$" + (object)(bottomRow - 2));
+                pv_一品指定食品集計表.Cells[(object)(topRow + itemOffset + 3), (object)7] = (object)("=P" + (object)(topRow + itemOffset + 3) + "*$C$" + (object)(bottomRow - 2));
+                ++itemOffset;
             }
             ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 3, 3) + ":" + DBService.setExcel(rRow + listCount + 2, 3)), Type.Missing).Merge((object)false);
             // Range.Select only works on the active sheet, so the sheet is activated first.
