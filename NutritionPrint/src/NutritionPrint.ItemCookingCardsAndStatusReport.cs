@@ -382,11 +382,11 @@ namespace NutritionPrint
 			// dividing by zero.
 			if (Calorie != 0)
 			{
-				rRange[48, (object)(10)] = Carbohydrate * 4 / Calorie;
+				rRange[48, 10] = Carbohydrate * 4 / Calorie;
 			}
 			else
 			{
-				rRange[48, (object)(10)] = 0.0;
+				rRange[48, 10] = 0.0;
 			}
 
 			return true;
@@ -399,17 +399,17 @@ namespace NutritionPrint
 		private void setData(NutritionService.BObject.FoodIngredient item, Microsoft.Office.Interop.Excel.Worksheet rSheet,int rRow, int MenuCount)
 		{
 			Microsoft.Office.Interop.Excel.Range rRange = rSheet.Cells;
-			rRange[rRow, (object)(4)] = (item.Weight / (double)MenuCount);//手打ち
-			rRange[rRow, (object)(6)] = (item.FdIngTomato.Calorie / (double)MenuCount);//エネルギー
-			rRange[rRow, (object)(9)] = (item.FdIngTomato.Protein / (double)MenuCount);//たんぱく質
-			rRange[rRow, (object)(11)] = (item.FdIngTomato.Fat / (double)MenuCount);//脂質
-			rRange[rRow, (object)(13)] = (item.FdIngTomato.Calcium / (double)MenuCount);//カルシウム
-			rRange[rRow, (object)(15)] = (item.FdIngTomato.Iron / (double)MenuCount);//鉄
-			rRange[rRow, (object)(17)] = (item.FdIngTomato.Sodium / (double)MenuCount);//食塩相当量
-			rRange[rRow, (object)(19)] = (item.FdIngTomato.RetinolEquivalance / (double)MenuCount);//ビタミンA
-			rRange[rRow, (object)(21)] = (item.FdIngTomato.VitaminB1 / (double)MenuCount);//ビタミンB1
-			rRange[rRow, (object)(23)] = (item.FdIngTomato.VitaminB2 / (double)MenuCount);//ビタミンB2
-			rRange[rRow, (object)(25)] = (item.FdIngTomato.VitaminC / (double)MenuCount);//ビタミンC
+			rRange[rRow, 4] = (item.Weight / (double)MenuCount);//手打ち
+			rRange[rRow, 6] = (item.FdIngTomato.Calorie / (double)MenuCount);//エネルギー
+			rRange[rRow, 9] = (item.FdIngTomato.Protein / (double)MenuCount);//たんぱく質
+			rRange[rRow, 11] = (item.FdIngTomato.Fat / (double)MenuCount);//脂質
+			rRange[rRow, 13] = (item.FdIngTomato.Calcium / (double)MenuCount);//カルシウム
+			rRange[rRow, 15] = (item.FdIngTomato.Iron / (double)MenuCount);//鉄
+			rRange[rRow, 17] = (item.FdIngTomato.Sodium / (double)MenuCount);//食塩相当量
+			rRange[rRow, 19] = (item.FdIngTomato.RetinolEquivalance / (double)MenuCount);//ビタミンA
+			rRange[rRow, 21] = (item.FdIngTomato.VitaminB1 / (double)MenuCount);//ビタミンB1
+			rRange[rRow, 23] = (item.FdIngTomato.VitaminB2 / (double)MenuCount);//ビタミンB2
+			rRange[rRow, 25] = (item.FdIngTomato.VitaminC / (double)MenuCount);//ビタミンC
 		}
 
 		private int conv分類(int ClassificationId)

@@ -231,7 +231,7 @@ namespace NutritionPrint
                             c = kz.ID * 53 + mateCntJi;
                             rg[c, 2] = kz.Parentheses;
                             rg[c, 3] = kz.MaterialName;
-                            rg[c, 5] = (object)(kz.Weight);
+                            rg[c, 5] = kz.Weight;
                             if (kz.StandardUnit != "")
                             {
                                 rg[c, 5] = kz.StandardUnit;
@@ -251,7 +251,7 @@ namespace NutritionPrint
                             {
                                 c = kz.ID * 53 + mateCntJi;
                                 rg[c, 3] = kz.MaterialName;
-                                rg[c, 5] = (object)(kz.Weight);
+                                rg[c, 5] = kz.Weight;
                             }
                         }
                     }

@@ -415,7 +415,7 @@ namespace NutritionPrint.Forms
                         // is replaced by RetuCalc, which combines them with the menu's scrappage
                         // and weight-change flags into a factor on weight.
                         scrappageRate = FoodIngredientManager.GetScrappageRate(ref preweightP, ref weightP, foodNo);
-                        scrappageRate = CalcService.RetuCalc((int)oneDayMenuData.ScrappageFlag, oneDayMenuData.WeightchangeFlag, preweightP, weightP);
+                        scrappageRate = CalcService.RetuCalc(oneDayMenuData.ScrappageFlag, oneDayMenuData.WeightchangeFlag, preweightP, weightP);
                         weight = weight * scrappageRate;
 
 						List<OneItemMenuMeterialMaster> oneItemMenuMeterialMaster_list_copy = new List<OneItemMenuMeterialMaster>();
@@ -683,7 +683,7 @@ namespace NutritionPrint.Forms
                         double preweightP = 0d;
                         double weightP = 0d;
                         scrappageRate = FoodIngredientManager.GetScrappageRate(ref preweightP, ref weightP, foodNo);
-                        scrappageRate = CalcService.RetuCalc((int)oneMealMenuMaster.ScrappageFlag, oneMealMenuMaster.WeightchangeFlag, preweightP, weightP);
+                        scrappageRate = CalcService.RetuCalc(oneMealMenuMaster.ScrappageFlag, oneMealMenuMaster.WeightchangeFlag, preweightP, weightP);
                         weight = weight * scrappageRate;
 
 						List<OneItemMenuMeterialMaster> oneItemMenuMeterialMaster_list_copy = new List<OneItemMenuMeterialMaster>();
@@ -860,13 +860,13 @@ namespace NutritionPrint.Forms
 					// A row with an empty FoodNumber is a category row whose FoodName is the
 					// category name. It prints as 《name》 only when a selected item follows it, and
 					// at most once.
-					if (((object)nShoppingMemo.flxItem.Rows[Row]["FoodNumber"]).ToString() == "")
+					if (nShoppingMemo.flxItem.Rows[Row]["FoodNumber"].ToString() == "")
                     {
-                        SyokuhinName = ((object)nShoppingMemo.flxItem.Rows[Row]["FoodName"]).ToString();
+                        SyokuhinName = nShoppingMemo.flxItem.Rows[Row]["FoodName"].ToString();
                         flSyokuhin = true;
 					}
 					// Only items marked ● in Select are listed, with the summed quantity in grams.
-					if ((nShoppingMemo.flxItem.Rows[Row]["Select"] != null) && ((object)nShoppingMemo.flxItem.Rows[Row]["Select"]).ToString() == "●")
+					if ((nShoppingMemo.flxItem.Rows[Row]["Select"] != null) && nShoppingMemo.flxItem.Rows[Row]["Select"].ToString() == "●")
 					{
 						if (flSyokuhin == true)
 						{
@@ -2140,7 +2140,7 @@ namespace NutritionPrint.Forms
 				foreach (OneItemMenuMeterialMaster oneItemMenuMeterialMaster in oneItemMenuMeterialMaster_list)
 				{
 					dChange3 = FoodIngredientManager.GetScrappageRate(ref dChange1, ref dChange2, oneItemMenuMeterialMaster.FoodNumber);
-					dChange3 = CalcService.RetuCalc((int)oneDayMenuData.ScrappageFlag, oneDayMenuData.WeightchangeFlag, dChange1, dChange2);
+					dChange3 = CalcService.RetuCalc(oneDayMenuData.ScrappageFlag, oneDayMenuData.WeightchangeFlag, dChange1, dChange2);
 					oneItemMenuMeterialMaster.QuantityConsumed = oneItemMenuMeterialMaster.QuantityConsumed * dChange3;
 				}
 

@@ -128,7 +128,7 @@ namespace NutritionPrint.Forms
                     dResult = FoodIngredientManager.GetScrappageRate(ref dScrapRate, ref dWeightRate, iSyokuhinNumber);
                     // The menu's scrap and weight-change flags decide whether each rate is
                     // applied. The result multiplies the per-person weight.
-                    dResult = CalcService.RetuCalc((int)oneMealMenuMaster.ScrappageFlag, oneMealMenuMaster.WeightchangeFlag, dScrapRate, dWeightRate);
+                    dResult = CalcService.RetuCalc(oneMealMenuMaster.ScrappageFlag, oneMealMenuMaster.WeightchangeFlag, dScrapRate, dWeightRate);
                     iIngredientWt = iIngredientWt * dResult;
 
                     // GetValue takes a list, so the single ingredient is wrapped in a one-element

@@ -927,7 +927,7 @@ namespace NutritionPrint.Forms
                             = FoodIngredientManager.GetScrappageRate( ref rate1, ref rate2, k);
                         rate5
                             = CalcService.RetuCalc(
-                                (int)oneDayMenuData.ScrappageFlag,
+                                oneDayMenuData.ScrappageFlag,
                                 oneDayMenuData.WeightchangeFlag,
                                 rate1, rate2);
                         sy5 *= rate5;

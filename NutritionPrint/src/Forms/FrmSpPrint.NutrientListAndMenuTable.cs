@@ -382,7 +382,7 @@ namespace NutritionPrint.Forms
                     foreach (var item in foodItem)
                     {
                         tmpRate = FoodIngredientManager.GetScrappageRate(ref lWt, ref nWt, item.FoodNumber);
-                        tmpRate = CalcService.RetuCalc((int)oneDayMenuData.ScrappageFlag, oneDayMenuData.WeightchangeFlag, lWt, nWt);
+                        tmpRate = CalcService.RetuCalc(oneDayMenuData.ScrappageFlag, oneDayMenuData.WeightchangeFlag, lWt, nWt);
                         // The rate is applied to each item's quantity in place before nutrients
                         // are looked up.
                         item.QuantityConsumed = item.QuantityConsumed * tmpRate;//'使用量
@@ -525,7 +525,7 @@ namespace NutritionPrint.Forms
             // This removes the gap between the menu table and the nutrient block. For example,
             // with mxRow = 50 it deletes 148 rows starting at 51, so row 199 moves up to 51.
             if (200 - mxRow - 2 > 0)
-                this.Spread1.ActiveSheet.RemoveRows((int)mxRow + 1, 200 - mxRow - 2);
+                this.Spread1.ActiveSheet.RemoveRows(mxRow + 1, 200 - mxRow - 2);
             SetPrintAlia(0, 0, rc1, 78);
         }
 

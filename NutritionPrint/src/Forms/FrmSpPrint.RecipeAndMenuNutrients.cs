@@ -471,7 +471,7 @@ namespace NutritionPrint.Forms
                     // The return value here is replaced on the next line; this call is used only
                     // to fill dblOriginal and dblOther through its ref parameters.
                     RetuRate = FoodIngredientManager.GetScrappageRate(ref dblOriginal, ref dblOther, item.FoodNumber);
-                    RetuRate = CalcService.RetuCalc((int)oneDayMenuData.ScrappageFlag, oneDayMenuData.WeightchangeFlag, dblOriginal, dblOther);
+                    RetuRate = CalcService.RetuCalc(oneDayMenuData.ScrappageFlag, oneDayMenuData.WeightchangeFlag, dblOriginal, dblOther);
                     item.QuantityConsumed = item.QuantityConsumed * RetuRate;
                 }
 
@@ -776,7 +776,7 @@ namespace NutritionPrint.Forms
                         double dblOther = 0;
                         double RetuRate = 0;
                         RetuRate = FoodIngredientManager.GetScrappageRate(ref dblOriginal, ref dblOther, items.FoodNumber);
-                        RetuRate = CalcService.RetuCalc((int)oneMealMenuMaster.ScrappageFlag, oneMealMenuMaster.WeightchangeFlag, dblOriginal, dblOther);
+                        RetuRate = CalcService.RetuCalc(oneMealMenuMaster.ScrappageFlag, oneMealMenuMaster.WeightchangeFlag, dblOriginal, dblOther);
                         items.QuantityConsumed = items.QuantityConsumed * RetuRate;
                         items.QuantityConsumed = items.QuantityConsumed * Perkind;
                     }

@@ -273,7 +273,7 @@ namespace NutritionPrint.Forms
             FoodIngredientCar foodIngredientCarTotal = new FoodIngredientCar();
             // These two flags are passed to CalcService.RetuCalc to choose whether waste and
             // weight change are applied.
-            int ScrapChande = (int)oneDayMenuData.ScrappageFlag;
+            int ScrapChande = oneDayMenuData.ScrappageFlag;
             int Weight = oneDayMenuData.WeightchangeFlag;
 
             double wScr = 0d;
@@ -291,7 +291,7 @@ namespace NutritionPrint.Forms
             var data = new string[1000, 71];
 
             // 人数による換算比
-            var noOfPersons = (int)oneDayMenuData.NoOfPersons;
+            var noOfPersons = oneDayMenuData.NoOfPersons;
             var noOfPersonsRate = 1d;
             if (noOfPersons > 1) noOfPersonsRate = 1 / (double)noOfPersons;
 
@@ -548,7 +548,7 @@ namespace NutritionPrint.Forms
             DataRow wDr;
             string wStr;
 
-            int ScrapChande = (int)oneMealMenuMaster.ScrappageFlag;
+            int ScrapChande = oneMealMenuMaster.ScrappageFlag;
             int Weight = oneMealMenuMaster.WeightchangeFlag;
 
             double wScr = 0d;

@@ -438,8 +438,8 @@ namespace NutritionStatistics.Forms
                 Spread1.ActiveSheet.Cells[22, 15].Value = "値なし";
             }
 
-            Spread1.ActiveSheet.Cells[29, 1].Value = (string)proteinMokuhyo;
-            Spread1.ActiveSheet.Cells[29, 3].Value = (string)proteinRitu;
+            Spread1.ActiveSheet.Cells[29, 1].Value = proteinMokuhyo;
+            Spread1.ActiveSheet.Cells[29, 3].Value = proteinRitu;
             PrArea(0, 0, 36, 17);
         }
         /// <summary>

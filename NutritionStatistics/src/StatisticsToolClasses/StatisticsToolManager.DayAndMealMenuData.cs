@@ -203,7 +203,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                                 temp_0 = (string)dataRow[3];
                                 double temp_2 = Convert.ToDouble(dataRow[5]);
                                 temp_3 = temp_2 * fraction;
-                                item = Blc.FoodIngredientManager.GetItem((string)temp_0);
+                                item = Blc.FoodIngredientManager.GetItem(temp_0);
                                 // A positive foodKbnTagetCode selects the group from the
                                 // ingredient's FoodKbnID list, using a 1-based index. Otherwise
                                 // the group is taken from the first two digits of the food number,
@@ -214,7 +214,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                                 }
                                 else
                                 {
-                                    int_0 = Convert.ToInt32(((string)temp_0).Substring(0, 2));
+                                    int_0 = Convert.ToInt32(temp_0.Substring(0, 2));
                                     if (int_0 > 20)
                                     {
                                         int_0 = 20;
@@ -234,7 +234,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                                 // Loads the nutrient values for the food, applying the menu's
                                 // scrappage and weight-change flags. The Manager.GetItem calls
                                 // then scale those values to the per-person quantity temp_3.
-                                Blc.FoodIngredientManager.GetItems(temp_0, ref Tomato, ref Fatty, ref Amino, ref Car, (int)MenuData.ScrappageFlag, MenuData.WeightchangeFlag);
+                                Blc.FoodIngredientManager.GetItems(temp_0, ref Tomato, ref Fatty, ref Amino, ref Car, MenuData.ScrappageFlag, MenuData.WeightchangeFlag);
                                 Amino = Blc.FoodIngredientAminoManager.GetItem(Amino, temp_3);
                                 Fatty = Blc.FoodIngredientFattyManager.GetItem(Fatty, temp_3);
                                 Tomato = Blc.FoodIngredientTomatoManager.GetItem(Tomato, temp_3);
@@ -312,7 +312,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                                 }
                                 if (!found)
                                 {
-                                    foodItem = Blc.FoodIngredientManager.GetItem((string)temp_0);
+                                    foodItem = Blc.FoodIngredientManager.GetItem(temp_0);
                                     if (foodItem == null)
                                     {
                                         foodItem = new Obj.FoodIngredient();
@@ -587,12 +587,12 @@ namespace NutritionStatistics.StatisticsToolClasses
                         // and anything above 20 is capped at 20. Because totalWeight is indexed as
                         // int_0 - 1, FoodKbnMokuhyoList must have at least int_0 entries, and the
                         // prefix must be 01 or higher.
-                        int_0 = Convert.ToInt32(((string)temp_0).Substring(0, 2));
+                        int_0 = Convert.ToInt32(temp_0.Substring(0, 2));
                         if (int_0 > 20)
                         {
                             int_0 = 20;
                         }
-                        item = Blc.FoodIngredientManager.GetItem((string)temp_0);
+                        item = Blc.FoodIngredientManager.GetItem(temp_0);
                         if (item == null)
                         {
                             item = new Obj.FoodIngredient();
@@ -648,7 +648,7 @@ namespace NutritionStatistics.StatisticsToolClasses
                         }
                         if (!bol)
                         {
-                            foodItem = Blc.FoodIngredientManager.GetItem((string)temp_0);
+                            foodItem = Blc.FoodIngredientManager.GetItem(temp_0);
                             if (foodItem == null)
                             {
                                 foodItem = new Obj.FoodIngredient();

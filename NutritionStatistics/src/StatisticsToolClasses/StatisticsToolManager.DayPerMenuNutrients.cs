@@ -43,11 +43,11 @@ namespace NutritionStatistics.StatisticsToolClasses
 
             // The numeric row starts at column 0 with energy. The menu name is not counted here
             // because it lives in the separate string buffer.
-            dblBuff栄養詳細_献立[rDSIndex, RetVal] = (double)rFoodIngredientTomato.Calorie;
+            dblBuff栄養詳細_献立[rDSIndex, RetVal] = rFoodIngredientTomato.Calorie;
             RetVal += 1;
             // Energy in kJ sits right after kcal at column 1. The cast shows the source property
             // is not double, so any fraction beyond double precision is not kept.
-            dblBuff栄養詳細_献立[rDSIndex, RetVal] = (double)rFoodIngredientTomato.CaloriekJ;//エネルギーkj
+            dblBuff栄養詳細_献立[rDSIndex, RetVal] = rFoodIngredientTomato.CaloriekJ;//エネルギーkj
             RetVal += 1;
             dblBuff栄養詳細_献立[rDSIndex, RetVal] = rFoodIngredientTomato.Moisture;
             RetVal += 1;

@@ -57,18 +57,18 @@ namespace NutritionStatistics.StatisticsToolClasses
                 // With more than three items, listCount minus 3 rows are inserted below row
                 // rRow+4, and that row's contents and format are pasted into them. For example,
                 // five items insert rows rRow+5 to rRow+6.
-                Range range = ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 4, 1) + ":" + DBService.setExcel(rRow + 4, 10)), Type.Missing);
-                ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 5, 1) + ":" + DBService.setExcel(rRow + listCount + 1, 10)), Type.Missing).Insert((object)XlInsertShiftDirection.xlShiftDown, Type.Missing);
+                Range range = ((_Worksheet)pv_一品指定食品集計表).get_Range(DBService.setExcel(rRow + 4, 1) + ":" + DBService.setExcel(rRow + 4, 10), Type.Missing);
+                ((_Worksheet)pv_一品指定食品集計表).get_Range(DBService.setExcel(rRow + 5, 1) + ":" + DBService.setExcel(rRow + listCount + 1, 10), Type.Missing).Insert(XlInsertShiftDirection.xlShiftDown, Type.Missing);
                 range.Copy(Type.Missing);
-                ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 5, 1) + ":" + DBService.setExcel(rRow + listCount + 1, 10)), Type.Missing).PasteSpecial(XlPasteType.xlPasteAll, XlPasteSpecialOperation.xlPasteSpecialOperationNone, (object)false, (object)false);
+                ((_Worksheet)pv_一品指定食品集計表).get_Range(DBService.setExcel(rRow + 5, 1) + ":" + DBService.setExcel(rRow + listCount + 1, 10), Type.Missing).PasteSpecial(XlPasteType.xlPasteAll, XlPasteSpecialOperation.xlPasteSpecialOperationNone, false, false);
             }
             else if (listCount < 3 && DelFlg == 0)
-                ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 3, 1) + ":" + DBService.setExcel(rRow + 5 - listCount, 10)), Type.Missing).Delete((object)XlDeleteShiftDirection.xlShiftUp);
-            pv_一品指定食品集計表.Rows[(object)(rRow + 2), Type.Missing].RowHeight = 28;
-            pv_一品指定食品集計表.Cells[(object)(rRow + 3), (object)2] = (object)oneItemMenuMaster.Name;
-            ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 3, 4) + ":" + DBService.setExcel(rRow + listCount + 2, 4)), Type.Missing).Value2 = (object)strBuff一品毎_食品名;
-            ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 3, 5) + ":" + DBService.setExcel(rRow + listCount + 2, 5)), Type.Missing).Value2 = (object)dblBuff一品毎;
-            ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 3, 15) + ":" + DBService.setExcel(rRow + listCount + 2, 16)), Type.Missing).Value2 = (object)dblBuff一品毎_集計用;
+                ((_Worksheet)pv_一品指定食品集計表).get_Range(DBService.setExcel(rRow + 3, 1) + ":" + DBService.setExcel(rRow + 5 - listCount, 10), Type.Missing).Delete(XlDeleteShiftDirection.xlShiftUp);
+            pv_一品指定食品集計表.Rows[rRow + 2, Type.Missing].RowHeight = 28;
+            pv_一品指定食品集計表.Cells[rRow + 3, 2] = oneItemMenuMaster.Name;
+            ((_Worksheet)pv_一品指定食品集計表).get_Range(DBService.setExcel(rRow + 3, 4) + ":" + DBService.setExcel(rRow + listCount + 2, 4), Type.Missing).Value2 = strBuff一品毎_食品名;
+            ((_Worksheet)pv_一品指定食品集計表).get_Range(DBService.setExcel(rRow + 3, 5) + ":" + DBService.setExcel(rRow + listCount + 2, 5), Type.Missing).Value2 = dblBuff一品毎;
+            ((_Worksheet)pv_一品指定食品集計表).get_Range(DBService.setExcel(rRow + 3, 15) + ":" + DBService.setExcel(rRow + listCount + 2, 16), Type.Missing).Value2 = dblBuff一品毎_集計用;
             int topRow = rRow;
             int bottomRow = rRow + 5;
             int itemOffset = 0;
@@ -77,14 +77,14 @@ namespace NutritionStatistics.StatisticsToolClasses
                 // Columns F and G multiply the weight in O and the adjusted weight in P by $C$ at
                 // rRow+3. That is the top cell of column C, which gets merged over the item rows.
                 // For example, with rRow 10 this writes F13 as =O13*$C$13.
-                pv_一品指定食品集計表.Cells[(object)(topRow + itemOffset + 3), (object)6] = (object)("=O" + (object)(topRow + itemOffset + 3) + "*$C$" + (object)(bottomRow - 2));
-                pv_一品指定食品集計表.Cells[(object)(topRow + itemOffset + 3), (object)7] = (object)("=P" + (object)(topRow + itemOffset + 3) + "*$C$" + (object)(bottomRow - 2));
+                pv_一品指定食品集計表.Cells[topRow + itemOffset + 3, 6] = "=O" + (topRow + itemOffset + 3) + "*$C$" + (bottomRow - 2);
+                pv_一品指定食品集計表.Cells[topRow + itemOffset + 3, 7] = "=P" + (topRow + itemOffset + 3) + "*$C$" + (bottomRow - 2);
                 ++itemOffset;
             }
-            ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(rRow + 3, 3) + ":" + DBService.setExcel(rRow + listCount + 2, 3)), Type.Missing).Merge((object)false);
+            ((_Worksheet)pv_一品指定食品集計表).get_Range(DBService.setExcel(rRow + 3, 3) + ":" + DBService.setExcel(rRow + listCount + 2, 3), Type.Missing).Merge(false);
             // Range.Select only works on the active sheet, so the sheet is activated first.
             ExcelSheetActive(pv_一品指定食品集計表);
-            ((_Worksheet)pv_一品指定食品集計表).get_Range((object)(DBService.setExcel(1, 1) + ":" + DBService.setExcel(1, 1)), Type.Missing).Select();
+            ((_Worksheet)pv_一品指定食品集計表).get_Range(DBService.setExcel(1, 1) + ":" + DBService.setExcel(1, 1), Type.Missing).Select();
             // Items filled rows rRow+3 to rRow+listCount+2, so the next dish block starts one row
             // below the last item.
             rRow = rRow + listCount + 3;

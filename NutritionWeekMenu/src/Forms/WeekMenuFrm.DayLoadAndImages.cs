@@ -222,7 +222,7 @@ namespace NutritionWeekMenu.Forms
             int intColNo = this.GetColNo();
             int intRow = grdFoodList.Row;
             // A null group cell means the row is not part of a bracketed group.
-            if (grdFoodList[intRow, (intCol) + (int)COL_GROUP_WAK] != null)
+            if (grdFoodList[intRow, (intCol) + COL_GROUP_WAK] != null)
             {
                 // Rows that open, continue or close a bracketed group show an information message
                 // and report true, so callers can stop the action.

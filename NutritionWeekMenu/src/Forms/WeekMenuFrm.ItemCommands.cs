@@ -464,7 +464,7 @@ namespace NutritionWeekMenu.Forms
             updateChk[ColNo] = true;
             // Renaming clears the mark in the group column. InsertItem sets it back to ● once the
             // dish is saved from the editor.
-            grdFoodList.SetData(grdFoodList.Row, Col + COL_GROUP_WAK, (object)"");
+            grdFoodList.SetData(grdFoodList.Row, Col + COL_GROUP_WAK, "");
         }
         /// <summary>
         /// アイテム指示画面の呼び出し。
