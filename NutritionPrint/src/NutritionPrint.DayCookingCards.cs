@@ -23,12 +23,12 @@ namespace NutritionPrint
         {
             int lineNo = 0;
             DataRow dr;
-            int num8 = 0;
-            string str = "";
-            string str2 = "";
+            int dishEntryCount = 0;
+            string recipe = "";
+            string pretreatment = "";
             string str3 = "";
             int copies = 0;
-            string str5 = "";
+            string mealName = "";
             DataTable dtMenu = null;
             Range range = null;
             Worksheet worksheet;
@@ -39,38 +39,38 @@ namespace NutritionPrint
                 {
                     case 1:
                         dtMenu = dtBreakFast;
-                        str5 = "朝食";
+                        mealName = "朝食";
                         strArray[1] = "";
                         break;
 
                     case 2:
                         dtMenu = dtLunch;
-                        str5 = "昼食";
+                        mealName = "昼食";
                         strArray[2] = "";
                         break;
 
                     case 3:
                         dtMenu = dtDinner;
-                        str5 = "夕食";
+                        mealName = "夕食";
                         strArray[3] = "";
                         break;
 
                     case 4:
                         dtMenu = dtMid;
-                        str5 = "間食";
+                        mealName = "間食";
                         strArray[4] = "";
                         break;
                 }
                 // The image name is taken from table 5, row i-1, so that table must hold at least
                 // four rows.
                 strArray[i] = ds.Tables[5].Rows[i - 1]["ImageName"].ToString();
-                worksheet = rBook.Sheets[getSheetIndex(str5, rBook.Sheets)];
+                worksheet = rBook.Sheets[getSheetIndex(mealName, rBook.Sheets)];
                 worksheet.PageSetup.RightHeader = "献立日:" + oneDayMenuData.MenuDate.ToString("yyyy/MM/dd");
-                worksheet.PageSetup.LeftHeader = oneDayMenuData.MenuName + " ( " + str5 + " )";
+                worksheet.PageSetup.LeftHeader = oneDayMenuData.MenuName + " ( " + mealName + " )";
                 range = worksheet.Cells;
                 lineNo = 3;
                 int index = 0;
-                int num10 = 0;
+                int order = 0;
                 ArrayList list = new ArrayList();
                 // The last row of each meal table is never read.
                 for (int j = 0; j < (dtMenu.Rows.Count - 1); j++)
@@ -85,9 +85,9 @@ namespace NutritionPrint
                         if (str3.Trim() == "★")
                         {
                             index++;
-                            num10 = 0;
-                            str = OneItemMenuMasterManager.GetRecipe(this.GroupCode, (int)dr[1]);
-                            str2 = OneItemMenuMasterManager.GetPretreatment(this.GroupCode, (int)dr[1]);
+                            order = 0;
+                            recipe = OneItemMenuMasterManager.GetRecipe(this.GroupCode, (int)dr[1]);
+                            pretreatment = OneItemMenuMasterManager.GetPretreatment(this.GroupCode, (int)dr[1]);
                         }
                         if (index <= 0)
                         {
@@ -95,12 +95,12 @@ namespace NutritionPrint
                         }
                         FoodNameWeight weight = new FoodNameWeight();
                         weight.ID = index;
-                        weight.ItemName = str;
-                        weight.Order = num10;
+                        weight.ItemName = recipe;
+                        weight.Order = order;
                         weight.StandardUnit = "";
                         weight.FoodNumber = (string)dr[3];
                         weight.MaterialName = (string)dr[4];
-                        weight.Pretreatment = str2;
+                        weight.Pretreatment = pretreatment;
                         str3 = (string)dr[5];
                         // A weight that does not parse is written as 0.
                         weight.Weight = double.TryParse(str3, out _) ? double.Parse(str3) : 0.0;
@@ -111,15 +111,15 @@ namespace NutritionPrint
                             FoodNameWeight weight2 = new FoodNameWeight();
                             weight2.ID = index;
                             weight2.ItemName = "";
-                            weight2.Order = num10;
+                            weight2.Order = order;
                             weight2.FoodNumber = "";
                             weight2.MaterialName = "";
                             weight2.Weight = 0.0;
                             weight2.GroupName = (string)dr[9];
                             weight2.Parentheses = "";
                             list.Add(weight2);
-                            num10++;
-                            weight.Order = num10;
+                            order++;
+                            weight.Order = order;
                         }
                         weight.GroupName = "";
                         // The closing and opening corner marks in the source are swapped for the
@@ -137,7 +137,7 @@ namespace NutritionPrint
                             weight.Parentheses = (string)dr[8];
                         }
                         list.Add(weight);
-                        num10++;
+                        order++;
                         if (NMService.isSunitDsp)
                         {
                             FoodStandardUnit item = FoodStandardUnitManager.GetItem(weight.FoodNumber, weight.Weight);
@@ -146,7 +146,7 @@ namespace NutritionPrint
                                 FoodNameWeight weight3 = new FoodNameWeight();
                                 weight3.ID = index;
                                 weight3.ItemName = "";
-                                weight3.Order = num10;
+                                weight3.Order = order;
                                 weight3.FoodNumber = "";
                                 weight3.MaterialName = "";
                                 weight3.Weight = 0.0;
@@ -165,7 +165,7 @@ namespace NutritionPrint
                                 }
                                 weight3.StandardUnit = item.PerUnit.ToString() + " " + item.DisplayUnit;
                                 list.Add(weight3);
-                                num10++;
+                                order++;
                             }
                         }
                     }
@@ -175,27 +175,27 @@ namespace NutritionPrint
                     if (weight4.FoodNumber.Trim() == "★")
                     {
                         // Dish heading row. For dish 3 the heading is at row 2*54+2 = 110, and its
-                        // materials start at 110+4 = 114, shifted down by the running count num8.
+                        // materials start at 110+4 = 114, shifted down by the running count dishEntryCount.
                         lineNo = ((weight4.ID - 1) * 0x36) + 2;
                         range[lineNo, 2] = weight4.MaterialName;
                         range[lineNo + 2, 2] = "●";
                         range[lineNo + 2, 3] = "材料　　（" + oneDayMenuData.NoOfPersons.ToString() + "人分）";
                         range[lineNo + 2, 13] = weight4.ItemName;
                         range[lineNo + 2, 9] = weight4.Pretreatment;
-                        num8 = 0;
+                        dishEntryCount = 0;
                     }
                     else if (weight4.GroupName != "")
                     {
-                        // num8 counts every list entry written so far for the current dish, so
+                        // dishEntryCount counts every list entry written so far for the current dish, so
                         // group headings, materials and standard-unit rows each take the next row
                         // in turn.
-                        lineNo = (((weight4.ID - 1) * 0x36) + num8) + 4;
+                        lineNo = (((weight4.ID - 1) * 0x36) + dishEntryCount) + 4;
                         range[lineNo, 2] = weight4.GroupName;
                         range[lineNo, 6] = "";
                     }
                     else if (weight4.Parentheses != "")
                     {
-                        lineNo = (((weight4.ID - 1) * 0x36) + num8) + 4;
+                        lineNo = (((weight4.ID - 1) * 0x36) + dishEntryCount) + 4;
                         range[lineNo, 2] = weight4.Parentheses;
                         if (weight4.StandardUnit != "")
                         {
@@ -210,13 +210,13 @@ namespace NutritionPrint
                     }
                     else if (weight4.StandardUnit != "")
                     {
-                        lineNo = (((weight4.ID - 1) * 0x36) + num8) + 4;
+                        lineNo = (((weight4.ID - 1) * 0x36) + dishEntryCount) + 4;
                         range[lineNo, 5] = weight4.StandardUnit;
                         range[lineNo, 6] = "";
                     }
                     else
                     {
-                        lineNo = (((weight4.ID - 1) * 0x36) + num8) + 4;
+                        lineNo = (((weight4.ID - 1) * 0x36) + dishEntryCount) + 4;
                         range[lineNo, 3] = weight4.MaterialName;
                         range[lineNo, 5] = weight4.Weight;
                     }
@@ -226,21 +226,21 @@ namespace NutritionPrint
                     {
                         copies = i;
                     }
-                    num8++;
+                    dishEntryCount++;
                 }
                 // Deletes every row below the last used dish block. For 2 dishes this deletes rows
                 // 110 to 7129, so the template's spare blocks are removed.
-                int num12 = (index * 0x36) + 2;
-                range.get_Range(num12.ToString() + ":7129", Type.Missing).Delete(XlDeleteShiftDirection.xlShiftUp);
+                int firstUnusedRow = (index * 0x36) + 2;
+                range.get_Range(firstUnusedRow.ToString() + ":7129", Type.Missing).Delete(XlDeleteShiftDirection.xlShiftUp);
                 // Walks the dishes from last to first so that deleting rows in one block does not
                 // shift the blocks not yet processed. Inside each block, the scan goes upward to
                 // the last row with text in column 5.
                 for (int k = index; k > 0; k--)
                 {
-                    int num14 = ((k - 1) * 0x36) + 2;
-                    int num15 = k * 0x36;
-                    lineNo = num14 + 3;
-                    for (int m = num15; m >= num14; m--)
+                    int blockTop = ((k - 1) * 0x36) + 2;
+                    int blockBottom = k * 0x36;
+                    lineNo = blockTop + 3;
+                    for (int m = blockBottom; m >= blockTop; m--)
                     {
                         Range range6 = (Range)range[m, 5];
                         string str6 = range6.Text.ToString();
@@ -254,7 +254,7 @@ namespace NutritionPrint
                     }
                     lineNo++;
                     // Deletes the unused tail of this dish's 54-row block.
-                    range.get_Range(lineNo.ToString() + ":" + num15.ToString(), Type.Missing).Delete(XlDeleteShiftDirection.xlShiftUp);
+                    range.get_Range(lineNo.ToString() + ":" + blockBottom.ToString(), Type.Missing).Delete(XlDeleteShiftDirection.xlShiftUp);
                 }
                 try
                 {
