@@ -164,11 +164,11 @@ namespace NutritionPrint
             // skipped, and a duplicate ID is listed twice.
             for (int count = 0; count < menuIdList.Count; count++)
             {
-                string str = "SELECT OneItemMenuMasterID,MenuName,NoOfPersons ";
-                str = str + " FROM OneItemMenuMaster ";
-                str = str + " WHERE OneItemMenuMasterID=" + menuIdList[count];
+                string sql = "SELECT OneItemMenuMasterID,MenuName,NoOfPersons ";
+                sql = sql + " FROM OneItemMenuMaster ";
+                sql = sql + " WHERE OneItemMenuMasterID=" + menuIdList[count];
 
-                using (dtrRecord = service.GetCommand(str).ExecuteReader())
+                using (dtrRecord = service.GetCommand(sql).ExecuteReader())
                 {
                     if (dtrRecord.HasRows)
                     {
@@ -228,8 +228,8 @@ namespace NutritionPrint
             // waste setting changes. Rows.Fixed is 0, so there is no caption row to keep.
             flxItem.Rows.Count = 0;
 
-            string str;
-            str= "";
+            string sql;
+            sql= "";
             // Each branch groups by food number, so an ingredient used by several chosen menus
             // becomes one row with its quantities summed. FoodGroupID must stay first in ORDER BY,
             // because the header logic below relies on the rows of one group arriving together.
@@ -239,71 +239,71 @@ namespace NutritionPrint
 				// two decimals by scaling by 100, adding 0.5 and truncating with floor. For example,
 				// a sum of 10 at a rate of 3 gives 10 / 0.97 = 10.3093, then floor(1030.93 + 0.5) =
 				// 1031, then 10.31.
-				str = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName, " +
+				sql = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName, " +
 				"cdbl(Sum(OneItemMenuMaterialMaster.QuantityConsumed)) AS " + strParam1 + ", FoodIngredientChart.ScrappageRate, " +
 				"cdbl((floor(((cdbl(Sum(QuantityConsumed))/((cdbl(100)-cdbl(ScrappageRate))/cdbl(100)))*cdbl(100))+cdbl(0.5)))/cdbl(100)) AS " + strParam2 + " ";
-				str = str + " FROM (OneItemMenuData RIGHT JOIN (OneItemMenuMaterialMaster INNER JOIN (FoodIngredientChart LEFT JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID) LEFT JOIN OneMealMenuData ON OneItemMenuData.MealMenuMasterID = OneMealMenuData.MealMenuMasterID ";
+				sql = sql + " FROM (OneItemMenuData RIGHT JOIN (OneItemMenuMaterialMaster INNER JOIN (FoodIngredientChart LEFT JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID) LEFT JOIN OneMealMenuData ON OneItemMenuData.MealMenuMasterID = OneMealMenuData.MealMenuMasterID ";
 				// A day reaches its dishes through OneMealMenuData.OneDayMenuID. Filtering on that
 				// column drops the rows that the outer joins would otherwise keep without a meal.
-				str = str + " WHERE (OneMealMenuData.OneDayMenuID) in (";
+				sql = sql + " WHERE (OneMealMenuData.OneDayMenuID) in (";
                 // menuIdList needs at least one ID for the IN list to be valid. A duplicate ID
                 // matches only once, so it does not double an ingredient's total.
                 for (int i = 0; i < menuIdList.Count; i++)
                 {
                     if (i != 0)
                     {
-				        str = str + ",";
+				        sql = sql + ",";
                     }
-                    str = str + menuIdList[i];
+                    sql = sql + menuIdList[i];
                 }
-                str = str + " )";
-                str = str + " GROUP BY FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName,FoodIngredientChart.ScrappageRate ";
-                str = str + " ORDER BY FoodGroup.FoodGroupID, OneItemMenuMaterialMaster.FoodNumber ";
+                sql = sql + " )";
+                sql = sql + " GROUP BY FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName,FoodIngredientChart.ScrappageRate ";
+                sql = sql + " ORDER BY FoodGroup.FoodGroupID, OneItemMenuMaterialMaster.FoodNumber ";
             }
             else if (searchType == SearchType.OneMealMenuSingleSearch)
             {
 				// Same columns and rounding as the daily query; here the meal IDs filter
 				// OneItemMenuData directly.
-				str = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName, " +
+				sql = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName, " +
 				"cdbl(Sum(OneItemMenuMaterialMaster.QuantityConsumed)) AS " + strParam1 + ", FoodIngredientChart.ScrappageRate, " +
 				"cdbl((floor(((cdbl(Sum(QuantityConsumed))/((cdbl(100)-cdbl(ScrappageRate))/cdbl(100)))*cdbl(100))+cdbl(0.5)))/cdbl(100)) AS " + strParam2 + " ";
-				str = str + " FROM OneItemMenuData RIGHT JOIN (OneItemMenuMaterialMaster INNER JOIN (FoodIngredientChart LEFT JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID ";
-				str = str + " WHERE (OneItemMenuData.MealMenuMasterID) in (";
+				sql = sql + " FROM OneItemMenuData RIGHT JOIN (OneItemMenuMaterialMaster INNER JOIN (FoodIngredientChart LEFT JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber) ON OneItemMenuData.OneItemMenuMasterID = OneItemMenuMaterialMaster.OneItemMenuMasterID ";
+				sql = sql + " WHERE (OneItemMenuData.MealMenuMasterID) in (";
                 for (int i = 0; i < menuIdList.Count; i++)
                 {
                     if (i != 0)
                     {
-				        str = str + ",";
+				        sql = sql + ",";
                     }
-                    str = str + menuIdList[i];
+                    sql = sql + menuIdList[i];
                 }
-                str = str + " )";
-                str = str + " GROUP BY FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName,FoodIngredientChart.ScrappageRate ";
-                str = str + " ORDER BY FoodGroup.FoodGroupID, OneItemMenuMaterialMaster.FoodNumber ";
+                sql = sql + " )";
+                sql = sql + " GROUP BY FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName,FoodIngredientChart.ScrappageRate ";
+                sql = sql + " ORDER BY FoodGroup.FoodGroupID, OneItemMenuMaterialMaster.FoodNumber ";
             }
             else if (searchType == SearchType.OneItemMenuSingleSearch)
             {
 				// Single dishes need no menu-data join, because the IDs filter the material rows
 				// themselves.
-				str = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName, " +
+				sql = "SELECT FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName, " +
 				"cdbl(Sum(OneItemMenuMaterialMaster.QuantityConsumed)) AS " + strParam1 + ", FoodIngredientChart.ScrappageRate, " +
 				"cdbl((floor(((cdbl(Sum(QuantityConsumed))/((cdbl(100)-cdbl(ScrappageRate))/cdbl(100)))*cdbl(100))+cdbl(0.5)))/cdbl(100)) AS " + strParam2 + " ";
-				str = str + " FROM OneItemMenuMaterialMaster INNER JOIN (FoodIngredientChart LEFT JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber ";
-				str = str + " WHERE (OneItemMenuMaterialMaster.OneItemMenuMasterID) in (";
+				sql = sql + " FROM OneItemMenuMaterialMaster INNER JOIN (FoodIngredientChart LEFT JOIN FoodGroup ON FoodIngredientChart.FoodGroupID = FoodGroup.FoodGroupID) ON OneItemMenuMaterialMaster.FoodNumber = FoodIngredientChart.FoodNumber ";
+				sql = sql + " WHERE (OneItemMenuMaterialMaster.OneItemMenuMasterID) in (";
                 for (int i = 0; i < menuIdList.Count; i++)
                 {
                     if (i != 0)
                     {
-				        str = str + ",";
+				        sql = sql + ",";
                     }
-                    str = str + menuIdList[i];
+                    sql = sql + menuIdList[i];
                 }
-                str = str + " )";
-                str = str + " GROUP BY FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName,FoodIngredientChart.ScrappageRate ";
-                str = str + " ORDER BY FoodGroup.FoodGroupID, OneItemMenuMaterialMaster.FoodNumber ";
+                sql = sql + " )";
+                sql = sql + " GROUP BY FoodGroup.FoodGroupID, FoodGroup.FoodGroupName, OneItemMenuMaterialMaster.FoodNumber, FoodIngredientChart.FoodName,FoodIngredientChart.ScrappageRate ";
+                sql = sql + " ORDER BY FoodGroup.FoodGroupID, OneItemMenuMaterialMaster.FoodNumber ";
             }
 
-            using (dtrRecord = service.GetCommand(str).ExecuteReader())
+            using (dtrRecord = service.GetCommand(sql).ExecuteReader())
             {
                 if (dtrRecord.HasRows)
                 {
@@ -370,11 +370,11 @@ namespace NutritionPrint
 
             for (int count = 0; count < menuIdList.Count; count++)
             {
-                string str = "SELECT OneDayMenuID,MenuDate,MenuName,NoOfPersons ";
-                str = str + " FROM OneDayMenuData ";
-                str = str + " WHERE OneDayMenuID=" + menuIdList[count];
+                string sql = "SELECT OneDayMenuID,MenuDate,MenuName,NoOfPersons ";
+                sql = sql + " FROM OneDayMenuData ";
+                sql = sql + " WHERE OneDayMenuID=" + menuIdList[count];
 
-                using (dtrRecord = service.GetCommand(str).ExecuteReader())
+                using (dtrRecord = service.GetCommand(sql).ExecuteReader())
                 {
                     if (dtrRecord.HasRows)
                     {
@@ -418,11 +418,11 @@ namespace NutritionPrint
 
             for (int count = 0; count < menuIdList.Count; count++)
             {
-                string str = "SELECT MealMenuMasterID,MenuName,MenuDate,NoOfPersons ";
-                str = str + " FROM OneMealMenuMaster ";
-                str = str + " WHERE MealMenuMasterID=" + menuIdList[count];
+                string sql = "SELECT MealMenuMasterID,MenuName,MenuDate,NoOfPersons ";
+                sql = sql + " FROM OneMealMenuMaster ";
+                sql = sql + " WHERE MealMenuMasterID=" + menuIdList[count];
 
-                using (dtrRecord = service.GetCommand(str).ExecuteReader())
+                using (dtrRecord = service.GetCommand(sql).ExecuteReader())
                 {
                     if (dtrRecord.HasRows)
                     {
