@@ -458,7 +458,7 @@ namespace NutritionWeekMenu.Forms
                 {
                     string no = "";
                     int foodID = 0;
-                    double num = 0;
+                    double quantity = 0;
 
                     if (this.grdFoodList[this.grdFoodList.Row, startCol + COL_FOODNO] != null)
                     {
@@ -493,7 +493,7 @@ namespace NutritionWeekMenu.Forms
                     if (this.grdFoodList[this.grdFoodList.Row, startCol + COL_NUM] != null && this.grdFoodList[this.grdFoodList.Row, startCol + COL_NUM].ToString().Trim().Length > 0)
                     {
                         var c = ' ';
-                        num = Convert.ToDouble(this.grdFoodList[this.grdFoodList.Row, startCol + COL_NUM].ToString().Replace('g', c));
+                        quantity = Convert.ToDouble(this.grdFoodList[this.grdFoodList.Row, startCol + COL_NUM].ToString().Replace('g', c));
 
                         //人数分の量を1人分にする
                         if (this.noOfPersons[col] > 1)
@@ -502,7 +502,7 @@ namespace NutritionWeekMenu.Forms
                             // gives one person's amount, e.g. 300 g for 3 persons becomes 100 g.
                             // Counts of 0 or 1 leave the value as it is, so there is never a
                             // division by zero.
-                            num /= this.noOfPersons[col];
+                            quantity /= this.noOfPersons[col];
                         }
 
                         //廃棄率・重量変化率を反映する
@@ -517,7 +517,7 @@ namespace NutritionWeekMenu.Forms
                         // the amount passed on reflects waste and cooking change rather than the
                         // raw grid value.
                         rate = CalcService.RetuCalc(this.scrapageRate[col], this.weightChangeRate[col], scrapRate, changeRate);
-                        num *= rate;
+                        quantity *= rate;
                     }
                     
                     // A row with no food number or amount still raises the event, with foodID 0,
@@ -525,7 +525,7 @@ namespace NutritionWeekMenu.Forms
                     OneItemMenuMeterialMaster foodInfo = new OneItemMenuMeterialMaster();
                     foodInfo.FoodID = foodID;
                     foodInfo.FoodNumber = no;
-                    foodInfo.QuantityConsumed = num;
+                    foodInfo.QuantityConsumed = quantity;
                     foodInfo.IngredientName = s;
                     this.GridItemMatSelected(foodInfo);
                 }
