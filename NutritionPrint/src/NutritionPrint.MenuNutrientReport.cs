@@ -21,13 +21,13 @@ namespace NutritionPrint
             {
                 DataRow dr = dt.Rows[i];
                 DataRow dr1;
-                bool flag1 = false;
-                bool flag2 = false;
+                bool hasFood = false;
+                bool nextHasFood = false;
                 if (dr["FoodNumber"] != null)
                 {
                     if (dr["FoodNumber"].ToString().Trim().Length != 0)
                     {
-                        flag1 = true;
+                        hasFood = true;
                     }
                 }
                 dr1 = dt.Rows[i + 1];
@@ -35,10 +35,10 @@ namespace NutritionPrint
                 {
                     if (dr1["FoodNumber"].ToString().Trim().Length != 0)
                     {
-                        flag2 = true;
+                        nextHasFood = true;
                     }
                 }
-                if ((flag1 == false) && (flag2 == false))
+                if ((hasFood == false) && (nextHasFood == false))
                 {
                     // Delete only marks the row for deletion; it does not detach it. The index is
                     // still stepped back as though the row had gone, so this step and the next one
