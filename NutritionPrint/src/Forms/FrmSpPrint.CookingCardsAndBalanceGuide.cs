@@ -819,14 +819,14 @@ namespace NutritionPrint.Forms
             foreach (NutritionService.BObject.OneMealMenuData item in oneDayMenuData.OneMealMenuDataList)
             {
                 // 食事献立データ取得
-                foreach (NutritionService.BObject.OneItemMenuData item2 in item.ObjOneMealMenuMaster.ObjOneItemMenuData)
+                foreach (NutritionService.BObject.OneItemMenuData itemData in item.ObjOneMealMenuMaster.ObjOneItemMenuData)
                 {
-                    foreach (OneItemMenuMeterialMaster item3 in item2.OneItemMenuMasterItem.ObjOneItemMenuMeterialMaster)
+                    foreach (OneItemMenuMeterialMaster material in itemData.OneItemMenuMasterItem.ObjOneItemMenuMeterialMaster)
                     {
                         // The scaled amount is written back into the item itself, so the objects
                         // passed in keep the per-person value after this call.
-                        item3.QuantityConsumed = item3.QuantityConsumed * addkg;
-                        lstOneItemMenuMeterialMaster.Add(item3);
+                        material.QuantityConsumed = material.QuantityConsumed * addkg;
+                        lstOneItemMenuMeterialMaster.Add(material);
                     }
 
                 }
@@ -906,10 +906,10 @@ namespace NutritionPrint.Forms
                 // 食事献立データ取得
                 item.ObjOneItemMenuMeterialMaster = OneItemMenuMeterialMasterManager.GetListDetail(NMService.isGroupId, item.OneItemMasterID);
 
-                foreach (OneItemMenuMeterialMaster item1 in item.ObjOneItemMenuMeterialMaster)
+                foreach (OneItemMenuMeterialMaster material in item.ObjOneItemMenuMeterialMaster)
                 {
-                    item1.QuantityConsumed = item1.QuantityConsumed * addkg;
-                    lstOneItemMenuMeterialMaster.Add(item1);
+                    material.QuantityConsumed = material.QuantityConsumed * addkg;
+                    lstOneItemMenuMeterialMaster.Add(material);
                 }
             }
 
