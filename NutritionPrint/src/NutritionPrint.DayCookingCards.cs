@@ -108,16 +108,16 @@ namespace NutritionPrint
                         // Order is then moved past it so the group heading sorts first.
                         if ((string)dr[9] != "")
                         {
-                            FoodNameWeight weight2 = new FoodNameWeight();
-                            weight2.ID = index;
-                            weight2.ItemName = "";
-                            weight2.Order = order;
-                            weight2.FoodNumber = "";
-                            weight2.MaterialName = "";
-                            weight2.Weight = 0.0;
-                            weight2.GroupName = (string)dr[9];
-                            weight2.Parentheses = "";
-                            list.Add(weight2);
+                            FoodNameWeight groupEntry = new FoodNameWeight();
+                            groupEntry.ID = index;
+                            groupEntry.ItemName = "";
+                            groupEntry.Order = order;
+                            groupEntry.FoodNumber = "";
+                            groupEntry.MaterialName = "";
+                            groupEntry.Weight = 0.0;
+                            groupEntry.GroupName = (string)dr[9];
+                            groupEntry.Parentheses = "";
+                            list.Add(groupEntry);
                             order++;
                             weight.Order = order;
                         }
@@ -143,82 +143,82 @@ namespace NutritionPrint
                             FoodStandardUnit item = FoodStandardUnitManager.GetItem(weight.FoodNumber, weight.Weight);
                             if (item != null)
                             {
-                                FoodNameWeight weight3 = new FoodNameWeight();
-                                weight3.ID = index;
-                                weight3.ItemName = "";
-                                weight3.Order = order;
-                                weight3.FoodNumber = "";
-                                weight3.MaterialName = "";
-                                weight3.Weight = 0.0;
-                                weight3.GroupName = "";
-                                weight3.Parentheses = "";
+                                FoodNameWeight unitEntry = new FoodNameWeight();
+                                unitEntry.ID = index;
+                                unitEntry.ItemName = "";
+                                unitEntry.Order = order;
+                                unitEntry.FoodNumber = "";
+                                unitEntry.MaterialName = "";
+                                unitEntry.Weight = 0.0;
+                                unitEntry.GroupName = "";
+                                unitEntry.Parentheses = "";
                                 // A standard-unit line under an opened or continuing bracket
                                 // carries the vertical bar, so the bracket line stays unbroken
                                 // across the extra row.
                                 if ((weight.Parentheses == "┏") || (weight.Parentheses == "┃"))
                                 {
-                                    weight3.Parentheses = "┃";
+                                    unitEntry.Parentheses = "┃";
                                 }
                                 else
                                 {
-                                    weight3.Parentheses = "";
+                                    unitEntry.Parentheses = "";
                                 }
-                                weight3.StandardUnit = item.PerUnit.ToString() + " " + item.DisplayUnit;
-                                list.Add(weight3);
+                                unitEntry.StandardUnit = item.PerUnit.ToString() + " " + item.DisplayUnit;
+                                list.Add(unitEntry);
                                 order++;
                             }
                         }
                     }
                 }
-                foreach (FoodNameWeight weight4 in list)
+                foreach (FoodNameWeight entry in list)
                 {
-                    if (weight4.FoodNumber.Trim() == "★")
+                    if (entry.FoodNumber.Trim() == "★")
                     {
                         // Dish heading row. For dish 3 the heading is at row 2*54+2 = 110, and its
                         // materials start at 110+4 = 114, shifted down by the running count dishEntryCount.
-                        lineNo = ((weight4.ID - 1) * 0x36) + 2;
-                        range[lineNo, 2] = weight4.MaterialName;
+                        lineNo = ((entry.ID - 1) * 0x36) + 2;
+                        range[lineNo, 2] = entry.MaterialName;
                         range[lineNo + 2, 2] = "●";
                         range[lineNo + 2, 3] = "材料　　（" + oneDayMenuData.NoOfPersons.ToString() + "人分）";
-                        range[lineNo + 2, 13] = weight4.ItemName;
-                        range[lineNo + 2, 9] = weight4.Pretreatment;
+                        range[lineNo + 2, 13] = entry.ItemName;
+                        range[lineNo + 2, 9] = entry.Pretreatment;
                         dishEntryCount = 0;
                     }
-                    else if (weight4.GroupName != "")
+                    else if (entry.GroupName != "")
                     {
                         // dishEntryCount counts every list entry written so far for the current dish, so
                         // group headings, materials and standard-unit rows each take the next row
                         // in turn.
-                        lineNo = (((weight4.ID - 1) * 0x36) + dishEntryCount) + 4;
-                        range[lineNo, 2] = weight4.GroupName;
+                        lineNo = (((entry.ID - 1) * 0x36) + dishEntryCount) + 4;
+                        range[lineNo, 2] = entry.GroupName;
                         range[lineNo, 6] = "";
                     }
-                    else if (weight4.Parentheses != "")
+                    else if (entry.Parentheses != "")
                     {
-                        lineNo = (((weight4.ID - 1) * 0x36) + dishEntryCount) + 4;
-                        range[lineNo, 2] = weight4.Parentheses;
-                        if (weight4.StandardUnit != "")
+                        lineNo = (((entry.ID - 1) * 0x36) + dishEntryCount) + 4;
+                        range[lineNo, 2] = entry.Parentheses;
+                        if (entry.StandardUnit != "")
                         {
-                            range[lineNo, 5] = weight4.StandardUnit;
+                            range[lineNo, 5] = entry.StandardUnit;
                             range[lineNo, 6] = "";
                         }
                         else
                         {
-                            range[lineNo, 3] = weight4.MaterialName;
-                            range[lineNo, 5] = weight4.Weight;
+                            range[lineNo, 3] = entry.MaterialName;
+                            range[lineNo, 5] = entry.Weight;
                         }
                     }
-                    else if (weight4.StandardUnit != "")
+                    else if (entry.StandardUnit != "")
                     {
-                        lineNo = (((weight4.ID - 1) * 0x36) + dishEntryCount) + 4;
-                        range[lineNo, 5] = weight4.StandardUnit;
+                        lineNo = (((entry.ID - 1) * 0x36) + dishEntryCount) + 4;
+                        range[lineNo, 5] = entry.StandardUnit;
                         range[lineNo, 6] = "";
                     }
                     else
                     {
-                        lineNo = (((weight4.ID - 1) * 0x36) + dishEntryCount) + 4;
-                        range[lineNo, 3] = weight4.MaterialName;
-                        range[lineNo, 5] = weight4.Weight;
+                        lineNo = (((entry.ID - 1) * 0x36) + dishEntryCount) + 4;
+                        range[lineNo, 3] = entry.MaterialName;
+                        range[lineNo, 5] = entry.Weight;
                     }
                     // Keeps the number of the first meal that wrote any row. That sheet is
                     // activated at the end.
