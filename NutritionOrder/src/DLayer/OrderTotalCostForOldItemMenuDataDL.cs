@@ -28,7 +28,7 @@ namespace NutritionOrder.DLayer
     {
       PosGreService posGreService = new PosGreService();
       List<OrderTotalCostForOldItemMenu> totalCostForOldItemMenuList = new List<OrderTotalCostForOldItemMenu>();
-      List<string> stringList = new List<string>();
+      List<string> foodIdList = new List<string>();
       // Collects each distinct food used in the range once, so its cost is looked up once rather
       // than per material row.
       string strSql1 = "SELECT OrFoodShireInfo.FoodId ";
@@ -44,14 +44,14 @@ namespace NutritionOrder.DLayer
           if (nDr1.HasRows)
           {
             while (nDr1.Read())
-              stringList.Add(DBService.GetString("FoodId", "", nDr1));
+              foodIdList.Add(DBService.GetString("FoodId", "", nDr1));
           }
           nDr1.Close();
         }
       }
       List<MenuFoodData> menuFoodDataList = new List<MenuFoodData>();
       // The cost list holds one entry per food ID, in the order the IDs were read.
-      foreach (string foodId in stringList)
+      foreach (string foodId in foodIdList)
       {
         Genka genka = new Genka();
         menuFoodDataList.Add(genka.GetGenka(pGroupCode, foodId));
@@ -72,75 +72,75 @@ namespace NutritionOrder.DLayer
         using (NpgsqlDataReader nDr2 = nCmd2.ExecuteReader())
         {
           // Counts rows read. A value of 0 means no previous menu is waiting to be flushed.
-          int num = 0;
-          DateTime dateTime = DateTime.MinValue;
-          string str1 = "";
-          int int32_1 = 0;
-          int int32_2 = 0;
-          string str2 = "";
-          double num1 = 0.0;
-          double num2 = 0.0;
-          double num3 = 0.0;
-          double num4 = 0.0;
+          int rowCount = 0;
+          DateTime menuDate = DateTime.MinValue;
+          string menuName = "";
+          int menuId = 0;
+          int noOfPersons = 0;
+          string foodId = "";
+          double costTotal = 0.0;
+          double avgTotal = 0.0;
+          double minTotal = 0.0;
+          double maxTotal = 0.0;
           if (nDr2.HasRows)
           {
             while (nDr2.Read())
             {
-              // On the first row nothing is flushed, since num is still 0.
-              if (DBService.GetDateTime("ItemCreationDate", DateTime.MinValue, nDr2) != dateTime || DBService.GetInt("OneItemMenuMasterID", 0, nDr2) != int32_1)
+              // On the first row nothing is flushed, since rowCount is still 0.
+              if (DBService.GetDateTime("ItemCreationDate", DateTime.MinValue, nDr2) != menuDate || DBService.GetInt("OneItemMenuMasterID", 0, nDr2) != menuId)
               {
-                if (num > 0)
+                if (rowCount > 0)
                 {
                   OrderTotalCostForOldItemMenu totalCostForOldItemMenu = new OrderTotalCostForOldItemMenu();
-                  totalCostForOldItemMenu.MenuDate = dateTime;
-                  totalCostForOldItemMenu.一食献立ID = int32_1;
-                  totalCostForOldItemMenu.一品献立名 = str1;
-                  totalCostForOldItemMenu.人数 = int32_2;
-                  totalCostForOldItemMenu.GenkaChk = num1;
-                  totalCostForOldItemMenu.Avg = num2;
-                  totalCostForOldItemMenu.Min = num3;
-                  totalCostForOldItemMenu.Max = num4;
+                  totalCostForOldItemMenu.MenuDate = menuDate;
+                  totalCostForOldItemMenu.一食献立ID = menuId;
+                  totalCostForOldItemMenu.一品献立名 = menuName;
+                  totalCostForOldItemMenu.人数 = noOfPersons;
+                  totalCostForOldItemMenu.GenkaChk = costTotal;
+                  totalCostForOldItemMenu.Avg = avgTotal;
+                  totalCostForOldItemMenu.Min = minTotal;
+                  totalCostForOldItemMenu.Max = maxTotal;
                   totalCostForOldItemMenuList.Add(totalCostForOldItemMenu);
                   // Only the sums need resetting here, because the header fields are overwritten
                   // from the current row next.
-                  num1 = 0.0;
-                  num2 = 0.0;
-                  num3 = 0.0;
-                  num4 = 0.0;
+                  costTotal = 0.0;
+                  avgTotal = 0.0;
+                  minTotal = 0.0;
+                  maxTotal = 0.0;
                 }
               }
-              dateTime = DBService.GetDateTime("ItemCreationDate", DateTime.MinValue, nDr2);
-              int32_1 = DBService.GetInt("OneItemMenuMasterID", 0, nDr2);
-              str1 = DBService.GetString("MenuName", "", nDr2);
-              int32_2 = DBService.GetInt("NoOfPersons", 0, nDr2);
-              str2 = DBService.GetString("FoodId", "", nDr2);
+              menuDate = DBService.GetDateTime("ItemCreationDate", DateTime.MinValue, nDr2);
+              menuId = DBService.GetInt("OneItemMenuMasterID", 0, nDr2);
+              menuName = DBService.GetString("MenuName", "", nDr2);
+              noOfPersons = DBService.GetInt("NoOfPersons", 0, nDr2);
+              foodId = DBService.GetString("FoodId", "", nDr2);
               // The first cost entry for the food wins, and a food with no entry adds nothing. For
               // example, a unit cost of 120 times a quantity of 0.5 adds 60 to that price total.
               foreach (MenuFoodData menuFoodData in menuFoodDataList)
               {
-                if (menuFoodData.食品番号 == str2)
+                if (menuFoodData.食品番号 == foodId)
                 {
-                  num1 += menuFoodData.原価既存 * DBService.GetDouble("QuantityConsumedTotal", 0.0, nDr2);
-                  num2 += menuFoodData.原価平均 * DBService.GetDouble("QuantityConsumedTotal", 0.0, nDr2);
-                  num3 += menuFoodData.原価安い * DBService.GetDouble("QuantityConsumedTotal", 0.0, nDr2);
-                  num4 += menuFoodData.原価高い * DBService.GetDouble("QuantityConsumedTotal", 0.0, nDr2);
+                  costTotal += menuFoodData.原価既存 * DBService.GetDouble("QuantityConsumedTotal", 0.0, nDr2);
+                  avgTotal += menuFoodData.原価平均 * DBService.GetDouble("QuantityConsumedTotal", 0.0, nDr2);
+                  minTotal += menuFoodData.原価安い * DBService.GetDouble("QuantityConsumedTotal", 0.0, nDr2);
+                  maxTotal += menuFoodData.原価高い * DBService.GetDouble("QuantityConsumedTotal", 0.0, nDr2);
                   break;
                 }
               }
-              ++num;
+              ++rowCount;
             }
             // Flushes the last menu, since no following row triggers its boundary.
-            if (num > 0)
+            if (rowCount > 0)
             {
               OrderTotalCostForOldItemMenu totalCostForOldItemMenu = new OrderTotalCostForOldItemMenu();
-              totalCostForOldItemMenu.MenuDate = dateTime;
-              totalCostForOldItemMenu.一食献立ID = int32_1;
-              totalCostForOldItemMenu.一品献立名 = str1;
-              totalCostForOldItemMenu.人数 = int32_2;
-              totalCostForOldItemMenu.GenkaChk = num1;
-              totalCostForOldItemMenu.Avg = num2;
-              totalCostForOldItemMenu.Min = num3;
-              totalCostForOldItemMenu.Max = num4;
+              totalCostForOldItemMenu.MenuDate = menuDate;
+              totalCostForOldItemMenu.一食献立ID = menuId;
+              totalCostForOldItemMenu.一品献立名 = menuName;
+              totalCostForOldItemMenu.人数 = noOfPersons;
+              totalCostForOldItemMenu.GenkaChk = costTotal;
+              totalCostForOldItemMenu.Avg = avgTotal;
+              totalCostForOldItemMenu.Min = minTotal;
+              totalCostForOldItemMenu.Max = maxTotal;
               totalCostForOldItemMenuList.Add(totalCostForOldItemMenu);
             }
           }
