@@ -170,8 +170,7 @@ namespace NutritionOrder.DLayer
         {
             // Today is the fallback here, whereas FillDataRecord passes DateTime.MinValue for its
             // dates.
-            DateTime HatuDate = DBService.GetDateTime("HatuDate", DateTime.Today, r_dtrRecord);
-            return HatuDate;
+            return DBService.GetDateTime("HatuDate", DateTime.Today, r_dtrRecord);
         }
 
         /// <summary>

@@ -42,16 +42,15 @@ namespace NutritionOrder.DLayer
         foodKindInfDataList = kindInfDataDl.GetItemAll(pGroupCode);
       using (FoodKindDevDataDL kindDevDataDl2 = new FoodKindDevDataDL())
         foodKindDevDataList = kindDevDataDl2.GetList(pGroupCode);
-      List<OrderSearchData> orderSearchDataList2 = (List<OrderSearchData>) null;
-      string str = "";
-      string sql = str + "SELECT" + " OneDayMenuData.OneDayMenuID," + " OneDayMenuData.MenuDate," + " OneDayMenuData.FoodKindCode," + " FoodKindMaster.FoodKindName," + " OneDayMenuData.MenuName," + " OneMealMenuData.TimeZoneID" + " FROM" + " FoodKindMaster" + " RIGHT JOIN" + " (OneDayMenuData INNER JOIN OneMealMenuData ON OneDayMenuData.OneDayMenuID = OneMealMenuData.OneDayMenuID)" + " ON FoodKindMaster.FoodKindCode = OneDayMenuData.FoodKindCode" + " WHERE " + DBService.SetWhereGroupCode("OneDayMenuData", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OneMealMenuData", pGroupCode) + "";
+      List<OrderSearchData> orderSearchDataList2 = null;
+      string sql = "SELECT" + " OneDayMenuData.OneDayMenuID," + " OneDayMenuData.MenuDate," + " OneDayMenuData.FoodKindCode," + " FoodKindMaster.FoodKindName," + " OneDayMenuData.MenuName," + " OneMealMenuData.TimeZoneID" + " FROM" + " FoodKindMaster" + " RIGHT JOIN" + " (OneDayMenuData INNER JOIN OneMealMenuData ON OneDayMenuData.OneDayMenuID = OneMealMenuData.OneDayMenuID)" + " ON FoodKindMaster.FoodKindCode = OneDayMenuData.FoodKindCode" + " WHERE " + DBService.SetWhereGroupCode("OneDayMenuData", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OneMealMenuData", pGroupCode) + "";
       // Both date bounds are inclusive.
       if (Convert.ToString(rDate1) != "")
         sql += " And OneDayMenuData.MenuDate >=" + DBService.GetSqlDate(rDate1);
       if (Convert.ToString(rDate2) != "")
         sql += " And OneDayMenuData.MenuDate <=" + DBService.GetSqlDate(rDate2);
       if (FoodKindId != -1)
-        sql = sql + " And OneDayMenuData.FoodKindCode IN(SELECT FoodKindCode FROM FoodKindMaster Where FoodKindId=" + (object) FoodKindId + ") ";
+        sql = sql + " And OneDayMenuData.FoodKindCode IN(SELECT FoodKindCode FROM FoodKindMaster Where FoodKindId=" + FoodKindId + ") ";
       // MenuName is matched as a substring through a bound parameter. It is added further down
       // under the same condition, so the two checks must stay in step.
       if (MenuName != "")
@@ -68,14 +67,14 @@ namespace NutritionOrder.DLayer
         using (NpgsqlDataReader reader = cmd.ExecuteReader())
         {
           // The result list is created only here, so it stays null when there are no rows.
-          if (((DbDataReader) reader).HasRows)
+          if (reader.HasRows)
           {
             orderSearchDataList2 = new List<OrderSearchData>();
-            while (((DbDataReader) reader).Read())
+            while (reader.Read())
             {
               // This base record is kept only when no category copy is made.
               OrderSearchData record = this.FillDataOrderSearchRecord(reader);
-              FoodKindInfData foodKindInfData1 = (FoodKindInfData) null;
+              FoodKindInfData foodKindInfData1 = null;
               // Linear search in which the first food kind whose ID equals the row's food code
               // wins.
               foreach (FoodKindInfData foodKindInfData2 in foodKindInfDataList)
@@ -324,7 +323,7 @@ namespace NutritionOrder.DLayer
     public void Dispose()
     {
       this.Dispose(true);
-      GC.SuppressFinalize((object) this);
+      GC.SuppressFinalize(this);
     }
 
     /// <summary>

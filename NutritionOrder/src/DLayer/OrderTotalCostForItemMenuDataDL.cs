@@ -163,8 +163,7 @@ namespace NutritionOrder.DLayer
         private DateTime FillDate(NpgsqlDataReader r_dtrRecord)
         {
             // A null HatuDate becomes today's date.
-            DateTime krhSource = DBService.GetDateTime("HatuDate", DateTime.Today, r_dtrRecord);
-            return krhSource;
+            return DBService.GetDateTime("HatuDate", DateTime.Today, r_dtrRecord);
         }
 
         /// <summary>

@@ -286,8 +286,7 @@ namespace NutritionOrder.DLayer
         private DateTime FillDate(NpgsqlDataReader r_dtrRecord)
         {
             // A null MenuDate becomes today's date.
-            DateTime krhSource = DBService.GetDateTime("MenuDate", DateTime.Today, r_dtrRecord);
-            return krhSource;
+            return DBService.GetDateTime("MenuDate", DateTime.Today, r_dtrRecord);
         }
 
         /// <summary>

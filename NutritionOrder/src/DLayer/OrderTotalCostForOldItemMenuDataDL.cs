@@ -187,7 +187,7 @@ namespace NutritionOrder.DLayer
     public void Dispose()
     {
       this.Dispose(true);
-      GC.SuppressFinalize((object) this);
+      GC.SuppressFinalize(this);
     }
 
     /// <summary>

@@ -257,12 +257,12 @@ namespace NutritionOrder.Forms
                 if (wk > 0)
                 {
                     Spread1.ActiveSheet.Cells[rowCnt, 5].Value 
-                        = Math.Ceiling(((double)wk)) / 10;
+                        = Math.Ceiling(wk) / 10;
                 }
                 else
                 {
                     Spread1.ActiveSheet.Cells[rowCnt, 5].Value 
-                        = Math.Floor(((double)wk)) / 10;
+                        = Math.Floor(wk) / 10;
                 }
                 rowCnt++;
                 shireid = a.ShireId;
