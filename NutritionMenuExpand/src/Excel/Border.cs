@@ -8,7 +8,7 @@ namespace Excel
     /// Interface type 2 means a dispatch-only interface, so the member calls are routed by the
     /// DispId values.
     /// </summary>
-    [ComImport, TypeIdentifier, InterfaceType((short) 2), Guid("00020854-0000-0000-C000-000000000046")]
+    [ComImport, TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("00020854-0000-0000-C000-000000000046")]
     public interface Border
     {
         /// <summary>

@@ -5,7 +5,7 @@ namespace Excel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, TypeIdentifier, Guid("00020855-0000-0000-C000-000000000046"), InterfaceType((short) 2)]
+    [ComImport, TypeIdentifier, Guid("00020855-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Borders : IEnumerable
     {
         /// <summary>
