@@ -17,7 +17,7 @@ namespace NutritionOrder.BLogic
         /// Builds an order-side day menu from a day menu master, pulling each meal menu and its
         /// item menus from the masters. Returns an empty object when prDayMenuData is null.
         /// </summary>
-        public static OneDayMenuOrderData ConvMenuData(string pGroupCode, int num, NutritionService.BObject.OneDayMenuData prDayMenuData)
+        public static OneDayMenuOrderData ConvMenuData(string pGroupCode, int noOfPersons, NutritionService.BObject.OneDayMenuData prDayMenuData)
         {
             OneDayMenuOrderData DayMenu = new OneDayMenuOrderData();
 
@@ -44,8 +44,8 @@ namespace NutritionOrder.BLogic
 
                 DayMenu.一食献立 = new List<OneMealMenuOrderData>();
 
-                // Every day menu built here carries the caller's head count in num.
-                DayMenu.人数 = num;
+                // Every day menu built here carries the caller's head count in noOfPersons.
+                DayMenu.人数 = noOfPersons;
 
                 if (prDayMenuData.OneMealMenuDataList != null)
                 {

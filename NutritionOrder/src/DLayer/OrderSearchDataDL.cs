@@ -33,16 +33,16 @@ namespace NutritionOrder.DLayer
       OrderSearchData r_dtrRecord5 = new OrderSearchData();
       OrderSearchData r_dtrRecord6 = new OrderSearchData();
       PosGreService posGreService = new PosGreService();
-      List<OrderSearchData> orderSearchDataList1 = new List<OrderSearchData>();
+      List<OrderSearchData> categoryNameList = new List<OrderSearchData>();
       using (FoodKindDevDataDL kindDevDataDl = new FoodKindDevDataDL())
-        orderSearchDataList1 = kindDevDataDl.GetDispNameAll(pGroupCode);
+        categoryNameList = kindDevDataDl.GetDispNameAll(pGroupCode);
       List<FoodKindInfData> foodKindInfDataList = new List<FoodKindInfData>();
       List<FoodKindDevData> foodKindDevDataList = new List<FoodKindDevData>();
       using (FoodKindInfDataDL kindInfDataDl = new FoodKindInfDataDL())
         foodKindInfDataList = kindInfDataDl.GetItemAll(pGroupCode);
       using (FoodKindDevDataDL kindDevDataDl2 = new FoodKindDevDataDL())
         foodKindDevDataList = kindDevDataDl2.GetList(pGroupCode);
-      List<OrderSearchData> orderSearchDataList2 = null;
+      List<OrderSearchData> resultList = null;
       string sql = "SELECT" + " OneDayMenuData.OneDayMenuID," + " OneDayMenuData.MenuDate," + " OneDayMenuData.FoodKindCode," + " FoodKindMaster.FoodKindName," + " OneDayMenuData.MenuName," + " OneMealMenuData.TimeZoneID" + " FROM" + " FoodKindMaster" + " RIGHT JOIN" + " (OneDayMenuData INNER JOIN OneMealMenuData ON OneDayMenuData.OneDayMenuID = OneMealMenuData.OneDayMenuID)" + " ON FoodKindMaster.FoodKindCode = OneDayMenuData.FoodKindCode" + " WHERE " + DBService.SetWhereGroupCode("OneDayMenuData", pGroupCode) + " AND " + DBService.SetWhereGroupCode("OneMealMenuData", pGroupCode) + "";
       // Both date bounds are inclusive.
       if (Convert.ToString(rDate1) != "")
@@ -69,19 +69,19 @@ namespace NutritionOrder.DLayer
           // The result list is created only here, so it stays null when there are no rows.
           if (reader.HasRows)
           {
-            orderSearchDataList2 = new List<OrderSearchData>();
+            resultList = new List<OrderSearchData>();
             while (reader.Read())
             {
               // This base record is kept only when no category copy is made.
               OrderSearchData record = this.FillDataOrderSearchRecord(reader);
-              FoodKindInfData foodKindInfData1 = null;
+              FoodKindInfData foodKind = null;
               // Linear search in which the first food kind whose ID equals the row's food code
               // wins.
-              foreach (FoodKindInfData foodKindInfData2 in foodKindInfDataList)
+              foreach (FoodKindInfData candidate in foodKindInfDataList)
               {
-                if (record.食種コード == foodKindInfData2.食種ID)
+                if (record.食種コード == candidate.食種ID)
                 {
-                  foodKindInfData1 = foodKindInfData2;
+                  foodKind = candidate;
                   break;
                 }
               }
@@ -92,19 +92,19 @@ namespace NutritionOrder.DLayer
                 // branch below requires a match.
                 if (FoodKindDevID == -1)
                 {
-                  if (foodKindInfData1 == null)
+                  if (foodKind == null)
                   {
-                    orderSearchDataList2.Add(record);
+                    resultList.Add(record);
                     continue;
                   }
-                  bool flag = false;
+                  bool copyAdded = false;
                   // Each copy is read fresh from the current reader row so it is a separate
                   // object. Reusing one record would make every copy share the last category name.
-                  if (foodKindInfData1.一般食区分設定.Trim().Length > 0)
+                  if (foodKind.一般食区分設定.Trim().Length > 0)
                   {
                     r_dtrRecord2 = this.FillDataOrderSearchRecord(reader);
                     r_dtrRecord2.食種区分ID = 1;
-                    foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                    foreach (OrderSearchData orderSearchData in categoryNameList)
                     {
                       if (r_dtrRecord2.食種区分ID == orderSearchData.食種区分ID)
                       {
@@ -116,15 +116,15 @@ namespace NutritionOrder.DLayer
                     // list. A configured but unnamed category yields nothing.
                     if (!string.IsNullOrEmpty(r_dtrRecord2.食種区分))
                     {
-                      orderSearchDataList2.Add(r_dtrRecord2);
-                      flag = true;
+                      resultList.Add(r_dtrRecord2);
+                      copyAdded = true;
                     }
                   }
-                  if (foodKindInfData1.特別食区分設定.Trim().Length > 0)
+                  if (foodKind.特別食区分設定.Trim().Length > 0)
                   {
                     r_dtrRecord3 = this.FillDataOrderSearchRecord(reader);
                     r_dtrRecord3.食種区分ID = 2;
-                    foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                    foreach (OrderSearchData orderSearchData in categoryNameList)
                     {
                       if (r_dtrRecord3.食種区分ID == orderSearchData.食種区分ID)
                       {
@@ -134,15 +134,15 @@ namespace NutritionOrder.DLayer
                     }
                     if (!string.IsNullOrEmpty(r_dtrRecord3.食種区分))
                     {
-                      orderSearchDataList2.Add(r_dtrRecord3);
-                      flag = true;
+                      resultList.Add(r_dtrRecord3);
+                      copyAdded = true;
                     }
                   }
-                  if (foodKindInfData1.他食１区分設定.Trim().Length > 0)
+                  if (foodKind.他食１区分設定.Trim().Length > 0)
                   {
                     r_dtrRecord4 = this.FillDataOrderSearchRecord(reader);
                     r_dtrRecord4.食種区分ID = 3;
-                    foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                    foreach (OrderSearchData orderSearchData in categoryNameList)
                     {
                       if (r_dtrRecord4.食種区分ID == orderSearchData.食種区分ID)
                       {
@@ -152,15 +152,15 @@ namespace NutritionOrder.DLayer
                     }
                     if (!string.IsNullOrEmpty(r_dtrRecord4.食種区分))
                     {
-                      orderSearchDataList2.Add(r_dtrRecord4);
-                      flag = true;
+                      resultList.Add(r_dtrRecord4);
+                      copyAdded = true;
                     }
                   }
-                  if (foodKindInfData1.他食２区分設定.Trim().Length > 0)
+                  if (foodKind.他食２区分設定.Trim().Length > 0)
                   {
                     r_dtrRecord5 = this.FillDataOrderSearchRecord(reader);
                     r_dtrRecord5.食種区分ID = 4;
-                    foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                    foreach (OrderSearchData orderSearchData in categoryNameList)
                     {
                       if (r_dtrRecord5.食種区分ID == orderSearchData.食種区分ID)
                       {
@@ -170,15 +170,15 @@ namespace NutritionOrder.DLayer
                     }
                     if (!string.IsNullOrEmpty(r_dtrRecord5.食種区分))
                     {
-                      orderSearchDataList2.Add(r_dtrRecord5);
-                      flag = true;
+                      resultList.Add(r_dtrRecord5);
+                      copyAdded = true;
                     }
                   }
-                  if (foodKindInfData1.他食３区分設定.Trim().Length > 0)
+                  if (foodKind.他食３区分設定.Trim().Length > 0)
                   {
                     r_dtrRecord6 = this.FillDataOrderSearchRecord(reader);
                     r_dtrRecord6.食種区分ID = 5;
-                    foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                    foreach (OrderSearchData orderSearchData in categoryNameList)
                     {
                       if (r_dtrRecord6.食種区分ID == orderSearchData.食種区分ID)
                       {
@@ -188,22 +188,22 @@ namespace NutritionOrder.DLayer
                     }
                     if (!string.IsNullOrEmpty(r_dtrRecord6.食種区分))
                     {
-                      orderSearchDataList2.Add(r_dtrRecord6);
-                      flag = true;
+                      resultList.Add(r_dtrRecord6);
+                      copyAdded = true;
                     }
                   }
                   // Keeps the row once, with no category name, when none of its configured
                   // categories produced a copy, so the menu is not lost from the list.
-                  if (!flag)
-                    orderSearchDataList2.Add(record);
+                  if (!copyAdded)
+                    resultList.Add(record);
                 }
-                else if (foodKindInfData1 != null && (foodKindInfData1.一般食区分設定.Trim().Length > 0 && FoodKindDevID == 1))
+                else if (foodKind != null && (foodKind.一般食区分設定.Trim().Length > 0 && FoodKindDevID == 1))
                 {
                   // Single-category mode keeps the row only when this category is configured for
                   // its food kind and has a display name.
                   r_dtrRecord2 = this.FillDataOrderSearchRecord(reader);
                   r_dtrRecord2.食種区分ID = 1;
-                  foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                  foreach (OrderSearchData orderSearchData in categoryNameList)
                   {
                     if (r_dtrRecord2.食種区分ID == orderSearchData.食種区分ID)
                     {
@@ -212,13 +212,13 @@ namespace NutritionOrder.DLayer
                     }
                   }
                   if (!string.IsNullOrEmpty(r_dtrRecord2.食種区分))
-                    orderSearchDataList2.Add(r_dtrRecord2);
+                    resultList.Add(r_dtrRecord2);
                 }
-                else if (foodKindInfData1 != null && (foodKindInfData1.特別食区分設定.Trim().Length > 0 && FoodKindDevID == 2))
+                else if (foodKind != null && (foodKind.特別食区分設定.Trim().Length > 0 && FoodKindDevID == 2))
                 {
                   r_dtrRecord3 = this.FillDataOrderSearchRecord(reader);
                   r_dtrRecord3.食種区分ID = 2;
-                  foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                  foreach (OrderSearchData orderSearchData in categoryNameList)
                   {
                     if (r_dtrRecord3.食種区分ID == orderSearchData.食種区分ID)
                     {
@@ -227,13 +227,13 @@ namespace NutritionOrder.DLayer
                     }
                   }
                   if (!string.IsNullOrEmpty(r_dtrRecord3.食種区分))
-                    orderSearchDataList2.Add(r_dtrRecord3);
+                    resultList.Add(r_dtrRecord3);
                 }
-                else if (foodKindInfData1 != null && (foodKindInfData1.他食１区分設定.Trim().Length > 0 && FoodKindDevID == 3))
+                else if (foodKind != null && (foodKind.他食１区分設定.Trim().Length > 0 && FoodKindDevID == 3))
                 {
                   r_dtrRecord4 = this.FillDataOrderSearchRecord(reader);
                   r_dtrRecord4.食種区分ID = 3;
-                  foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                  foreach (OrderSearchData orderSearchData in categoryNameList)
                   {
                     if (r_dtrRecord4.食種区分ID == orderSearchData.食種区分ID)
                     {
@@ -242,13 +242,13 @@ namespace NutritionOrder.DLayer
                     }
                   }
                   if (!string.IsNullOrEmpty(r_dtrRecord4.食種区分))
-                    orderSearchDataList2.Add(r_dtrRecord4);
+                    resultList.Add(r_dtrRecord4);
                 }
-                else if (foodKindInfData1 != null && (foodKindInfData1.他食２区分設定.Trim().Length > 0 && FoodKindDevID == 4))
+                else if (foodKind != null && (foodKind.他食２区分設定.Trim().Length > 0 && FoodKindDevID == 4))
                 {
                   r_dtrRecord5 = this.FillDataOrderSearchRecord(reader);
                   r_dtrRecord5.食種区分ID = 4;
-                  foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                  foreach (OrderSearchData orderSearchData in categoryNameList)
                   {
                     if (r_dtrRecord5.食種区分ID == orderSearchData.食種区分ID)
                     {
@@ -257,13 +257,13 @@ namespace NutritionOrder.DLayer
                     }
                   }
                   if (!string.IsNullOrEmpty(r_dtrRecord5.食種区分))
-                    orderSearchDataList2.Add(r_dtrRecord5);
+                    resultList.Add(r_dtrRecord5);
                 }
-                else if (foodKindInfData1 != null && (foodKindInfData1.他食３区分設定.Trim().Length > 0 && FoodKindDevID == 5))
+                else if (foodKind != null && (foodKind.他食３区分設定.Trim().Length > 0 && FoodKindDevID == 5))
                 {
                   r_dtrRecord6 = this.FillDataOrderSearchRecord(reader);
                   r_dtrRecord6.食種区分ID = 5;
-                  foreach (OrderSearchData orderSearchData in orderSearchDataList1)
+                  foreach (OrderSearchData orderSearchData in categoryNameList)
                   {
                     if (r_dtrRecord6.食種区分ID == orderSearchData.食種区分ID)
                     {
@@ -272,7 +272,7 @@ namespace NutritionOrder.DLayer
                     }
                   }
                   if (!string.IsNullOrEmpty(r_dtrRecord6.食種区分))
-                    orderSearchDataList2.Add(r_dtrRecord6);
+                    resultList.Add(r_dtrRecord6);
                 }
               }
             }
@@ -280,7 +280,7 @@ namespace NutritionOrder.DLayer
           reader.Close();
         }
       }
-      return orderSearchDataList2;
+      return resultList;
     }
 
     /// <summary>
