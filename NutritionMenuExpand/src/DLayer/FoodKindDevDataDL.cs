@@ -180,38 +180,38 @@ namespace NutritionMenuExpand.DLayer
             // count can therefore only find a row written earlier in this loop. Either way the item
             // is inserted under a fresh ID from GetMaxID, and the object's own ID is overwritten
             // with it.
-            foreach (FoodKindDevData obj in rFoodKindDevDataList)
+            foreach (FoodKindDevData foodKindDev in rFoodKindDevDataList)
             {
                 StringBuilder Sql = new StringBuilder();
 
                 //レコード件数取得
-                wStrSQL = "select count(*) from OrKindKbnInfo WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND  KindKbnId = " + obj.食種区分ID;
+                wStrSQL = "select count(*) from OrKindKbnInfo WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND  KindKbnId = " + foodKindDev.食種区分ID;
 
                 NpgsqlCommand wCommand = oracle.GetCommand(wStrSQL);
 
                 Int32 result = NMService.ConvertToInt(wCommand.ExecuteScalar().ToString());
                 wCommand.Dispose();
 
-                if (result == 0 || rtnList.Exists(k => k.食種区分ID == obj.食種区分ID))
+                if (result == 0 || rtnList.Exists(k => k.食種区分ID == foodKindDev.食種区分ID))
                 {
-                    obj.食種区分ID = GetMaxID(pGroupCode);
+                    foodKindDev.食種区分ID = GetMaxID(pGroupCode);
                     // VALUES is positional: group code, ID, sort order, name, default flag, then
                     // KindNo, followed by whatever GetSqlInsertAdd appends.
                     Sql.Append("INSERT INTO OrKindKbnInfo VALUES(" + DBService.GetSqlGroupCode());
-                    Sql.Append(obj.食種区分ID + ",");
-                    Sql.Append(obj.順番 + ",");
-                    Sql.Append((obj.食種区分名.Length == 0 ? "null," : "@KindKbnName,"));
-                    Sql.Append(obj.既定食種区分.ToString() + ",");
-                    Sql.Append(obj.対応 + DBService.GetSqlInsertAdd() + ")");
+                    Sql.Append(foodKindDev.食種区分ID + ",");
+                    Sql.Append(foodKindDev.順番 + ",");
+                    Sql.Append((foodKindDev.食種区分名.Length == 0 ? "null," : "@KindKbnName,"));
+                    Sql.Append(foodKindDev.既定食種区分.ToString() + ",");
+                    Sql.Append(foodKindDev.対応 + DBService.GetSqlInsertAdd() + ")");
                 }
                 else
                 {
                     Sql.Append("UPDATE OrKindKbnInfo SET ");
-                    Sql.Append("SortId = " + obj.順番 + ",");
-                    Sql.Append("KindKbnName = " + (obj.食種区分名.Length == 0 ? "null," : "@KindKbnName,"));
-                    Sql.Append("ZanteiKindKbn = " + obj.既定食種区分.ToString() + ",");
-                    Sql.Append("KindNo = " + obj.対応 + DBService.GetSqlUpdateAdd());
-                    Sql.Append(" WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND  KindKbnId = " + obj.食種区分ID);
+                    Sql.Append("SortId = " + foodKindDev.順番 + ",");
+                    Sql.Append("KindKbnName = " + (foodKindDev.食種区分名.Length == 0 ? "null," : "@KindKbnName,"));
+                    Sql.Append("ZanteiKindKbn = " + foodKindDev.既定食種区分.ToString() + ",");
+                    Sql.Append("KindNo = " + foodKindDev.対応 + DBService.GetSqlUpdateAdd());
+                    Sql.Append(" WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND  KindKbnId = " + foodKindDev.食種区分ID);
                 }
 
                 try
@@ -219,7 +219,7 @@ namespace NutritionMenuExpand.DLayer
                     wCommand = oracle.GetCommand(Sql.ToString());
                     // The parameter is added even when an empty name put null in place of the
                     // placeholder.
-                    wCommand.Parameters.AddWithValue("KindKbnName", obj.食種区分名);
+                    wCommand.Parameters.AddWithValue("KindKbnName", foodKindDev.食種区分名);
                     Console.Write(Sql + "\r\n");
 
                     int exresult = wCommand.ExecuteNonQuery();
@@ -240,7 +240,7 @@ namespace NutritionMenuExpand.DLayer
                     return null;
                 }
 
-                rtnList.Add(obj);
+                rtnList.Add(foodKindDev);
             }
 
             // Commit only after every item succeeded. rtnList then holds the same objects,

@@ -31,7 +31,7 @@ namespace NutritionOrder.DLayer
         /// <returns>一日献立ID</returns>
         public int Save(string pGroupCode, BObject.OneDayMenuOrderData oneDayMenuData)
         {
-            PosGreService obj = new PosGreService();
+            PosGreService posGreService = new PosGreService();
             int wContlor = 0;
             bool wFlag = false;
             StringBuilder wSql = new StringBuilder();
@@ -40,7 +40,7 @@ namespace NutritionOrder.DLayer
 
             // 一日献立情報の登録件数を取得
             string wCountSql = "SELECT COUNT(*) FROM OrDayMenuInfo WHERE  " + DBService.SetWhereGroupCode(pGroupCode) + " AND DayMenuId = " + oneDayMenuData.一日献立ID;
-            using (var countCmd = obj.GetCommand(wCountSql))
+            using (var countCmd = posGreService.GetCommand(wCountSql))
             {
                 // COUNT(*) always yields one row, so ExecuteScalar returns a value here.
                 wCount = NMService.ConvertToInt(countCmd.ExecuteScalar().ToString());
@@ -114,7 +114,7 @@ namespace NutritionOrder.DLayer
                 wSql.Append(" WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND DayMenuId = " + oneDayMenuData.一日献立ID);
             }
 
-            using (var cmd = obj.GetCommand(wSql.ToString()))
+            using (var cmd = posGreService.GetCommand(wSql.ToString()))
             {
                 foreach (var wParam in wParams)
                     cmd.Parameters.Add(wParam);
@@ -177,7 +177,7 @@ namespace NutritionOrder.DLayer
             // Writes one OrFoodHatuInfo row per GetHatuList entry, then marks the source menus
             // ordered. If any statement fails it rolls back and returns false. An empty list
             // inserts nothing but still runs the update.
-            PosGreService obj = new PosGreService();
+            PosGreService posGreService = new PosGreService();
             string wSql = "";
             List<BObject.HatuData> list = new List<BObject.HatuData>();
             int wContlor = 0;
@@ -242,7 +242,7 @@ namespace NutritionOrder.DLayer
                     wSql += "," + NMService.TaxCalcKbn;
                     wSql += DBService.GetSqlInsertAdd();
                     wSql += ")";
-                    using (var cmd = obj.GetCommand(wSql))
+                    using (var cmd = posGreService.GetCommand(wSql))
                     {
                         foreach (var wParam in wParams)
                             cmd.Parameters.Add(wParam);
@@ -267,7 +267,7 @@ namespace NutritionOrder.DLayer
                 // inserts, so a failed insert reaches the catch before any menu is marked.
                 wSql = wSql + " AND (" + DBService.SetWhereGroupCode("OrDayMenuInfo", pGroupCode) + " AND ((OrMealMenuInfo.HatuKbn)=false) AND ((OrMealMenuInfo.MenuKbn)=true))";
 
-                using (var cmd = obj.GetCommand(wSql))
+                using (var cmd = posGreService.GetCommand(wSql))
                 using (var dr = cmd.ExecuteReader())
                 { }
             }
@@ -294,7 +294,7 @@ namespace NutritionOrder.DLayer
             // Builds the order lines in two passes, order-target foods first and stock foods
             // second, and concatenates the results.
             List<BObject.HatuData> wList = new List<BObject.HatuData>();
-            PosGreService obj = new PosGreService();
+            PosGreService posGreService = new PosGreService();
             string wScrappage = "";
             string wSql = "";
 
@@ -343,7 +343,7 @@ namespace NutritionOrder.DLayer
                 // Executes the query built last above: foods with HatuTaisyouKbn true on unordered
                 // menus with MenuKbn true. OrKindkbnInfo is left-joined, so menus without a
                 // matching kind name still produce rows.
-                using (var cmd = obj.GetCommand(wSql))
+                using (var cmd = posGreService.GetCommand(wSql))
                 {
                     using (var dr = cmd.ExecuteReader())
                     {
@@ -405,7 +405,7 @@ namespace NutritionOrder.DLayer
                 // inner-joins OrKindKbnInfo, so menus without a matching kind are left out. Its
                 // rows are appended after the first query's, and a food with both flags true
                 // appears in both.
-                using (var cmd = obj.GetCommand(wSql))
+                using (var cmd = posGreService.GetCommand(wSql))
                 {
                     using (var dr = cmd.ExecuteReader())
                     {
@@ -467,7 +467,7 @@ namespace NutritionOrder.DLayer
         /// <returns>食種ID</returns>
         private int GetKindInfo(string pGroupCode, string Kind)
         {
-            PosGreService obj = new PosGreService();
+            PosGreService posGreService = new PosGreService();
             // 1 is returned when no kind matches or the query fails; errors are swallowed here.
             int wResult = 1;
             string wSql = "";
@@ -478,7 +478,7 @@ namespace NutritionOrder.DLayer
 
             try
             {
-                using (var cmd = obj.GetCommand(wSql))
+                using (var cmd = posGreService.GetCommand(wSql))
                 {
                     foreach (var wParam in wParams)
                         cmd.Parameters.Add(wParam);
@@ -522,7 +522,7 @@ namespace NutritionOrder.DLayer
         /// <returns>成功したか？</returns>
         public bool SetDate(string pGroupCode, DateTime rDate)
         {          
-            PosGreService obj = new PosGreService();
+            PosGreService posGreService = new PosGreService();
             string wSql = "";
 
             wSql = "UPDATE OrDayMenuInfo SET ";
@@ -534,7 +534,7 @@ namespace NutritionOrder.DLayer
 
             try
             {
-                using (var cmd = obj.GetCommand(wSql))
+                using (var cmd = posGreService.GetCommand(wSql))
                 {
                     cmd.ExecuteNonQuery();
                 }
@@ -560,7 +560,7 @@ namespace NutritionOrder.DLayer
         /// <returns>成功したか？</returns>
         public bool DeleteTempMenu(string pGroupCode)
         {
-            PosGreService obj = new PosGreService();
+            PosGreService posGreService = new PosGreService();
             string wSql = "";
 
             // 一日献立情報の削除SQLを作成
@@ -572,7 +572,7 @@ namespace NutritionOrder.DLayer
 
             try
             {
-                using (var cmd = obj.GetCommand(wSql))
+                using (var cmd = posGreService.GetCommand(wSql))
                 {
                     cmd.ExecuteNonQuery();
                 }

@@ -43,25 +43,25 @@ namespace NutritionOrder.DLayer
                 {
                     while (_dReader.Read())
                     {
-                        OrderCostInfoData obj = new OrderCostInfoData();
+                        OrderCostInfoData costInfo = new OrderCostInfoData();
 
-                        obj.食品番号 = DBService.GetString("FoodId", "", _dReader);
-                        obj.食品名 = DBService.GetString("IngredientName", "", _dReader);
-                        obj.ShireId = DBService.GetInt("ShireId", 0, _dReader);
-                        obj.ShireName = DBService.GetString("ShireName", "", _dReader);
-                        obj.仕入先食品名 = DBService.GetString("仕入先食品名", "", _dReader);
+                        costInfo.食品番号 = DBService.GetString("FoodId", "", _dReader);
+                        costInfo.食品名 = DBService.GetString("IngredientName", "", _dReader);
+                        costInfo.ShireId = DBService.GetInt("ShireId", 0, _dReader);
+                        costInfo.ShireName = DBService.GetString("ShireName", "", _dReader);
+                        costInfo.仕入先食品名 = DBService.GetString("仕入先食品名", "", _dReader);
                         // Tanka is read as a double here, while HatuData reads it as an int.
-                        obj.単価 = DBService.GetDouble("Tanka", 0, _dReader);
-                        obj.仕入単位 = DBService.GetString("ShireTani", "", _dReader);
-                        obj.食品規格 = DBService.GetDouble("Kikaku", 0, _dReader);
-                        obj.メーカー名 = DBService.GetString("MeakerName", "", _dReader);
-                        obj.発注CHK = DBService.GetString("発注CHK", "", _dReader);
-                        obj.食品CHK = DBService.GetString("食品CHK", "", _dReader);
-                        obj.適正在庫量 = DBService.GetDouble("TekiZaiko", 0, _dReader);
-                        obj.在庫 = DBService.GetDouble("在庫", 0, _dReader);
-                        obj.選択 = DBService.GetBool("選択", false, _dReader);
+                        costInfo.単価 = DBService.GetDouble("Tanka", 0, _dReader);
+                        costInfo.仕入単位 = DBService.GetString("ShireTani", "", _dReader);
+                        costInfo.食品規格 = DBService.GetDouble("Kikaku", 0, _dReader);
+                        costInfo.メーカー名 = DBService.GetString("MeakerName", "", _dReader);
+                        costInfo.発注CHK = DBService.GetString("発注CHK", "", _dReader);
+                        costInfo.食品CHK = DBService.GetString("食品CHK", "", _dReader);
+                        costInfo.適正在庫量 = DBService.GetDouble("TekiZaiko", 0, _dReader);
+                        costInfo.在庫 = DBService.GetDouble("在庫", 0, _dReader);
+                        costInfo.選択 = DBService.GetBool("選択", false, _dReader);
 
-                        _List.Add(obj);
+                        _List.Add(costInfo);
                     }
                 }
 
