@@ -2208,20 +2208,20 @@ namespace NutritionOrder.UserControls
             try
             {
                 //検索条件セット
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(2, 2) + ":" + DBService.setExcel(2, 2), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(2, 2) + ":" + DBService.setExcel(2, 2), Type.Missing];
                 // Rows 2 and 3 of the sheet take the filter values exactly as shown on screen.
                 wk_Range.Value2 = FoodNumber;
 
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(2, 5) + ":" + DBService.setExcel(2, 5), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(2, 5) + ":" + DBService.setExcel(2, 5), Type.Missing];
                 wk_Range.Value2 = Furigana;
 
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(2, 9) + ":" + DBService.setExcel(2, 9), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(2, 9) + ":" + DBService.setExcel(2, 9), Type.Missing];
                 wk_Range.Value2 = Company;
 
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(3, 2) + ":" + DBService.setExcel(3, 2), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(3, 2) + ":" + DBService.setExcel(3, 2), Type.Missing];
                 wk_Range.Value2 = FoodGroup;
 
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(3, 5) + ":" + DBService.setExcel(3, 5), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(3, 5) + ":" + DBService.setExcel(3, 5), Type.Missing];
                 wk_Range.Value2 = Siire;
 
 
@@ -2247,59 +2247,59 @@ namespace NutritionOrder.UserControls
 
 
                 //データ作成開始行
-                wk_Range2 = (Excel.Range)r_Sheet.Cells;
+                wk_Range2 = r_Sheet.Cells;
 
                 //食品番号
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 1) + ":" + DBService.setExcel(i + 5, 1), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 1) + ":" + DBService.setExcel(i + 5, 1), Type.Missing];
                 // Data runs from row 6 to row i + 5; for example, 3 items fill rows 6 to 8.
                 wk_Range.Value2 = tblFoodNumber;
 
                 //食品名
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 2) + ":" + DBService.setExcel(i + 5, 2), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 2) + ":" + DBService.setExcel(i + 5, 2), Type.Missing];
                 wk_Range.Value2 = tblFoodName;
 
                 //業者CD
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 3) + ":" + DBService.setExcel(i + 5, 3), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 3) + ":" + DBService.setExcel(i + 5, 3), Type.Missing];
                 wk_Range.Value2 = tblShireId;
 
                 //業者名
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 4) + ":" + DBService.setExcel(i + 5, 4), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 4) + ":" + DBService.setExcel(i + 5, 4), Type.Missing];
                 wk_Range.Value2 = tblShireName;
 
                 //仕入先食品名
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 5) + ":" + DBService.setExcel(i + 5, 5), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 5) + ":" + DBService.setExcel(i + 5, 5), Type.Missing];
                 wk_Range.Value2 = tblShireFoodName;
 
                 //単価
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 6) + ":" + DBService.setExcel(i + 5, 6), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 6) + ":" + DBService.setExcel(i + 5, 6), Type.Missing];
                 wk_Range.Value2 = tblTanka;
 
                 //仕入単位
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 7) + ":" + DBService.setExcel(i + 5, 7), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 7) + ":" + DBService.setExcel(i + 5, 7), Type.Missing];
                 wk_Range.Value2 = tblShireTani;
 
                 //規格
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 8) + ":" + DBService.setExcel(i + 5, 8), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 8) + ":" + DBService.setExcel(i + 5, 8), Type.Missing];
                 wk_Range.Value2 = tblKikaku;
 
                 //メーカー
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 9) + ":" + DBService.setExcel(i + 5, 9), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 9) + ":" + DBService.setExcel(i + 5, 9), Type.Missing];
                 wk_Range.Value2 = tblMeakerName;
 
                 //発注CHK
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 10) + ":" + DBService.setExcel(i + 5, 10), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 10) + ":" + DBService.setExcel(i + 5, 10), Type.Missing];
                 wk_Range.Value2 = tblHatuTaisyouKbn;
 
                 //食品CHK
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 11) + ":" + DBService.setExcel(i + 5, 11), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 11) + ":" + DBService.setExcel(i + 5, 11), Type.Missing];
                 wk_Range.Value2 = tblZaikoKbn;
 
                 //適正在庫量
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 12) + ":" + DBService.setExcel(i + 5, 12), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 12) + ":" + DBService.setExcel(i + 5, 12), Type.Missing];
                 wk_Range.Value2 = tblTekiZaiko;
 
                 //在庫量
-                wk_Range = (Excel.Range)r_Sheet.Range[DBService.setExcel(6, 13) + ":" + DBService.setExcel(i + 5, 13), Type.Missing];
+                wk_Range = r_Sheet.Range[DBService.setExcel(6, 13) + ":" + DBService.setExcel(i + 5, 13), Type.Missing];
                 wk_Range.Value2 = tblZaiko;
 
                 //line
@@ -2316,7 +2316,7 @@ namespace NutritionOrder.UserControls
                 SetBorderLines(r_Sheet, 6, i + 5, 1, 13, -4119, 2, 12);
                 SetBorderLines(r_Sheet, 6, i + 5, 1, 13, -4119, 2, 11);
 
-                wk_Range = (Excel.Range)r_Sheet.Range["A6:A6", Type.Missing];
+                wk_Range = r_Sheet.Range["A6:A6", Type.Missing];
                 wk_Range.Select();
                 return true;
             }
