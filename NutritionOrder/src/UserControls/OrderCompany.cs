@@ -673,7 +673,7 @@ namespace NutritionOrder.UserControls
 
             // 98～105
             // [Numpad2]..[Numpad9]
-            if (k < 98 || 105 < k)
+            if (k < (int)Keys.NumPad2 || (int)Keys.NumPad9 < k)
                 e.Handled = true;
         }
 

@@ -2310,11 +2310,11 @@ namespace NutritionOrder.UserControls
                 r_Sheet.PageSetup.PrintGridlines = false;
 
                 //データ部分　罫線
-                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, -4119, 2, 9);
-                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, -4119, 2, 7);
-                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, -4119, 2, 10);
-                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, -4119, 2, 12);
-                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, -4119, 2, 11);
+                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, (int)Excel.XlLineStyle.xlDouble, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlEdgeBottom);
+                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, (int)Excel.XlLineStyle.xlDouble, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlEdgeLeft);
+                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, (int)Excel.XlLineStyle.xlDouble, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlEdgeRight);
+                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, (int)Excel.XlLineStyle.xlDouble, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlInsideHorizontal);
+                SetBorderLines(r_Sheet, 6, i + 5, 1, 13, (int)Excel.XlLineStyle.xlDouble, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlInsideVertical);
 
                 wk_Range = r_Sheet.Range["A6:A6", Type.Missing];
                 wk_Range.Select();
