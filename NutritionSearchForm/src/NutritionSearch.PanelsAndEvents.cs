@@ -162,10 +162,10 @@ namespace NutritionSearchForm
         }
 
         /// <summary>The list delete buttons belong to the panels with a pick list.</summary>
-        private void SelectListBtn(bool flg)
+        private void SelectListBtn(bool visible)
         {
-            btnDeleteList.Visible = flg;
-            btnDeleteListAll.Visible = flg;
+            btnDeleteList.Visible = visible;
+            btnDeleteListAll.Visible = visible;
         }
 
         private void FillItemCombos()

@@ -243,7 +243,7 @@ namespace NutritionOrder.DLayer
                     rNumList = new List<OneDayNumberOfFoodSlipData>();
                 }
 
-                bool flg = false;
+                bool categoryFound = false;
                 foreach (OneDayNumberOfFoodSlipData rTemp in rNumList)
                 {
                     // Entries with the same diet category name (exact string match) within one
@@ -280,11 +280,11 @@ namespace NutritionOrder.DLayer
                                 return false;
                         }
 
-                        flg = true;
+                        categoryFound = true;
                     }
                 }
 
-                if (!flg)
+                if (!categoryFound)
                 {
                     OneDayNumberOfFoodSlipData rTemp = new OneDayNumberOfFoodSlipData();
                     // rStart equals menuIdList[rCtr] here, because a group switch above has
