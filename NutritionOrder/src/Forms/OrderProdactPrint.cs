@@ -33,18 +33,18 @@ namespace NutritionOrder.Forms
 		#region DefaultToolStripEnum
 		private class DefaultToolStripEnum
 		{
-			public const int Print = (int)0;	// 印刷
-			public const int Zoom = (int)1;	// 拡大率
-			public const int Separator1 = (int)2;	// セパレータ
-			public const int OnePage = (int)3;	// 1ページ表示
-			public const int TwoPage = (int)4;	// 2ページ表示
-			public const int ThreePage = (int)5;	// 3ページ表示
-			public const int FourPage = (int)6;	// 4ページ表示
-			public const int SixPage = (int)7;	// 6ページ表示
-			public const int Separator2 = (int)8;	// セパレータ
-			public const int Close = (int)9;	// 閉じる
+			public const int Print = 0;	// 印刷
+			public const int Zoom = 1;	// 拡大率
+			public const int Separator1 = 2;	// セパレータ
+			public const int OnePage = 3;	// 1ページ表示
+			public const int TwoPage = 4;	// 2ページ表示
+			public const int ThreePage = 5;	// 3ページ表示
+			public const int FourPage = 6;	// 4ページ表示
+			public const int SixPage = 7;	// 6ページ表示
+			public const int Separator2 = 8;	// セパレータ
+			public const int Close = 9;	// 閉じる
 
-			public const int PageNo = (int)10;	// ページ番号
+			public const int PageNo = 10;	// ページ番号
 			public const int PageLabel = (int)11;	// 「ページ」ラベル
 
 			public DefaultToolStripEnum() { }
