@@ -195,7 +195,7 @@ namespace NutritionSearchForm
             if (changeFlgItem || !rFlgItem) return;
             changeFlgItem = true;
             OneItemMenuMaster cond = new OneItemMenuMaster();
-            cond.Calorie = (double)cmbItemWCal.SelectedIndex;
+            cond.Calorie = cmbItemWCal.SelectedIndex;
             cond.Name = edItemWName.Text.Trim().Length != 0 ? edItemWName.Text.Trim() : null;
             cond.MajorDivKW = edItemWKeyWord1.Text.Trim().Length != 0 ? edItemWKeyWord1.Text.Trim() : null;
             cond.MinorDivKW = edItemWKeyWord2.Text.Trim().Length != 0 ? edItemWKeyWord2.Text.Trim() : null;

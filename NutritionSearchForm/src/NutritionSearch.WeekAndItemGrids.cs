@@ -197,7 +197,7 @@ namespace NutritionSearchForm
 
             // The calorie filter is the combo's position, not a calorie amount. GetList must
             // interpret the index.
-            vOneItemMenuMaster.Calorie = (double)cmbItemCal.SelectedIndex;
+            vOneItemMenuMaster.Calorie = cmbItemCal.SelectedIndex;
             // Blank text boxes become null so the search skips that criterion instead of matching
             // an empty string.
             if (edName.Text.Trim().Length != 0)

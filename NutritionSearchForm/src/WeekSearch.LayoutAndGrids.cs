@@ -373,7 +373,7 @@ namespace NutritionSearchForm
             if (changeFlgItem || !rFlgItem) return;
             changeFlgItem = true;
             OneItemMenuMaster cond = new OneItemMenuMaster();
-            cond.Calorie = (double)cmbCal.SelectedIndex;
+            cond.Calorie = cmbCal.SelectedIndex;
             cond.Name = edName.Text.Trim().Length != 0 ? edName.Text.Trim() : null;
             cond.MajorDivKW = edMajorKW.Text.Trim().Length != 0 ? edMajorKW.Text.Trim() : null;
             cond.MinorDivKW = edMinorKW.Text.Trim().Length != 0 ? edMinorKW.Text.Trim() : null;

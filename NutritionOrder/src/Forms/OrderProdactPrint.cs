@@ -45,7 +45,7 @@ namespace NutritionOrder.Forms
 			public const int Close = 9;	// 閉じる
 
 			public const int PageNo = 10;	// ページ番号
-			public const int PageLabel = (int)11;	// 「ページ」ラベル
+			public const int PageLabel = 11;	// 「ページ」ラベル
 
 			public DefaultToolStripEnum() { }
 		}
@@ -206,7 +206,7 @@ namespace NutritionOrder.Forms
 			// anchor.
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -355,7 +355,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -502,7 +502,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -591,7 +591,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -728,7 +728,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -817,7 +817,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -929,7 +929,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -1031,7 +1031,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -1101,7 +1101,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -1181,7 +1181,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -1259,7 +1259,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -1344,7 +1344,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -1440,7 +1440,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 
@@ -1532,7 +1532,7 @@ namespace NutritionOrder.Forms
 			this.flexPreview.Rows.Count = GridMax;
 			foreach (C1.C1Excel.XLPictureShape shape in sheet.Shapes)
 			{
-				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + ((C1.C1Excel.XLShape)(shape)).Row, this.flexPreview.Cols.Fixed + ((C1.C1Excel.XLShape)(shape)).Column).ImageAlign = ImageAlignEnum.Scale;
+				this.flexPreview.GetCellStyle(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column).ImageAlign = ImageAlignEnum.Scale;
 				this.flexPreview.SetCellImage(this.flexPreview.Rows.Fixed + shape.Row, this.flexPreview.Cols.Fixed + shape.Column, shape.Image);
 			}
 

@@ -39,7 +39,7 @@ namespace NutritionOrder.Forms
             {
                 // The calorie filter is the combo's selected index, not an item value, so the
                 // order of cmbCal's items decides the calorie band sent to the search.
-                SearchOIM.Calorie = (double)cmbCal.SelectedIndex;
+                SearchOIM.Calorie = cmbCal.SelectedIndex;
 
                 //名称
                 if (edName.Text.Trim().Length != 0)

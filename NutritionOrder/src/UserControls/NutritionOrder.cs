@@ -849,7 +849,7 @@ namespace NutritionOrder.UserControls
             if (grdFood.Cols[grdFood.Col].Name == "発注量")
             {
                 // In 発注量 only the digits '0'–'9' (codes 48–57), '.' and Backspace are let through.
-                int cc = (int)e.KeyChar;
+                int cc = e.KeyChar;
                 if (cc < 48 || cc > 57)
                 {
                     e.Handled = true;
