@@ -831,32 +831,32 @@ namespace NutritionAllergyInf.UserControlsClass
                                 {
                                     // 横罫線
                                     this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + iCutRow[i] + 4, KeyBreak1Start + iCutRow[i] + 4, 1, iCol - 1,
-                                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                                 }
                             }
                             // 横罫線
                             this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 1, KeyBreak1Start + 1, 1, iCol - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 2, KeyBreak1Start + 2, 1, iCol - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 3, KeyBreak1Start + 3, 1, iCol - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 4, KeyBreak1Start + 4, 1, iCol - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一日, KeyBreak1Max, KeyBreak1Max, 1, iCol - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             // 縦罫線
                             this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 1, KeyBreak1Max, 1, 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                             for (int i = 2; i < iCol; i += 4)
                             {
                                 // 縦罫線
                                 this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 1, KeyBreak1Max, i, i,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                                 this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 2, KeyBreak1Max, i + 1, i + 1,
                                 (int)XlLineStyle.xlDot, (int)XlBorderWeight.xlHairline, (int)XlBordersIndex.xlEdgeLeft);
                                 this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 1, KeyBreak1Max, i + 4, i + 4,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                             }
                             // The new band starts under the old one. Its first zone label goes on
                             // the first row under its header, iRow + 5.
@@ -1019,18 +1019,18 @@ namespace NutritionAllergyInf.UserControlsClass
                 iCol += 4;
 
                 this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 1, KeyBreak1Start + 1, 1, iCol - 1,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 2, KeyBreak1Start + 2, 1, iCol - 1,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 3, KeyBreak1Start + 3, 1, iCol - 1,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 4, KeyBreak1Start + 4, 1, iCol - 1,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 this.SetBorderLines(this.pv_献立表一日, KeyBreak1Max, KeyBreak1Max, 1, iCol - 1,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 // 縦罫線
                 this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 1, KeyBreak1Max, 1, 1,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
 
                 for (int i = 0; i < 3; i++)
                 {
@@ -1038,18 +1038,18 @@ namespace NutritionAllergyInf.UserControlsClass
                     {
                         // 横罫線
                         this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + iCutRow[i] + 4, KeyBreak1Start + iCutRow[i] + 4, 1, iCol - 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                     }
                 }
                 for (int i = 2; i < iCol; i += 4)
                 {
                     // 縦罫線
                     this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 1, KeyBreak1Max, i, i,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                     this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 2, KeyBreak1Max, i + 1, i + 1,
                     (int)XlLineStyle.xlDot, (int)XlBorderWeight.xlHairline, (int)XlBordersIndex.xlEdgeLeft);
                     this.SetBorderLines(this.pv_献立表一日, KeyBreak1Start + 1, KeyBreak1Max, i + 4, i + 4,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                 }
             }
             // セルのデータ消去
@@ -1100,11 +1100,11 @@ namespace NutritionAllergyInf.UserControlsClass
                             {
                                 // 横罫線
                                 this.SetBorderLines(this.pv_食品簡易一日, iCutRow[i], iCutRow[i], 1, iRow2,
-                                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             }
                         }
                         this.SetBorderLines(this.pv_食品簡易一日, iRow + 2, iRow + 2, 1, iRow2,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
                         // セルの結合
                         this.pv_食品簡易一日.Range[DBService.setExcel(KeyBreak1Start, 1) + ":" + DBService.setExcel(iRow + 2, 1)].MergeCells = true;
@@ -1231,11 +1231,11 @@ namespace NutritionAllergyInf.UserControlsClass
                     {
                         // 横罫線
                         this.SetBorderLines(this.pv_食品簡易一日, iCutRow[i], iCutRow[i], 1, iRow2,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                     }
                 }
                 this.SetBorderLines(this.pv_食品簡易一日, iRow + 2, iRow + 2, 1, iRow2,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
                 // セルの結合
                 this.pv_食品簡易一日.Range[DBService.setExcel(KeyBreak1Start, 1) + ":" + DBService.setExcel(iRow + 2, 1)].MergeCells = true;
@@ -1244,32 +1244,32 @@ namespace NutritionAllergyInf.UserControlsClass
             }
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一日, 3, 2 + iRow, 1, 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一日, 3, 2 + iRow, 2, 2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一日, 3, 2 + iRow, 3, 3,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一日, 3, 2 + iRow, 4, 4,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一日, 3, 2 + iRow, 5, 5,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一日, 3, 2 + iRow, 6, 6,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
 
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一日, 1, 2 + iRow, iRow2, iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一日, 1, 2 + iRow, iRow2, iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
             // 横罫線
             this.SetBorderLines(this.pv_食品簡易一日, 2 + iRow, 2 + iRow, 1, iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
             this.pv_食品簡易一日.Activate();
             this.pv_食品簡易一日.Range[DBService.setExcel(1, 1) + ":" + DBService.setExcel(1, 1)].Activate();
@@ -1306,11 +1306,11 @@ namespace NutritionAllergyInf.UserControlsClass
                             {
                                 // 横罫線
                                 this.SetBorderLines(this.pv_食品詳細一日, iCutRow[i], iCutRow[i], 1, this.AllergyMaster.Count + iRow2,
-                                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             }
                         }
                         this.SetBorderLines(this.pv_食品詳細一日, iRow + 2, iRow + 2, 1, this.AllergyMaster.Count + iRow2,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
                         // セルの結合
                         this.pv_食品詳細一日.Range[DBService.setExcel(KeyBreak1Start, 1) + ":" + DBService.setExcel(iRow + 2, 1)].MergeCells = true;
@@ -1458,11 +1458,11 @@ namespace NutritionAllergyInf.UserControlsClass
                     {
                         // 横罫線
                         this.SetBorderLines(this.pv_食品詳細一日, iCutRow[i], iCutRow[i], 1, this.AllergyMaster.Count + iRow2,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                     }
                 }
                 this.SetBorderLines(this.pv_食品詳細一日, iRow + 2, iRow + 2, 1, this.AllergyMaster.Count + iRow2,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
                 this.pv_食品詳細一日.Range[DBService.setExcel(KeyBreak1Start,  1) + ":" + DBService.setExcel(iRow + 2,  1)].MergeCells = true;
                 this.pv_食品詳細一日.Range[DBService.setExcel(KeyBreak1Start,  2) + ":" + DBService.setExcel(iRow + 2,  2)].MergeCells = true;
@@ -1472,22 +1472,22 @@ namespace NutritionAllergyInf.UserControlsClass
 
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一日, 3, 2 + iRow, 1, 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一日, 3, 2 + iRow, 2, 2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一日, 3, 2 + iRow, 3, 3,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一日, 3, 2 + iRow, 4, 4,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一日, 3, 2 + iRow, 5, 5,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一日, 3, 2 + iRow, 6, 6,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
 
             // 縦罫線
             for (int i = 1; i < this.AllergyMaster.Count; i++)
@@ -1499,25 +1499,25 @@ namespace NutritionAllergyInf.UserControlsClass
             }
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一日, 1, 2 + iRow, this.AllergyMaster.Count + iRow2, this.AllergyMaster.Count + iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一日, 1, 2 + iRow, this.AllergyMaster.Count + iRow2, this.AllergyMaster.Count + iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
             // 横罫線
             this.SetBorderLines(this.pv_食品詳細一日, 2 + iRow, 2 + iRow, 1, this.AllergyMaster.Count + iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
             // Solid line on the left of the first recommended column. MasterDsp is 1-based: with
             // seven mandatory entries first, MasterDsp = 8 gives column 8 + 6 - 1 = 13. With no
             // recommended entry it stays 0, and the line lands on column 5, whose left edge is
             // drawn anyway.
             this.SetBorderLines(this.pv_食品詳細一日, 3, 2 + iRow, this.MasterDsp + iRow2 - 1, this.MasterDsp +  iRow2 - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // MasterDsp2 marks the first column of kind 3 or above; 0 means there is none.
             if (this.MasterDsp2 > 0)
             {
                 this.SetBorderLines(this.pv_食品詳細一日, 3, 2 + iRow, this.MasterDsp2 + iRow2 - 1, this.MasterDsp2 + iRow2 - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             }
             this.pv_食品詳細一日.Activate();
 
@@ -1615,28 +1615,28 @@ namespace NutritionAllergyInf.UserControlsClass
 
                             // 横罫線
                             this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 1, KeyBreak1Start + 1, 1, iCol - 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 2, KeyBreak1Start + 2, 1, iCol - 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 3, KeyBreak1Start + 3, 1, iCol - 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 4, KeyBreak1Start + 4, 1, iCol - 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一食, KeyBreak1Max, KeyBreak1Max, 1, iCol - 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             // 縦罫線
                             this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 1, KeyBreak1Max, 1, 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
 
                             for (int i = 2; i < iCol; i += 4)
                             {
                                 // 縦罫線
                                 this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 1, KeyBreak1Max, i, i,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                                 this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 2, KeyBreak1Max, i + 1, i + 1,
                                 (int)XlLineStyle.xlDot, (int)XlBorderWeight.xlHairline, (int)XlBordersIndex.xlEdgeLeft);
                                 this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 1, KeyBreak1Max, i + 4, i + 4,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                             }
                             iCol = 2;
                             iRow = KeyBreak1Max;
@@ -1718,28 +1718,28 @@ namespace NutritionAllergyInf.UserControlsClass
                     iCol += 4;
 
                     this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 1, KeyBreak1Start + 1, 1, iCol - 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                     this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 2, KeyBreak1Start + 2, 1, iCol - 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                     this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 3, KeyBreak1Start + 3, 1, iCol - 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                     this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 4, KeyBreak1Start + 4, 1, iCol - 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                     this.SetBorderLines(this.pv_献立表一食, KeyBreak1Max, KeyBreak1Max, 1, iCol - 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                     // 縦罫線
                     this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 1, KeyBreak1Max, 1, 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
 
                     for (int i = 2; i < iCol; i += 4)
                     {
                         // 縦罫線
                         this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 1, KeyBreak1Max, i, i,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                         this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 2, KeyBreak1Max, i + 1, i + 1,
                         (int)XlLineStyle.xlDot, (int)XlBorderWeight.xlHairline, (int)XlBordersIndex.xlEdgeLeft);
                         this.SetBorderLines(this.pv_献立表一食, KeyBreak1Start + 1, KeyBreak1Max, i + 4, i + 4,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                     }
             }
 
@@ -1777,7 +1777,7 @@ namespace NutritionAllergyInf.UserControlsClass
                                 (int)XlLineStyle.xlDot, (int)XlBorderWeight.xlHairline, (int)XlBordersIndex.xlEdgeBottom);
                         }
                         this.SetBorderLines(this.pv_食品簡易一食, iRow + 2, iRow + 2, 1, iRow2,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
                         // セルの結合
                         this.pv_食品簡易一食.Range[DBService.setExcel(KeyBreak1Start, 1) + ":" + DBService.setExcel(iRow + 2, 1)].MergeCells = true;
@@ -1881,7 +1881,7 @@ namespace NutritionAllergyInf.UserControlsClass
                         (int)XlLineStyle.xlDot, (int)XlBorderWeight.xlHairline, (int)XlBordersIndex.xlEdgeBottom);
                 }
                 this.SetBorderLines(this.pv_食品簡易一食, iRow + 2, iRow + 2, 1, iRow2,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 // セルの結合
                 this.pv_食品簡易一食.Range[DBService.setExcel(KeyBreak1Start, 1) + ":" + DBService.setExcel(iRow + 2, 1)].MergeCells = true;
                 this.pv_食品簡易一食.Range[DBService.setExcel(KeyBreak1Start, 2) + ":" + DBService.setExcel(iRow + 2, 2)].MergeCells = true;
@@ -1889,17 +1889,17 @@ namespace NutritionAllergyInf.UserControlsClass
             }
 
             this.SetBorderLines(this.pv_食品簡易一食, 3, 2 + iRow, 1, 1,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品簡易一食, 3, 2 + iRow, 2, 2,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品簡易一食, 3, 2 + iRow, 3, 3,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品簡易一食, 3, 2 + iRow, 4, 4,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品簡易一食, 3, 2 + iRow, 5, 5,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品簡易一食, 3, 2 + iRow, 6, 6,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
 
             this.pv_食品簡易一食.Activate();
             this.pv_食品簡易一食.Range[DBService.setExcel(1, 1) + ":" + DBService.setExcel(1, 1)].Activate();
@@ -2059,17 +2059,17 @@ namespace NutritionAllergyInf.UserControlsClass
             }
 
             this.SetBorderLines(this.pv_食品詳細一食, 3, 2 + iRow, 1, 1,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品詳細一食, 3, 2 + iRow, 2, 2,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品詳細一食, 3, 2 + iRow, 3, 3,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品詳細一食, 3, 2 + iRow, 4, 4,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品詳細一食, 3, 2 + iRow, 5, 5,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品詳細一食, 3, 2 + iRow, 6, 6,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             //縦罫線
             for (int i = 1; i < AllergyMaster.Count; i ++)
             {
@@ -2078,19 +2078,19 @@ namespace NutritionAllergyInf.UserControlsClass
             }
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一食, 1, 2 + iRow, this.AllergyMaster.Count + iRow2, this.AllergyMaster.Count + iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品詳細一食, 1, 2 + iRow, this.AllergyMaster.Count + iRow2, this.AllergyMaster.Count + iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
             // 横罫線
             this.SetBorderLines(this.pv_食品詳細一食, 2 + iRow, 2 + iRow, 1, this.AllergyMaster.Count + iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
             this.SetBorderLines(this.pv_食品詳細一食, 3, 2 + iRow, this.MasterDsp + iRow2 - 1, this.MasterDsp + iRow2 - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             if (this.MasterDsp2 > 0)
             {
                 this.SetBorderLines(this.pv_食品詳細一食, 3, 2 + iRow, this.MasterDsp2 + iRow2 - 1, this.MasterDsp2 + iRow2 - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             }
             this.pv_食品詳細一食.Activate();
 
@@ -2184,26 +2184,26 @@ namespace NutritionAllergyInf.UserControlsClass
                             }
                             // 横罫線
                             this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 1, KeyBreak1Start + 1, 1, iCol - 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 2, KeyBreak1Start + 2, 1, iCol - 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 3, KeyBreak1Start + 3, 1, iCol - 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             this.SetBorderLines(this.pv_献立表一品, KeyBreak1Max, KeyBreak1Max, 1, iCol - 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                             // 縦罫線
                             this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 1, KeyBreak1Max, 1, 1,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
 
                             for (int i = 2; i < iCol; i += 4)
                             {
                                 // 縦罫線
                                 this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 1, KeyBreak1Max, i, i,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                                 this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 2, KeyBreak1Max, i + 1, i + 1,
                                 (int)XlLineStyle.xlDot, (int)XlBorderWeight.xlHairline, (int)XlBordersIndex.xlEdgeLeft);
                                 this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 1, KeyBreak1Max, i + 4, i + 4,
-                                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                             }
 
                             iCol = 2;
@@ -2281,26 +2281,26 @@ namespace NutritionAllergyInf.UserControlsClass
                 iCol += 4;
 
                 this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 1, KeyBreak1Start + 1, 1, iCol - 1,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 2, KeyBreak1Start + 2, 1, iCol - 1,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 3, KeyBreak1Start + 3, 1, iCol - 1,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 this.SetBorderLines(this.pv_献立表一品, KeyBreak1Max + 1, KeyBreak1Max + 1, 1, iCol - 1,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
                 // 縦罫線
                 this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 1, KeyBreak1Max + 1, 1, 1,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
 
                 for (int i = 2; i < iCol; i += 4)
                 {
                     // 縦罫線
                     this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 1, KeyBreak1Max + 1, i, i,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                     this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 2, KeyBreak1Max + 1, i + 1, i + 1,
                     (int)XlLineStyle.xlDot, (int)XlBorderWeight.xlHairline, (int)XlBordersIndex.xlEdgeLeft);
                     this.SetBorderLines(this.pv_献立表一品, KeyBreak1Start + 1, KeyBreak1Max + 1, i + 4, i + 4,
-                    1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                    (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
                 }
             }
             // アレルギー凡例
@@ -2418,16 +2418,16 @@ namespace NutritionAllergyInf.UserControlsClass
             }
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一品, 3, 2 + iRow, 1, 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一品, 3, 2 + iRow, 2, 2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
             // 縦罫線
             this.SetBorderLines(this.pv_食品簡易一品, 1, 2 + iRow, iRow2 + 1, iRow2 + 1,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 横罫線
             this.SetBorderLines(this.pv_食品簡易一品, 2 + iRow, 2 + iRow, 1, iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
             this.pv_食品簡易一品.Activate();
             Range rng3 = this.pv_食品簡易一品.Range[DBService.setExcel(1, 1) + ":" + DBService.setExcel(1, 1)];
@@ -2567,11 +2567,11 @@ namespace NutritionAllergyInf.UserControlsClass
             }
 
             this.SetBorderLines(this.pv_食品詳細一品, 3, 2 + iRow, 1, 1,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品詳細一品, 3, 2 + iRow, 2, 2,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品詳細一品, 3, 2 + iRow, 3, 3,
-                1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             // 縦罫線
             for (int i = 1; i < this.AllergyMaster.Count; i++)
             {
@@ -2580,9 +2580,9 @@ namespace NutritionAllergyInf.UserControlsClass
             }
             // 縦罫線
             this.SetBorderLines(this.pv_食品詳細一品, 1, 2 + iRow, this.AllergyMaster.Count + iRow2, this.AllergyMaster.Count + iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             this.SetBorderLines(this.pv_食品詳細一品, 1, 2 + iRow, this.AllergyMaster.Count + iRow2, this.AllergyMaster.Count + iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeRight);
             // 横罫線
             for (int i = 3; i < iRow + 3; i++)
             {
@@ -2591,15 +2591,15 @@ namespace NutritionAllergyInf.UserControlsClass
             }
             // 横罫線
             this.SetBorderLines(this.pv_食品詳細一品, 2 + iRow, 2 + iRow, 1, this.AllergyMaster.Count + iRow2,
-                        1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
+                        (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeBottom);
 
             // Group separator as in the day sheet, with iRow2 = 3: MasterDsp = 8 gives column 10.
             this.SetBorderLines(this.pv_食品詳細一品, 3, 2 + iRow, this.MasterDsp + iRow2 - 1, this.MasterDsp + iRow2 - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             if (this.MasterDsp2 > 0)
             {
                 this.SetBorderLines(this.pv_食品詳細一品, 3, 2 + iRow, this.MasterDsp2 + iRow2 - 1, this.MasterDsp2 + iRow2 - 1,
-                            1, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
+                            (int)XlLineStyle.xlContinuous, (int)XlBorderWeight.xlThin, (int)XlBordersIndex.xlEdgeLeft);
             }
             this.pv_食品詳細一品.Activate();
             this.pv_食品詳細一品.Range[DBService.setExcel(1, 1) + ":" + DBService.setExcel(1, 1)].Activate();

@@ -511,7 +511,7 @@ namespace NutritionAllergyInf.UserControlsClass
             }
 
             for (int i = 1; i <= 15; i++)
-            SetBorderLines(pv_週間献立, 1, LastRow+1, i, i,1,2,7);
+            SetBorderLines(pv_週間献立, 1, LastRow+1, i, i,(int)Excel.XlLineStyle.xlContinuous,(int)Excel.XlBorderWeight.xlThin,(int)Excel.XlBordersIndex.xlEdgeLeft);
 
             //内部格子線の設定
             int Gyo = 1;
@@ -524,11 +524,11 @@ namespace NutritionAllergyInf.UserControlsClass
                 for (int i = 0; i <= 2; i++)
                 {
                     Gyo = Gyo + AddRowCount[j, i];
-                    SetBorderLines(pv_週間献立, Gyo, Gyo, 1, 14, -4118, 2, 9);
+                    SetBorderLines(pv_週間献立, Gyo, Gyo, 1, 14, (int)Excel.XlLineStyle.xlDot, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlEdgeBottom);
                 }
                 Gyo = Gyo + AddRowCount[j, 3];
             }
-            SetBorderLines(pv_週間献立, LastRow+1, LastRow+1, 1, 14, 1, 2, 9);
+            SetBorderLines(pv_週間献立, LastRow+1, LastRow+1, 1, 14, (int)Excel.XlLineStyle.xlContinuous, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlEdgeBottom);
 
             //カレンダーの１行目を設定
             StartRow = 2;
@@ -741,10 +741,10 @@ namespace NutritionAllergyInf.UserControlsClass
 
             for (int i = 1; i <= 15; i++)
             {
-                SetBorderLines(pv_週間献立, 1, LastRow , i, i, 1, 2, 7);
+                SetBorderLines(pv_週間献立, 1, LastRow , i, i, (int)Excel.XlLineStyle.xlContinuous, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlEdgeLeft);
             }
 
-            SetBorderLines(pv_週間献立, LastRow, LastRow, 1, 14, 1, 2, 9);
+            SetBorderLines(pv_週間献立, LastRow, LastRow, 1, 14, (int)Excel.XlLineStyle.xlContinuous, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlEdgeBottom);
 
             //カレンダーの１行目を設定
             StartRow = 2;
@@ -884,10 +884,10 @@ namespace NutritionAllergyInf.UserControlsClass
 
             for (int i = 1; i <= 15; i++)
             {
-                SetBorderLines(pv_週間献立, 1, LastRow, i, i, 1, 2, 7);
+                SetBorderLines(pv_週間献立, 1, LastRow, i, i, (int)Excel.XlLineStyle.xlContinuous, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlEdgeLeft);
             }
 
-            SetBorderLines(pv_週間献立, LastRow, LastRow, 1, 14, 1, 2, 9);
+            SetBorderLines(pv_週間献立, LastRow, LastRow, 1, 14, (int)Excel.XlLineStyle.xlContinuous, (int)Excel.XlBorderWeight.xlThin, (int)Excel.XlBordersIndex.xlEdgeBottom);
 
             //カレンダーの１行目を設定
             StartRow = 2;
