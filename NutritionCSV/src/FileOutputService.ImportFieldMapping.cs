@@ -65,14 +65,14 @@ namespace NutritionCSV
                     // Passing the value through Byte before widening it back to Int32 limits it to
                     // 0..255 by wrapping. For example, 256 becomes 0. The same narrowing applies
                     // to the other day-level and meal-level target codes below.
-                    oneDayMenuData.WeightchangeFlag = (Int32)(Byte)IntValue;
+                    oneDayMenuData.WeightchangeFlag = (Byte)IntValue;
                     break;
 
                 case "一日食品群目標":
-                    oneDayMenuData.FoodKbnGroupID = (Int32)(Byte)IntValue;
+                    oneDayMenuData.FoodKbnGroupID = (Byte)IntValue;
                     break;
                 case "一日バランス目標":
-                    oneDayMenuData.BalanceTargetCode = (Int32)(Byte)IntValue;
+                    oneDayMenuData.BalanceTargetCode = (Byte)IntValue;
                     break;
                 case "一日コメント":
                     oneDayMenuData.Remarks = StrValue;
@@ -131,13 +131,13 @@ namespace NutritionCSV
                     oneMealMenuMaster.ScrappageFlag = (Byte)IntValue;
                     break;
                 case "一食重量変換率":
-                    oneMealMenuMaster.WeightchangeFlag = (Int32)(Byte)IntValue;
+                    oneMealMenuMaster.WeightchangeFlag = (Byte)IntValue;
                     break;
                 case "一食食品群目標":
-                    oneMealMenuMaster.FoodKbnGroupID = (Int32)(Byte)IntValue;
+                    oneMealMenuMaster.FoodKbnGroupID = (Byte)IntValue;
                     break;
                 case "一食バランス目標":
-                    oneMealMenuMaster.BalanceTargetCode = (Int32)(Byte)IntValue;
+                    oneMealMenuMaster.BalanceTargetCode = (Byte)IntValue;
                     break;
                 case "一食画像":
                     oneMealMenuMaster.ImageFilePath = StrValue;
@@ -198,10 +198,10 @@ namespace NutritionCSV
                     oneItemMenuMaster.WeightchangeFlag = IntValue;
                     break;
                 case "一品食品群目標":
-                    oneItemMenuMaster.FoodKbnGroupID = (Int32)(Byte)IntValue;
+                    oneItemMenuMaster.FoodKbnGroupID = (Byte)IntValue;
                     break;
                 case "一品バランス目標":
-                    oneItemMenuMaster.BalanceTargetCode = (Int32)(Byte)IntValue;
+                    oneItemMenuMaster.BalanceTargetCode = (Byte)IntValue;
                     break;
                 case "登録":
                     // The rule matches the meal-level registration: "1" or 1 sets DisplayFlag, and

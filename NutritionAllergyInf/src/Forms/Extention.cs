@@ -130,18 +130,18 @@ namespace NutritionAllergyInf.Forms
                         XLPictureShape picture = new XLPictureShape(cellImage,
                             horizontalResolution,
                             verticalResolution,
-                            (int)horizontalResolution * (rect.Width - 1),
-                            (int)verticalResolution * (rect.Height - 1));
+                            horizontalResolution * (rect.Width - 1),
+                            verticalResolution * (rect.Height - 1));
                         // Sheet rows start at zero where the first non-fixed grid row begins, so
                         // the fixed row count is subtracted.
-                        picture.Row = r - (int)((C1FlexGridBase)flex).Rows.Fixed;
-                        picture.Column = c - (int)((C1FlexGridBase)flex).Cols.Fixed;
+                        picture.Row = r - ((C1FlexGridBase)flex).Rows.Fixed;
+                        picture.Column = c - ((C1FlexGridBase)flex).Cols.Fixed;
                         ExcelSheet.Shapes.Add(picture);
                     }
 
                     // 関数の貼り付け
-                    int sr = r - (int)((C1FlexGridBase)flex).Rows.Fixed;
-                    int sc = c - (int)((C1FlexGridBase)flex).Cols.Fixed;
+                    int sr = r - ((C1FlexGridBase)flex).Rows.Fixed;
+                    int sc = c - ((C1FlexGridBase)flex).Cols.Fixed;
                     if (ExcelSheet[sr, sc].Value != null &&
                         ExcelSheet[sr, sc].Value.ToString().Length > 0 &&
                         ExcelSheet[sr, sc].Value.ToString().Substring(0, 1) == "=")
@@ -151,7 +151,7 @@ namespace NutritionAllergyInf.Forms
 
                     // Styles are looked up at the offset position used for pictures and for the
                     // formula check above.
-                    XLCell cell = ExcelSheet.GetCell((int)(r - ((C1FlexGridBase)flex).Rows.Fixed), (int)(c - ((C1FlexGridBase)flex).Cols.Fixed));
+                    XLCell cell = ExcelSheet.GetCell(r - ((C1FlexGridBase)flex).Rows.Fixed, c - ((C1FlexGridBase)flex).Cols.Fixed);
                     if (cell != null)
                     {
                         // The cast expects each cell's user data to hold an XLStyle or null; any
@@ -428,13 +428,13 @@ namespace NutritionAllergyInf.Forms
             {
                 // Paper sizes are in hundredths of an inch; subtracting margins and dividing by 80
                 // scales the usable area.
-                width = (double)((double)settings.PaperSize.Height - left - right) / 80;
-                height = (double)((double)settings.PaperSize.Width - top - bottom) / 80;
+                width = ((double)settings.PaperSize.Height - left - right) / 80;
+                height = ((double)settings.PaperSize.Width - top - bottom) / 80;
             }
             else
             {
-                width = (double)((double)settings.PaperSize.Width - left - right) / 80;
-                height = (double)((double)settings.PaperSize.Height - top - bottom) / 80;
+                width = ((double)settings.PaperSize.Width - left - right) / 80;
+                height = ((double)settings.PaperSize.Height - top - bottom) / 80;
             }
 
             if (preview)
