@@ -18,19 +18,19 @@ namespace PrisaFen.Service.DLayer
         /// <param name="Code">施設CD</param>
         private string InsertSqlSet(List<string> sqlIns, string Code)
         {
-            string str1 = "";
+            string values = "";
             if (Code != "")
-                str1 = "'" + Code.Replace("'", "''") + "'";
-            int num = 0;
-            foreach (string str2 in sqlIns)
+                values = "'" + Code.Replace("'", "''") + "'";
+            int itemCount = 0;
+            foreach (string item in sqlIns)
             {
-                if (str1 != "")
-                    str1 = str1 + "," + str2;
+                if (values != "")
+                    values = values + "," + item;
                 else
-                    str1 += str2;
-                ++num;
+                    values += item;
+                ++itemCount;
             }
-            string str3 = str1 + MdbDBService.GetSqlInsertAdd();
+            string str3 = values + MdbDBService.GetSqlInsertAdd();
             return str3;
         }
 
@@ -42,12 +42,12 @@ namespace PrisaFen.Service.DLayer
         /// <returns></returns>
         private int InsertServer(string TblName, string Sql, string OrgCode)
         {
-            int int32 = 0;
+            int rowCount = 0;
             using (NpgsqlCommand npgsqlCommand = new NpgsqlCommand("INSERT INTO " + EiyouDL.SetSchema(OrgCode) + TblName + " VALUES (" + Sql + ")", MdbDBService.conPosGre, MdbDBService.trnPosGre))
             {
                 try
                 {
-                    int32 = npgsqlCommand.ExecuteNonQuery();
+                    rowCount = npgsqlCommand.ExecuteNonQuery();
                     npgsqlCommand.Dispose();
                 }
                 catch
@@ -55,7 +55,7 @@ namespace PrisaFen.Service.DLayer
                     LogTblManager.Save(910, "INSERT NG", "TBLName=" + TblName);
                     return 0;
                 }
-                return int32;
+                return rowCount;
             }
         }
 
