@@ -147,25 +147,25 @@ namespace NutritionCSV
 		/// </summary>
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			int num = 0;
+			int row = 0;
 			this.Selected_DataNum = 0;
-			num = 0;
-			while (num < this.grdFoodStandardUnit.Rows.Count)
+			row = 0;
+			while (row < this.grdFoodStandardUnit.Rows.Count)
 			{
-				if (Convert.ToString(this.grdFoodStandardUnit[num, "Selected"]) == "●")
+				if (Convert.ToString(this.grdFoodStandardUnit[row, "Selected"]) == "●")
 				{
 					// A mark whose ID fails to convert is skipped without counting, so
 					// Selected_DataNum counts only the IDs actually added.
 					try
 					{
-						this.Selected_FoodStandardUnitID.Add(Convert.ToInt32(this.grdFoodStandardUnit[num, "FoodStandardUnitID"]));
+						this.Selected_FoodStandardUnitID.Add(Convert.ToInt32(this.grdFoodStandardUnit[row, "FoodStandardUnitID"]));
 						this.Selected_DataNum++;
 					}
 					catch
 					{
 					}
 				}
-				num++;
+				row++;
 			}
 			if (this.Selected_DataNum > 0)
 			{

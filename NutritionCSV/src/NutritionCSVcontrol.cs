@@ -200,7 +200,7 @@ namespace NutritionCSV
                 // An InportCount of 0 means nothing was picked in the dialog, so nothing is
                 // imported.
                 if (Kojin == 0) { return; }
-                int num = 0;
+                int selectedRowCount = 0;
                 // Row indexes are gathered per selected menu in list order. All rows of one menu
                 // therefore end up next to each other, which Regist_Day_Meal_Item needs in order
                 // to find where each menu ends.
@@ -217,14 +217,14 @@ namespace NutritionCSV
                             if ((Kinmu == 1 || Kinmu == 2) && (RecordData.MenuDate == DateTime.Parse(Value[i, 1]) && RecordData.Kind == Value[i, 2] && RecordData.MenuName == Value[i, 3])
                                 || (Kinmu == 3 && RecordData.MenuName == Value[i, 3]))
                             {
-                                DataStack[num] = i;
-                                num = num + 1;
+                                DataStack[selectedRowCount] = i;
+                                selectedRowCount = selectedRowCount + 1;
                             }
                         }
                     }
                 }
-                string[,] ValueSelect = new string[num, Key.Length];
-                for (int j = 0; j < num; j++)
+                string[,] ValueSelect = new string[selectedRowCount, Key.Length];
+                for (int j = 0; j < selectedRowCount; j++)
                 {
                     for (int k = 0; k < Key.Length; k++)
                     {
