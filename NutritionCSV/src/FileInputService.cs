@@ -294,8 +294,7 @@ namespace NutritionCSV {
                  " and ItemClassificationID4=" + entity.ItemClassificationID4 +
                  " and DisplayFlag = " + isDisplayFlag.ToString()
                 ;
-            var oneItemMenuMasterID = BLogic.OneItemMenuMasterManager.SearchOneItemMenuMaster(pGroupCode, filter);
-            return oneItemMenuMasterID;
+            return BLogic.OneItemMenuMasterManager.SearchOneItemMenuMaster(pGroupCode, filter);
         }
 
         /// <summary>一品献立の献立材料情報を取得し、献立材料の存在チェック</summary>
@@ -419,8 +418,7 @@ namespace NutritionCSV {
         {
             DataView dv = dataTable.DefaultView;
             dv.RowFilter = filter;
-            var result = dv.ToTable(true, fields);
-            return result;
+            return dv.ToTable(true, fields);
 
         }
 

@@ -30,8 +30,7 @@ namespace PrisaFen.Service.DLayer
                     values += item;
                 ++itemCount;
             }
-            string str3 = values + MdbDBService.GetSqlInsertAdd();
-            return str3;
+            return values + MdbDBService.GetSqlInsertAdd();
         }
 
         /// <summary>
