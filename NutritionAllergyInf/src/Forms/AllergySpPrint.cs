@@ -491,7 +491,7 @@ namespace NutritionAllergyInf.Forms
             double QuantityTmp;
             string AllergyNameTmp;
             int[] TimeZoonTmp = new int[4];
-            int onedaymenumasteridtmp, rowTmp2, row21, col21, row211;
+            int onedaymenumasteridtmp, previousTimeZoneId, row21, col21, row211;
             // Header row 2 gets one column per enabled allergen, in AllergyMaster order, from
             // column 6 on day and meal sheets and from column 3 on single-dish sheets.
             switch (rSearchType)
@@ -561,7 +561,7 @@ namespace NutritionAllergyInf.Forms
                 TimeZoonTmp[i] = 0;
             }
             onedaymenumasteridtmp = -1;
-            rowTmp2 = -1;
+            previousTimeZoneId = -1;
             // Dish rows sit at row21 + row211, so the first dish is on row 3. row211 counts dishes
             // across all menus, and rowTmp1 holds the absolute first row of the current menu's
             // block.
@@ -622,12 +622,12 @@ namespace NutritionAllergyInf.Forms
                         {
                             row211++;
                             Spread1.ActiveSheet.Cells[row21 + row211, col21 + 1].Value = MealData.ItemMenuName;
-                            if (rowTmp2 != MealData.TimeZoonId && row211 != 1)
+                            if (previousTimeZoneId != MealData.TimeZoonId && row211 != 1)
                             {
                                 // TimeZoonId must be 1 to 4 to index TimeZoonTmp.
                                 TimeZoonTmp[MealData.TimeZoonId - 1] = 1 + row211;
                             }
-                            rowTmp2 = MealData.TimeZoonId;
+                            previousTimeZoneId = MealData.TimeZoonId;
                             // Resets the per-dish name list and the repeat check; -1 stands for no
                             // previous ingredient.
                             AllergyNo = "";
@@ -637,20 +637,20 @@ namespace NutritionAllergyInf.Forms
                         AllergyNameTmp = MealData.ItemMenuName;
                         // Individual (kind 4) records are matched by food ID, because
                         // SetAllergyMst keyed those entries by FoodID.
-                        int no2 = GetAllergyNo(MealData.AllergyCategory);
+                        int allergyIndex = GetAllergyNo(MealData.AllergyCategory);
                         if (MealData.AllergyKbn == 4)
                         {
-                            no2 = GetAllergyNo(MealData.FoodId.ToString());
+                            allergyIndex = GetAllergyNo(MealData.FoodId.ToString());
                         }
                         // A negative index means the allergen is not in AllergyMaster. Such
                         // records get no ● and add no name.
-                        if (no2 >= 0)
+                        if (allergyIndex >= 0)
                         {
                             if (MealData.AllergyKbn == 1 && allergyChk1)
                             {
-                                // Column 6 + no2 lines up with the header only while every entry
+                                // Column 6 + allergyIndex lines up with the header only while every entry
                                 // before this one in AllergyMaster was also written to the header.
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 1 + 1].Value = "●";
                                 // Skips the name when the record repeats the previous ingredient
                                 // with the same quantity. This is how one ingredient listed under
                                 // several allergens is written only once.
@@ -668,7 +668,7 @@ namespace NutritionAllergyInf.Forms
                             }
                             if (MealData.AllergyKbn == 2 && allergyChk2)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 1 + 1].Value = "●";
                                 if (rowTmp != MealData.FoodId || QuantityTmp != MealData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -683,7 +683,7 @@ namespace NutritionAllergyInf.Forms
                             }
                             if (MealData.AllergyKbn == 3 && allergyChk3)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 1 + 1].Value = "●";
                                 if (rowTmp != MealData.FoodId || QuantityTmp != MealData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -698,7 +698,7 @@ namespace NutritionAllergyInf.Forms
                             }
                             if (MealData.AllergyKbn == 4 && allergyChk4)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 1 + 1].Value = "●";
                                 if (rowTmp != MealData.FoodId || QuantityTmp != MealData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -805,16 +805,16 @@ namespace NutritionAllergyInf.Forms
                             QuantityTmp = -1;
                         }
                         AllergyNameTmp = MealData.ItemMenuName;
-                        int no2 = GetAllergyNo(MealData.AllergyCategory);
+                        int allergyIndex = GetAllergyNo(MealData.AllergyCategory);
                         if (MealData.AllergyKbn == 4)
                         {
-                            no2 = GetAllergyNo(MealData.FoodId.ToString());
+                            allergyIndex = GetAllergyNo(MealData.FoodId.ToString());
                         }
-                        if (no2 >= 0)
+                        if (allergyIndex >= 0)
                         {
                             if (MealData.AllergyKbn == 1 && allergyChk1)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 2 - 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 2 - 1 + 1].Value = "●";
                                 if (rowTmp != MealData.FoodId || QuantityTmp != MealData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -829,7 +829,7 @@ namespace NutritionAllergyInf.Forms
                             }
                             if (MealData.AllergyKbn == 2 && allergyChk2)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 2 - 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 2 - 1 + 1].Value = "●";
                                 if (rowTmp != MealData.FoodId || QuantityTmp != MealData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -844,7 +844,7 @@ namespace NutritionAllergyInf.Forms
                             }
                             if (MealData.AllergyKbn == 3 && allergyChk3)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 2 - 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 2 - 1 + 1].Value = "●";
                                 if (rowTmp != MealData.FoodId || QuantityTmp != MealData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -859,7 +859,7 @@ namespace NutritionAllergyInf.Forms
                             }
                             if (MealData.AllergyKbn == 4 && allergyChk4)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 2 - 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 2 - 1 + 1].Value = "●";
                                 if (rowTmp != MealData.FoodId || QuantityTmp != MealData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -951,16 +951,16 @@ namespace NutritionAllergyInf.Forms
                             QuantityTmp = -1;
                         }
                         AllergyNameTmp = ItemData.ItemMenuName;
-                        int no2 = GetAllergyNo(ItemData.AllergyCategory);
+                        int allergyIndex = GetAllergyNo(ItemData.AllergyCategory);
                         if (ItemData.AllergyKbn == 4)
                         {
-                            no2 = GetAllergyNo(ItemData.FoodId.ToString());
+                            allergyIndex = GetAllergyNo(ItemData.FoodId.ToString());
                         }
-                        if (no2 >= 0)
+                        if (allergyIndex >= 0)
                         {
                             if (ItemData.AllergyKbn == 1 && allergyChk1)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 2 - 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 2 - 1 + 1].Value = "●";
                                 if (rowTmp != ItemData.FoodId || QuantityTmp != ItemData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -975,7 +975,7 @@ namespace NutritionAllergyInf.Forms
                             }
                             if (ItemData.AllergyKbn == 2 && allergyChk2)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 2 - 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 2 - 1 + 1].Value = "●";
                                 if (rowTmp != ItemData.FoodId || QuantityTmp != ItemData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -990,7 +990,7 @@ namespace NutritionAllergyInf.Forms
                             }
                             if (ItemData.AllergyKbn == 3 && allergyChk3)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 2 - 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 2 - 1 + 1].Value = "●";
                                 if (rowTmp != ItemData.FoodId || QuantityTmp != ItemData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -1005,7 +1005,7 @@ namespace NutritionAllergyInf.Forms
                             }
                             if (ItemData.AllergyKbn == 4 && allergyChk4)
                             {
-                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + no2 + 2 - 1 + 1].Value = "●";
+                                Spread1.ActiveSheet.Cells[row21 + row211, col21 + allergyIndex + 2 - 1 + 1].Value = "●";
                                 if (rowTmp != ItemData.FoodId || QuantityTmp != ItemData.Quantity)
                                 {
                                     if (AllergyNo == "")
@@ -1067,7 +1067,7 @@ namespace NutritionAllergyInf.Forms
             int row = 0;
             string ItemMenuNameTmp = "";
             int rowTmp = 0;
-            int rowTmp2 = 0;
+            int previousMenuId = 0;
             int FoodIdTmp = -1;
             int col21 = -1;
             string AllergyNo = "";
@@ -1105,7 +1105,7 @@ namespace NutritionAllergyInf.Forms
             {
                 case SearchType.DayAll:
                     int c;
-                    rowTmp2 = -1;
+                    previousMenuId = -1;
                     // Day and meal sheets put the dish name in column 4 and the names in column 5.
                     // Single-dish sheets use columns 1 and 2 (col21 = 2).
                     col21 = 5;
@@ -1113,7 +1113,7 @@ namespace NutritionAllergyInf.Forms
                     row = 0;
                     foreach (OneDayMenuAllergy DayData in DayMenu)
                     {
-                        if (rowTmp2 != DayData.OneDayMenuMasterID)
+                        if (previousMenuId != DayData.OneDayMenuMasterID)
                         {
                             // Same block closing as on the detail sheet: padded to at least 8
                             // rows, with columns 1 to 3 merged over it.
@@ -1148,7 +1148,7 @@ namespace NutritionAllergyInf.Forms
                             }
                         }
 
-                        rowTmp2 = DayData.OneDayMenuMasterID;
+                        previousMenuId = DayData.OneDayMenuMasterID;
 
                         if (ItemMenuNameTmp != DayData.ItemMenuName)
                         {
@@ -1254,13 +1254,13 @@ namespace NutritionAllergyInf.Forms
 
                     break;
                 case SearchType.MealAll:
-                    rowTmp2 = -1;
+                    previousMenuId = -1;
                     col21 = 5;
                     ItemMenuNameTmp = "";
                     row = 0;
                     foreach (OneMealMenuAllergy MealData in MealMenu)
                     {
-                        if (rowTmp2 != MealData.OneMealMenuMasterID)
+                        if (previousMenuId != MealData.OneMealMenuMasterID)
                         {
                             if (row > 0)
                             {
@@ -1285,7 +1285,7 @@ namespace NutritionAllergyInf.Forms
                             Spread1.ActiveSheet.Cells[rowTmp, 3].Value = MealData.MealMenuName;
                         }
 
-                        rowTmp2 = MealData.OneMealMenuMasterID;
+                        previousMenuId = MealData.OneMealMenuMasterID;
 
                         if (ItemMenuNameTmp != MealData.ItemMenuName)
                         {
@@ -1376,13 +1376,13 @@ namespace NutritionAllergyInf.Forms
 
                     break;
                 case SearchType.ItemAll:
-                    rowTmp2 = -1;
+                    previousMenuId = -1;
                     col21 = 2;
                     ItemMenuNameTmp = "";
                     row = 0;
                     foreach (OneItemMenuAllergy ItemData in ItemMenu)
                     {
-                        if (rowTmp2 != ItemData.OneItemMenuMasterID)
+                        if (previousMenuId != ItemData.OneItemMenuMasterID)
                         {
                             if (row > 0)
                             {
@@ -1395,7 +1395,7 @@ namespace NutritionAllergyInf.Forms
                             Spread1.ActiveSheet.Cells[rowTmp, 1].Value = ItemData.ItemMenuName;
                         }
 
-                        rowTmp2 = ItemData.OneItemMenuMasterID;
+                        previousMenuId = ItemData.OneItemMenuMasterID;
 
                         if (ItemMenuNameTmp != ItemData.ItemMenuName)
                         {
@@ -2865,15 +2865,15 @@ namespace NutritionAllergyInf.Forms
             // Returns the zero-based position of the first AllergyMaster entry whose
             // AllergyCategory equals the argument, or -1 when none does.
             int no = -1;
-            int no2 = 0;
+            int index = 0;
             foreach (AllergyMasterData Aller in AllergyMaster)
             {
                 if (Aller.AllergyCategory == AllergyCategory)
                 {
-                    no = no2;
+                    no = index;
                     break;
                 }
-                no2++;
+                index++;
             }
             return no;
         }
