@@ -173,28 +173,28 @@ namespace PrisaFen.Service.DLayer
                 System.Drawing.Image image;
                 try { image = System.Drawing.Image.FromFile(FileName); }
                 catch (OutOfMemoryException) { continue; }
-                bool bResult = false;
+                bool isImage = false;
                 if (image.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Bmp))
                 {
-                    bResult = true;
+                    isImage = true;
                 }
                 else if (image.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Gif))
                 {
-                    bResult = true;
+                    isImage = true;
                 }
                 else if (image.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Jpeg))
                 {
-                    bResult = true;
+                    isImage = true;
                 }
                 else if (image.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Png))
                 {
-                    bResult = true;
+                    isImage = true;
                 }
                 // The image holds the file open until disposed, so it is released here, before the
                 // name is parsed and the folder is handed to SetPhoto.
                 image.Dispose();
 
-                if (bResult)
+                if (isImage)
                 {
                     string Extension = Path.GetExtension(FileName);
                     string fileNameWithoutExt = Path.GetFileNameWithoutExtension(FileName);
@@ -202,26 +202,26 @@ namespace PrisaFen.Service.DLayer
                     idx = fileNameWithoutExt.IndexOf("_");
                     if (idx > 0)
                     {
-                        string Dat = "";
+                        string slotText = "";
                         // The name is split at the first underscore; "12_3.jpg" gives product 12
                         // and slot 3, while names with no underscore, or one in first place, are
                         // skipped.
-                        string Dat2 = fileNameWithoutExt.Substring(0, idx);
-                        int Code = 0;
-                        int Code2 = 0;
-                        if (int.TryParse(Dat2, out Code))	// 数値化できる
+                        string productText = fileNameWithoutExt.Substring(0, idx);
+                        int productId = 0;
+                        int slotNo = 0;
+                        if (int.TryParse(productText, out productId))	// 数値化できる
                         {
-                            Dat = fileNameWithoutExt.Substring(idx + 1);	// 座席指定がある場合
-                            if (Dat.Length == 0 || int.TryParse(Dat, out Code2))	// 座席指定が無い場合と、数値化できる場合
+                            slotText = fileNameWithoutExt.Substring(idx + 1);	// 座席指定がある場合
+                            if (slotText.Length == 0 || int.TryParse(slotText, out slotNo))	// 座席指定が無い場合と、数値化できる場合
                             {
                                 // A name with nothing after the underscore, such as "12_.jpg",
                                 // passes the check above but is not registered; only a numeric
                                 // slot part is kept.
-                                if (Dat.Length > 0)
+                                if (slotText.Length > 0)
                                 {
                                     PhotoData datum = new PhotoData();
-                                    datum.ProductId = Code;
-                                    datum.ProductidNo = Code2;	// 2013/09/01 座席指定のNo
+                                    datum.ProductId = productId;
+                                    datum.ProductidNo = slotNo;	// 2013/09/01 座席指定のNo
                                     datum.FileName = fileNameWithoutExt + Extension;
                                     // Photo ids count only registered files, from 1, in the order
                                     // GetFiles returns them.
