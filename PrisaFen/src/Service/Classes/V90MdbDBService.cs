@@ -319,8 +319,8 @@ namespace PrisaFen.Service.Classes
                 m_intField = r_dtrRecord.GetOrdinal(r_strFieldName);
                 if (!r_dtrRecord.IsDBNull(m_intField))
                 {
-                    string buf = r_dtrRecord.GetFieldType(m_intField).Name;
-                    if (buf == "Byte")
+                    string fieldTypeName = r_dtrRecord.GetFieldType(m_intField).Name;
+                    if (fieldTypeName == "Byte")
                     {
                         m_intRet = r_dtrRecord.GetByte(m_intField);
                     }
@@ -401,8 +401,8 @@ namespace PrisaFen.Service.Classes
                 m_intField = r_dtrRecord.GetOrdinal(r_strFieldName);
                 if (!r_dtrRecord.IsDBNull(m_intField))
                 {
-                    string bok = r_dtrRecord.GetFieldType(m_intField).Name;
-                    if (bok == "Boolean")
+                    string fieldTypeName = r_dtrRecord.GetFieldType(m_intField).Name;
+                    if (fieldTypeName == "Boolean")
                     {
                         m_intRet = r_dtrRecord.GetBoolean(m_intField);
                     }
@@ -437,8 +437,8 @@ namespace PrisaFen.Service.Classes
                 m_intField = r_dtrRecord.GetOrdinal(r_strFieldName);
                 if (!r_dtrRecord.IsDBNull(m_intField))
                 {
-                    string str = r_dtrRecord.GetFieldType(m_intField).Name;
-                    if (str == "String")
+                    string fieldTypeName = r_dtrRecord.GetFieldType(m_intField).Name;
+                    if (fieldTypeName == "String")
                     {
                         m_strRet = r_dtrRecord.GetString(m_intField);
                     }
@@ -473,8 +473,8 @@ namespace PrisaFen.Service.Classes
                 m_intField = r_dtrRecord.GetOrdinal(r_strFieldName);
                 if (!r_dtrRecord.IsDBNull(m_intField))
                 { 
-                    string dt = r_dtrRecord.GetFieldType(m_intField).Name;
-                    if (dt == "DateTime")
+                    string fieldTypeName = r_dtrRecord.GetFieldType(m_intField).Name;
+                    if (fieldTypeName == "DateTime")
                     {
                         m_datRet = r_dtrRecord.GetDateTime(m_intField);
                     }

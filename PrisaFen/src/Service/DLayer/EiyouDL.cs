@@ -2161,13 +2161,13 @@ namespace PrisaFen.Service.DLayer {
 
 
             EiyouPosGreService posgre = new PrisaFen.Service.Classes.EiyouPosGreService();
-            int ikes = 0;
+            int executedCount = 0;
             foreach (string sq2 in ls)
             {
                 try
                 {
                     posgre.GetCommand(sq2).ExecuteNonQuery();
-                    ikes++;
+                    executedCount++;
                 }
                 catch
                 {
