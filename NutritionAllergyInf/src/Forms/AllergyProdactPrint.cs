@@ -1110,7 +1110,6 @@ namespace NutritionAllergyInf.Forms
             // The same file is opened twice. The grid takes the values and merged ranges, and the
             // book supplies the cell styles and pictures.
             string templatePath = PathService.DataRoot() + "template90\\" + "template_" + this.ExcelName;
-            string workPath = PathService.Temp() + "work\\" + this.ExcelName;
             book.Load(templatePath);
             // Custom merging is needed so the ranges in MergedRanges, from LoadExcel and from
             // SetMagen, show as merged.
@@ -2072,7 +2071,6 @@ namespace NutritionAllergyInf.Forms
 
             C1.C1Excel.C1XLBook book = new C1.C1Excel.C1XLBook();
             string templatePath = PathService.DataRoot() + "template90\\" + "template_" + this.ExcelName;
-            string workPath = PathService.Temp() + "work\\" + this.ExcelName;
             int headerCount = 0;
             book.Load(templatePath);
             this.flexPreview.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Custom;
@@ -2718,7 +2716,6 @@ namespace NutritionAllergyInf.Forms
 
             C1.C1Excel.C1XLBook book = new C1.C1Excel.C1XLBook();
             string templatePath = PathService.DataRoot() + "template90\\" + "template_" + this.ExcelName;
-            string workPath = PathService.Temp() + "work\\" + this.ExcelName;
             book.Load(templatePath);
             this.flexPreview.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Custom;
             this.flexPreview.LoadExcel(templatePath, this.SheetName, C1.Win.C1FlexGrid.FileFlags.SaveMergedRanges | C1.Win.C1FlexGrid.FileFlags.LoadMergedRanges);
@@ -3132,7 +3129,6 @@ namespace NutritionAllergyInf.Forms
 
             C1.C1Excel.C1XLBook book = new C1.C1Excel.C1XLBook();
             string templatePath = PathService.DataRoot() + "template90\\" + "template_" + this.ExcelName;
-            string workPath = PathService.Temp() + "work\\" + this.ExcelName;
 
             book.Load(templatePath);
             this.flexPreview.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Custom;
@@ -3423,7 +3419,6 @@ namespace NutritionAllergyInf.Forms
             this.PrYoko = true;
             C1.C1Excel.C1XLBook book = new C1.C1Excel.C1XLBook();
             string templatePath = PathService.DataRoot() + "template90\\" + "template_" + this.ExcelName;
-            string workPath = PathService.Temp() + "work\\" + this.ExcelName;
 
             book.Load(templatePath);
             this.flexPreview.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Custom;
@@ -3638,7 +3633,6 @@ namespace NutritionAllergyInf.Forms
             this.PrYoko = true;
             C1.C1Excel.C1XLBook book = new C1.C1Excel.C1XLBook();
             string templatePath = PathService.DataRoot() + "template90\\" + "template_" + this.ExcelName;
-            string workPath = PathService.Temp() + "work\\" + this.ExcelName;
 
             book.Load(templatePath);
             this.flexPreview.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Custom;

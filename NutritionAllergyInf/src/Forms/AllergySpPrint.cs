@@ -478,7 +478,6 @@ namespace NutritionAllergyInf.Forms
 
             //base\template限定
             string Src = PathService.DataRoot() + @"template90\template_" + ExcelName;
-            string Str = PathService.Temp() + @"work\" + ExcelName;
             // Loads the named sheet of the template into the active sheet; everything below writes
             // over that template.
             Spread1.ActiveSheet.OpenExcel(Src, SheetName);
@@ -1097,7 +1096,6 @@ namespace NutritionAllergyInf.Forms
             TitleName = SheetName;
             //base\template限定
             string Src = PathService.DataRoot() + @"template90\template_" + ExcelName;
-            string Str = PathService.Temp() + @"work\" + ExcelName;
             Spread1.ActiveSheet.OpenExcel(Src, SheetName);
             FrmSpClear();
 
@@ -1497,7 +1495,6 @@ namespace NutritionAllergyInf.Forms
             PrYoko = true;
             //base\template限定
             string Src = PathService.DataRoot() + @"template90\template_" + ExcelName;
-            string Str = PathService.Temp() + @"work\" + ExcelName;
             Spread1.ActiveSheet.OpenExcel(Src, SheetName);
 
             TitleName = SheetName;
@@ -1751,7 +1748,6 @@ namespace NutritionAllergyInf.Forms
             PrYoko = true;
             //base\template限定
             string Src = PathService.DataRoot() + @"template90\template_" + ExcelName;
-            string Str = PathService.Temp() + @"work\" + ExcelName;
             // Opens the template's first sheet by index rather than by SheetName.
             Spread1.ActiveSheet.OpenExcel(Src, 0);
             TitleName = SheetName;
@@ -1910,7 +1906,6 @@ namespace NutritionAllergyInf.Forms
             PrYoko = true;
             //base\template限定
             string Src = PathService.DataRoot() + @"template90\template_" + ExcelName;
-            string Str = PathService.Temp() + @"work\" + ExcelName;
             Spread1.ActiveSheet.OpenExcel(Src, 0);
             FrmSpClear();
             int lret = 0;
@@ -2096,7 +2091,6 @@ namespace NutritionAllergyInf.Forms
             TitleName = SheetName;
             //base\template限定
             string Src = PathService.DataRoot() + @"template90\template_" + ExcelName;
-            string Str = PathService.Temp() + @"work\" + ExcelName;
             Spread1.ActiveSheet.OpenExcel(Src, SheetName);
             FrmSpClear();
 

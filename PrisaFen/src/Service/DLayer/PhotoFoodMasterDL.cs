@@ -39,9 +39,6 @@ namespace PrisaFen.Service.DLayer
                NpgsqlDataReader NpgsqlDataReader;
                PosGreService PosGreService = new PosGreService();
                int photoid = 0;
-               String wkimg = System.IO.Path.GetTempPath();
-
-               bool wkExist = System.IO.File.Exists(FileName);
 
                // Resizing and reading happen outside the try, so file or image errors reach the
                // caller instead of being logged.

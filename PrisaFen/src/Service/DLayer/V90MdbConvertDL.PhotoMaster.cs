@@ -27,7 +27,6 @@ namespace PrisaFen.Service.DLayer
             List<int> photoid = new List<int>();
             List<string> imagefilename = new List<string>();
 
-            string strImageFilePath = @"C:\ProgramData\GallaNia\栄養マイスターV80\Pictures\";
             NpgsqlCommand cmdPosGre;
             cmdPosGre = new NpgsqlCommand("SELECT oneitemmenumasterid, imagefilename, photoid FROM "
                 + EiyouDL.SetSchema(pOrgCode) + "oneitemmenumaster WHERE imagefilename IS NOT NULL  AND groupcode = @groupcode " +
