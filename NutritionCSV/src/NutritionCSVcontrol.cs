@@ -284,10 +284,10 @@ namespace NutritionCSV
             int intSetData = 0;
             double doubleSetData = 0;
             bool blKouSin = false;
-            DateTime dt = new DateTime();
+            DateTime dayDate = new DateTime();
             string MenuName = "";
             string MenuName1 = "";
-            DateTime dt1 = new DateTime();
+            DateTime mealDate = new DateTime();
             string Kind = "";
             string ItemMenuName = "";
             int KindIdx = 0;
@@ -541,11 +541,11 @@ namespace NutritionCSV
             food = new FoodIngredient();
             if (i2 >= 0)
             {
-                dt = DateTime.Parse(Value[rRow, i2]);
+                dayDate = DateTime.Parse(Value[rRow, i2]);
             }
             if (j11 >= 0)
             {
-                dt1 = DateTime.Parse(Value[rRow, j11]);
+                mealDate = DateTime.Parse(Value[rRow, j11]);
             }
             // Kind, MenuName and MenuName1 hold the key of the current menu and are compared with
             // the next row to find where the menu ends.
@@ -640,7 +640,7 @@ namespace NutritionCSV
                                 {
                                     if (i2 >= 0)
                                     {
-                                        dt = DateTime.Parse(Value[rRow + 1, i2]);
+                                        dayDate = DateTime.Parse(Value[rRow + 1, i2]);
                                     }
                                     if (DayKindIdx >= 0)
                                     {
@@ -649,7 +649,7 @@ namespace NutritionCSV
                                     MenuName = Value[rRow + 1, i1];
                                     if (j11 >= 0)
                                     {
-                                        dt1 = DateTime.Parse(Value[rRow + 1, j11]);
+                                        mealDate = DateTime.Parse(Value[rRow + 1, j11]);
                                     }
                                     MenuName1 = Value[rRow + 1, i7];
                                     oneday.MenuDate = Convert.ToDateTime(Value[rRow + 1, i4]);
@@ -704,7 +704,7 @@ namespace NutritionCSV
                                     MenuName1 = Value[rRow + 1, i7];
                                     if (j11 >= 0)
                                     {
-                                        dt1 = DateTime.Parse(Value[rRow + 1, j11]);
+                                        mealDate = DateTime.Parse(Value[rRow + 1, j11]);
                                     }
                                 }
                                 rRow = rRow + 1;
@@ -945,7 +945,7 @@ namespace NutritionCSV
                         {
                             // A day menu ends where the next row's day name, day date or day kind
                             // differs.
-                            if (MenuName != Value[rRow + 1, i1] || dt != DateTime.Parse(Value[rRow + 1, i2]) || Kind != Value[rRow + 1, DayKindIdx])
+                            if (MenuName != Value[rRow + 1, i1] || dayDate != DateTime.Parse(Value[rRow + 1, i2]) || Kind != Value[rRow + 1, DayKindIdx])
                             {
                                 blKouSin = true;
                             }
@@ -965,7 +965,7 @@ namespace NutritionCSV
                         MenuName = Value[rRow, i1];
                         if (i2 >= 0)
                         {
-                            dt = DateTime.Parse(Value[rRow, i2]);
+                            dayDate = DateTime.Parse(Value[rRow, i2]);
                         }
                         if (DayKindIdx >= 0)
                         {
@@ -981,7 +981,7 @@ namespace NutritionCSV
                         {
                             // A meal menu ends where the next row's meal name or meal date
                             // differs.
-                            if (MenuName1 != Value[rRow + 1, i7] || dt1 != DateTime.Parse(Value[rRow + 1, j11]))
+                            if (MenuName1 != Value[rRow + 1, i7] || mealDate != DateTime.Parse(Value[rRow + 1, j11]))
                             {
                                 blKouSin = true;
                             }
@@ -1004,7 +1004,7 @@ namespace NutritionCSV
                         }
                         // 保持処理
                         MenuName1 = Value[rRow, i7];
-                        dt1 = DateTime.Parse(Value[rRow, j11]);
+                        mealDate = DateTime.Parse(Value[rRow, j11]);
                         break;
                     #endregion
                     #region 一品献立保存
