@@ -160,14 +160,14 @@ namespace NutritionCSV
 			try
 			{
 
-				double ddd = 1.0;
+				double retuCalc = 1.0;
 				//1上記MasterIDの構成を取得
 				foreach (NutritionService.BObject.OneItemMenuMeterialMaster rOneItemMenuMeterialMaster in NutritionService.BLogic.OneItemMenuMeterialMasterManager.GetListDetail(pGroupCode, rOneItemMasterID))
 				{
 
 					// Factor from the waste and weight-change flags for this ingredient, applied
 					// with QuantityConsumed in each GetItem below.
-					ddd = NutritionService.Classes.CalcService.RetuCalc(ScrappageFlag, WeightchangeFlag, rOneItemMenuMeterialMaster.Scrappage, rOneItemMenuMeterialMaster.WeightChange);
+					retuCalc = NutritionService.Classes.CalcService.RetuCalc(ScrappageFlag, WeightchangeFlag, rOneItemMenuMeterialMaster.Scrappage, rOneItemMenuMeterialMaster.WeightChange);
 				
 					//量を考慮に入れて、換算して返す。
 					NutritionService.BObject.FoodIngredientTomato wFoodIngredientTomato = new NutritionService.BObject.FoodIngredientTomato();
@@ -179,10 +179,10 @@ namespace NutritionCSV
 
 					NutritionService.BLogic.FoodIngredientManager.GetItems(rOneItemMenuMeterialMaster.FoodNumber, ref wFoodIngredientTomato, ref wFoodIngredientFatty, ref wFoodIngredientAmino, ref wFoodIngredientCar);
 
-					wFoodIngredientTomato = NutritionService.BLogic.FoodIngredientTomatoManager.GetItem(wFoodIngredientTomato, rOneItemMenuMeterialMaster.QuantityConsumed, ddd);
-					wFoodIngredientAmino = NutritionService.BLogic.FoodIngredientAminoManager.GetItem(wFoodIngredientAmino, rOneItemMenuMeterialMaster.QuantityConsumed, ddd);
-					wFoodIngredientFatty = NutritionService.BLogic.FoodIngredientFattyManager.GetItem(wFoodIngredientFatty, rOneItemMenuMeterialMaster.QuantityConsumed, ddd);
-					wFoodIngredientCar = NutritionService.BLogic.FoodIngredientCarManager.GetItem(wFoodIngredientCar, rOneItemMenuMeterialMaster.QuantityConsumed, ddd);
+					wFoodIngredientTomato = NutritionService.BLogic.FoodIngredientTomatoManager.GetItem(wFoodIngredientTomato, rOneItemMenuMeterialMaster.QuantityConsumed, retuCalc);
+					wFoodIngredientAmino = NutritionService.BLogic.FoodIngredientAminoManager.GetItem(wFoodIngredientAmino, rOneItemMenuMeterialMaster.QuantityConsumed, retuCalc);
+					wFoodIngredientFatty = NutritionService.BLogic.FoodIngredientFattyManager.GetItem(wFoodIngredientFatty, rOneItemMenuMeterialMaster.QuantityConsumed, retuCalc);
+					wFoodIngredientCar = NutritionService.BLogic.FoodIngredientCarManager.GetItem(wFoodIngredientCar, rOneItemMenuMeterialMaster.QuantityConsumed, retuCalc);
 
 					// Adds into the caller's totals and never resets them, so the caller must pass
 					// zeroed objects.
