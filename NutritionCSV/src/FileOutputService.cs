@@ -194,12 +194,12 @@ namespace NutritionCSV
             const enum_ColumDefineType I = enum_ColumDefineType.eInt32;
             const enum_ColumDefineType D = enum_ColumDefineType.eDouble;
 
-            if (MenuKind == 1)
+            if (MenuKind == (int)enum_MenuKind.OneDay)
             {
                 AddMenuColumns(columns, "一日", wSetDay);
                 if (!isKondate) AddSeibunColumns(columns, "一日", wSetDay);
             }
-            if (MenuKind == 1 || MenuKind == 2)
+            if (MenuKind == (int)enum_MenuKind.OneDay || MenuKind == (int)enum_MenuKind.OneMeal)
             {
                 AddMenuColumns(columns, "一食", wSetMeal);
                 if (!isKondate) AddSeibunColumns(columns, "一食", wSetMeal);
@@ -225,8 +225,8 @@ namespace NutritionCSV
                 AddColumn(columns, "小分類", I, wSetItem, 0);
                 AddColumn(columns, "キーワード", S, wSetItem, 0);
                 AddColumn(columns, "一品人数", I, wSetItem, 0);
-                if (MenuKind == 1 || MenuKind == 2) AddColumn(columns, "一食人数", I, wSetItem, 0);
-                if (MenuKind == 1) AddColumn(columns, "一日人数", I, wSetItem, 0);
+                if (MenuKind == (int)enum_MenuKind.OneDay || MenuKind == (int)enum_MenuKind.OneMeal) AddColumn(columns, "一食人数", I, wSetItem, 0);
+                if (MenuKind == (int)enum_MenuKind.OneDay) AddColumn(columns, "一日人数", I, wSetItem, 0);
             }
             AddColumn(columns, "画像", S, wSetItem, 0);
             AddColumn(columns, "一品食品群目標", I, wSetItem, 107);

@@ -177,15 +177,15 @@ namespace NutritionCSV
                 // selected below, and the import stops with the no-data warning.
                 if (Key[1] == "一品献立名" || Key[1] == "一品年月日")
                 {
-                    Kinmu = 3;
+                    Kinmu = (int)enum_MenuKind.OneItem;
                 }
                 else if (Key[1] == "一食年月日")
                 {
-                    Kinmu = 2;
+                    Kinmu = (int)enum_MenuKind.OneMeal;
                 }
                 else if (Key[1] == "一日年月日")
                 {
-                    Kinmu = 1;
+                    Kinmu = (int)enum_MenuKind.OneDay;
                 }
                 List<CsvInport> ListMenu = null;
                 ListMenu = SetInportData(Value, Kinmu);
@@ -214,8 +214,8 @@ namespace NutritionCSV
                             // Day and meal menus match on date, kind and name (columns 1 to 3);
                             // item menus match on name only. DateTime.Parse throws on a date cell
                             // it cannot read.
-                            if ((Kinmu == 1 || Kinmu == 2) && (RecordData.MenuDate == DateTime.Parse(Value[i, 1]) && RecordData.Kind == Value[i, 2] && RecordData.MenuName == Value[i, 3])
-                                || (Kinmu == 3 && RecordData.MenuName == Value[i, 3]))
+                            if ((Kinmu == (int)enum_MenuKind.OneDay || Kinmu == (int)enum_MenuKind.OneMeal) && (RecordData.MenuDate == DateTime.Parse(Value[i, 1]) && RecordData.Kind == Value[i, 2] && RecordData.MenuName == Value[i, 3])
+                                || (Kinmu == (int)enum_MenuKind.OneItem && RecordData.MenuName == Value[i, 3]))
                             {
                                 DataStack[selectedRowCount] = i;
                                 selectedRowCount = selectedRowCount + 1;
@@ -315,22 +315,22 @@ namespace NutritionCSV
             OutputSettingKondate Kondate2 = new OutputSettingKondate();
             OutputSettingKondate Kondate3 = new OutputSettingKondate();
             OutputSettingKondate Kondate4 = new OutputSettingKondate();
-            Kondate1.pr_MenuKind = 1;
-            Kondate2.pr_MenuKind = 2;
-            Kondate3.pr_MenuKind = 3;
-            Kondate4.pr_MenuKind = 4;
+            Kondate1.pr_MenuKind = (int)enum_MenuKind.OneDay;
+            Kondate2.pr_MenuKind = (int)enum_MenuKind.OneMeal;
+            Kondate3.pr_MenuKind = (int)enum_MenuKind.OneItem;
+            Kondate4.pr_MenuKind = (int)enum_MenuKind.OneFood;
             #region 献立種別の設定
             if (Key[1] == "一品献立名" || Key[1] == "一品年月日")
             {
-                MenuKind = 3;
+                MenuKind = (int)enum_MenuKind.OneItem;
             }
             else if (Key[1] == "一食年月日")
             {
-                MenuKind = 2;
+                MenuKind = (int)enum_MenuKind.OneMeal;
             }
             else if (Key[1] == "一日年月日")
             {
-                MenuKind = 1;
+                MenuKind = (int)enum_MenuKind.OneDay;
             }
 
             Kondate1.Init_CheckBox();
@@ -467,11 +467,11 @@ namespace NutritionCSV
                     break;
                 }
             }
-            if (MenuKind == 3)
+            if (MenuKind == (int)enum_MenuKind.OneItem)
             {
                 KINMUKYOYU = "一品食種";
             }
-            else if (MenuKind == 1)
+            else if (MenuKind == (int)enum_MenuKind.OneDay)
             {
                 KINMUKYOYU = "一日食種";
             }
@@ -552,7 +552,7 @@ namespace NutritionCSV
             Kind = Value[rRow, DayKindIdx];
             MenuName = Value[rRow, i1];
             MenuName1 = Value[rRow, i7];
-            if (MenuKind == 1)
+            if (MenuKind == (int)enum_MenuKind.OneDay)
             {
                 oneday.OneDayMenuID = -1;
                 oneday.MenuDate = Convert.ToDateTime(Value[rRow, i4]);
@@ -761,7 +761,7 @@ namespace NutritionCSV
                 if (foodkind == null)
                 {
                     foodkind = new FoodKindMaster();
-                    if (MenuKind == 1)
+                    if (MenuKind == (int)enum_MenuKind.OneDay)
                     {
                         foodkind.FoodKindName = Value[rRow, DayKindIdx];
                     }
@@ -1339,23 +1339,23 @@ namespace NutritionCSV
                 switch (btn.Text)
                 {
                     case "一品献立出力":
-                        Kinmukind = 3;
+                        Kinmukind = (int)enum_MenuKind.OneItem;
                         break;
                     case "一食献立出力":
-                        Kinmukind = 2;
+                        Kinmukind = (int)enum_MenuKind.OneMeal;
                         break;
                     case "一日献立出力":
-                        Kinmukind = 1;
+                        Kinmukind = (int)enum_MenuKind.OneDay;
                         break;
                 }
                 OutputSettingKondate Kondate1 = new OutputSettingKondate();
                 OutputSettingKondate Kondate2 = new OutputSettingKondate();
                 OutputSettingKondate Kondate3 = new OutputSettingKondate();
                 OutputSettingKondate Kondate4 = new OutputSettingKondate();
-                Kondate1.pr_MenuKind = 1;
-                Kondate2.pr_MenuKind = 2;
-                Kondate3.pr_MenuKind = 3;
-                Kondate4.pr_MenuKind = 4;
+                Kondate1.pr_MenuKind = (int)enum_MenuKind.OneDay;
+                Kondate2.pr_MenuKind = (int)enum_MenuKind.OneMeal;
+                Kondate3.pr_MenuKind = (int)enum_MenuKind.OneItem;
+                Kondate4.pr_MenuKind = (int)enum_MenuKind.OneFood;
                 // Settings for a menu file are loaded with Init_CheckBox(true) and those for a
                 // nutrient file with false. The column array is then built from them for the
                 // chosen menu kind.
@@ -1619,13 +1619,13 @@ namespace NutritionCSV
                 switch (btn.Text)
                 {
                     case "一品献立出力":
-                        Kondate.pr_MenuKind = 3;
+                        Kondate.pr_MenuKind = (int)enum_MenuKind.OneItem;
                         break;
                     case "一食献立出力":
-                        Kondate.pr_MenuKind = 2;
+                        Kondate.pr_MenuKind = (int)enum_MenuKind.OneMeal;
                         break;
                     case "一日献立出力":
-                        Kondate.pr_MenuKind = 1;
+                        Kondate.pr_MenuKind = (int)enum_MenuKind.OneDay;
                         break;
                 }
                 Kondate.Init_CheckBox(true);
@@ -1774,22 +1774,22 @@ namespace NutritionCSV
             {
                 case "一日成分出力項目設定":
                     OutputSettingKondate Kondate1 = new OutputSettingKondate();
-                    Kondate1.pr_MenuKind = 1;
+                    Kondate1.pr_MenuKind = (int)enum_MenuKind.OneDay;
                     Kondate1.ShowDialog();
                     break;
                 case "一食成分出力項目設定":
                     OutputSettingKondate Kondate2 = new OutputSettingKondate();
-                    Kondate2.pr_MenuKind = 2;
+                    Kondate2.pr_MenuKind = (int)enum_MenuKind.OneMeal;
                     Kondate2.ShowDialog();
                     break;
                 case "一品成分出力項目設定":
                     OutputSettingKondate Kondate3 = new OutputSettingKondate();
-                    Kondate3.pr_MenuKind = 3;
+                    Kondate3.pr_MenuKind = (int)enum_MenuKind.OneItem;
                     Kondate3.ShowDialog();
                     break;
                 case "食品成分出力項目設定":
                     OutputSettingKondate Kondate4 = new OutputSettingKondate();
-                    Kondate4.pr_MenuKind = 4;
+                    Kondate4.pr_MenuKind = (int)enum_MenuKind.OneFood;
                     Kondate4.ShowDialog();
                     break;
             }
