@@ -582,7 +582,7 @@ namespace MeisterControls.UserControls
                 search.ProductCode = txtProductCode.Text;
                 search.ProductName = txtProductName.Text;
                 // When no group is chosen, 0 is sent as the group.
-                search.ProductGroup = (int?)cmbProductGroup.SelectedValue ?? (int)0;
+                search.ProductGroup = (int?)cmbProductGroup.SelectedValue ?? 0;
 
                 productMasterList = ProductMasterManager.GetProductMasterList(search);
             }

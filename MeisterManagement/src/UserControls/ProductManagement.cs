@@ -376,9 +376,9 @@ namespace MeisterManagement.UserControls
             {
                 switch (data.ProductType)
                 {
-                    case (int)ProductTypes.Product:           //製造マスタ単体
-                    case (int)ProductTypes.ProductCocktail:
-                    case (int)ProductTypes.ProductAssort:
+                    case ProductTypes.Product:           //製造マスタ単体
+                    case ProductTypes.ProductCocktail:
+                    case ProductTypes.ProductAssort:
                         ProductMaster prod = ProductMasterManager.GetProductMasterData(data.DataId);
                         SetProductData(prod);
 
@@ -398,8 +398,8 @@ namespace MeisterManagement.UserControls
 
                         break;
 
-                    case (int)ProductTypes.Foods:  //単品
-                    case (int)ProductTypes.Addtive:
+                    case ProductTypes.Foods:  //単品
+                    case ProductTypes.Addtive:
                         break;
                 }
                 // The unconditional break leaves the loop after the first entry, so only the first
@@ -422,16 +422,16 @@ namespace MeisterManagement.UserControls
             {
                 switch (data.ProductType)
                 {
-                    case (int)ProductTypes.Product:    //商品追加
-                    case (int)ProductTypes.ProductCocktail:
-                    case (int)ProductTypes.ProductAssort:
+                    case ProductTypes.Product:    //商品追加
+                    case ProductTypes.ProductCocktail:
+                    case ProductTypes.ProductAssort:
                         // Added products are appended by product id only; the food id is 0 and the
                         // number is empty.
                         AppendProductData(true, 0, 0, data.ProductType, data.DataId, 0, "", 0, data.SumWeight, RowStates.Linked);
                         break;
 
-                    case (int)ProductTypes.Foods:  //食品
-                    case (int)ProductTypes.Addtive:
+                    case ProductTypes.Foods:  //食品
+                    case ProductTypes.Addtive:
                         // Added foods and additives carry the food id and number; the child
                         // product id is 0.
                         AppendProductData(true, 0, 0, data.ProductType, 0, data.DataId, data.DataNumber, 0, data.SumWeight, RowStates.Linked);
@@ -457,9 +457,9 @@ namespace MeisterManagement.UserControls
 
             switch (childProductType)
             {
-                case (int)ProductTypes.Product://商品系
-                case (int)ProductTypes.ProductCocktail:
-                case (int)ProductTypes.ProductAssort:
+                case ProductTypes.Product://商品系
+                case ProductTypes.ProductCocktail:
+                case ProductTypes.ProductAssort:
                     ProductMaster product = ProductMasterManager.GetProductMasterData(childProductId);
                     dataRow["ChildProductType"] = product.ProductType;
 
@@ -467,7 +467,7 @@ namespace MeisterManagement.UserControls
                     // Every detail weight of the fetched master is multiplied in memory before its
                     // children are added. For example, a 50 g detail with SumWeith 2 becomes 100
                     // g. The row is then typed as Clone and marked "・".
-                    if (childProductType == (int)ProductTypes.ProductCocktail && SumWeith != 0 && SumWeith != 1)
+                    if (childProductType == ProductTypes.ProductCocktail && SumWeith != 0 && SumWeith != 1)
                     {//カクテル商品で重量変換してた本来表示
                         // This changes the ProductMaster object returned by GetProductMasterData.
                         // That same object is later stored in "ProductChild", so the row carries
@@ -475,7 +475,7 @@ namespace MeisterManagement.UserControls
                         for(int i = 0;i<product.ObjProductDetail.Count;i++)
                         product.ObjProductDetail[i].Weight = product.ObjProductDetail[i].Weight * SumWeith;
                         dataRow["Allergy"] = "・";
-                        dataRow["ChildProductType"] = (int)ProductTypes.Clone;
+                        dataRow["ChildProductType"] = ProductTypes.Clone;
                     } else
                     {
                         dataRow["Allergy"] = "";
@@ -510,7 +510,7 @@ namespace MeisterManagement.UserControls
                     // This uses the same test as the scaling above. AnbunKbn is true exactly when
                     // the weights were scaled here; otherwise the row takes its values from its
                     // parent.
-                    if (childProductType == (int)ProductTypes.ProductCocktail && SumWeith != 0 && SumWeith != 1)
+                    if (childProductType == ProductTypes.ProductCocktail && SumWeith != 0 && SumWeith != 1)
                     {//カクテル商品で重量変換してたら小分け処理
                         dataRow["AnbunKbn"] = true;
                     }
@@ -545,18 +545,18 @@ namespace MeisterManagement.UserControls
                     {
                         switch (pd.ChildProductType)
                         {
-                            case (int)ProductTypes.Product:
-                            case (int)ProductTypes.ProductCocktail:
-                            case (int)ProductTypes.ProductAssort:
+                            case ProductTypes.Product:
+                            case ProductTypes.ProductCocktail:
+                            case ProductTypes.ProductAssort:
                                 AppendProductData(false, pd.ProductId, pd.DetailNo, pd.ChildProductType, pd.ChildProductId, pd.FoodId, pd.FoodNumber, nodeLevel + 1, SumWeith, RowStates.Unchanged);
                                 break;
 
-                            case (int)ProductTypes.Clone:
+                            case ProductTypes.Clone:
                                 AppendProductData(false, pd.ProductId, pd.DetailNo, pd.ChildProductType, pd.ChildProductId, pd.FoodId, pd.FoodNumber, nodeLevel + 1, SumWeith, RowStates.Unchanged);
                                 break;
 
-                            case (int)ProductTypes.Foods:
-                            case (int)ProductTypes.Addtive:
+                            case ProductTypes.Foods:
+                            case ProductTypes.Addtive:
                                 AppendProductData(false, pd.ProductId, pd.DetailNo, pd.ChildProductType, pd.ChildProductId, pd.FoodId, pd.FoodNumber, nodeLevel + 1, SumWeith, RowStates.Unchanged);
                                 break;
                         }
@@ -577,12 +577,12 @@ namespace MeisterManagement.UserControls
 
                 // A Clone row is always split (AnbunKbn true) and always marked "・". Its reference
                 // and per-weight objects start empty, and its own details are not expanded.
-                case (int)ProductTypes.Clone:
+                case ProductTypes.Clone:
                     ProductMaster cln = ProductMasterManager.GetProductMasterData(childProductId);
 
                     dataRow["RowState"] = rowState;
                     dataRow["ProductId"] = productId;
-                    dataRow["ChildProductType"] = (int)ProductTypes.Clone;
+                    dataRow["ChildProductType"] = ProductTypes.Clone;
                     dataRow["ChildProductId"] = cln.ProductId;
                     dataRow["FoodId"] = 0;
                     dataRow["FoodNumber"] = cln.ProductCode;
@@ -633,8 +633,8 @@ namespace MeisterManagement.UserControls
                     dataRow["PerWeightCar"] = new FoodIngredientCar();
                     break;
 
-                case (int)ProductTypes.Foods:
-                case (int)ProductTypes.Addtive:
+                case ProductTypes.Foods:
+                case ProductTypes.Addtive:
                     // The detail is looked up by productId and detailNo. Rows added from the
                     // selection dialog pass 0 for both, so the result depends on what
                     // GetProductDetailData returns for that pair.
@@ -655,7 +655,7 @@ namespace MeisterManagement.UserControls
                     dataRow["RowState"] = rowState;
                     dataRow["ProductId"] = productId;
                     dataRow["ChildProductType"] = food.ProductType;
-                    dataRow["ChildProductId"] = (int)0;
+                    dataRow["ChildProductId"] = 0;
                     dataRow["FoodId"] = food.FoodId;
                     dataRow["FoodNumber"] = food.FoodNumber;
                     dataRow["FoodName"] = food.FoodName;
@@ -693,7 +693,7 @@ namespace MeisterManagement.UserControls
                     GcNumber weight = GetEditorControlWeight();
                     dataRow["ControlWeight"] = weight;
 
-                    if (childProductType == (int)ProductTypes.Addtive)
+                    if (childProductType == ProductTypes.Addtive)
                     {//添加物は使用基準を作る
                         GcComboBox comboUsage = GetEditorControlUsage();
                         comboUsage.Items.Clear();

@@ -831,7 +831,7 @@ namespace MeisterManagement.UserControls
                         printDetailList.Add(item);
                         iOya = printDetailList.Count;
                         AnbunOyaList.Clear();
-                        FoodIngredientTomatoManager.CalculateByWeight(item.FoodTomato, (double)productDetail.Weight);
+                        FoodIngredientTomatoManager.CalculateByWeight(item.FoodTomato, productDetail.Weight);
                         iContinueAnbun = level;
                         // Ingredients that follow are indented one step deeper than the group row
                         // until the group is closed.
@@ -856,7 +856,7 @@ namespace MeisterManagement.UserControls
                         // Cost is prorated by weight used. For example, a food costing 500 per
                         // 1000 of weight and used at 200 gives 500 / 1000 × 200 = 100. A food with
                         // zero weight gets cost 0 instead of dividing by zero.
-                        printDetail.Cost = AltaLor.Classes.MathService.IsZero(food.Weight) ? 0 : ((double)food.Cost / (double)food.Weight * (double)productDetail.Weight);
+                        printDetail.Cost = AltaLor.Classes.MathService.IsZero(food.Weight) ? 0 : (food.Cost / food.Weight * productDetail.Weight);
                         printDetail.CompoundingRate = 0;
                         printDetail.FoodAllergy = new HashSet<string>();
                         printDetail.FoodOrigin = new HashSet<string>();
@@ -864,7 +864,7 @@ namespace MeisterManagement.UserControls
                         // The nutrition values are taken into a new object, which is then scaled
                         // by the weight used, and that scaled object is what gets summed.
                         printDetail.FoodTomato = new FoodIngredientTomato(food.FoodTomato);
-                        FoodIngredientTomatoManager.CalculateByWeight(printDetail.FoodTomato, (double)productDetail.Weight);
+                        FoodIngredientTomatoManager.CalculateByWeight(printDetail.FoodTomato, productDetail.Weight);
                         printDetailList.Add(printDetail);
                         // Every ingredient counts toward this product's totals, whether or not it
                         // also feeds a group row.
@@ -926,7 +926,7 @@ namespace MeisterManagement.UserControls
                 {
                     if (AltaLor.Classes.MathService.IsZero(itemData.Weight) == false) 
                     {
-                        data.CompoundingRate = (double)data.Weight / (double)itemData.Weight * 100;
+                        data.CompoundingRate = data.Weight / itemData.Weight * 100;
                     }
                 }
             }
