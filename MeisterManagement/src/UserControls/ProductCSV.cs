@@ -716,9 +716,9 @@ namespace MeisterManagement.UserControls
                         {
                             switch (childProductType)
                             {
-                                case 1:
-                                case 2:
-                                case 3:
+                                case ProductTypes.Seihin:
+                                case ProductTypes.Hanseihin:
+                                case ProductTypes.Shikomihin:
                                     /* 製品,半製品,仕込み品*/
                                     // 関連のある会社情報を先に登録する
                                     for (int iFlexControlRowIndex = rowIndex + 1; iFlexControlRowIndex < FlexControl.Rows.Count; iFlexControlRowIndex++)
@@ -759,10 +759,10 @@ namespace MeisterManagement.UserControls
                                     // 製品マスタ
                                     newProductId[productLevel] = RegistProductMaster(listImportState, FlexControl.Rows[rowIndex]);
                                     break;
-                                case 8:
+                                case ProductTypes.Genzairyo:
                                     /* 食品*/
                                     break;
-                                case 9:
+                                case ProductTypes.Tenkabutsu:
                                     /* 添加物 なし*/
                                     break;
                             }
@@ -772,9 +772,9 @@ namespace MeisterManagement.UserControls
                             int productId = 0;
                             switch (childProductType)
                             {
-                                case 1:
-                                case 2:
-                                case 3:
+                                case ProductTypes.Seihin:
+                                case ProductTypes.Hanseihin:
+                                case ProductTypes.Shikomihin:
                                     /* 製品,半製品,仕込み品*/
                                     // 関連のある会社情報を先に登録する
                                     for (int iFlexControlRowIndex = rowIndex + 1; iFlexControlRowIndex < FlexControl.Rows.Count; iFlexControlRowIndex++)
@@ -816,8 +816,8 @@ namespace MeisterManagement.UserControls
                                     // 製品明細マスタ
                                     RegistProductDetail(ImportStateEnum.Insert, FlexControl.Rows[rowIndex - 1]);
                                     break;
-                                case 8:
-                                case 9:
+                                case ProductTypes.Genzairyo:
+                                case ProductTypes.Tenkabutsu:
                                     /* 食品、添加物*/
                                     // 食品マスタ
                                     productId = RegistFoodMaster(listImportState, FlexControl.Rows[rowIndex], childProductType);
@@ -1088,15 +1088,15 @@ namespace MeisterManagement.UserControls
 
                         switch (Convert.ToInt32(row[ColumnIndexProductMaster.ProductType]))
                         {
-                            case 1:
+                            case ProductTypes.Seihin:
                                 // 製品
                                 driprow.Style = flexFoodList.Styles[StyleNames.Seihin];
                                 break;
-                            case 2:
+                            case ProductTypes.Hanseihin:
                                 // 半製品
                                 driprow.Style = flexFoodList.Styles[StyleNames.Hanseihin];
                                 break;
-                            case 3:
+                            case ProductTypes.Shikomihin:
                                 // 仕込品
                                 driprow.Style = flexFoodList.Styles[StyleNames.Shikomihin];
                                 break;
@@ -1136,11 +1136,11 @@ namespace MeisterManagement.UserControls
 
                         switch (Convert.ToInt32(currentProductType))
                         {
-                            case 8:
+                            case ProductTypes.Genzairyo:
                                 // 食品（原材料）
                                 driprow.Style = flexFoodList.Styles[StyleNames.Genzairyo];
                                 break;
-                            case 9:
+                            case ProductTypes.Tenkabutsu:
                                 // 添加物
                                 driprow.Style = flexFoodList.Styles[StyleNames.Tenkabutsu];
                                 break;
@@ -1230,13 +1230,13 @@ namespace MeisterManagement.UserControls
 
                 switch (productDetail.ChildProductType)
                 {
-                    case 1:
-                    case 2:
-                    case 3:
+                    case ProductTypes.Seihin:
+                    case ProductTypes.Hanseihin:
+                    case ProductTypes.Shikomihin:
                         GetPrintDetailList(productDetail.ChildProductId, level + 1);
                         break;
-                    case 8:
-                    case 9:
+                    case ProductTypes.Genzairyo:
+                    case ProductTypes.Tenkabutsu:
                         // The food is fetched by type, id and number as stored on the detail.
                         FoodIngredient foodIngredient = FoodIngredientManager.GetFoodIngredientData(productDetail.ChildProductType, productDetail.FoodId, productDetail.FoodNumber);
 

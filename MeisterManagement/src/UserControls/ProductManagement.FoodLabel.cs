@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using GrapeCity.Win.Editors;
 using C1.Win.C1FlexGrid;
 using AltaLor;
+using AltaLor.Enums;
 using MeisterControls.UserControls;
 
 namespace MeisterManagement.UserControls
@@ -298,7 +299,7 @@ namespace MeisterManagement.UserControls
                 // is listed only at ProductLevel 0. Nothing is listed when AssKbn is false.
                 switch ((int)row["ChildProductType"])
                 {
-                    case 2:
+                    case ProductTypes.Hanseihin:
                         if (AssKbn == false) break;
                         intPos = 0;
                         intPos = ResultLb.IndexOf(strName);
@@ -307,7 +308,7 @@ namespace MeisterManagement.UserControls
                             ResultLb.Add(strName);
                         }
                         break;
-                    case 3:
+                    case ProductTypes.Shikomihin:
                         intLevel = (int)row["ProductLevel"];
                         if (AssKbn == false || intLevel > 0) break;
                         intPos = 0;
@@ -317,7 +318,7 @@ namespace MeisterManagement.UserControls
                             ResultLb.Add(strName);
                         }
                         break;
-                    case 8://原材料
+                    case ProductTypes.Genzairyo://原材料
                         // Rows with the same name, GMO note included, add up their weights, e.g.
                         // 30 and 20 of 豚肉 give one 豚肉 entry of 50.
                         if (strName.Length > 0)
@@ -332,7 +333,7 @@ namespace MeisterManagement.UserControls
                             }
                         }
                         break;
-                    case 9://添加物
+                    case ProductTypes.Tenkabutsu://添加物
                         // An empty usage name means Both, so the additive name is used unchanged.
                         string strUsageDisp = Convert.ToString(row["UsageName"]);
                         UsageDispTypes enumDispType = UsageDispTypes.Both;
@@ -459,7 +460,7 @@ namespace MeisterManagement.UserControls
 
                 switch ((int)row["ChildProductType"])
                 {
-                    case 8:
+                    case ProductTypes.Genzairyo:
                         foreach (FoodIngredientAllergy allergyData in foodAllergys)
                         {
                             if (allergyData.DispIngredient.Length > 0)
@@ -471,7 +472,7 @@ namespace MeisterManagement.UserControls
                             }
                         }
                         break;
-                    case 9:
+                    case ProductTypes.Tenkabutsu:
                         foreach (FoodIngredientAllergy allergyData in foodAllergys)
                         {
                             if (allergyData.DispAdditive.Length > 0)

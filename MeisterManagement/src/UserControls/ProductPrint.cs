@@ -11,6 +11,7 @@ using C1.Win.C1FlexGrid;
 using C1.C1Excel;
 
 using AltaLor;
+using AltaLor.Enums;
 using Extention = MeisterManagement.Forms.Extention;
 
 namespace MeisterManagement.UserControls
@@ -786,9 +787,9 @@ namespace MeisterManagement.UserControls
             {
                 switch (productDetail.ChildProductType)
                 {
-                    case 1:
-                    case 2:
-                    case 3:
+                    case ProductTypes.Seihin:
+                    case ProductTypes.Hanseihin:
+                    case ProductTypes.Shikomihin:
                         // A child product ends any open group, so it is indented as a sibling of
                         // the group row rather than inside it.
                         if (iContinueAnbun > -1)
@@ -806,7 +807,7 @@ namespace MeisterManagement.UserControls
                         itemData.FoodOrigin.UnionWith(Item.FoodOrigin);
                         itemData.FoodAdditive.UnionWith(Item.FoodAdditive);
                         break;
-                    case 4:
+                    case ProductTypes.AnbunOya:
                         if (iContinueAnbun > -1)
                         {
                             level = iContinueAnbun;
@@ -837,8 +838,8 @@ namespace MeisterManagement.UserControls
                         // until the group is closed.
                         level++;
                         break;
-                    case 8:
-                    case 9:
+                    case ProductTypes.Genzairyo:
+                    case ProductTypes.Tenkabutsu:
                         FoodIngredient food = FoodIngredientManager.GetFoodIngredientData(productDetail.ChildProductType, productDetail.FoodId, productDetail.FoodNumber);
                         PrintDetail printDetail = new PrintDetail();
                         // An ingredient with AnbunOya 0 closes the open group. One with AnbunOya >
