@@ -16,9 +16,9 @@ namespace AltaLor
             // caller's open connection survives.
             bool alreadyconnected = DBService.GetConnection();
 
-            using (var obj = new FoodAdditiveUsageDL())
+            using (var dataQuery = new FoodAdditiveUsageDL())
             {
-                count = obj.Insert(foodAdditiveUsageData);
+                count = dataQuery.Insert(foodAdditiveUsageData);
             }
 
             if (alreadyconnected)
@@ -38,9 +38,9 @@ namespace AltaLor
             int count = 0;
             bool alreadyconnected = DBService.GetConnection();
 
-            using (var obj = new FoodAdditiveUsageDL())
+            using (var dataQuery = new FoodAdditiveUsageDL())
             {
-                count = obj.Delete(foodId);
+                count = dataQuery.Delete(foodId);
             }
 
             if (alreadyconnected)
@@ -56,9 +56,9 @@ namespace AltaLor
             List<FoodAdditiveUsage> rows;
             bool alreadyconnected = DBService.GetConnection();
 
-            using (var obj = new FoodAdditiveUsageDL())
+            using (var dataQuery = new FoodAdditiveUsageDL())
             {
-                rows = obj.GetFoodAdditiveUsageList(foodId);
+                rows = dataQuery.GetFoodAdditiveUsageList(foodId);
             }
 
             if (alreadyconnected)

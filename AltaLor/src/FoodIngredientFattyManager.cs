@@ -16,9 +16,9 @@ namespace AltaLor
             // false it is left open for whoever holds it.
             bool alreadyconnected = DBService.GetConnection();
 
-            using (var obj = new FoodIngredientFattyDL())
+            using (var dataQuery = new FoodIngredientFattyDL())
             {
-                result = obj.Exists(productType, foodId);
+                result = dataQuery.Exists(productType, foodId);
             }
 
             if (alreadyconnected)
@@ -33,18 +33,18 @@ namespace AltaLor
         {
             bool alreadyconnected = DBService.GetConnection();
 
-            using (var obj = new FoodIngredientFattyDL())
+            using (var dataQuery = new FoodIngredientFattyDL())
             {
                 // The choice between update and insert is made per food ID within the given
                 // product type. Calling this twice with the same key updates instead of
                 // duplicating.
-                if (obj.Exists(productType, foodIngredientFatty.FoodId))
+                if (dataQuery.Exists(productType, foodIngredientFatty.FoodId))
                 {
-                    obj.Update(productType, foodIngredientFatty);
+                    dataQuery.Update(productType, foodIngredientFatty);
                 }
                 else
                 {
-                    obj.Insert(productType, foodIngredientFatty);
+                    dataQuery.Insert(productType, foodIngredientFatty);
                 }
             }
 
@@ -59,9 +59,9 @@ namespace AltaLor
             int count = 0;
             bool alreadyconnected = DBService.GetConnection();
 
-            using (var obj = new FoodIngredientFattyDL())
+            using (var dataQuery = new FoodIngredientFattyDL())
             {
-                count = obj.Insert(productType, foodIngredientFatty);
+                count = dataQuery.Insert(productType, foodIngredientFatty);
             }
 
             if (alreadyconnected)
@@ -77,9 +77,9 @@ namespace AltaLor
             int count = 0;
             bool alreadyconnected = DBService.GetConnection();
 
-            using (var obj = new FoodIngredientFattyDL())
+            using (var dataQuery = new FoodIngredientFattyDL())
             {
-                count = obj.Update(productType, foodIngredientFatty);
+                count = dataQuery.Update(productType, foodIngredientFatty);
             }
 
             if (alreadyconnected)
@@ -95,9 +95,9 @@ namespace AltaLor
             int count = 0;
             bool alreadyconnected = DBService.GetConnection();
 
-            using (var obj = new FoodIngredientFattyDL())
+            using (var dataQuery = new FoodIngredientFattyDL())
             {
-                count = obj.Delete(productType, foodId);
+                count = dataQuery.Delete(productType, foodId);
             }
 
             if (alreadyconnected)
@@ -114,9 +114,9 @@ namespace AltaLor
         /// </summary>
         public static void CalculateByWeight(FoodIngredientFatty foodIngredientFatty, double weight)
         {
-            using (var obj = new FoodIngredientFattyDL())
+            using (var dataQuery = new FoodIngredientFattyDL())
             {
-                obj.CalculateByWeight(foodIngredientFatty, weight);
+                dataQuery.CalculateByWeight(foodIngredientFatty, weight);
             }
         }
 
@@ -126,9 +126,9 @@ namespace AltaLor
         /// </summary>
         public static void Sum(FoodIngredientFatty foodIngredientFatty_1, FoodIngredientFatty foodIngredientFatty_2)
         {
-            using (var obj = new FoodIngredientFattyDL())
+            using (var dataQuery = new FoodIngredientFattyDL())
             {
-                obj.Sum(foodIngredientFatty_1, foodIngredientFatty_2);
+                dataQuery.Sum(foodIngredientFatty_1, foodIngredientFatty_2);
             }
         }
     }
