@@ -177,8 +177,8 @@ namespace MeisterManagement.UserControls
 			int i = 0;
 
 			string[] labelData = new string[30];
-			int colNum1 = 0;
-			int colNum2 = 0;
+			int maxColNum = 0;
+			int colNum = 0;
 
 			List<AllergyMaster> AllergyMasterList = AllergyMasterManager.GetAllergyMasterList();
 			int SelectNum = selectProduct1.GetSelectedData().Count;
@@ -204,20 +204,20 @@ namespace MeisterManagement.UserControls
 								if (dataProductMasterUnConvert != null)
 								{
 									val = (dataProductMasterUnConvert.GetValue(ResultData));
-									Back = LabelSch(val.ToString(), labelData, out colNum2);
+									Back = LabelSch(val.ToString(), labelData, out colNum);
 								}
 								break;
 						}
 
-						// colNum1 keeps the widest nutrition count over all products, so the
+						// maxColNum keeps the widest nutrition count over all products, so the
 						// column trimming below keeps every product's values.
-						if (colNum1 < colNum2)
+						if (maxColNum < colNum)
 						{
-							colNum1 = colNum2;
+							maxColNum = colNum;
 						}
 
 						//設定場所指定位置に結果出力
-						SetDataYoko(flex, field, BaseTop, DataTop, Back, labelData, colNum2);
+						SetDataYoko(flex, field, BaseTop, DataTop, Back, labelData, colNum);
 					}
 				}
 
@@ -226,9 +226,9 @@ namespace MeisterManagement.UserControls
 			}
 
 			//未使用となった列を削除
-			flex.Cols.RemoveRange(colNum1 + 9, 39 - colNum1 - 9);
-			// With colNum1 = 2 the grid ends at 12 columns: 9 fixed, 2 nutrition and one more.
-			flex.Cols.Count = colNum1 + 9 + 1;
+			flex.Cols.RemoveRange(maxColNum + 9, 39 - maxColNum - 9);
+			// With maxColNum = 2 the grid ends at 12 columns: 9 fixed, 2 nutrition and one more.
+			flex.Cols.Count = maxColNum + 9 + 1;
 
 			// Row 0 holds the nutrition headers, and each product's values sit one row below its
 			// block. For 3 products the count ends at 5.
@@ -270,24 +270,24 @@ namespace MeisterManagement.UserControls
 					{
 						if (Head[i] == "内 容 量：")
 						{
-							string test1 = SchBuff.Substring(0, TempSch);
+							string amountText = SchBuff.Substring(0, TempSch);
 							Back[Body[i]] = SchBuff.Substring(0, TempSch);
-							int test2 = 0;
+							int digitCount = 0;
 							bool KFlg = false;
 							// For "300g" the digit count is 3, giving Back[3] = "300" and Back[4]
 							// = "g". An amount made only of digits stays whole in Back[3].
-							foreach (char c in test1)
+							foreach (char c in amountText)
 							{
 								// 半角数字チェック
 								if ((c >= '0' && c <= '9') || c == ',' || c == '.')
-									test2 = test2 + 1;
+									digitCount = digitCount + 1;
 								else
 									KFlg = true;
 							}
 							if (KFlg == true)
 							{
-								Back[Body[i]] = test1.Substring(0,test2);
-								Back[Body[i]+1] = test1.Substring(test2);
+								Back[Body[i]] = amountText.Substring(0,digitCount);
+								Back[Body[i]+1] = amountText.Substring(digitCount);
 								
 							}
 							// The +2 steps past the "\r\n" itself.
