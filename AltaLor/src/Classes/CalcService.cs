@@ -24,9 +24,7 @@ namespace AltaLor.Classes
             // 5 * 200 / 100 = 10.
             double weightRec = WeightCalc(Weight, Scrappage, WeightChange, ScrappageRetu, WeightChangeRetu);
 
-            double min = Seibun * weightRec / 100;
-
-            return min;
+            return Seibun * weightRec / 100;
 
         }
 
@@ -107,8 +105,7 @@ namespace AltaLor.Classes
 
             // Loss 10 % and change 120 % give 0.9 * 1.2 = 1.08; with both flags off the result is
             // 1.
-            double ret = scrappageRec * weightChangeRec;
-            return ret;
+            return scrappageRec * weightChangeRec;
 
         }
 

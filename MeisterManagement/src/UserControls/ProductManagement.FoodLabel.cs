@@ -852,8 +852,7 @@ namespace MeisterManagement.UserControls
             }
 
             // An empty item list gives an empty string.
-            string result = String.Join(Environment.NewLine, lstStr);
-            return result;
+            return String.Join(Environment.NewLine, lstStr);
         }
 
         /// <summary>
