@@ -66,24 +66,24 @@ namespace MeisterManagement.UserControls
 		{
 			DataRow dr;
 			double allWhite = Convert.ToDouble(numAllWhite.Value);
-			double w = 0;
-			double c = 0;
-			double r = 0;
+			double totalWeight = 0;
+			double totalCost = 0;
+			double totalRate = 0;
 			for (int i = flexFoodList.Rows.Fixed; i < flexFoodList.Rows.Count; i++) {
-				object cht = flexFoodList.GetData(i,"ChildProductType");
-				if (cht == null) continue;
-				int pl = 0;
+				object childProductType = flexFoodList.GetData(i,"ChildProductType");
+				if (childProductType == null) continue;
+				int productLevel = 0;
 				if (flexFoodList.GetData(i, "ProductLevel") != null){
-					pl = (int)flexFoodList.GetData(i, "ProductLevel");
+					productLevel = (int)flexFoodList.GetData(i, "ProductLevel");
 				}
 				// Only top-level rows are counted; rows with a ProductLevel above zero are
 				// skipped, and a missing level counts as zero.
-				if (pl > 0) continue;
+				if (productLevel > 0) continue;
 
 				double weight = 0;
 				double cost = 0;
 				double rate = 0;
-				switch ((ProductType)cht) {
+				switch ((ProductType)childProductType) {
 					case ProductType.FoodIngredient:
 					case ProductType.FoodAdditive:
 						weight = 0;
@@ -93,9 +93,9 @@ namespace MeisterManagement.UserControls
 						// rate, e.g. 30 of a total of 200 gives 15.
 						rate = (allWhite == 0) ? 0 : weight / allWhite * 100;
 						flexFoodList.SetData(i, "CompoundingRate", rate);
-						w += weight;
-						r += rate;
-						c += cost;
+						totalWeight += weight;
+						totalRate += rate;
+						totalCost += cost;
 						break;
 					case ProductType.MaterialListReceipe:
 					case ProductType.MaterialListHalfProduct:
@@ -113,15 +113,15 @@ namespace MeisterManagement.UserControls
 						flexFoodList.SetData(i, "Weight", weight);
 						cost = (baseWeight == 0) ? 0 : baseCost * weight / baseWeight;
 						flexFoodList.SetData(i, "Cost", cost);
-						w += weight;
-						r += rate;
-						c += cost;
+						totalWeight += weight;
+						totalRate += rate;
+						totalCost += cost;
 						break;
 				}
 			}
-			flexFoodTotal.SetData(0, "Weight", w);
-			flexFoodTotal.SetData(0, "Cost", c);
-			flexFoodTotal.SetData(0, "CompoundingRate", r);
+			flexFoodTotal.SetData(0, "Weight", totalWeight);
+			flexFoodTotal.SetData(0, "Cost", totalCost);
+			flexFoodTotal.SetData(0, "CompoundingRate", totalRate);
 		}
 
 		private void numAllWhite_Leave(object sender, EventArgs e)
