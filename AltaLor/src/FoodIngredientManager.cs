@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using AltaLor.Enums;
 
 namespace AltaLor
 {
@@ -254,7 +255,7 @@ namespace AltaLor
 
 
             // 添加物情報
-            if (productType == 9)
+            if (productType == ProductTypes.Tenkabutsu)
             {
                 using (var fAUDl = new FoodAdditiveUsageDL())
                 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GrapeCity.Win.Editors;
 using AltaLor.Classes;
 using AltaLor.Forms;
+using AltaLor.Enums;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Reflection;
@@ -403,7 +404,7 @@ namespace AltaLor
                 if (type == 1)
                 {
                     //製品タイトル行
-                    if (record.ChildProductType == 4 && record.ProductLevel == 0)
+                    if (record.ChildProductType == ProductTypes.AnbunOya && record.ProductLevel == 0)
                     {
                         detailTitleCheck = true;
                     }
@@ -891,7 +892,7 @@ namespace AltaLor
             // Type 3 joins the detail rows to total their weights. Because the join is INNER, a
             // type-3 product with no detail rows in the current group does not appear in the list
             // at all.
-            if (searchCondition.ProductType == 3)
+            if (searchCondition.ProductType == ProductTypes.Shikomihin)
             {
                 query += "     , SUM(ProductDetail.Weight) AS SumWeight";
                 query += "  FROM ProductMaster  INNER JOIN ProductDetail ON ProductMaster.ProductId = ProductDetail.ProductId";
@@ -902,7 +903,7 @@ namespace AltaLor
             }
             query += " WHERE ProductMaster.ProductType = @ProductType";
             query += " AND ProductMaster.groupcode = @GroupCode";
-            if (searchCondition.ProductType == 3)
+            if (searchCondition.ProductType == ProductTypes.Shikomihin)
             {
                 query += " AND ProductDetail.groupcode = @GroupCode";
             }
@@ -934,7 +935,7 @@ namespace AltaLor
                 query += "    OR ProductMaster.ProductKana LIKE @ProductName3";
                 query += "       )";
             }
-            if (searchCondition.ProductType == 3)
+            if (searchCondition.ProductType == ProductTypes.Shikomihin)
             {
                 // The GROUP BY names every non-aggregate column in the SELECT, which the SUM
                 // requires. Any column added to the SELECT for type 3 must also be added here.
@@ -955,7 +956,7 @@ namespace AltaLor
                     // present or both absent.
                     sc.Parameters.AddWithValue("@ProductType", searchCondition.ProductType);
                     sc.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
-                    if (searchCondition.ProductType == 3)
+                    if (searchCondition.ProductType == ProductTypes.Shikomihin)
                     {
                         // This is the value for the second @GroupCode placeholder, the one on
                         // ProductDetail.groupcode. OleDb binds by position, so it must come right

@@ -14,6 +14,7 @@ using C1.C1Excel;
 
 using AltaLor;
 using AltaLor.Classes;
+using AltaLor.Enums;
 using MeisterControls;
 
 namespace MeisterManagement.UserControls {
@@ -409,7 +410,7 @@ namespace MeisterManagement.UserControls {
                         }
                         break;
                     case "UsageName":
-                        if ((int)childProductType == 9) {
+                        if ((int)childProductType == ProductTypes.Tenkabutsu) {
                             // Type 9 rows bring their own usage editor control, stored in the data
                             // row, which is swapped in as the cell editor.
                             DataRow row = ProductDataTable.Rows[e.Row - flex.Rows.Fixed];
