@@ -567,19 +567,19 @@ namespace MeisterManagement.Forms
             {
                 // Any non-zero border style is drawn as a one-pixel black line. Thickness, dash
                 // and colour from Excel are ignored.
-                if ((int)style.BorderLeft != 0)
+                if (style.BorderLeft != XLLineStyleEnum.None)
                 {
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, e.Bounds.Left, e.Bounds.Top, e.Bounds.Left, e.Bounds.Bottom);
                 }
-                if ((int)style.BorderRight != 0)
+                if (style.BorderRight != XLLineStyleEnum.None)
                 {
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, e.Bounds.Right, e.Bounds.Top, e.Bounds.Right, e.Bounds.Bottom);
                 }
-                if ((int)style.BorderTop != 0)
+                if (style.BorderTop != XLLineStyleEnum.None)
                 {
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, e.Bounds.Left, e.Bounds.Top, e.Bounds.Right, e.Bounds.Top);
                 }
-                if ((int)style.BorderBottom != 0)
+                if (style.BorderBottom != XLLineStyleEnum.None)
                 {
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, e.Bounds.Left, e.Bounds.Bottom, e.Bounds.Right, e.Bounds.Bottom);
                 }
