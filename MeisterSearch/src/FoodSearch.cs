@@ -452,13 +452,13 @@ namespace MeisterSearch
             // FoodNumber. Any other code leaves without a pick.
             switch (productType)
             {
-                case 1:     // 製品
-                case 2:     // 半製品
-                case 3:     // 仕込品
+                case ProductTypes.Seihin:     // 製品
+                case ProductTypes.Hanseihin:     // 半製品
+                case ProductTypes.Shikomihin:     // 仕込品
                     sumWeight = (double)row[ColumnNameFood.SumWeight];
                     break;
-                case 8:     // 食品
-                case 9:     // 添加物
+                case ProductTypes.Genzairyo:     // 食品
+                case ProductTypes.Tenkabutsu:     // 添加物
                     foodNumber = (string)row[ColumnNameFood.FoodNumber];
                     break;
                 default:

@@ -190,7 +190,7 @@ namespace MeisterControls.Classes
 
             switch (productType)
             {
-                case 8:
+                case ProductTypes.Genzairyo:
                     foodGroupMasterList =
                         from foodGroupMasterData in FoodGroupMasterList
                         where (foodGroupMasterData.MajorGroupId == 1
@@ -198,7 +198,7 @@ namespace MeisterControls.Classes
                         select foodGroupMasterData;
                     break;
 
-                case 9:
+                case ProductTypes.Tenkabutsu:
                     foodGroupMasterList =
                         from foodGroupMasterData in FoodGroupMasterList
                         where foodGroupMasterData.MajorGroupId == 3

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GrapeCity.Win.Buttons;
 using AltaLor;
+using AltaLor.Enums;
 
 namespace MeisterControls.UserControls {
     public partial class IngradientGrids : UserControl {
@@ -103,15 +104,15 @@ namespace MeisterControls.UserControls {
         public void SetProductType(int productType) {
             Color pickColor				= Configure.BackColor.Seihin;
             switch (productType) {
-            case 1:
+            case ProductTypes.Seihin:
                 chkShowAll	.Text		= "製品全体";
                 pickColor				= Configure.BackColor.Seihin;
                 break;
-            case 2:
+            case ProductTypes.Hanseihin:
                 chkShowAll	.Text		= "半製品全体";
                 pickColor				= Configure.BackColor.Hanseihin;
                 break;
-            case 3:
+            case ProductTypes.Shikomihin:
                 chkShowAll	.Text		= "仕込品全体";
                 pickColor				= Configure.BackColor.Shikomihin;
                 break;

@@ -721,13 +721,13 @@ namespace MeisterControls.UserControls
 
                     switch (Product.ProductType)
                     {
-                        case 1:
+                        case ProductTypes.Seihin:
                             Product.ProductTypeName = "製品";
                             break;
-                        case 2:
+                        case ProductTypes.Hanseihin:
                             Product.ProductTypeName = "半製品";
                             break;
-                        case 3:
+                        case ProductTypes.Shikomihin:
                             Product.ProductTypeName = "仕込品";
                             break;
                     }
