@@ -1619,23 +1619,23 @@ namespace MeisterManagement.UserControls
                 string productTypeName = "";
                 switch (childProductType)
                 {
-                    case 1:
+                    case ProductTypes.Seihin:
                         // 製品
                         productTypeName = "製品";
                         break;
-                    case 2:
+                    case ProductTypes.Hanseihin:
                         // 半製品
                         productTypeName = "半製品";
                        break;
-                    case 3:
+                    case ProductTypes.Shikomihin:
                         // 仕込品
                         productTypeName = "仕込品";
                         break;
-                    case 8:
+                    case ProductTypes.Genzairyo:
                         // 食品
                         productTypeName = "食品";
                         break;
-                    case 9:
+                    case ProductTypes.Tenkabutsu:
                         // 添加物
                         productTypeName = "添加物";
                         break;
@@ -1644,9 +1644,9 @@ namespace MeisterManagement.UserControls
                 bool flagError = false;
                 switch (childProductType)
                 {
-                    case 1:
-                    case 2:
-                    case 3:
+                    case ProductTypes.Seihin:
+                    case ProductTypes.Hanseihin:
+                    case ProductTypes.Shikomihin:
                         /* 製品,半製品,仕込み品*/
                         string foodNumber = Convert.ToString(flex.GetData(iFlexFoodListRowIndex, ColumnNameFood.FoodNumber));
                         // Convert.ToString turns a null cell into an empty string, so a missing
@@ -1668,8 +1668,8 @@ namespace MeisterManagement.UserControls
                             flex.SetData(iFlexFoodListRowIndex, ColumnNameFood.ImportState, ImportStateEnum.Insert);
                         }
                         break;
-                    case 8:
-                    case 9:
+                    case ProductTypes.Genzairyo:
+                    case ProductTypes.Tenkabutsu:
                         /* 食品、添加物*/
                         string foodNumberF = Convert.ToString(flex.GetData(iFlexFoodListRowIndex, ColumnNameFood.FoodNumber));
                         if (foodNumberF.Equals(""))

@@ -350,7 +350,7 @@ namespace MeisterManagement.UserControls {
                 CurFoodFatty = (FoodIngredientFatty)row["PerWeightFatty"];
                 CurFoodCar = (FoodIngredientCar)row["PerWeightCar"];
             } else {
-                childProductType = 0;
+                childProductType = ProductTypes.None;
                 CurFoodName = "";
                 CurFoodTomato = new FoodIngredientTomato();
                 CurFoodAmino = new FoodIngredientAmino();
@@ -362,8 +362,8 @@ namespace MeisterManagement.UserControls {
                     break;
                 // Rows of type 8 and 9 are the directly entered ones, so editing starts at once
                 // when the cursor lands on them.
-                case 8:
-                case 9:
+                case ProductTypes.Genzairyo:
+                case ProductTypes.Tenkabutsu:
                     flex.StartEditing();
                     break;
             }
@@ -397,8 +397,8 @@ namespace MeisterManagement.UserControls {
                             e.Cancel = true;
                         } else {
                             switch ((int)childProductType) {
-                                case 8:
-                                case 9:
+                                case ProductTypes.Genzairyo:
+                                case ProductTypes.Tenkabutsu:
                                     if (parentType != 0) {
                                         e.Cancel = true;
                                     }
@@ -422,8 +422,8 @@ namespace MeisterManagement.UserControls {
                     case "CompoundingRate":
                         if (chkCompoundingRate.Checked) {
                             switch ((int)childProductType) {
-                                case 8:
-                                case 9:
+                                case ProductTypes.Genzairyo:
+                                case ProductTypes.Tenkabutsu:
                                     if (parentType != 0) {
                                         e.Cancel = true;
                                     }
