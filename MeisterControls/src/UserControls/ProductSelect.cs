@@ -174,17 +174,17 @@ namespace MeisterControls.UserControls
                 {
                     case "radioSeihin":
                         SearchTypeSelected = SearchTypes.Product;
-                        ProductType = 1;
+                        ProductType = ProductTypes.Seihin;
                         ProductTypeName = "製品";
                         break;
                     case "radioHanseihin":
                         SearchTypeSelected = SearchTypes.SemiProduct;
-                        ProductType = 2;
+                        ProductType = ProductTypes.Hanseihin;
                         ProductTypeName = "半製品";
                         break;
                     case "radioShikomihin":
                         SearchTypeSelected = SearchTypes.Prepare;
-                        ProductType = 3;
+                        ProductType = ProductTypes.Shikomihin;
                         ProductTypeName = "仕込品";
                         break;
                 }

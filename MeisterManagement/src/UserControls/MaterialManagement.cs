@@ -238,19 +238,19 @@ namespace MeisterManagement.UserControls
                         // Fresh and processed foods share product type 8, and additives use 9.
                         // SearchFoodIngredientData and SearchFoodIngredientList map the food type
                         // the same way and must stay in step.
-                        SelectedProductType = 8;
+                        SelectedProductType = ProductTypes.Genzairyo;
                         SelectedFoodType = FoodTypes.生鮮食品;
                         SelectedFoodTypeName = "生鮮食品";
                         break;
 
                     case "radioKakou":
-                        SelectedProductType = 8;
+                        SelectedProductType = ProductTypes.Genzairyo;
                         SelectedFoodType = FoodTypes.加工食品;
                         SelectedFoodTypeName = "加工食品";
                         break;
 
                     case "radioTenka":
-                        SelectedProductType = 9;
+                        SelectedProductType = ProductTypes.Tenkabutsu;
                         SelectedFoodType = FoodTypes.添加物;
                         SelectedFoodTypeName = "添加物";
                         break;
@@ -984,17 +984,17 @@ namespace MeisterManagement.UserControls
                 switch (SelectedFoodType)
                 {
                     case FoodTypes.生鮮食品:
-                        s.ProductType = 8;
+                        s.ProductType = ProductTypes.Genzairyo;
                         // Fresh and processed foods are told apart by MajorGroup 1 or 2. Additives
                         // get no major group filter.
                         s.MajorGroup = 1;
                         break;
                     case FoodTypes.加工食品:
-                        s.ProductType = 8;
+                        s.ProductType = ProductTypes.Genzairyo;
                         s.MajorGroup = 2;
                         break;
                     case FoodTypes.添加物:
-                        s.ProductType = 9;
+                        s.ProductType = ProductTypes.Tenkabutsu;
                         break;
                 }
                 s.FoodNumber = txtSearchFoodNumber.Text;
