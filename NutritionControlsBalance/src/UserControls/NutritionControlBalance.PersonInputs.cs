@@ -464,7 +464,7 @@ namespace NutritionControlsBalance.UserControls
             c1FlexGrid1.SetData(11, 5, RoundOff(Target_VitaminB1,2));
             c1FlexGrid1.SetData(12, 5, RoundOff(Target_VitaminB2,2));
             c1FlexGrid1.SetData(13, 5, RoundOff(Target_Niacin,1));
-            c1FlexGrid1.SetData(GENCNT, 5, RoundOff(Target_VitaminB6,2));
+            c1FlexGrid1.SetData(14, 5, RoundOff(Target_VitaminB6,2));
             c1FlexGrid1.SetData(15, 5, RoundOff(Target_FolicAcid,1));
             c1FlexGrid1.SetData(16, 5, RoundOff(Target_VitaminB12,1));
             c1FlexGrid1.SetData(17, 5, RoundOff(Target_Biotin,1));

@@ -28,9 +28,9 @@ namespace NutritionControlsBalance.UserControls
             mokuVitaminB1 = (c1FlexGrid1.GetData(11, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(11, 5).ToString()));
             mokuVitaminB2 = (c1FlexGrid1.GetData(12, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(12, 5).ToString()));
             mokuNiacin = (c1FlexGrid1.GetData(13, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(13, 5).ToString()));
-            // GENCNT and ROWNUM index the vitamin B6 and potassium rows. setTargetYakusoku writes
-            // them with the same constants, so the read and the write stay paired.
-            mokuVitaminB6 = (c1FlexGrid1.GetData(GENCNT, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(GENCNT, 5).ToString()));
+            // Row 14 holds vitamin B6 and row ROWNUM, the last, potassium. setTargetYakusoku writes
+            // them at the same rows, so the read and the write stay paired.
+            mokuVitaminB6 = (c1FlexGrid1.GetData(14, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(14, 5).ToString()));
             mokuFolicAcid = (c1FlexGrid1.GetData(15, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(15, 5).ToString()));
             mokuVitaminB12 = (c1FlexGrid1.GetData(16, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(16, 5).ToString()));
             mokuBiotin = (c1FlexGrid1.GetData(17, 5) == null ? 0 : NMService.ConvertToDouble(c1FlexGrid1.GetData(17, 5).ToString()));
@@ -81,7 +81,7 @@ namespace NutritionControlsBalance.UserControls
                 c1FlexGrid1.SetData(11, 5, RoundOff(mokuVitaminB1, 2));
                 c1FlexGrid1.SetData(12, 5, RoundOff(mokuVitaminB2, 2));
                 c1FlexGrid1.SetData(13, 5, RoundOff(mokuNiacin, 1));
-                c1FlexGrid1.SetData(GENCNT, 5, RoundOff(mokuVitaminB6, 2));
+                c1FlexGrid1.SetData(14, 5, RoundOff(mokuVitaminB6, 2));
                 c1FlexGrid1.SetData(15, 5, RoundOff(mokuFolicAcid, 1));
                 c1FlexGrid1.SetData(16, 5, RoundOff(mokuVitaminB12, 1));
                 c1FlexGrid1.SetData(17, 5, RoundOff(mokuBiotin, 1));
