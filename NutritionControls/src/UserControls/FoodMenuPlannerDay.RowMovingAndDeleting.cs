@@ -195,7 +195,7 @@ namespace NutritionControls.UserControls
 
                 for (int i = 0; i < ds.Tables[TimeID].Rows.Count; i++)
                 {
-                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[i]["OneItemMenuMasterID"]) == Convert.ToInt32(ds.Tables[0].Rows[(int)topIndex]["OneItemMenuMasterID"]))
+                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[i]["OneItemMenuMasterID"]) == Convert.ToInt32(ds.Tables[0].Rows[topIndex]["OneItemMenuMasterID"]))
                     {
                         toIndex = i;
                         break;
@@ -227,7 +227,7 @@ namespace NutritionControls.UserControls
                 // dish. That row marks the end of the block being moved.
                 for (int i = toIndex; i < ds.Tables[TimeID].Rows.Count; i++)
                 {
-                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[i]["OneItemMenuMasterID"]) != Convert.ToInt32(ds.Tables[0].Rows[(int)topIndex]["OneItemMenuMasterID"]))
+                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[i]["OneItemMenuMasterID"]) != Convert.ToInt32(ds.Tables[0].Rows[topIndex]["OneItemMenuMasterID"]))
                     {
                         fromToIndex = i;
                         break;
@@ -238,7 +238,7 @@ namespace NutritionControls.UserControls
             {
                 for (int i = 0; i < ds.Tables[TimeID].Rows.Count; i++)
                 {
-                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[i]["OneItemMenuMasterID"]) == Convert.ToInt32(ds.Tables[0].Rows[(int)bottomIndex]["OneItemMenuMasterID"]))
+                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[i]["OneItemMenuMasterID"]) == Convert.ToInt32(ds.Tables[0].Rows[bottomIndex]["OneItemMenuMasterID"]))
                     {
                         fromToIndex = i;
                         break;
@@ -249,11 +249,11 @@ namespace NutritionControls.UserControls
             if (moveType == 4)
             {
                 //行移動ー＞下に移動
-                for (int i = (int)toIndex; i < fromToIndex; i++)
+                for (int i = toIndex; i < fromToIndex; i++)
                 {
                     // Each pass removes the row at toIndex, so the next row of the block slides
                     // into toIndex. The loop stops as soon as that slot holds another dish.
-                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[toIndex]["OneItemMenuMasterID"]) != Convert.ToInt32(ds.Tables[0].Rows[(int)topIndex]["OneItemMenuMasterID"]))
+                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[toIndex]["OneItemMenuMasterID"]) != Convert.ToInt32(ds.Tables[0].Rows[topIndex]["OneItemMenuMasterID"]))
                     {
                         break;
                     }
@@ -261,23 +261,23 @@ namespace NutritionControls.UserControls
                     // from its table cannot simply be re-added at another position.
                     DataRow newRow = ds.Tables[TimeID].NewRow();
                     newRow.ItemArray = ds.Tables[TimeID].Rows[toIndex].ItemArray;
-                    ds.Tables[TimeID].Rows.RemoveAt((int)toIndex);
-                    ds.Tables[TimeID].Rows.InsertAt(newRow, (int)toIndexMemo);
+                    ds.Tables[TimeID].Rows.RemoveAt(toIndex);
+                    ds.Tables[TimeID].Rows.InsertAt(newRow, toIndexMemo);
                 }
             }
             else
             {
                 //行移動ー＞上に移動
-                for (int i = (int)fromToIndex; i < ds.Tables[TimeID].Rows.Count; i++)
+                for (int i = fromToIndex; i < ds.Tables[TimeID].Rows.Count; i++)
                 {
-                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[i]["OneItemMenuMasterID"]) != Convert.ToInt32(ds.Tables[0].Rows[(int)bottomIndex]["OneItemMenuMasterID"]))
+                    if (Convert.ToInt32(ds.Tables[TimeID].Rows[i]["OneItemMenuMasterID"]) != Convert.ToInt32(ds.Tables[0].Rows[bottomIndex]["OneItemMenuMasterID"]))
                     {
                         break;
                     }
                     DataRow newRow = ds.Tables[TimeID].NewRow();
                     newRow.ItemArray = ds.Tables[TimeID].Rows[i].ItemArray;
-                    ds.Tables[TimeID].Rows.RemoveAt((int)i);
-                    ds.Tables[TimeID].Rows.InsertAt(newRow, (int)toIndex);
+                    ds.Tables[TimeID].Rows.RemoveAt(i);
+                    ds.Tables[TimeID].Rows.InsertAt(newRow, toIndex);
                     // Each item is inserted after the one before it, so the block keeps its
                     // internal order.
                     toIndex++;

@@ -388,7 +388,7 @@ namespace NutritionControls.UserControls
 
             if (grdFoodList.Cols[grdFoodList.Col].Name == "QuantityConsumed")
             {
-                int key = (int)e.KeyChar;
+                int key = e.KeyChar;
                 // QuantityConsumed accepts digits 0 to 9 (codes 48 to 57), the decimal point (46)
                 // and backspace (8). A pasted value is not filtered here.
                 if (key < 48 || key > 57)

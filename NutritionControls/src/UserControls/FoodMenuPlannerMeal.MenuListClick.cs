@@ -94,7 +94,7 @@ namespace NutritionControls.UserControls
             //人数での補正
             if ( this.noOfPersons > 1 )
             {
-              q /= (double)this.noOfPersons;
+              q /= this.noOfPersons;
             }
 
             //重量補正値算出

@@ -449,10 +449,10 @@ namespace NutritionControlsBalance.UserControls
                 maskedTextBoxWeight.Text = Target_Weight.ToString();
                 maskedTextBoxTall.Text = Target_Height.ToString();
                 // The age is used directly as the index, so item n of comboBoxAge must be age n.
-                comboBoxAge.SelectedIndex = (int)Target_Age;
+                comboBoxAge.SelectedIndex = Target_Age;
                 // This is stored as a zero-based index. The SelectedIndexChanged handler adds one,
                 // so a stored 1 becomes Rousa 2.
-                comboBoxRousa.SelectedIndex = (int)Target_ElaborationKbn;
+                comboBoxRousa.SelectedIndex = Target_ElaborationKbn;
                 txtBmi.Text = "";
                 SetBmi((int)Target_Height, (int)Target_Weight);
                 
