@@ -198,8 +198,7 @@ namespace NutritionControls.UserControls
                             StandardUnit = dt.Rows[i]["StandardUnit"].ToString().Trim();
                         }
 
-                        int sid = StandardUnitManager.GetId(pGroupCode, StandardQty, StandardUnit);
-                        itm.StandardUnitID = sid;
+                        itm.StandardUnitID = StandardUnitManager.GetId(pGroupCode, StandardQty, StandardUnit);
                         // OrderNo is 1-based and counts only the rows that were kept, so skipped
                         // rows leave no gaps in the numbering.
                         itm.OrderNo = equipmentList.Count + 1;

@@ -400,8 +400,7 @@ namespace NutritionControls.UserControls
             }
             // Assigning the property its own value runs its setter again, so anything the setter
             // derives is refreshed after the deletion.
-            int MealItemAll = this.ScrapageRate;
-            this.ScrapageRate = MealItemAll;
+            this.ScrapageRate = this.ScrapageRate;
         }
         #endregion
 
@@ -471,8 +470,7 @@ namespace NutritionControls.UserControls
 
             ChangeMenu(timeId, grdMenuList.Row);
 
-            int MealItemAll = this.ScrapageRate;
-            this.ScrapageRate = MealItemAll;
+            this.ScrapageRate = this.ScrapageRate;
         }
 
         #endregion

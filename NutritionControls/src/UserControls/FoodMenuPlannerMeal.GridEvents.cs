@@ -429,9 +429,7 @@ namespace NutritionControls.UserControls
             ChangeMenu(grdMenuList.Row);
             // Assigning ScrapageRate its own value makes its setter run again, so values that
             // depend on it are recomputed after the menu has changed.
-            int tmp = 0;
-            tmp = ScrapageRate;
-            ScrapageRate = tmp;
+            ScrapageRate = ScrapageRate;
 
             // CheckRows runs after ChangeMenu so it sees the rebuilt menu rows.
             CheckRows();

@@ -555,19 +555,15 @@ namespace NutritionControls.UserControls
         /// </returns>
         /// <Date>2009/08/11</Date>
         public int CheckFunction() {
-            int ret = 0;
-
             // Row 1 empty (null or "") returns 1, before any check of the food rows.
             if (grdMenuList.GetData(1, "Name") == null) {
                 // 品名欄の先頭が◆の場合、ﾁｪｯｸ条件から除く
-                ret = 1;
-                return ret;
+                return 1;
             }
 
             if (grdMenuList.GetData(1, "Name").ToString() == "")// 先頭が◆の場合
             {
-                ret = 1;
-                return ret;
+                return 1;
             }
 
             for (int i = 1; i < grdFoodList.Rows.Count; i++) {
@@ -577,19 +573,17 @@ namespace NutritionControls.UserControls
                         // Returns 2 when the row after a dish header has no food number. The last
                         // row being a header makes i + 1 point past the grid.
                         if (grdFoodList.GetData(i + 1, grdNumber) == null) {
-                            ret = 2;
-                            return ret;
+                            return 2;
                         }
                         if (grdFoodList.GetData(i + 1, grdNumber).ToString() == "")// ◆の後に一行が空白の場合
                         {
-                            ret = 2;
-                            return ret;
+                            return 2;
                         }
                     }
                 }
             }
 
-            return ret;
+            return 0;
         }
 
         /// <summary>
