@@ -424,11 +424,11 @@ namespace NutritionManagement.Forms
             if (fbd.ShowDialog() == DialogResult.OK)
             {
 
-                string strP1 = "MeisterBackup_";
-                string strP2;
-                string strP3;
-                string strP4;
-                string strP5;
+                string backupPrefix = "MeisterBackup_";
+                string backupFolderName;
+                string backupPath;
+                string sourcePath;
+                string destinationPath;
                 DateTime Dt;
 
                 Dt = System.DateTime.Now;
@@ -436,12 +436,12 @@ namespace NutritionManagement.Forms
                 // The folder name carries the date only. A second backup on the same day to the
                 // same parent folder resolves to the same folder and triggers the overwrite
                 // question below.
-                strP2 = strP1 + Dt.ToString("yyyyMMdd");
+                backupFolderName = backupPrefix + Dt.ToString("yyyyMMdd");
 
-                strP3 = fbd.SelectedPath + "\\" + strP2;
-                strP4 = PathService.DataRoot();
+                backupPath = fbd.SelectedPath + "\\" + backupFolderName;
+                sourcePath = PathService.DataRoot();
 
-                if (Directory.Exists(strP3))
+                if (Directory.Exists(backupPath))
                 {
                     bool _Return;
 
@@ -466,56 +466,56 @@ namespace NutritionManagement.Forms
 
                 // From here on the database connection is closed, so the .mdb files below are
                 // copied while no connection holds them.
-                strP5 = strP3;
+                destinationPath = backupPath;
 
-                if (!Directory.Exists(strP5))
+                if (!Directory.Exists(destinationPath))
                 {
-                    Directory.CreateDirectory(strP5);
+                    Directory.CreateDirectory(destinationPath);
                     // A newly created backup folder takes the attributes of the data root. An
                     // existing folder keeps its own.
-                    File.SetAttributes(strP5, File.GetAttributes(strP4));
+                    File.SetAttributes(destinationPath, File.GetAttributes(sourcePath));
                 }
 
-                strP5 = strP3 + "\\" + "template90";
-                if (!Directory.Exists(strP5))
+                destinationPath = backupPath + "\\" + "template90";
+                if (!Directory.Exists(destinationPath))
                 {
-                    Directory.CreateDirectory(strP5);
-                    File.SetAttributes(strP5, File.GetAttributes(strP4 + "\\" + "template90"));
+                    Directory.CreateDirectory(destinationPath);
+                    File.SetAttributes(destinationPath, File.GetAttributes(sourcePath + "\\" + "template90"));
                 }
 
-                strP5 = strP3 + "\\" + "template90";
+                destinationPath = backupPath + "\\" + "template90";
 
                 // Template files are copied with overwrite on, except files whose path contains
                 // .exe or .dll.
-                CopyDirectory(strP4 + "\\" + "template90", strP5, true);
+                CopyDirectory(sourcePath + "\\" + "template90", destinationPath, true);
                 
 
-                strP5 = strP3 + "\\" + "Pictures";
-                if (!Directory.Exists(strP5))
+                destinationPath = backupPath + "\\" + "Pictures";
+                if (!Directory.Exists(destinationPath))
                 {
-                    Directory.CreateDirectory(strP5);
-                    File.SetAttributes(strP5, File.GetAttributes(strP4 + "\\" + "Pictures"));
+                    Directory.CreateDirectory(destinationPath);
+                    File.SetAttributes(destinationPath, File.GetAttributes(sourcePath + "\\" + "Pictures"));
                 }
 
                 // Only the USER subfolder of Pictures is copied; the other picture folders under
                 // the data root are not.
-                strP5 = strP3 + "\\" + "Pictures\\USER";
-                CopyDirectory(strP4 + "\\" + "Pictures\\USER", strP5, true);
+                destinationPath = backupPath + "\\" + "Pictures\\USER";
+                CopyDirectory(sourcePath + "\\" + "Pictures\\USER", destinationPath, true);
 
-                strP4 = strP4 + "\\" + "MeisterV90.mdb";
-                strP5 = strP3 + "\\" + "MeisterV90.mdb";
+                sourcePath = sourcePath + "\\" + "MeisterV90.mdb";
+                destinationPath = backupPath + "\\" + "MeisterV90.mdb";
 
                 // The main database must exist, because File.Copy throws when the source is
                 // missing. OrderWk.mdb below is copied only if present.
-                File.Copy(strP4, strP5, true);
+                File.Copy(sourcePath, destinationPath, true);
 
-                strP4 = PathService.DataRoot();
-                strP4 = strP4 + "\\" + "OrderWk.mdb";
-                strP5 = strP3 + "\\" + "OrderWk.mdb";
+                sourcePath = PathService.DataRoot();
+                sourcePath = sourcePath + "\\" + "OrderWk.mdb";
+                destinationPath = backupPath + "\\" + "OrderWk.mdb";
 
-                if(File.Exists(strP4) == true)
+                if(File.Exists(sourcePath) == true)
                 {
-                    File.Copy(strP4, strP5, true);
+                    File.Copy(sourcePath, destinationPath, true);
                 }
             
                 #endregion
