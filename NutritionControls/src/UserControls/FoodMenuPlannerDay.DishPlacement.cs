@@ -258,7 +258,7 @@ namespace NutritionControls.UserControls
                                         DT.Rows.InsertAt(blankRow, finalBlankRowIndex);
 
                                         int i = 0;
-                                        int flag = 0;
+                                        int matches = 0;
                                         // Looks for the spot in the meal's ingredient table to
                                         // hold two blank rows for the new placeholder. It stops at
                                         // an exact ID match (placeholders already exist) or at the
@@ -269,7 +269,7 @@ namespace NutritionControls.UserControls
                                         {
                                             if (Convert.ToInt32(blankRow["OneItemMenuMasterID"]) == Convert.ToInt32(itemDT.Rows[i]["OneItemMenuMasterID"]))
                                             {
-                                                flag++;
+                                                matches++;
                                                 break;
                                             }
                                             else if (Convert.ToInt32(blankRow["OneItemMenuMasterID"]) > Convert.ToInt32(itemDT.Rows[i]["OneItemMenuMasterID"]) && Convert.ToInt32(itemDT.Rows[i]["OneItemMenuMasterID"]) != itemSelectID)
@@ -277,7 +277,7 @@ namespace NutritionControls.UserControls
                                                 break;
                                             }
                                         }
-                                        if (flag == 0)
+                                        if (matches == 0)
                                         {
                                             // Two blank rows are inserted per empty menu slot. The
                                             // ingredient-filling scan below treats a blank row
@@ -340,12 +340,12 @@ namespace NutritionControls.UserControls
 
                                     DT.Rows.InsertAt(blankRow, finalBlankRowIndex);
                                     int i = 0;
-                                    int flag = 0;
+                                    int matches = 0;
                                     for (i = 0; i < itemDT.Rows.Count; i++)
                                     {
                                         if (Convert.ToInt32(blankRow["OneItemMenuMasterID"]) == Convert.ToInt32(itemDT.Rows[i]["OneItemMenuMasterID"]))
                                         {
-                                            flag++;
+                                            matches++;
                                             break;
                                         }
                                         else if (Convert.ToInt32(blankRow["OneItemMenuMasterID"]) > Convert.ToInt32(itemDT.Rows[i]["OneItemMenuMasterID"]) && Convert.ToInt32(itemDT.Rows[i]["OneItemMenuMasterID"]) != itemSelectID)
@@ -353,7 +353,7 @@ namespace NutritionControls.UserControls
                                             break;
                                         }
                                     }
-                                    if (flag == 0)
+                                    if (matches == 0)
                                     {
                                         for (int j = 0; j < 2; j++)
                                         {

@@ -299,16 +299,16 @@ namespace NutritionControls.UserControls
         #endregion
 
         #region 係数
-        /// <summary>その食事区分の全材料の使用量に Num を掛ける</summary>
-        private void KeisuCalc(double Num, int TimeID)
+        /// <summary>その食事区分の全材料の使用量に coefficient を掛ける</summary>
+        private void KeisuCalc(double coefficient, int TimeID)
         {
-            ScaleQuantities(Num, TimeID, -1, -1);
+            ScaleQuantities(coefficient, TimeID, -1, -1);
             KeisuMealTouroku(TimeID);
             AfterScaling(TimeID);
         }
 
-        /// <summary>材料一覧で選択中の料理の材料の使用量に Num を掛ける</summary>
-        private void ItemKeisuCalc(double Num, int TimeID)
+        /// <summary>材料一覧で選択中の料理の材料の使用量に coefficient を掛ける</summary>
+        private void ItemKeisuCalc(double coefficient, int TimeID)
         {
             int row = grdFoodList.Row;
             while (row > grdFoodList.Rows.Fixed && Convert.ToString(grdFoodList.GetData(row, "FoodNumber")) != FoodMenuPlannerDayService.ITEM_MENU_NAME_STAR)
@@ -324,14 +324,14 @@ namespace NutritionControls.UserControls
             {
                 itemName = itemName.Substring(1);
             }
-            ScaleQuantities(Num, TimeID, NMService.ConvertToInt(Convert.ToString(grdFoodList.GetData(row, "OneItemMenuMasterID"))),
+            ScaleQuantities(coefficient, TimeID, NMService.ConvertToInt(Convert.ToString(grdFoodList.GetData(row, "OneItemMenuMasterID"))),
                 NMService.ConvertToInt(Convert.ToString(grdFoodList.GetData(row, "EditStatus"))));
             KeisuItemTouroku(TimeID, itemName);
             AfterScaling(TimeID);
         }
 
         /// <summary>Multiplies the quantities of the meal's ingredient rows (of one dish when itemKey is not -1), rounded to 2 places.</summary>
-        private void ScaleQuantities(double num, int timeID, int itemKey, int editStatus)
+        private void ScaleQuantities(double coefficient, int timeID, int itemKey, int editStatus)
         {
             if (ds == null || timeID < 1 || timeID > 4)
             {
@@ -350,7 +350,7 @@ namespace NutritionControls.UserControls
                     continue;
                 }
                 double quantity = NMService.ConvertToDouble(Convert.ToString(dr["QuantityConsumed"]));
-                dr["QuantityConsumed"] = NMService.RoundValues(MathService.Round(quantity * num, 2).ToString());
+                dr["QuantityConsumed"] = NMService.RoundValues(MathService.Round(quantity * coefficient, 2).ToString());
             }
             ds.Tables[timeID].AcceptChanges();
         }

@@ -184,10 +184,10 @@ namespace NutritionControls.UserControls
         }
 
         /// <summary>
-        /// Scales the quantity in column 6 by Num on every data row whose column 3 is filled,
+        /// Scales the quantity in column 6 by coefficient on every data row whose column 3 is filled,
         /// rounding to 2 decimals; for example 125 × 0.3 gives 37.5. Row 0 is skipped.
         /// </summary>
-        private bool ItemKeisuCalc(double Num)
+        private bool ItemKeisuCalc(double coefficient)
         {
             var wCol = 3;
             var wRemarks = "　 　★";
@@ -202,7 +202,7 @@ namespace NutritionControls.UserControls
                     // Rows with a blank column 6 are skipped; a non-numeric value
                     // throws here and stops the loop part-way.
                     var wQty = Convert.ToDouble(grdFoodList.GetData(i, 6).ToString().Trim());
-                    wQty = MathService.Round(wQty * Num, 2);
+                    wQty = MathService.Round(wQty * coefficient, 2);
                     grdFoodList.SetData(i, 6, NMService.RoundValues(wQty.ToString()));
                     // The standard quantity and unit are cleared because they no longer match the
                     // scaled amount.

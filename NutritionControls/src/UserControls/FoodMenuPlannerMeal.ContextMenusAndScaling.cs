@@ -347,10 +347,10 @@ namespace NutritionControls.UserControls
         /// <summary>
         /// Keisus the calc.
         /// </summary>
-        /// <param name="Num">The num.</param>
+        /// <param name="coefficient">The coefficient.</param>
         /// <param name="TimeNo">The time no.</param>
         /// <returns>System.Boolean.</returns>
-        private bool KeisuCalc(double Num, int TimeNo)
+        private bool KeisuCalc(double coefficient, int TimeNo)
         {
             var result = false;
 
@@ -364,7 +364,7 @@ namespace NutritionControls.UserControls
 
                     // Rounded to two decimals before formatting. For example, 12.35 × 0.7 = 8.645,
                     // which becomes about 8.65.
-                    val = MathService.Round(val * Num, 2);
+                    val = MathService.Round(val * coefficient, 2);
                     this.grdFoodList.SetData(row, grdQuantity, NMService.RoundValues(val.ToString()));
                 }
             }
@@ -395,9 +395,9 @@ namespace NutritionControls.UserControls
         /// <summary>
         /// Itemkeisus the calc.
         /// </summary>
-        /// <param name="Num">The num.</param>
+        /// <param name="coefficient">The coefficient.</param>
         /// <returns>System.Boolean.</returns>
-        private bool ItemKeisuCalc(double Num)
+        private bool ItemKeisuCalc(double coefficient)
         {
             var result = false;
             int rows = 0;
@@ -456,7 +456,7 @@ namespace NutritionControls.UserControls
                     if (this.grdFoodList.GetData(row, grdNumber).ToString() != oneItemMenuNameStar){
                         var val = Convert.ToDouble(this.grdFoodList.GetData(row, 5).ToString().Trim());
 
-                        val = MathService.Round(val * Num, 2);
+                        val = MathService.Round(val * coefficient, 2);
                         this.grdFoodList.SetData(row, grdQuantity, NMService.RoundValues(val.ToString()));
                     }
 

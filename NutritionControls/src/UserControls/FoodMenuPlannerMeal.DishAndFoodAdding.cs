@@ -213,7 +213,7 @@ namespace NutritionControls.UserControls
                     if (lst != null)
                     {
 
-                        foreach (OneItemMenuMeterialMaster obj in lst)
+                        foreach (OneItemMenuMeterialMaster material in lst)
                         {
                                 // Each ingredient goes on the row under the previous one, and the
                                 // grid grows when the list runs past its end. Existing rows below
@@ -225,31 +225,31 @@ namespace NutritionControls.UserControls
 
                             }
                             grdFoodList.SetData(rowIndex, "ID", "0");
-                            grdFoodList.SetData(rowIndex, grdNumber, obj.FoodNumber);
+                            grdFoodList.SetData(rowIndex, grdNumber, material.FoodNumber);
                           
                             // The ◆ marker is added only for allergy ingredients when the allergy
                             // option is on. Otherwise the plain name is shown.
-                            if (obj.Allergy == 0)
+                            if (material.Allergy == 0)
                             {
-                                grdFoodList.SetData(rowIndex, grdName, obj.IngredientName);
+                                grdFoodList.SetData(rowIndex, grdName, material.IngredientName);
                             }
                             else if (OptionService.blOption[(int)OptionType.Allergy])
                             {
-                                grdFoodList.SetData(rowIndex, grdName, ("◆" + obj.IngredientName));
+                                grdFoodList.SetData(rowIndex, grdName, ("◆" + material.IngredientName));
                             }
                             else
                             {
-                                grdFoodList.SetData(rowIndex, grdName, obj.IngredientName);
+                                grdFoodList.SetData(rowIndex, grdName, material.IngredientName);
                             }
 
-                            grdFoodList.SetData(rowIndex, grdQuantity, obj.QuantityConsumed.ToString());
-                            grdFoodList.SetData(rowIndex, grdParethisis, obj.Parenthesis.ToString());
-                            grdFoodList.SetData(rowIndex, grdGroup, obj.GroupName.ToString());
+                            grdFoodList.SetData(rowIndex, grdQuantity, material.QuantityConsumed.ToString());
+                            grdFoodList.SetData(rowIndex, grdParethisis, material.Parenthesis.ToString());
+                            grdFoodList.SetData(rowIndex, grdGroup, material.GroupName.ToString());
 
                             // Column 1 of the unit detail fills grdstandardqty and column 0 fills
                             // grdstandardqty1. They are set only when the unit exists and
                             // standard-unit display is enabled.
-                            DataTable dt = StandardUnitManager.GetQtyDetails(GroupCode,obj.StandardUnitID);
+                            DataTable dt = StandardUnitManager.GetQtyDetails(GroupCode,material.StandardUnitID);
                             if (dt.Rows.Count > 0)
                             {
                                 if(NMService.isSunitDsp)

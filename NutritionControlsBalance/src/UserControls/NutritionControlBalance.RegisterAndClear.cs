@@ -110,7 +110,7 @@ namespace NutritionControlsBalance.UserControls
         public bool GetData(bool TblGet)
         {
             ControlBalanceData controlBalanceData = new ControlBalanceData();
-            bool flag = false;
+            bool loaded = false;
             int sex = this.radioButtonMale.Checked ? 1 : 2;
             int height = this.maskedTextBoxTall.Text.Length <= 0 ? 0 : int.Parse(this.maskedTextBoxTall.Text);
             int weight = this.maskedTextBoxWeight.Text.Length <= 0 ? 0 : int.Parse(this.maskedTextBoxWeight.Text);
@@ -177,7 +177,7 @@ namespace NutritionControlsBalance.UserControls
                 this.Target_Iodine = controlBalanceData.目標値34;
                 this.Target_Sodium = controlBalanceData.目標値35;
                 this.Target_Potassium = controlBalanceData.目標値36;
-                flag = true;
+                loaded = true;
             }
             else
             {
@@ -187,7 +187,7 @@ namespace NutritionControlsBalance.UserControls
                 this.OldWeight = weight;
                 this.OldElaborationKbn = elaborationKbn;
             }
-            return flag;
+            return loaded;
         }
 
         private void btnClear_Click(
