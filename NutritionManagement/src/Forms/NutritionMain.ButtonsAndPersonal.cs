@@ -35,7 +35,7 @@ namespace NutritionManagement.Forms
 
             switch (DispType)
             {
-                case 3:
+                case (int)ItemCategory.Item:
                     this.m_nSearch.SelectW = false;
                     this.m_nSearch.ItemMsg = false;
                     this.m_nSearch.SearchMenuType = SearchType.OneitemMenu;
@@ -138,7 +138,7 @@ namespace NutritionManagement.Forms
                     }
 
                     break;
-                case 2:
+                case (int)ItemCategory.Meal:
                     this.m_nSearch.SelectW = true;
                     this.m_nSearch.MealMsg = false;
                     this.m_nSearch.SearchMenuType = SearchType.MealMenu;
@@ -208,7 +208,7 @@ namespace NutritionManagement.Forms
                     }
 
                     break;
-                case 1:
+                case (int)ItemCategory.Day:
 
                     // A positive value means the guide is active. The guide is closed before the
                     // modal search opens, and its screen name, level and kind are handed to the
@@ -339,13 +339,13 @@ namespace NutritionManagement.Forms
             // nothing.
             switch (DispType)
             {
-                case 3:
+                case (int)ItemCategory.Item:
                     SaveItem(NutritionService.Classes.NMService.isGroupId);
                     break;
-                case 2:
+                case (int)ItemCategory.Meal:
                     SaveMeal(NutritionService.Classes.NMService.isGroupId);
                     break;
-                case 1:
+                case (int)ItemCategory.Day:
                     SaveDay(NutritionService.Classes.NMService.isGroupId);
                     break;
             }
@@ -638,7 +638,7 @@ namespace NutritionManagement.Forms
             {
                 switch (DispType)
                 {
-                    case 3:
+                    case (int)ItemCategory.Item:
                         List<OneItemMenuMeterialMaster> m_OneItem = foodMenuPlannerItem1.ReturnOneItemMenuMeterialMaster;
                         // Costing needs at least one dish row, at least three meal rows or at
                         // least four day rows. Fewer rows show the same info message.
@@ -656,7 +656,7 @@ namespace NutritionManagement.Forms
                         }
                         break;
 
-                    case 2:
+                    case (int)ItemCategory.Meal:
                         List<OneItemMenuMeterialMaster> m_OneMeal = foodMenuPlannerMeal1.ReturnOneItemMenuMeterialMaster;
 
                         if (m_OneMeal.Count >= 3)
@@ -672,7 +672,7 @@ namespace NutritionManagement.Forms
                             DisplayMessage.ShowDialogMessage(0, "I2007", MessageType.info);
                         }
                         break;
-                    case 1:
+                    case (int)ItemCategory.Day:
 
                         List<OneItemMenuMeterialMaster> m_OneDay = foodMenuPlannerDay1.ReturnOneItemMenuMeterialMaster;
 
@@ -1058,7 +1058,7 @@ namespace NutritionManagement.Forms
 
                     switch (this.DispType)
                     {
-                        case 3:
+                        case (int)ItemCategory.Item:
                             oList1 = foodMenuPlannerItem1.ReturnOneItemMenuMeterialMaster;
                             sMenuName = foodMenuPlannerItem1.MenuName;
                             if (sMenuName.Trim().Length == 0)
@@ -1066,7 +1066,7 @@ namespace NutritionManagement.Forms
                                 sMenuName = "一品献立(献立名未設定)";
                             }
                             break;
-                        case 2:
+                        case (int)ItemCategory.Meal:
                             oList1 = foodMenuPlannerMeal1.ReturnOneItemMenuMeterialMaster;
                             // Rows with a null or empty FoodNumber are removed in place. The index
                             // is stepped back after each removal so that the row which moves into
@@ -1095,7 +1095,7 @@ namespace NutritionManagement.Forms
                                 sMenuName = "一食献立(献立名未設定)";
                             }
                             break;
-                        case 1:
+                        case (int)ItemCategory.Day:
                             // Materials from time zones 1 to 4 of the day planner are gathered
                             // into one list for the allergy check.
                             for (int i = 1; i < 5; i++)
@@ -1152,7 +1152,7 @@ namespace NutritionManagement.Forms
                     }
                     break;
                 case "個人記録へ登録":
-                    if (this.DispType == 1)
+                    if (this.DispType == (int)ItemCategory.Day)
                     {
                         OneDayMenuData oOneDayMenu = new OneDayMenuData();
                         int ret = 0;

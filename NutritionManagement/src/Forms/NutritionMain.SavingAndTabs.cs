@@ -425,7 +425,7 @@ namespace NutritionManagement.Forms
                 {
                     // In the day view, the food list is set back to row 1, column 1 when leaving
                     // menu creation.
-                    case 1:
+                    case (int)ItemCategory.Day:
                         this.foodMenuPlannerDay1.grdFoodList.Row = 1;
                         this.foodMenuPlannerDay1.grdFoodList.Col = 1;
 
@@ -558,7 +558,7 @@ namespace NutritionManagement.Forms
                 this.ingradientGrids1.Category = ItemCategory.FOOD_PLANNER_ITEM;
                 // DispType 3 is the item view, 2 the meal view and 1 the day view. Clear and
                 // delete branch on this value.
-                this.DispType = 3;
+                this.DispType = (int)ItemCategory.Item;
 
                 // For the item view the load trigger used is the ingredient grid's. The first
                 // showing loads, and later ones only rerun ScrapageRate.
@@ -618,7 +618,7 @@ namespace NutritionManagement.Forms
             {
                 bool defDayEditFlg = this.DayEditFlg;
                 this.ingradientGrids1.Category = ItemCategory.FOOD_PLANNER_DAY;
-                this.DispType = 1;
+                this.DispType = (int)ItemCategory.Day;
 
                 if (this.foodMenuPlannerDay1.IsLoad == false)
                 {
@@ -675,7 +675,7 @@ namespace NutritionManagement.Forms
             {
                 bool defMealEditFlg = this.MealEditFlg;
                 this.ingradientGrids1.Category = ItemCategory.FOOD_PLANNER_MEAL;
-                this.DispType = 2;
+                this.DispType = (int)ItemCategory.Meal;
 
                 if (this.foodMenuPlannerMeal1.IsLoad == false)
                 {
@@ -705,19 +705,19 @@ namespace NutritionManagement.Forms
             // edit flag. An unmatched DispType clears only the ingredient grid.
             switch (this.DispType)
             {
-                case 3:
+                case (int)ItemCategory.Item:
                     //献立材料
                     this.foodMenuPlannerItem1.ItemMenuId = -1;
                     this.foodMenuPlannerItem1.IsLoad = true;
                     this.ItemEditFlg = false; //編集フラグを消す。
                     break;
-                case 2:
+                case (int)ItemCategory.Meal:
                     //一食献立
                     this.foodMenuPlannerMeal1.MealMenuMasterID = -1;
                     this.foodMenuPlannerMeal1.IsLoad = true;
                     this.MealEditFlg = false; //編集フラグを消す。
                     break;
-                case 1:
+                case (int)ItemCategory.Day:
                     //献立表
                     this.foodMenuPlannerDay1.OneDayMenuID = -1;
                     this.foodMenuPlannerDay1.IsLoad = true;
@@ -752,7 +752,7 @@ namespace NutritionManagement.Forms
             {
                 // Item and meal menus that are still referenced elsewhere are refused before any
                 // question is asked.
-                case 3:
+                case (int)ItemCategory.Item:
                     //データがあったら、削除できるない
                     if (OneItemMenuDataManager.GetCountWithItemMenuId(NMService.isGroupId, foodMenuPlannerItem1.ItemMenuId) > 0)
                     {
@@ -771,7 +771,7 @@ namespace NutritionManagement.Forms
                         DisplayMessage.ShowDialogMessage(0, "I2003", MessageType.Information);
                     }
                     break;
-                case 2:
+                case (int)ItemCategory.Meal:
                     if (OneMealMenuDataManager.SearchOneMealMenuDataWithMealMenuMasterID(NMService.isGroupId, foodMenuPlannerMeal1.MealMenuMasterID) > 0)
                     {
                         //当該献立が使われているため、削除できませんでした。
@@ -789,7 +789,7 @@ namespace NutritionManagement.Forms
                         DisplayMessage.ShowDialogMessage(0, "I2003", MessageType.Information);
                     }
                     break;
-                case 1:
+                case (int)ItemCategory.Day:
                     bool PerInf = OptionService.blOption[Convert.ToInt32(OptionType.personalInf)];
                     //報告メッセージ（注意）献立表が削除されます。
                     if (!DisplayMessage.ShowDialogMessage(0, "I3029", MessageType.Question)) { return; }

@@ -140,7 +140,7 @@ namespace NutritionManagement.Forms
             //料理搭載献立グリット編集禁止
             ingradientGrids1.IsEdit = false;
 
-            DispType = 3;
+            DispType = (int)ItemCategory.Item;
 
             //バージョン更新情報画面を表示する
             VerManager.Update(strRev);
