@@ -481,7 +481,7 @@ namespace NutritionControls.UserControls
 
         private void cboNoOfPersons_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cboNoOfPersons.Text.Length > 0)
                 {

@@ -532,7 +532,7 @@ namespace NutritionControlsBalance.UserControls
                     }
                   }
             }
-            else if (e.KeyChar != 8) //バックキー入力被許可
+            else if (e.KeyChar != (char)Keys.Back) //バックキー入力被許可
             {
                 int n;
                 n = e.KeyChar;
