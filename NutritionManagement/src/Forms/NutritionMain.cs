@@ -743,7 +743,7 @@ namespace NutritionManagement.Forms
                             OneGrid.FoodNumber = CheckRow["FoodNumber"].ToString();
                             OneGrid.IngredientName = CheckRow["FoodName"].ToString();
 
-                            char x = (char)32;
+                            char x = ' ';
                             if (CheckRow["QuantityConsumed"] != DBNull.Value)
                             {
                                 if (CheckRow["QuantityConsumed"].ToString().Replace('g', x).Trim().Length == 0)
