@@ -29,10 +29,10 @@ namespace NutritionControls.UserControls
                     grdFoodList.Col = 5;
                     // The earlier flag value is saved and restored so the caller's edit state is
                     // unchanged after the forced recalculation.
-                    bool tmp = wEditFlag;
+                    bool savedEditFlag = wEditFlag;
                     wEditFlag = true;
                     grdFoodList_AfterEdit(null, null);
-                    wEditFlag = tmp;
+                    wEditFlag = savedEditFlag;
                 }
             }
         }
@@ -51,10 +51,10 @@ namespace NutritionControls.UserControls
                     // null event, flag saved and restored.
                     grdFoodList.Row = 1;
                     grdFoodList.Col = 5;
-                    bool tmp = wEditFlag;
+                    bool savedEditFlag = wEditFlag;
                     wEditFlag = true;
                     grdFoodList_AfterEdit(null, null);
-                    wEditFlag = tmp;
+                    wEditFlag = savedEditFlag;
                 }
             }
         }

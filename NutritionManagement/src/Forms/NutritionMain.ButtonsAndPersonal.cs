@@ -443,12 +443,12 @@ namespace NutritionManagement.Forms
 
                 if (Directory.Exists(backupPath))
                 {
-                    bool _Return;
+                    bool overwrite;
 
                     // 上書きしますか？
-                    _Return = DisplayMessage.ShowDialogMessage(0, "C3029", MessageType.question);
+                    overwrite = DisplayMessage.ShowDialogMessage(0, "C3029", MessageType.question);
 
-                    if (!_Return)
+                    if (!overwrite)
                     {
                         // This is the only false return. It happens when an existing same-day
                         // folder is not to be overwritten, and it occurs before the connection is
