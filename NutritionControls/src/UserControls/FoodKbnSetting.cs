@@ -21,11 +21,11 @@ namespace NutritionControls.UserControls
                 return;
             }
 
-            int c = 0;
+            int nameCol = 0;
 
             // The meal-type row selected in grdFoodKindKbnMaster decides which name/ID column pair
             // of the settings grid receives the value.
-            c = GetColNo(grdFoodKindKbnMaster.Row);
+            nameCol = GetColNo(grdFoodKindKbnMaster.Row);
 
 
             // Row 0 is the fixed header, so filling starts at row 1.
@@ -41,10 +41,10 @@ namespace NutritionControls.UserControls
 
                 if (grdFoodKbnSetting.Rows[i].Selected == true)
                 {
-                    grdFoodKbnSetting.Rows[i][c] = cboUFoodKbn.Text;
+                    grdFoodKbnSetting.Rows[i][nameCol] = cboUFoodKbn.Text;
                     // The ID is looked up in the category list by the chosen name. No match
                     // stores 0.
-                    grdFoodKbnSetting.Rows[i][c - 1] = GetFoodKbnIdByName(cboUFoodKbn.Text);
+                    grdFoodKbnSetting.Rows[i][nameCol - 1] = GetFoodKbnIdByName(cboUFoodKbn.Text);
 
                     //給与区分Check
                     grdFoodKbnSetting.Rows[i]["Check"] = "1";

@@ -324,10 +324,10 @@ namespace NutritionControls.UserControls
                         		int id = NMService.ConvertToInt(row[2].ToString());
                         		for(int i=1;i<grdFoodList.Rows.Count;i++){
                         			if(grdFoodList.Rows[i]["Number"]!=null && grdFoodList.Rows[i]["Number"].ToString().Trim()=="★"){
-                        				int g = 0;
+                        				int headerId = 0;
                         				if(grdFoodList.Rows[i]["ID"]!=null){
-                        					g = NMService.ConvertToInt(grdFoodList.Rows[i]["ID"].ToString());
-                        					if(id==g){
+                        					headerId = NMService.ConvertToInt(grdFoodList.Rows[i]["ID"].ToString());
+                        					if(id==headerId){
                         						DisplayMessage.ShowDialogMessage(0, "I2046", MessageType.Information);
                         						this.wMenuEditFlag = false;
                         						row[4]=grdFoodList.Rows[i]["Name"].ToString();
