@@ -616,7 +616,7 @@ namespace NutritionControlsBalance.UserControls
         /// </summary>
         public double RoundOff(Double roundValue, int digits)
         {
-            Double scale = Math.Pow(10.0, (Double)digits);
+            Double scale = Math.Pow(10.0, digits);
             // Halves round toward positive infinity: 75.25 at 1 digit gives floor(752.5 + 0.5) /
             // 10 = 75.3, and -2.5 at 0 digits gives -2.
             return Math.Floor(roundValue * scale + 0.5) / scale;
