@@ -232,11 +232,11 @@ namespace NutritionControls.UserControls
                         OneItemMenuMeterialMaster modelMeterial = new OneItemMenuMeterialMaster();
                         // Skips empty rows, rows with a blank name, and the column-caption row
                         // that reads "食品No".
-                        if (row[3] != null && row[3].ToString() != "食品No" && row[4].ToString().Trim().Length > 0)
+                        if (row[grdNumber] != null && row[grdNumber].ToString() != "食品No" && row[grdName].ToString().Trim().Length > 0)
                         {
-                            if (row[3].ToString().Trim() == "★")
+                            if (row[grdNumber].ToString().Trim() == "★")
                             {
-                                if (row[4].ToString() == model.Name || row[4].ToString() == "◆" + model.Name)
+                                if (row[grdName].ToString() == model.Name || row[grdName].ToString() == "◆" + model.Name)
                                 {
                                     sflg = true;
                                 }
@@ -251,26 +251,26 @@ namespace NutritionControls.UserControls
                                 // OrderNo counts from 1 in grid order, so the saved material order
                                 // follows the on-screen order.
                                 modelMeterial.OrderNo = list.Count + 1;
-                                modelMeterial.FoodNumber = row[3].ToString();
-                                str = row[4].ToString();
+                                modelMeterial.FoodNumber = row[grdNumber].ToString();
+                                str = row[grdName].ToString();
 	                            if( str.Substring(0,1)== "◆"){
 	                            	kfalg = true;
 	                            }
                                 // The stored ingredient name goes through GetNameAllergy, while
                                 // the "◆" check above uses the raw cell text.
-                                modelMeterial.IngredientName = this.GetNameAllergy(row[4].ToString());
-                                if (row[5] != null)
+                                modelMeterial.IngredientName = this.GetNameAllergy(row[grdName].ToString());
+                                if (row[grdQuantity] != null)
                                 {
-                                    modelMeterial.QuantityConsumed = Convert.ToDouble(row[5].ToString());
+                                    modelMeterial.QuantityConsumed = Convert.ToDouble(row[grdQuantity].ToString());
 
                                 }
-                                if (row[8] != null)
+                                if (row[grdParethisis] != null)
                                 {
-                                    modelMeterial.Parenthesis = row[8].ToString();
+                                    modelMeterial.Parenthesis = row[grdParethisis].ToString();
                                 }
-                                if (row[9] != null)
+                                if (row[grdGroup] != null)
                                 {
-                                    modelMeterial.GroupName = row[9].ToString();
+                                    modelMeterial.GroupName = row[grdGroup].ToString();
                                 }
 
                                 list.Add(modelMeterial);
@@ -320,7 +320,7 @@ namespace NutritionControls.UserControls
                         // of a "★" header. Such a row gets that header's name back, message I2046
                         // is shown, and wMenuEditFlag is cleared.
                         foreach(Row row in grdFoodList.Rows){
-                        	if(row[4]!=null && row[4].ToString().Trim()=="" && row[2]!=null){
+                        	if(row[grdName]!=null && row[grdName].ToString().Trim()=="" && row[2]!=null){
                         		int id = NMService.ConvertToInt(row[2].ToString());
                         		for(int i=1;i<grdFoodList.Rows.Count;i++){
                         			if(grdFoodList.Rows[i]["Number"]!=null && grdFoodList.Rows[i]["Number"].ToString().Trim()=="★"){
@@ -330,7 +330,7 @@ namespace NutritionControls.UserControls
                         					if(id==headerId){
                         						DisplayMessage.ShowDialogMessage(0, "I2046", MessageType.Information);
                         						this.wMenuEditFlag = false;
-                        						row[4]=grdFoodList.Rows[i]["Name"].ToString();
+                        						row[grdName]=grdFoodList.Rows[i]["Name"].ToString();
                         						return;
                         					}
                         				}
@@ -360,7 +360,7 @@ namespace NutritionControls.UserControls
             {
                 if (this.grdFoodList.GetData(row, grdNumber) != null && this.grdFoodList.GetData(row, grdNumber).ToString().Trim().Length > 0 && this.grdFoodList.GetData(row, grdNumber).ToString() != oneItemMenuNameStar)
                 {
-                    var val = Convert.ToDouble(this.grdFoodList.GetData(row, 5).ToString().Trim());
+                    var val = Convert.ToDouble(this.grdFoodList.GetData(row, grdQuantity).ToString().Trim());
 
                     // Rounded to two decimals before formatting. For example, 12.35 × 0.7 = 8.645,
                     // which becomes about 8.65.
@@ -454,7 +454,7 @@ namespace NutritionControls.UserControls
                 {
                     // Amounts are scaled only for ingredient rows. For example, 150 × 0.8 = 120.
                     if (this.grdFoodList.GetData(row, grdNumber).ToString() != oneItemMenuNameStar){
-                        var val = Convert.ToDouble(this.grdFoodList.GetData(row, 5).ToString().Trim());
+                        var val = Convert.ToDouble(this.grdFoodList.GetData(row, grdQuantity).ToString().Trim());
 
                         val = MathService.Round(val * coefficient, 2);
                         this.grdFoodList.SetData(row, grdQuantity, NMService.RoundValues(val.ToString()));

@@ -400,13 +400,13 @@ namespace NutritionControls.UserControls
 
 
                 // Column 5 is set to 0 when empty so that editing starts from a numeric value.
-                if (grdFoodList.GetData(setRowIndex, 5) == null)
+                if (grdFoodList.GetData(setRowIndex, grdQuantity) == null)
                 {
-                    grdFoodList.SetData(setRowIndex, 5, 0);
+                    grdFoodList.SetData(setRowIndex, grdQuantity, 0);
                 }
-                else if (grdFoodList.GetData(setRowIndex, 5).ToString().Trim().Length == 0)
+                else if (grdFoodList.GetData(setRowIndex, grdQuantity).ToString().Trim().Length == 0)
                 {
-                    grdFoodList.SetData(setRowIndex, 5, 0);
+                    grdFoodList.SetData(setRowIndex, grdQuantity, 0);
                 }
 
                 grdFoodList.StartEditing(setRowIndex, 5);

@@ -337,8 +337,8 @@ namespace NutritionControls.UserControls
 
                         if (grdFoodList.GetData(grdFoodList.Row, idx).ToString().Trim().Length != 0)
                         {
-                            if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row, 3)).Trim() != "★" &&
-                                grdFoodList.Col == 5)
+                            if (Convert.ToString(grdFoodList.GetData(grdFoodList.Row, grdNumber)).Trim() != "★" &&
+                                grdFoodList.Col == grdQuantity)
                             {
                                 grdFoodList.StartEditing(grdFoodList.Row, 5);
                             }

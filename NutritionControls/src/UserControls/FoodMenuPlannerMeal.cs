@@ -48,11 +48,11 @@ namespace NutritionControls.UserControls
                     OneItemMenuMeterialMaster oneItemMenuMeterialMaster = new OneItemMenuMeterialMaster();
 
                     // 空行
-                    if (row[3] != null) {
+                    if (row[grdNumber] != null) {
                         // Skips heading rows that carry the column caption "食品No" in place of a
                         // food number.
-                        if (row[3].ToString() != "食品No") {
-                            if (row[4].ToString().Trim().Length > 0) {
+                        if (row[grdNumber].ToString() != "食品No") {
+                            if (row[grdName].ToString().Trim().Length > 0) {
 
                                 // With column 2 present, an empty string maps to ID -1, while a
                                 // non-empty value must parse as an integer or Convert throws.
@@ -68,18 +68,18 @@ namespace NutritionControls.UserControls
                                         // other branch OrderNo is never set.
                                         oneItemMenuMeterialMaster.OrderNo = Convert.ToInt32(row[0].ToString());
                                     }
-                                    oneItemMenuMeterialMaster.FoodNumber = row[3].ToString();
+                                    oneItemMenuMeterialMaster.FoodNumber = row[grdNumber].ToString();
                                     // The name is passed through GetNameAllergy before it is
                                     // stored.
-                                    oneItemMenuMeterialMaster.IngredientName = GetNameAllergy(row[4].ToString());
-                                    if (row[5] != null) {
-                                        oneItemMenuMeterialMaster.QuantityConsumed = Convert.ToDouble(row[5].ToString());
+                                    oneItemMenuMeterialMaster.IngredientName = GetNameAllergy(row[grdName].ToString());
+                                    if (row[grdQuantity] != null) {
+                                        oneItemMenuMeterialMaster.QuantityConsumed = Convert.ToDouble(row[grdQuantity].ToString());
                                     }
-                                    if (row[8] != null) {
-                                        oneItemMenuMeterialMaster.Parenthesis = row[8].ToString();
+                                    if (row[grdParethisis] != null) {
+                                        oneItemMenuMeterialMaster.Parenthesis = row[grdParethisis].ToString();
                                     }
-                                    if (row[9] != null) {
-                                        oneItemMenuMeterialMaster.GroupName = row[9].ToString();
+                                    if (row[grdGroup] != null) {
+                                        oneItemMenuMeterialMaster.GroupName = row[grdGroup].ToString();
                                     }
 
                                     returnOneItemMenuMeterialMaster.Add(oneItemMenuMeterialMaster);
@@ -89,16 +89,16 @@ namespace NutritionControls.UserControls
                                 }
                                 else {
                                     oneItemMenuMeterialMaster.OneItemMenuMasterID = -1;
-                                    oneItemMenuMeterialMaster.FoodNumber = row[3].ToString();
-                                    oneItemMenuMeterialMaster.IngredientName = GetNameAllergy(row[4].ToString());
-                                    if (row[5] != null) {
-                                        oneItemMenuMeterialMaster.QuantityConsumed = Convert.ToDouble(row[5].ToString());
+                                    oneItemMenuMeterialMaster.FoodNumber = row[grdNumber].ToString();
+                                    oneItemMenuMeterialMaster.IngredientName = GetNameAllergy(row[grdName].ToString());
+                                    if (row[grdQuantity] != null) {
+                                        oneItemMenuMeterialMaster.QuantityConsumed = Convert.ToDouble(row[grdQuantity].ToString());
                                     }
-                                    if (row[8] != null) {
-                                        oneItemMenuMeterialMaster.Parenthesis = row[8].ToString();
+                                    if (row[grdParethisis] != null) {
+                                        oneItemMenuMeterialMaster.Parenthesis = row[grdParethisis].ToString();
                                     }
-                                    if (row[9] != null) {
-                                        oneItemMenuMeterialMaster.GroupName = row[9].ToString();
+                                    if (row[grdGroup] != null) {
+                                        oneItemMenuMeterialMaster.GroupName = row[grdGroup].ToString();
                                     }
 
                                     returnOneItemMenuMeterialMaster.Add(oneItemMenuMeterialMaster);
