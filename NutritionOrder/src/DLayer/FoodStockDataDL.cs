@@ -58,7 +58,7 @@ namespace NutritionOrder.DLayer
             catch (Exception err)
             {
                 string functionName = this.GetType().FullName + ",";
-                LogTblManager.Save(990, functionName, err.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, functionName, err.Message);
                 return results;
             }
         }

@@ -160,7 +160,7 @@ namespace NutritionOrder.DLayer
             {
                 // On failure the error is logged and whatever rows were read so far are returned.
                 // The caller cannot tell a failed read from an empty result.
-                LogTblManager.Save(990, this.GetType().FullName + ",", ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + ",", ex.Message);
                 return returnListData;
             }
 

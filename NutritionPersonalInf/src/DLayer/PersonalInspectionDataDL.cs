@@ -382,7 +382,7 @@ namespace NutritionPersonalInf.DLayer
             {
                 // On a database error the failure is logged under code 990 and the items read
                 // before it are returned, so the list may be partial.
-                LogTblManager.Save(990, "DBService,", "Message=" + ex.Message);
+                LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService,", "Message=" + ex.Message);
 
                 return lstData;
             }

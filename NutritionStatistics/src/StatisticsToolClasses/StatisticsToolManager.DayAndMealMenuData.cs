@@ -421,7 +421,7 @@ namespace NutritionStatistics.StatisticsToolClasses
             }
             catch (Exception exception)
             {
-                Blc.LogTblManager.Save(990, base.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exception.Message);
+                Blc.LogTblManager.Save((int)NutritionService.Classes.MessageIndex.ERROR_MSG, base.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, exception.Message);
             }
             return -1;
         }
