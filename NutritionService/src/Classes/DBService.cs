@@ -63,7 +63,7 @@ namespace NutritionService.Classes
             DisplayMessage.ShowDialogMessage(0, "I3310", Enums.MessageType.Information);
             NMService.isErrorEnd = true;
             Environment.Exit(0);
-            LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
+            LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
             return blnRet;
           }
         }
@@ -82,7 +82,7 @@ namespace NutritionService.Classes
               DisplayMessage.ShowDialogMessage(0, "I3310", Enums.MessageType.Information);
               NMService.isErrorEnd = true;
               Environment.Exit(0);
-              LogTblManager.Save((int)MessageIndex.ERROR_MSG, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
+              LogTblManager.Save(990, "DBService," + System.Reflection.MethodBase.GetCurrentMethod().Name, "ConnStringSet=" + MaskedConnString());
               return blnRet;
             }
           }
