@@ -20,7 +20,7 @@ namespace DeleteRegst.Service.Classes
           if (registryKey == null)
             return false;
         }
-        registryKey.SetValue(Name, val);
+        registryKey.SetValue(Name, (object) val);
         registryKey.Close();
       }
       catch (Exception)
@@ -42,7 +42,7 @@ namespace DeleteRegst.Service.Classes
             return false;
         }
         // An int is stored as a DWORD value.
-        registryKey.SetValue(Name, val);
+        registryKey.SetValue(Name, (object) val);
         registryKey.Close();
       }
       catch (Exception)
