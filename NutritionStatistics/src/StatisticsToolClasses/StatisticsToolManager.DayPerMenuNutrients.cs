@@ -45,8 +45,7 @@ namespace NutritionStatistics.StatisticsToolClasses
             // because it lives in the separate string buffer.
             dblBuff栄養詳細_献立[rDSIndex, RetVal] = rFoodIngredientTomato.Calorie;
             RetVal += 1;
-            // Energy in kJ sits right after kcal at column 1. The cast shows the source property
-            // is not double, so any fraction beyond double precision is not kept.
+            // Energy in kJ sits right after kcal at column 1.
             dblBuff栄養詳細_献立[rDSIndex, RetVal] = rFoodIngredientTomato.CaloriekJ;//エネルギーkj
             RetVal += 1;
             dblBuff栄養詳細_献立[rDSIndex, RetVal] = rFoodIngredientTomato.Moisture;
