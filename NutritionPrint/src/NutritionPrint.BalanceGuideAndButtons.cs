@@ -277,7 +277,7 @@ namespace NutritionPrint
         /// <summary>
         /// WebBrowserコントロールの破棄
         /// </summary>
-        public void webBrowser1_Dispose()
+        public void axOfficeViewer_Dispose()
         {
             try
             {

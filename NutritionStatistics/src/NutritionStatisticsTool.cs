@@ -63,7 +63,7 @@ namespace NutritionStatistics
         }
 
         /// <summary>The main form releases the document viewers on closing; this tool has none.</summary>
-        public void webBrowser1_Dispose()
+        public void axOfficeViewer_Dispose()
         {
         }
 

@@ -550,7 +550,7 @@ namespace NutritionAllergyInf.UserControls
 		
 		// 202101019 スレッド追加 --- ここまで
 
-		public void webBrowser1_Dispose()
+		public void axOfficeViewer_Dispose()
 		{
 			try
 			{
@@ -1595,7 +1595,7 @@ namespace NutritionAllergyInf.UserControls
 		protected override void Dispose( bool disposing )
 		{
 			// Only the components container is disposed here. The Office viewer has its own
-			// dispose method, webBrowser1_Dispose.
+			// dispose method, axOfficeViewer_Dispose.
 			if ( disposing && components != null )
 			{
 				components.Dispose();

@@ -379,21 +379,21 @@ namespace NutritionManagement.Forms
                 }
             }
 
-            // Each print control's browser and background thread are released before the work
+            // Each print control's Office viewer and background thread are released before the work
             // folder is deleted and the database is compacted.
-            nutritionPrint1.webBrowser1_Dispose();
+            nutritionPrint1.axOfficeViewer_Dispose();
             nutritionPrint1.ThreadB_Dispose();;
-            nutritionStatisticsTool1.webBrowser1_Dispose();
+            nutritionStatisticsTool1.axOfficeViewer_Dispose();
             nutritionStatisticsTool1.ThreadB_Dispose(); ;
-            orderPrint1.webBrowser1_Dispose();
+            orderPrint1.axOfficeViewer_Dispose();
             orderPrint1.ThreadB_Dispose(); ;
-            personalPrint1.webBrowser1_Dispose();
+            personalPrint1.axOfficeViewer_Dispose();
             personalPrint1.ThreadB_Dispose(); ;
-            menuExpandPrint1.webBrowser1_Dispose();
+            menuExpandPrint1.axOfficeViewer_Dispose();
             menuExpandPrint1.ThreadB_Dispose(); ;
-            allergyPrint1.webBrowser1_Dispose();
+            allergyPrint1.axOfficeViewer_Dispose();
             allergyPrint1.ThreadB_Dispose(); ;
-            weekMenuPrint1.webBrowser1_Dispose();
+            weekMenuPrint1.axOfficeViewer_Dispose();
             weekMenuPrint1.ThreadB_Dispose(); ;
 
             try

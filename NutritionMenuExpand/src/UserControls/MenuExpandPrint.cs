@@ -11,7 +11,7 @@ namespace NutritionMenuExpand.UserControls
         /// <summary>
         /// Releases the print preview. The screen opens none, so there is nothing to release.
         /// </summary>
-        public void webBrowser1_Dispose()
+        public void axOfficeViewer_Dispose()
         {
         }
 

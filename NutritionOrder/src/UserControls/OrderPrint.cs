@@ -413,7 +413,7 @@ namespace NutritionOrder.UserControls
         /// <summary>
         /// Disposes the viewer ActiveX control. Errors are swallowed so teardown can go on.
         /// </summary>
-        public void webBrowser1_Dispose()
+        public void axOfficeViewer_Dispose()
         {
             try
             {

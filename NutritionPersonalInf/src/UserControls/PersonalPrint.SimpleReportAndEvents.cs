@@ -159,7 +159,7 @@ namespace NutritionPersonalInf.UserControls
         /// <summary>
         /// ブラウザーを開放する。
         /// </summary>
-        public void webBrowser1_Dispose()
+        public void axOfficeViewer_Dispose()
         {
             try
             {

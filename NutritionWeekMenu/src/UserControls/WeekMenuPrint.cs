@@ -30,7 +30,7 @@ namespace NutritionWeekMenu.UserControls
         public string FilePath { get; set; } = "";
 
         /// <summary>The tab holds no browser, so there is nothing to release.</summary>
-        public void webBrowser1_Dispose()
+        public void axOfficeViewer_Dispose()
         {
         }
 
