@@ -77,6 +77,23 @@ namespace NutritionService.Tests
         }
 
         [Fact]
+        public void TargetsWithoutACodeTakeMoistureAndCopperFromTheReferenceValues()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM controlbalancedata WHERE groupcode = 'T41B';"
+                + " INSERT INTO controlbalancedata (groupcode, target1, target30, target31, target32) VALUES ('T41B', 2100, 7.5, 0.9, 10)");
+            NMService.isGroupId = "T41B";
+            try
+            {
+                BalanceTargetData target = BalanceTargetDataManager.GetItem(0, "");
+                Assert.Equal(2100, target.Moisture);
+                Assert.Equal(7.5, target.Iron);
+                Assert.Equal(0.9, target.Copper);
+                Assert.Equal(10, target.Zinc);
+            }
+            finally { NMService.isGroupId = Group; }
+        }
+
+        [Fact]
         public void AnEditedFoodGroupIsReadBackWithItsOrder()
         {
             // Group 12 (卵類) is seeded with sort order 12; the edit goes in as a new object, as a

@@ -107,9 +107,7 @@ namespace NutritionService.BLogic
                     Balance.Moriputen = controlBalanceData.目標値28;
                     Balance.Manganese = controlBalanceData.目標値29;
                     Balance.Iron = controlBalanceData.目標値30;
-                    // Moisture is assigned a second time here, so the value from 目標値01 is
-                    // overwritten.
-                    Balance.Moisture = controlBalanceData.目標値31;
+                    Balance.Copper = controlBalanceData.目標値31;
                     Balance.Zinc = controlBalanceData.目標値32;
                     Balance.Selenium = controlBalanceData.目標値33;
                     Balance.Iodine = controlBalanceData.目標値34;
