@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Suite.Tests;
@@ -66,6 +68,16 @@ namespace PrisaFen.Tests
                 if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out IntPtr name) != 0) titles.Add(Marshal.PtrToStringAnsi(name));
             XCloseDisplay(display);
             return titles;
+        }
+
+        /// <summary>Whether the role's stored SCRAM-SHA-256 verifier (pg_authid: SCRAM-SHA-256$iterations:salt$StoredKey:ServerKey) is that of password.</summary>
+        static bool RolePasswordIs(string role, string password)
+        {
+            string[] v = ((string)TestDb.Scalar("eiyoudb", "SELECT rolpassword FROM pg_authid WHERE rolname = '" + role + "'")).Split('$', ':');
+            using (var kdf = new Rfc2898DeriveBytes(password, Convert.FromBase64String(v[2]), int.Parse(v[1]), HashAlgorithmName.SHA256))
+            using (var hmac = new HMACSHA256(kdf.GetBytes(32)))
+            using (var sha = SHA256.Create())
+                return Convert.ToBase64String(sha.ComputeHash(hmac.ComputeHash(Encoding.UTF8.GetBytes("Client Key")))) == v[3];
         }
 
         static void Fill(Form f, string id, string password, string button)
@@ -201,6 +213,9 @@ namespace PrisaFen.Tests
                     + trialId + ".foodingredientchartcar WHERE id = 991) + (SELECT count(*) FROM " + trialId + ".foodingredientchartfattyacid WHERE id = 991)"
                     + " + (SELECT count(*) FROM " + trialId + ".foodingredientcharttomato WHERE comment1 = 'こめ')) || ':' || has_schema_privilege('" + trialId
                     + "', '" + trialId + "', 'USAGE') FROM " + trialId + ".balancetargetdata b WHERE b.balancetargetcode = 991"));
+                // The trial's login role gets a password no one can guess from its name (the products connect as App.config's DbUser).
+                Assert.True(RolePasswordIs("nutrition", "nutrition"));
+                Assert.False(RolePasswordIs(trialId, trialId));
             }
             finally
             {
@@ -211,6 +226,32 @@ namespace PrisaFen.Tests
                     + "DELETE FROM olorgmaster WHERE orgcode = '" + trialId + "'; DELETE FROM olcustomerinfo WHERE userid = '" + trialId + "';"
                     + "DELETE FROM balancetargetdata_def WHERE balancetargetcode = 991; DELETE FROM foodingredientchartcar_def WHERE id = 991;"
                     + "DELETE FROM foodingredientchartfattyacid_def WHERE id = 991; DELETE FROM foodingredientcharttomato_def WHERE id = 991");
+            }
+        }
+
+        [Fact]
+        public void TrialRegistrationOfTheFoodEditionGivesItsRoleAPasswordOtherThanItsName()
+        {
+            TestDb.Execute("fooddb", "INSERT INTO tempuser (userid, adddate, status) VALUES ('tmp3030', now(), 0)");
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey("SOFTWARE\\KtuFoodMeisterOnline")) k.SetValue("KtuFoodMeisterOnline", "tmp3030");
+            try
+            {
+                var seen = Run((f, visit) =>
+                {
+                    if (visit > 1) { f.BeginInvoke((Action)f.Close); return; }
+                    f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("btnTrial", true)[0]).PerformClick()));
+                }, "3", "V10", "O");
+
+                Assert.Equal(new[] { "Form1: 認証（パソコン登録）", "MessageBoxForm: 体験版を登録しました。\nユーザーID：tmp3030" }, seen);
+                Assert.False(RolePasswordIs("tmp3030", "tmp3030"));
+            }
+            finally
+            {
+                TestRegistry.Remove("SOFTWARE\\KtuFoodMeisterOnline");
+                TestDb.Execute("fooddb", "DROP SCHEMA IF EXISTS tmp3030 CASCADE;"
+                    + "DO $$ BEGIN IF EXISTS (SELECT FROM pg_roles WHERE rolname = 'tmp3030') THEN DROP OWNED BY tmp3030; DROP ROLE tmp3030; END IF; END $$;"
+                    + "DELETE FROM tempuser WHERE userid = 'tmp3030'; DELETE FROM olgroupmaster WHERE userid = 'tmp3030';"
+                    + "DELETE FROM olorgmaster WHERE orgcode = 'tmp3030'; DELETE FROM olcustomerinfo WHERE userid = 'tmp3030'");
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Security.Cryptography;
 using Npgsql;
 using System.Windows.Forms;
 using PrisaFen.Service.Classes;
@@ -37,7 +38,11 @@ namespace PrisaFen.Service.DLayer {
                 {
                     return iResult;
                 }
-                SetSchema("AiAccess", Groupcode, userid, userid);
+                // The login role gets a random password, not its guessable name: no start connects
+                // as this role (the products and the launcher use App.config's DbUser).
+                byte[] pas = new byte[24];
+                using (RandomNumberGenerator rng = RandomNumberGenerator.Create()) rng.GetBytes(pas);
+                SetSchema("AiAccess", Groupcode, userid, Convert.ToBase64String(pas));
                 CreateTbl(Groupcode, Groupcode);
                 SetUser(Groupcode, userid);
                 return iResult;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
 using PrisaFen.Service.Classes;
 using Npgsql;
 
@@ -18,9 +19,9 @@ namespace PrisaFen.Service.DLayer
         #region 体験版使用開始
         /// <summary>
         /// This marks the tempuser row as registered, then creates the role and schema, copies the
-        /// master tables and registers the administrator. userid serves as group id, schema name,
-        /// role name and role password. The method returns the number of tempuser rows updated, or
-        /// -1 after showing an error if anything throws.
+        /// master tables and registers the administrator. userid serves as group id, schema name
+        /// and role name; the role gets a random password. The method returns the number of tempuser
+        /// rows updated, or -1 after showing an error if anything throws.
         /// </summary>
         public int Insert( string userid, string maile, string ver)
         {
@@ -73,7 +74,11 @@ namespace PrisaFen.Service.DLayer
                 }
 
                 //スキーマ作成
-                SetSchema("AiAccess", group, userid, userid);
+                // The login role gets a random password, not its guessable name: no start connects
+                // as this role (the products and the launcher use App.config's DbUser).
+                byte[] pas = new byte[24];
+                using (RandomNumberGenerator rng = RandomNumberGenerator.Create()) rng.GetBytes(pas);
+                SetSchema("AiAccess", group, userid, Convert.ToBase64String(pas));
                 //データベースを複製作成
                 CreateTbl(group, group, ver);
 

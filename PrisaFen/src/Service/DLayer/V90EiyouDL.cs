@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using PrisaFen.Service.Classes;
 
@@ -133,7 +134,11 @@ namespace PrisaFen.Service.DLayer
                 if (ret < 1) return ret;
                 
                 // テーブルスキーマ作成
-                SetSchema("AiAccess", groupid, userid, userid);
+                // The login role gets a random password, not its guessable name: no start connects
+                // as this role (the products and the launcher use App.config's DbUser).
+                byte[] pas = new byte[24];
+                using (RandomNumberGenerator rng = RandomNumberGenerator.Create()) rng.GetBytes(pas);
+                SetSchema("AiAccess", groupid, userid, Convert.ToBase64String(pas));
 
                 //DBテーブル作成
                 CreateTbl(groupid, groupid);
