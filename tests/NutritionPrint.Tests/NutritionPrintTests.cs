@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -17,6 +18,7 @@ using NutritionPrint.Forms;
 using NutritionSearchForm;
 using NutritionSearchForm.UserControls;
 using NutritionService.BLogic;
+using NutritionService.BObject;
 using NutritionService.Classes;
 using NutritionService.Enums;
 using NutritionService.Forms;
@@ -283,6 +285,45 @@ namespace NutritionPrint.Tests
             Assert.Equal(150.0, Convert.ToDouble(Right(breakfast, "試験の精白米", 2)));
             Assert.IsAssignableFrom<Image>(breakfast.Cells[3, 2].Value);
             Assert.Equal("試験の炒め物", spread.Sheets[1].Cells[3, 9].Value);
+        }
+
+        [Fact]
+        public void RecipePrintOfADayGivesTheDishesOfEveryMealTheirOwnBlocks()
+        {
+            // The recipe template ships with no installer here: a blank sheet レシピ of 220 rows and 12 columns.
+            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template90", "template_レシピ印刷.xlsx");
+            var blank = new XSSFWorkbook();
+            ISheet recipe = blank.CreateSheet("レシピ");
+            for (int r = 0; r < 220; r++) recipe.CreateRow(r).CreateCell(11);
+            using (var stream = File.Create(template)) blank.Write(stream);
+            NutritionPrint tab = OpenTab();
+            try
+            {
+                // Breakfast's 試験のごはん and 試験の卵焼き are dishes 1 and 2, lunch's 試験の炒め物 dish 3 (53 rows a dish).
+                Shown shown = Run(() => tab.レシピ印刷(DayMenu, SearchType.DayMenu));
+                SheetView sheet = Sheet(shown);
+                Assert.Equal(new object[] { "試験のごはん", "試験の卵焼き", "試験の炒め物" }, Enumerable.Range(3, 3).Select(r => sheet.Cells[r, 9].Value));
+                Assert.Equal("試験のごはん", sheet.Cells[51, 1].Value);
+                Assert.Equal("試験の炒め物", sheet.Cells[157, 1].Value);
+                Assert.InRange(Find(sheet, "試験の精白米").Item1, 52, 104);
+
+                // The C1 twin lays the same day out one column to the right.
+                var twin = new FrmProdactPrint();
+                DataTable master = Field<DataTable>(tab, "dtMaster"), breakfast = Field<DataTable>(tab, "dtBreakFast"), lunch = Field<DataTable>(tab, "dtLunch"),
+                    dinner = Field<DataTable>(tab, "dtDinner"), mid = Field<DataTable>(tab, "dtMid");
+                DataSet ds = Field<DataSet>(tab, "ds");
+                twin.Prレシピ印刷(DayMenu, ref master, ref breakfast, ref lunch, ref dinner, ref mid, ref ds, Field<OneDayMenuData>(tab, "oneDayMenuData"));
+                var grid = Field<C1FlexGrid>(twin, "flexPreview");
+                Assert.Equal(new object[] { "試験のごはん", "試験の卵焼き", "試験の炒め物" }, Enumerable.Range(3, 3).Select(r => grid[r, 10]));
+                Assert.Equal("試験のごはん", grid[51, 2]);
+                Assert.Equal("試験の炒め物", grid[157, 2]);
+                twin.Dispose();
+            }
+            finally
+            {
+                tab.FindForm().Close();
+                File.Delete(template);
+            }
         }
 
         [Fact]

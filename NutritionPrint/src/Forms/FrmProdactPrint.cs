@@ -1821,6 +1821,7 @@ namespace NutritionPrint.Forms
 			if (noOfKondateCenters > 1)
 				sRate = 1d / noOfKondateCenters;
 
+			int beforeKondate = 0;
 			KondateRecord = 1;
 			while (KondateRecord <= 4)
 			{
@@ -1849,7 +1850,6 @@ namespace NutritionPrint.Forms
 
 				int wRow = 3;
 				int tsugiLetNo = 0;
-				int beforeKondate = 0;
 				int Lcount = 0;
 
 				string itemMenuName = "";
@@ -1947,10 +1947,11 @@ namespace NutritionPrint.Forms
 				{
 					if (foodNameWeight.FoodNumber.Trim() == "★")
 					{
-						// Dish k of a meal gets a 53-row block. Its name is at row 53k − 2, its
-						// ItemName on the next row in column 9, and its items at 53k + Order − 1.
-						// Example: dish 2 has its name on row 104 and its first food (Order 1) on
-						// row 106. Dish names are also listed at row 2 + k, column 10.
+						// Dish k of the day, counted on through its meals, gets a 53-row block. Its
+						// name is at row 53k − 2, its ItemName on the next row in column 9, and its
+						// items at 53k + Order − 1. Example: dish 2 has its name on row 104 and its
+						// first food (Order 1) on row 106. Dish names are also listed at row 2 + k,
+						// column 10.
 						tsugiLetNo = foodNameWeight.ID * 53 - 2;
 						flexPreview.SetData(tsugiLetNo, 2, foodNameWeight.MaterialName);
 						flexPreview.SetData(2 + foodNameWeight.ID, 10, foodNameWeight.MaterialName);

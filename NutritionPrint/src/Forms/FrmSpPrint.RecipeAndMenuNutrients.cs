@@ -94,7 +94,6 @@ namespace NutritionPrint.Forms
 
                 //配置しているExcelに合わせて項目の各行を決定する
                 rowNum = 3;     //レシピ開始位置
-                sheetCnt = 0;
                 retuCnt = 0;
                 int heightNo = 0;
                 string dishName = string.Empty;
@@ -110,8 +109,9 @@ namespace NutritionPrint.Forms
                     strVal = (string)row[3];
                     if (strVal.Trim() != "")
                     {
-                        // Each "★" row starts a new dish block: the block number grows by one and
-                        // the in-block row counter restarts at zero.
+                        // Each "★" row starts a new dish block: the block number grows by one (it
+                        // runs on through the day's meals) and the in-block row counter restarts at
+                        // zero.
                         if (strVal.Trim() == "★")
                         {
                             sheetCnt += 1;
