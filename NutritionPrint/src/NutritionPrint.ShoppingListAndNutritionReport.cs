@@ -219,7 +219,7 @@ namespace NutritionPrint
             double[] dblTotal = new double[74];
             // After the loop, j holds the column count of the last row written. Every row of one
             // sheet has the same width, so j also serves as the column count for the total and the
-            // Excel ranges: 55 on sheet 1 and 57 on sheet 2.
+            // Excel ranges: 57 on sheet 1 and 59 on sheet 2.
             int j = 0;
 
             double dblUnitAmount = 0;
@@ -466,17 +466,17 @@ namespace NutritionPrint
                 Make食品単位印刷_ChangeBorders(rSheet, (j + 4), a, i);
             }
 
-            // Print area width follows j + 3. Sheet 1 gives 55 + 3 = 58 = BF, and sheet 2 gives 57
-            // + 3 = 60 = BH. Adding or removing a nutrient column means changing these letters
+            // Print area width follows j + 3. Sheet 1 gives 57 + 3 = 60 = BH, and sheet 2 gives 59
+            // + 3 = 62 = BJ. Adding or removing a nutrient column means changing these letters
             // too.
             int maxLine = 7 + i;
             if (SheetIdx == 1)
             {
-                rSheet.PageSetup.PrintArea = "$A$1:$BF$" + maxLine.ToString().Trim();
+                rSheet.PageSetup.PrintArea = "$A$1:$BH$" + maxLine.ToString().Trim();
             }
             else
             {
-                rSheet.PageSetup.PrintArea = "$A$1:$BH$" + maxLine.ToString().Trim();
+                rSheet.PageSetup.PrintArea = "$A$1:$BJ$" + maxLine.ToString().Trim();
             }
         }
 
