@@ -249,8 +249,8 @@ public partial class NutritionPrint : UserControl
 
 		Cursor.Current = Cursors.WaitCursor;
 		// The shopping list opens its own ShoppingMemo dialog before printing, so the progress
-		// thread is not started for it. Every other report starts the message thread here, and the
-		// print method aborts it later.
+		// thread is not started for it. Every other report starts the message thread here; the
+		// nutrition reports have no print method here, so the end of this handler stops it.
 		if (PrintName != "買い物リスト")
 		{
 			threadB = new Thread(new ThreadStart(ThreadB_Method));
@@ -290,6 +290,7 @@ public partial class NutritionPrint : UserControl
 			// then returns without printing.
 			usStatisticsSearch1.Dispose();
 			m_OldBtn = "";
+			ThreadB_Dispose();
 			return;   
 		}
 		if (menuIdList.Count == 0)
@@ -318,6 +319,7 @@ public partial class NutritionPrint : UserControl
 			}
 			return;
 		}
+		ThreadB_Dispose();
 	}
     #endregion
 

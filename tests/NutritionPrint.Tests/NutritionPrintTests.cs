@@ -442,6 +442,34 @@ namespace NutritionPrint.Tests
         }
 
         [Fact]
+        public void NutritionReportOkOnTheStatisticsPanelTakesTheProgressMessageDownAgain()
+        {
+            OptionService.blOption[(int)OptionType.NOURYHOUKOKUSYO] = true;
+            NutritionPrint tab = OpenTab();
+            try
+            {
+                // The button's own search dialog is closed unanswered; the statistics panel it leaves shown takes the day menu.
+                Run(Field<Button>(tab, "ptnPrintNutritionReport").PerformClick, f => { if (f is StatisticsSearch) f.Close(); });
+                var panel = Field<UsStatisticsSearch>(tab, "usStatisticsSearch1");
+                Assert.True(panel.Visible);
+                Field<Date>(panel, "dtTo").Value = null;
+                Search(panel);
+                var grid = Field<C1FlexGrid>(panel, "grdMenu");
+                for (int r = 1; r < grid.Rows.Count; r++) if (Equals(grid[r, 1], DayMenu)) grid[r, 0] = "●";
+                Assert.Empty(Run(Field<Button>(panel, "btnOk").PerformClick).Reports);
+                // No report of this kind is built here; the progress message started for it closes and its thread ends.
+                var progress = Field<System.Threading.Thread>(tab, "threadB");
+                Assert.True(progress == null || progress.Join(3000), "the progress thread still runs");
+            }
+            finally
+            {
+                tab.ThreadB_Dispose();
+                tab.FindForm().Close();
+                OptionService.blOption[(int)OptionType.NOURYHOUKOKUSYO] = false;
+            }
+        }
+
+        [Fact]
         public void BalanceGuideIsOfferedOnlyWithItsOptionsAndScoresTheMealsServings()
         {
             NutritionPrint plain = OpenTab();
