@@ -710,9 +710,9 @@ namespace NutritionControls.UserControls
 
 						//2013.08.29 単位登録
 						string strPartOfSpeech = "";
-						if (grdFoodList.GetData(lngCnt, "standardqty") != null)
+						if (grdFoodList.GetData(lngCnt, "StandardUnit") != null)
 						{
-							strPartOfSpeech = grdFoodList.GetData(lngCnt, "standardqty").ToString();
+							strPartOfSpeech = grdFoodList.GetData(lngCnt, "StandardUnit").ToString();
 						}
 						else
 						{
@@ -727,9 +727,9 @@ namespace NutritionControls.UserControls
 						{
 							strStandardQty = "";
 						}
-						// The unit ID is looked up from the two standard quantity cell texts. A
-						// null cell is passed as an empty string.
-						int iStandardUnitID = StandardUnitManager.GetId(pGroupCode, strPartOfSpeech, strStandardQty);
+						// The unit ID is looked up from the standard quantity and unit cell texts.
+						// A null cell is passed as an empty string.
+						int iStandardUnitID = StandardUnitManager.GetId(pGroupCode, strStandardQty, strPartOfSpeech);
 						//基準量単位コード
 						objItemMeterial.StandardUnitID = iStandardUnitID;
 
