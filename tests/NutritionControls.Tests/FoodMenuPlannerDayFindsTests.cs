@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using NutritionControls.UserControls;
@@ -42,6 +43,39 @@ namespace NutritionControls.Tests
 
         static string[] Column(C1FlexGrid grid, string col) =>
             Enumerable.Range(1, grid.Rows.Count - 1).Select(r => Convert.ToString(grid[r, col])).ToArray();
+
+        static void DoubleClickEdit(C1FlexGrid menu, int row, string text)
+        {
+            menu.Row = row;
+            menu.Col = 3;
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
+            menu.Editor.Text = text;
+            Assert.True(menu.FinishEditing());
+        }
+
+        [Fact]
+        public void ADishGoesIntoAMealWhoseEmptySlotHoldsOnlyASpace()
+        {
+            Dish(901960, "019探索A");
+            Dish(901962, "019探索C");
+            using (var form = new Form())
+            {
+                var day = Day(form);
+                var menu = Find<C1FlexGrid>(day, "grdMenuList");
+                // Breakfast gets a ledger dish, a typed dish and then a space in its empty slot, so no slot is left.
+                menu.Row = 1;
+                day.ItemMenuMasterID = 901960;
+                DoubleClickEdit(menu, 2, "019X");
+                DoubleClickEdit(menu, 3, " ");
+                menu.Row = 3;
+                day.ItemMenuMasterID = 901962;
+                Assert.Equal(new[] { "1", "1", "1", "1", "1", "2" }, Column(menu, "TimeID").Take(6));
+                Assert.Equal(new[] { "019探索A", "019X", " ", "019探索C", "" }, Column(menu, "MenuName").Take(5));
+                Assert.Equal("901962", Convert.ToString(menu[4, "OneItemMenuMasterID"]));
+                Assert.Equal(new[] { "★", "T019-01", "T019-02", "", "★", "", "★", "T019-01", "T019-02", "" }, Column(day.grdFoodList, "FoodNumber"));
+                Assert.Equal(new[] { "019X", "019探索C" }, new[] { 5, 7 }.Select(r => Convert.ToString(day.grdFoodList[r, "FoodName"])));
+            }
+        }
 
         [Fact]
         public void ADishListedForAMealKeepsTheStandardUnitOfItsFoods()

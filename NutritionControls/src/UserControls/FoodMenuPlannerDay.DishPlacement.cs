@@ -100,11 +100,17 @@ namespace NutritionControls.UserControls
                                     break;
                                 }
 
-                                // No blank slot was found, so a new menu row is built. Its
-                                // position finalBlankRowIndex - 1 is then -1, which matters for
-                                // InsertAt.
+                                // No blank slot was found, so a new menu row is built right
+                                // below the meal's last row. The placeholder ID the meal would
+                                // give a new slot marks it, as the blank slot's ID does below.
                                 if (finalBlankRowIndex == 0)
                                 {
+                                    finalBlankRowIndex = selectedrow + 1;
+                                    while (finalBlankRowIndex < grdMenuList.Rows.Count && Convert.ToInt32(grdMenuList.GetData(finalBlankRowIndex, "TimeID")) == iTimeId)
+                                    {
+                                        finalBlankRowIndex++;
+                                    }
+                                    itemSelectID = FoodMenuPlannerDayService.GetNewItemMenuID(DT, iTimeId);
                                     DataRow dr = DT.NewRow();
 
                                     dr["TimeID"] = Convert.ToInt32(grdMenuList.GetData(selectedrow, "TimeID"));
@@ -128,10 +134,9 @@ namespace NutritionControls.UserControls
                                             break;
                                     }
                                     dr["TimeName"] = Convert.ToString(grdMenuList.GetData(selectedrow, "TimeName"));
-                                    // In this branch the row keeps the placeholder ID read from
-                                    // the grid, not the dish's master ID. Ingredient rows below
-                                    // are keyed by whatever ID ends up here.
-                                    dr["OneItemMenuMasterID"] = Convert.ToInt32(grdMenuList.GetData(finalBlankRowIndex, "OneItemMenuMasterID"));
+                                    // As in the other branch, the row takes the dish's master ID.
+                                    // Ingredient rows below are keyed by whatever ID ends up here.
+                                    dr["OneItemMenuMasterID"] = objOneItemMenuMasterItem.OneItemMasterID;
                                     oneItemMenuMasterID = Convert.ToInt32(dr["OneItemMenuMasterID"]);
                                     dr["MenuName"] = SetNameAllergy(itemID, objOneItemMenuMasterItem.Name);
                                     itemmenuname = SetNameAllergy(itemID, Convert.ToString(objOneItemMenuMasterItem.Name));
