@@ -78,18 +78,29 @@ namespace NutritionControls.Tests
         }
 
         [Fact]
-        public void ADishListedForAMealKeepsTheStandardUnitOfItsFoods()
+        public void AMealRegisteredFromTheDayKeepsTheStandardUnitOfItsFoods()
         {
             Dish(901961, "019探索B");
+            TestDb.Execute("eiyoudb", "UPDATE oneitemmenumaster SET displayflag = false WHERE oneitemmenumasterid = 901961;" +
+                "DELETE FROM oneitemmenumaterialmaster WHERE oneitemmenumasterid IN (SELECT oneitemmenumasterid FROM oneitemmenumaster WHERE menuname = '019探索B' AND oneitemmenumasterid <> 901961);" +
+                "DELETE FROM oneitemmenumaster WHERE menuname = '019探索B' AND oneitemmenumasterid <> 901961");
             using (var form = new Form())
             {
                 var day = Day(form);
-                Find<C1FlexGrid>(day, "grdMenuList").Row = 1;
+                day.MenuName = "019単位";
+                Find<ComboBox>(day, "cboFoodKind").SelectedValue = 9019;
+                var menu = Find<C1FlexGrid>(day, "grdMenuList");
+                menu.Row = 1;
                 day.ItemMenuMasterID = 901961;
                 Assert.Equal("019杯", Convert.ToString(day.grdFoodList[2, "StandardUnit"]));
-                var materials = day.GetItemList("T019", day.grdFoodList).Single().OneItemMenuMasterItem.ObjOneItemMenuMeterialMaster;
-                Assert.Equal(new[] { 901990, 0 }, materials.Select(m => m.StandardUnitID));
+                menu.Col = 1;
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(menu, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+                Answering(true, () => menu.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == "一食献立登録").PerformClick());
             }
+            // The unregistered dish is stored anew with the meal, its rice in the unit 019杯.
+            Assert.Equal(901990L, TestDb.Scalar("eiyoudb", "SELECT m.standardunitid FROM oneitemmenumaterialmaster m JOIN oneitemmenumaster d ON d.oneitemmenumasterid = m.oneitemmenumasterid" +
+                " WHERE d.menuname = '019探索B' AND d.oneitemmenumasterid <> 901961 AND m.foodnumber = 'T019-01'"));
         }
     }
 }
