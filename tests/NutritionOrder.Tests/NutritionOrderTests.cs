@@ -287,6 +287,35 @@ namespace NutritionOrder.Tests
         }
 
         [Fact]
+        public void ARegistrationThatFailsOnALaterRowLeavesAnEarlierDeletionUndone()
+        {
+            Seed();
+            NMService.isOrderSettingChanged = true;
+            OptionService.blOption[(int)OptionType.Callatec規格] = true;   // the purchase name column shows only then
+            try
+            {
+                var setting = Show(new OrderSetting());
+                setting.IsLoad = true;
+                var grid = Field<C1FlexGrid>(setting, "grdFood");
+                Edit(grid, RowOf(grid, "食品番号", "T023-02"), grid.Cols["仕入食品名"].Index, new string('卵', 51));   // longer than the column holds
+                grid.Row = RowOf(grid, "食品番号", "T023-01");
+                var popup = typeof(OrderSetting).GetMethod("grdFood_Popup", BindingFlags.NonPublic | BindingFlags.Instance);
+                Run(() => popup.Invoke(setting, new object[] { new MenuItem("削除"), EventArgs.Empty }));   // the rice is marked for deletion
+                Assert.Contains("食品仕入情報　登録", string.Join(" ", Run(() => Field<Button>(setting, "btnRegister").PerformClick())));
+                Assert.Equal("1 0", Written());
+                Edit(grid, RowOf(grid, "食品番号", "T023-02"), grid.Cols["仕入食品名"].Index, "卵");   // shortened, then registered again
+                Assert.Contains("データを更新しました", string.Join(" ", Run(() => Field<Button>(setting, "btnRegister").PerformClick())));
+                setting.FindForm().Close();
+            }
+            finally { OptionService.blOption[(int)OptionType.Callatec規格] = false; }
+            Assert.Equal("0 2", Written());
+        }
+
+        /// <summary>How many purchases of the rice are stored, and how many purchase history rows.</summary>
+        static string Written() => (string)TestDb.Scalar(Db, "SELECT (SELECT count(*) FROM OrFoodShireInfo WHERE groupcode = 'T023' AND foodid = 'T023-01') || ' ' ||" +
+            " (SELECT count(*) FROM OrFoodShireHistory WHERE groupcode = 'T023')");
+
+        [Fact]
         public void TheCostScreenListsTheGroupsOwnPurchasesAndFiltersThemByPurchaseName()
         {
             Seed();   // another group buys the same rice from its own supplier 1

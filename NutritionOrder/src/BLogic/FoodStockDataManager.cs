@@ -247,8 +247,9 @@ namespace NutritionOrder.BLogic
             }
 
             // The commit runs only after both archive and delete succeed, so a partial archive is
-            // never committed by this method.
-            if (retValue)
+            // never committed by this method. Inside a caller's transaction (this call did not
+            // open the connection) the caller commits, so a later failing row undoes this one too.
+            if (retValue && isTrans)
             {
                 DBService.CommitTrans();
             }
