@@ -42,7 +42,8 @@ namespace NutritionPersonalInf.Tests
         {
             string[] tables = { "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet", "prdiseasemaster", "prnotfooddata",
                 "prpromisemealdata", "prtagetdata", "prpasswdtable", "prguidancecommentselectdata", "prguidancecommentgroupmaster",
-                "prguidancecommentmaster", "prbalanceselectdata", "prbalancetargetdata", "prinspectiondatedata", "prlaboratorydata" };
+                "prguidancecommentmaster", "prbalanceselectdata", "prbalancetargetdata", "prinspectiondatedata", "prlaboratorydata",
+                "prinspectionstatisticsdata", "prinspectionstatisticsdetaildata" };
             TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = 'T024';")) +
                 "INSERT INTO prdiseasemaster (groupcode, diseaseid, diseasename, deleteflg, nyukaflg) VALUES ('T024', 902401, '糖尿病', false, false);");
         }
@@ -315,6 +316,25 @@ namespace NutritionPersonalInf.Tests
             }
             Assert.Equal("6.2", Scalar("SELECT laborator1 FROM prlaboratorydata l JOIN prinspectiondatedata d ON d.inspectiondateid = l.laboratorydateid"
                 + " WHERE d.groupcode = 'T024' AND d.historyid = " + ids[1] + " ORDER BY l.laboratoryid LIMIT 1"));
+        }
+
+        [Fact]
+        public void SavingTheLabStatisticsOfOneHistoryKeepsTheChosenItemsOfAnother()
+        {
+            int[] other = Seed(DateTime.Today.AddDays(-7));
+            int[] ids = Seed(DateTime.Today);
+            // The other history's statistics with one item chosen for the trend chart.
+            TestDb.Execute(Db, $"INSERT INTO prinspectionstatisticsdata (groupcode, inspectionstatisticsid, historyid) VALUES ('T024', 902401, {other[1]});" +
+                "INSERT INTO prinspectionstatisticsdetaildata (groupcode, inspectionstatisticsdetailid, inspectionstatisticsid, inspectiondateid, datakbn, itemno)" +
+                " VALUES ('T024', 902401, 902401, 902401, 2, 1);");
+            using (var form = new InspectionTokei { int履歴データID = ids[1] })
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Contains("データを更新しました。", Run(() => Click(form, "btnRegistration_Click")));
+            }
+            Assert.Equal(2L, Scalar("SELECT count(*) FROM prinspectionstatisticsdata WHERE groupcode = 'T024'"));
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM prinspectionstatisticsdetaildata WHERE groupcode = 'T024' AND inspectionstatisticsid = 902401"));
         }
 
         [Fact]

@@ -509,8 +509,8 @@ namespace NutritionPersonalInf.DLayer
         /// <param name="rDetail">検査統計詳細データ</param>
         private bool SaveTokeiDetailTable(string pGroupCode, InspectionTokeiData rData, List<InspectionTokeiDetail> rDetail)
         {
-            // Replaces the details by deleting first and then inserting every entry of rDetail. An
-            // empty rDetail performs only the delete.
+            // Replaces this record's details by deleting them first and then inserting every entry
+            // of rDetail. An empty rDetail performs only the delete.
             PosGreService posGre = new PosGreService();
 
             string strSQL = string.Empty;
@@ -519,10 +519,11 @@ namespace NutritionPersonalInf.DLayer
             strSQL = "";
             strSQL += "DELETE ";
             strSQL += " FROM PrInspectionStatisticsDetailData";
-            strSQL += " WHERE " + DBService.SetWhereGroupCode(pGroupCode);
+            strSQL += " WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND InspectionStatisticsId = @InspectionStatisticsId";
 
             using (NpgsqlCommand posGreCommand = posGre.GetCommand(strSQL))
             {
+                posGreCommand.Parameters.AddWithValue("@InspectionStatisticsId", rData.検査統計データID);
                 try
                 {
                     posGreCommand.ExecuteNonQuery();
