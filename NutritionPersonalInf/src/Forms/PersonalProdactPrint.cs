@@ -1404,10 +1404,6 @@ namespace NutritionPersonalInf.Forms
                                     }
                                     iRow += 1;
                                 }
-                                Row_String = new string[1, 12];           // 文字列格納
-                                Row_Double = new double[1, 10];           // 数値格納
-                                Row_String_Coment = new string[1, 10];
-                                Row_Graph = new double[3, 10];            // チャート用データ
                                 strGraph_label = new string[column_cnt];
 
                                 for (int Labelcount = 0; Labelcount < column_cnt; Labelcount++)
@@ -1455,6 +1451,10 @@ namespace NutritionPersonalInf.Forms
                                         SetImage(37, 14, strGraph_M);
                                         break;
                                 }
+                                Row_String = new string[1, 12];           // 文字列格納
+                                Row_Double = new double[1, 10];           // 数値格納
+                                Row_String_Coment = new string[1, 10];
+                                Row_Graph = new double[3, 10];            // チャート用データ
                                 draw_cnt += 1;
                                 column_cnt = 0;
                                 Row_String[0, 0] = dv[iCnt]["検査項目名"].ToString();
