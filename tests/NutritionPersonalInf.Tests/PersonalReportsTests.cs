@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using NPOI.SS.UserModel;
@@ -119,6 +120,17 @@ namespace NutritionPersonalInf.Tests
             Assert.Contains("塩分を控えた一日", cells);
             ISheet average = day.Workbook.GetSheet("摂取記録平均");
             Assert.Equal("AVERAGE(F30001:F30001)", average.GetRow(30006).GetCell(5).CellFormula);
+            print.FindForm().Close();
+        }
+
+        [Fact]
+        public void TheBalanceTargetsOfTheExcelReportAreThoseOfThePersonsSexAgeAndActivity()
+        {
+            int[] ids = Seed(new DateTime(2024, 6, 1));
+            var print = Show(new PersonalPrint { 履歴データID = ids[1], 個人情報ID = ids[0] });
+            var targets = (PersonalBalanceMokuhyouData)typeof(PersonalPrint).GetMethod("Get目標値", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(print, new object[] { (long)ids[1] });
+            using (var balance = new NutritionControlBalnceClass { 性別 = 1, 年齢 = 54, 労作 = 2 }) Assert.Equal(balance.エネルギー, targets.目標値00);
             print.FindForm().Close();
         }
     }

@@ -931,8 +931,22 @@ namespace NutritionPersonalInf.UserControls
 
             using (NutritionControlBalnceClass cBalance = new NutritionControlBalnceClass())
             {
-                // The balance targets must be calculated before any of the cBalance properties
-                // below are read.
+                PrintPersonalData PersonalData;
+                using (PersonalPrintDataManager personalPrint = new PersonalPrintDataManager())
+                {
+                    PersonalData = personalPrint.GetPersonalData(r_ID);
+                }
+                if (PersonalData.生年月日 != string.Empty)
+                {
+                    DateTime birthday = DateTime.Parse(PersonalData.生年月日);
+                    PersonalData.年齢 = PersonalRecord.CalcAge(birthday.Year.ToString(), birthday.Month.ToString(), birthday.Day.ToString(), PersonalData.指導日付);
+                }
+                cBalance.性別 = PersonalData.性別区分;
+                cBalance.年齢 = NMService.ConvertToInt(PersonalData.年齢);
+                cBalance.労作 = PersonalData.労作区分;
+                cBalance.妊婦区分 = PersonalData.妊婦区分;
+                // The balance targets must be calculated, for the person of this history, before
+                // any of the cBalance properties below are read.
                 cBalance.CalicurateTarget();
                 // Source precedence: promise-meal data supplies energy and the three macro
                 // nutrients; other targets come from EiyoTargetData when set, otherwise from the
