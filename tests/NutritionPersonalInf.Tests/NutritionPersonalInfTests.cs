@@ -338,6 +338,23 @@ namespace NutritionPersonalInf.Tests
         }
 
         [Fact]
+        public void ALabStatisticsRemarkWithoutChosenItemsIsShownAgainAndSavedInPlace()
+        {
+            int[] ids = Seed(DateTime.Today);
+            for (int i = 0; i < 2; i++)
+                using (var form = new InspectionTokei { int履歴データID = ids[1] })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var remark = Field<TextBox>(form, "txtBiko");
+                    Assert.Equal(i == 0 ? "" : "塩分に注意", remark.Text);
+                    remark.Text = "塩分に注意";
+                    Assert.Contains("データを更新しました。", Run(() => Click(form, "btnRegistration_Click")));
+                }
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM prinspectionstatisticsdata WHERE groupcode = 'T024'"));
+        }
+
+        [Fact]
         public void TheSameLabValuesSavedAgainAsANewDateOfTheDayAreRefused()
         {
             int[] ids = Seed(DateTime.Today);

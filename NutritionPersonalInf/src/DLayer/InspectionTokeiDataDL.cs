@@ -87,8 +87,8 @@ namespace NutritionPersonalInf.DLayer
             strSQL += "                             INNER JOIN PrInspectionDateData b2";
             strSQL += "                             ON b1.InspectionDateId = b2.InspectionDateId";
             strSQL += "                      ) b";
-            strSQL += "      ON a.InspectionStatisticsId = b.InspectionStatisticsId";
-            strSQL += " WHERE " + DBService.SetWhereGroupCode("a", pGroupCode) + " AND  " + DBService.SetWhereGroupCode("b", pGroupCode) + " AND a.HistoryId = " + rID;
+            strSQL += "      ON a.InspectionStatisticsId = b.InspectionStatisticsId AND " + DBService.SetWhereGroupCode("b", pGroupCode);
+            strSQL += " WHERE " + DBService.SetWhereGroupCode("a", pGroupCode) + " AND a.HistoryId = " + rID;
             strSQL += " ORDER BY a.InspectionStatisticsId, b.DataKbn, b.InspectionDateId, b.ItemNo";
 
             using (NpgsqlCommand posGreCommand = posGre.GetCommand(strSQL))
