@@ -235,12 +235,12 @@ namespace NutritionControls.UserControls
                                    // first data row and the popup row has a food number, so the
                                    // header and blank rows are never shifted in the table.
                                    ShiftRow((DataTable)grdFoodList.DataSource, iPopupRow, iPopupRow - 1);
-                               }
 
-                               // The grid row is moved as well as the table row so that the
-                               // current selection follows the moved food; when ShiftRow was
-                               // skipped, only the grid row moves.
-                               grdFoodList.Rows[grdFoodList.Row].Move(iPopupRow - 1);
+                                   // The grid row is moved as well as the table row so that the
+                                   // current selection follows the moved food; when ShiftRow is
+                                   // skipped, neither moves.
+                                   grdFoodList.Rows[grdFoodList.Row].Move(iPopupRow - 1);
+                               }
                            }
                            else
                            {
