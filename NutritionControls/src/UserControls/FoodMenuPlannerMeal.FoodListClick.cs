@@ -385,8 +385,8 @@ namespace NutritionControls.UserControls
                 else if (grdFoodList.GetData(grdFoodList.Row, grdNumber).ToString().Trim().Length > 0)//ingredient data
                 {
                     // This sentinel stays in place when no header is found above the clicked row.
-                    // The loop at OneItemMenuRowNumber + 1 then wraps to int.MinValue, so its
-                    // behaviour depends on the header being found.
+                    // The loop from OneItemMenuRowNumber + 1 (int.MaxValue) then never runs, so
+                    // its behaviour depends on the header being found.
                     int OneItemMenuRowNumber = int.MaxValue - 1;
                    
 
