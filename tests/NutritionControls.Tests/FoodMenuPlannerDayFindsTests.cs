@@ -94,9 +94,7 @@ namespace NutritionControls.Tests
                 day.ItemMenuMasterID = 901961;
                 Assert.Equal("019杯", Convert.ToString(day.grdFoodList[2, "StandardUnit"]));
                 menu.Col = 1;
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(menu, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
-                Answering(true, () => menu.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == "一食献立登録").PerformClick());
+                Answering(true, () => MenuChoice(menu, "一食献立登録"));
             }
             // The unregistered dish is stored anew with the meal, its rice in the unit 019杯.
             Assert.Equal(901990L, TestDb.Scalar("eiyoudb", "SELECT m.standardunitid FROM oneitemmenumaterialmaster m JOIN oneitemmenumaster d ON d.oneitemmenumasterid = m.oneitemmenumasterid" +

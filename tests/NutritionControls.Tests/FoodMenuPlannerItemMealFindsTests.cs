@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using NutritionControls.UserControls;
@@ -14,14 +13,6 @@ namespace NutritionControls.Tests
     public class FoodMenuPlannerItemMealFindsTests
     {
         const int Rice = 901901, Egg = 901902;
-
-        /// <summary>Right-clicks the grid (which builds its menu for a food row) and chooses an item of the menu it has.</summary>
-        static void RightClickChoose(C1FlexGrid grid, string item)
-        {
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
-            Answering(true, () => grid.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == item).PerformClick());
-        }
 
         [Fact]
         public void MoveUpMovesAFoodWithTheCursorAndABlankRowNotAtAll()
@@ -37,13 +28,13 @@ namespace NutritionControls.Tests
 
                 // The egg goes above the rice and the cursor follows it.
                 grid.Row = 2;
-                RightClickChoose(grid, "上へ移動");
+                Answering(true, () => MenuChoice(grid, "上へ移動"));
                 Assert.Equal(new[] { "T019-02", "T019-01" }, new[] { 1, 2 }.Select(r => Convert.ToString(grid[r, "FoodNumber"])));
                 Assert.Equal(1, grid.Row);
 
                 // On the blank row below them the menu left from the egg's right-click moves nothing.
                 grid.Row = 3;
-                RightClickChoose(grid, "上へ移動");
+                Answering(true, () => MenuChoice(grid, "上へ移動"));
                 Assert.Equal(new[] { "T019-02", "T019-01", "" }, new[] { 1, 2, 3 }.Select(r => Convert.ToString(grid[r, "FoodNumber"])));
                 Assert.Equal(3, grid.Row);
             }

@@ -89,7 +89,7 @@ namespace NutritionControls.Tests
         }
 
         /// <summary>Right-clicks the menu grid's current cell and chooses an item of the menu it offers.</summary>
-        static void MenuChoice(C1FlexGrid grid, string item)
+        internal static void MenuChoice(C1FlexGrid grid, string item)
         {
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
