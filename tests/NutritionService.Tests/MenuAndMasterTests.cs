@@ -49,6 +49,19 @@ namespace NutritionService.Tests
         }
 
         [Fact]
+        public void AMealMenuLookedUpByNameAndDateGivesItsIdNotTheMatchCount()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM onemealmenumaster WHERE menuname LIKE '026名前で探す%'");
+            int id = 0;
+            foreach (string name in new[] { "026名前で探す別の食事", "026名前で探す食事" })
+            {
+                id = OneMealMenuMasterManager.Save(Group, new OneMealMenuMaster { MenuName = name, MenuDate = new DateTime(2024, 6, 3), Displayflag = true, ObjOneItemMenuData = new List<OneItemMenuData>() });
+            }
+            Assert.True(id > 1);
+            Assert.Equal(id, OneMealMenuMasterManager.GetIdByMenuName(Group, "026名前で探す食事", "2024/06/03"));
+        }
+
+        [Fact]
         public void RoundingUpKeepsExactValues()
         {
             Assert.Equal(1.2, MathService.RoundUp(1.2, 1));

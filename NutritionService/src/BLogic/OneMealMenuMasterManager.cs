@@ -685,7 +685,7 @@ namespace NutritionService.BLogic
             bool ret = NutritionService.Classes.DBService.GetConnection();
             using (OneMealMenuMasterDL OneMealMenuMasterDLInstance = new OneMealMenuMasterDL())
             {
-                fCount = OneMealMenuMasterDLInstance.GetCountByMenuName(pGroupCode, strMenuName, dt);
+                fCount = OneMealMenuMasterDLInstance.GetIdByMenuName(pGroupCode, strMenuName, dt);
             }
             if (ret)
             {
