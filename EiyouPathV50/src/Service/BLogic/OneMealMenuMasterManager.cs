@@ -343,7 +343,7 @@ namespace EiyouPathV50.Service.BLogic
 		{
 			using (OneMealMenuMasterDL dl = new OneMealMenuMasterDL())
 			{
-				return dl.GetCountByMenuName(strMenuName, dt);
+				return dl.GetIdByMenuName(strMenuName, dt);
 
 			}
 		}
