@@ -24,9 +24,8 @@ namespace EiyouPathV50.Service.DLayer
         {
             // アレルギーの一覧を作る
             List<OneItemMenuAllergy> wRes = new List<OneItemMenuAllergy>();
-            // Any failure while querying or reading is swallowed, so callers get an empty or
-            // partly filled list rather than an exception; an empty list does not prove the dish
-            // has no allergens.
+            // Any failure while querying or reading is passed on to the caller, so an empty list
+            // is a read that found no rows, never a failed one.
             try
             {
                 string wSql = "SELECT OneItemMenuMaterialMaster.OneItemMenuMasterID, OneItemMenuMaster.ItemCreationDate AS ItemDate, OneItemMenuMaster.MenuName AS ItemName, FoodIngredientChart.FoodID, FoodIngredientChart.FoodName, OneItemMenuMaterialMaster.QuantityConsumed, FoodIngredientChart.Allergy, FoodAllergyData.AllergyCategory, AllergyMaster.AllergyKbn ";
@@ -64,6 +63,7 @@ namespace EiyouPathV50.Service.DLayer
             }
             catch
             {
+                throw;
             }
             return wRes;
         }
