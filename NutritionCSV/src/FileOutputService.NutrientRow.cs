@@ -415,7 +415,7 @@ namespace NutritionCSV
             //バランス関係
             NutritionService.BLogic.FoodIngredientTomatoManager.GetVariousRate(
                 foodIngredientTomato,
-                foodIngredientFatty_Total,
+                foodIngredientFatty,
                 ref GrainEnergyRatio,
                 ref AnimalProteinRatio,
                 ref SMP,
