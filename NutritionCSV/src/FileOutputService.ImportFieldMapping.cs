@@ -934,15 +934,15 @@ namespace NutritionCSV
 
                     // A zero group ID means the file left the group blank, so the ID is taken from
                     // the food number instead. This only works when "食品番号" or "五訂食品番号" has already
-                    // been read for this ingredient. Otherwise FoodNumber may be null or shorter
-                    // than two characters, and Substring throws.
+                    // been read for this ingredient. Otherwise FoodNumber is empty or shorter than
+                    // two characters, and the group ID stays 0 here.
                     if (IntValue == 0)
                     {
                         Int32 FoodGroupID;
 
                         // If the first two characters are not digits, the group ID stays 0 and
                         // nothing else is changed.
-                        if (Int32.TryParse(foodIngredient.FoodNumber.Substring(0, 2), out FoodGroupID))
+                        if (foodIngredient.FoodNumber.Length > 1 && Int32.TryParse(foodIngredient.FoodNumber.Substring(0, 2), out FoodGroupID))
                         {
                             foodIngredient.FoodGroupID = FoodGroupID;
                             foodIngredientTomato.FoodGroupID = FoodGroupID;

@@ -229,6 +229,15 @@ namespace NutritionCSV.Tests
         }
 
         [Fact]
+        public void ABlankFoodGroupBeforeTheFoodNumberStillImportsTheFood()
+        {
+            Shown shown = Import(Csv("group.csv", "Kondate,一食年月日,一食食種,一食献立名,一食時間帯,一食登録,一品年月日,一品食種,一品献立名,登録,一品人数,食品群番号,五訂食品番号,食品名,使用量",
+                $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,ごはん,1,1,,T21001,試験の精白米,150"));
+            Assert.Equal(new[] { "取り込みが完了しました。" }, shown.Messages);
+            Assert.Equal("試験の精白米", Scalar("SELECT foodname FROM foodingredientchart WHERE foodnumber = 'T21001'"));
+        }
+
+        [Fact]
         public void ImportingAnExistingMenuAsksBeforeOverwritingIt()
         {
             string file = DayFile();
