@@ -56,7 +56,7 @@ namespace NutritionCSV {
             // ones every row lookup below uses. Renaming an entry here means renaming the matching
             // rowX["..."] key too. It also ends with eight extra fatty-acid columns that the old
             // header does not have.
-            var new_Header = "Day年月日,Day食種,一日献立名,Day廃棄率,Dayコメント,アミノレバンEN,年月日,食種,一食献立名,時間帯,Meal登録,Meal廃棄率,Meal画像,Mealコメント,一品献立名,Itemふりがな,登録,Item廃棄率,季節,種類,材料,調理,レシピ,画像,コメント,熱量,蛋白質,脂質,炭水化物,食塩,五訂食品番号,食品名,ふりがな,成分表での名称,緑黄色野菜,使用量,括弧,グループ名,廃棄率,エネルギー(kcal),エネルギー(kJ),水分(g),Tomatoたんぱく質(g),脂質(g),炭水化物(g),灰分(g),ナトリウム(mg),カリウム(mg),カルシウム(mg),マグネシウム(mg),リン(mg),鉄(mg),亜鉛(mg),銅(mg),マンガン(mg),レチノール(μg),カロテン(μg),レチノール当量(μg),ビタミンD(μg),ビタミンE(mg),ビタミンK(μg),ビタミンB1(mg),ビタミンB2(mg),ナイアシン(mg),ビタミンB6(mg),ビタミンB12(μg),葉酸(μg),パントテン酸(mg),ビタミンC(mg),飽和脂肪酸(g),一価不飽和脂肪酸(g),多価不飽和脂肪酸(g),コレステロール(mg),水溶性食物繊維(g),不溶性食物繊維(g),食物繊維総量(g),食塩相当量(g),たんぱく質(g),イソロイシン(mg),ロイシン(mg),リジン(mg),メチオニン(mg),シスチン(mg),フェニルアラニン(mg),チロシン(mg),スレオニン(mg),トリプトファン(mg),バリン(mg),ヒスチジン(mg),アルギニン(mg),アラニン(mg),アスパラギン酸(mg),グルタミン酸(mg),グリシン(mg),プロリン(mg),セリン(mg),分枝鎖アミノ酸(mg),芳香族アミノ酸(mg),含硫アミノ酸(mg),酪酸(mg),ヘキサン酸(mg),オクタン酸(mg),デカン酸(mg),デセン酸(mg),ラウリン酸(mg),ミリスチン酸(mg),ミリストレイン酸(mg),ペンタデカン酸(mg),15:0ant(mg),ペンタデセン酸(mg),パルミチン酸(mg),16:0iso(mg),パルミトレイン酸(mg),ヘキサデカトリエン酸(mg),ヘプタデカン酸(mg),17:0ant(mg),ヘプタデセン酸(mg),ステアリン酸(mg),オレイン酸(mg),リノール酸(mg),リノレン酸(mg),γ-リノレン酸(mg),オクタデカテトラエン酸(mg),アラキジン酸(mg),イコセン酸(mg),イコサジエン酸(mg),イコサトリエン酸(mg),イコサテトラエン酸(mg),アラキドン酸(mg),イコサペンタエン酸(mg),ベヘン酸(mg),ドコセン酸(mg),ドコサジエン酸(mg),ドコサペンタエン酸n-3(mg),ドコサペンタエン酸n-6(mg),ドコサヘキサエン酸(mg),リグノセリン酸(mg),テトラコセン酸(mg),水分,トリアシルグリセロール当量, シスバクセン酸, 18:1 計, オクタデカトリエン酸, ヘプタデカジエン酸, オクタデカジエン酸, 未同定脂肪酸";
+            var new_Header = "Day年月日,Day食種,一日献立名,Day廃棄率,Dayコメント,アミノレバンEN,年月日,食種,一食献立名,時間帯,Meal登録,Meal廃棄率,Meal画像,Mealコメント,一品献立名,Itemふりがな,登録,Item廃棄率,季節,種類,材料,調理,レシピ,画像,コメント,熱量,蛋白質,脂質,炭水化物,食塩,五訂食品番号,食品名,ふりがな,成分表での名称,緑黄色野菜,使用量,括弧,グループ名,廃棄率,エネルギー(kcal),エネルギー(kJ),水分(g),Tomatoたんぱく質(g),脂質(g),炭水化物(g),灰分(g),ナトリウム(mg),カリウム(mg),カルシウム(mg),マグネシウム(mg),リン(mg),鉄(mg),亜鉛(mg),銅(mg),マンガン(mg),レチノール(μg),カロテン(μg),レチノール当量(μg),ビタミンD(μg),ビタミンE(mg),ビタミンK(μg),ビタミンB1(mg),ビタミンB2(mg),ナイアシン(mg),ビタミンB6(mg),ビタミンB12(μg),葉酸(μg),パントテン酸(mg),ビタミンC(mg),飽和脂肪酸(g),一価不飽和脂肪酸(g),多価不飽和脂肪酸(g),コレステロール(mg),水溶性食物繊維(g),不溶性食物繊維(g),食物繊維総量(g),食塩相当量(g),たんぱく質(g),イソロイシン(mg),ロイシン(mg),リジン(mg),メチオニン(mg),シスチン(mg),フェニルアラニン(mg),チロシン(mg),スレオニン(mg),トリプトファン(mg),バリン(mg),ヒスチジン(mg),アルギニン(mg),アラニン(mg),アスパラギン酸(mg),グルタミン酸(mg),グリシン(mg),プロリン(mg),セリン(mg),分枝鎖アミノ酸(mg),芳香族アミノ酸(mg),含硫アミノ酸(mg),酪酸(mg),ヘキサン酸(mg),オクタン酸(mg),デカン酸(mg),デセン酸(mg),ラウリン酸(mg),ミリスチン酸(mg),ミリストレイン酸(mg),ペンタデカン酸(mg),15:0ant(mg),ペンタデセン酸(mg),パルミチン酸(mg),16:0iso(mg),パルミトレイン酸(mg),ヘキサデカトリエン酸(mg),ヘプタデカン酸(mg),17:0ant(mg),ヘプタデセン酸(mg),ステアリン酸(mg),オレイン酸(mg),リノール酸(mg),リノレン酸(mg),γ-リノレン酸(mg),オクタデカテトラエン酸(mg),アラキジン酸(mg),イコセン酸(mg),イコサジエン酸(mg),イコサトリエン酸(mg),イコサテトラエン酸(mg),アラキドン酸(mg),イコサペンタエン酸(mg),ベヘン酸(mg),ドコセン酸(mg),ドコサジエン酸(mg),ドコサペンタエン酸n-3(mg),ドコサペンタエン酸n-6(mg),ドコサヘキサエン酸(mg),リグノセリン酸(mg),テトラコセン酸(mg),水分,トリアシルグリセロール当量,シスバクセン酸,18:1 計,オクタデカトリエン酸,ヘプタデカジエン酸,オクタデカジエン酸,未同定脂肪酸";
 
             DataTable dtCSV;
             // CSVファイルヘッダーを書き換え
@@ -669,24 +669,26 @@ namespace NutritionCSV {
             data.Flag5 = 0;
             data.Comment1 = "";
             data.Comment2 = "";
-            data.CarotinAlpha = Convert.ToDouble(rowIngredient["カロテンα"]);
-            data.CarotinBeta = Convert.ToDouble(rowIngredient["カロテンβ"]);
-            data.Criptokisantin = Convert.ToDouble(rowIngredient["クリプトキサンチン"]);
-            data.BetaCarotinEquivalence = Convert.ToDouble(rowIngredient["βカロテン当量(μg)"]);
-            data.TocopherolAlpha = Convert.ToDouble(rowIngredient["トコフェロールα"]);
-            data.TocopherolBeta = Convert.ToDouble(rowIngredient["トコフェロールβ"]);
-            data.TocopherolGamma = Convert.ToDouble(rowIngredient["トコフェロールγ"]);
-            data.TocopherolDelta = Convert.ToDouble(rowIngredient["トコフェロールδ"]);
-            data.Choavlm = Convert.ToDouble(rowIngredient["利用可能炭水化物"]);
-            data.Alc = Convert.ToDouble(rowIngredient["アルコール"]);
-            data.Nitra = Convert.ToDouble(rowIngredient["硝酸イオン"]);
-            data.Thebrn = Convert.ToDouble(rowIngredient["テオブロミン"]);
-            data.Caffn = Convert.ToDouble(rowIngredient["カフェイン"]);
-            data.Tan = Convert.ToDouble(rowIngredient["タンニン"]);
-            data.Polyphent = Convert.ToDouble(rowIngredient["ポリフェノール"]);
-            data.Aceac = Convert.ToDouble(rowIngredient["酢酸"]);
-            data.CookingOil = Convert.ToDouble(rowIngredient["調理油"]);
-            data.Oa = Convert.ToDouble(rowIngredient["有機酸"]);
+            // The file has no column for these (the header above names none of them), so they are saved
+            // as 0, like the flags.
+            data.CarotinAlpha = 0;  // カロテンα
+            data.CarotinBeta = 0;  // カロテンβ
+            data.Criptokisantin = 0;  // クリプトキサンチン
+            data.BetaCarotinEquivalence = 0;  // βカロテン当量(μg)
+            data.TocopherolAlpha = 0;  // トコフェロールα
+            data.TocopherolBeta = 0;  // トコフェロールβ
+            data.TocopherolGamma = 0;  // トコフェロールγ
+            data.TocopherolDelta = 0;  // トコフェロールδ
+            data.Choavlm = 0;  // 利用可能炭水化物
+            data.Alc = 0;  // アルコール
+            data.Nitra = 0;  // 硝酸イオン
+            data.Thebrn = 0;  // テオブロミン
+            data.Caffn = 0;  // カフェイン
+            data.Tan = 0;  // タンニン
+            data.Polyphent = 0;  // ポリフェノール
+            data.Aceac = 0;  // 酢酸
+            data.CookingOil = 0;  // 調理油
+            data.Oa = 0;  // 有機酸
             BLogic.FoodIngredientTomatoManager.Save(data);
 
            
@@ -722,11 +724,11 @@ namespace NutritionCSV {
             data.AromaticAminoAcidTotal = Convert.ToDouble(rowIngredient["芳香族アミノ酸(mg)"]);
             data.SulfurAminoAcidTotal = Convert.ToDouble(rowIngredient["含硫アミノ酸(mg)"]);
             data.Moisture = Convert.ToDouble(rowIngredient["水分(g)"]);
-            data.AminoAcidProtein = Convert.ToDouble(rowIngredient["アミノ酸組成によるたんぱく質(g)"]);
-            data.AminoAcidTotal = Convert.ToDouble(rowIngredient["アミノ酸合計(mg)"]);
-            data.Ammonia = Convert.ToDouble(rowIngredient["アンモニア(mg)"]);
-            data.Hydroxyproline = Convert.ToDouble(rowIngredient["ヒドロキシプロリン(g)"]);
-            data.SurplusAmmonia = Convert.ToDouble(rowIngredient["剰余アンモニア(g)"]);
+            data.AminoAcidProtein = 0;  // アミノ酸組成によるたんぱく質(g)
+            data.AminoAcidTotal = 0;  // アミノ酸合計(mg)
+            data.Ammonia = 0;  // アンモニア(mg)
+            data.Hydroxyproline = 0;  // ヒドロキシプロリン(g)
+            data.SurplusAmmonia = 0;  // 剰余アンモニア(g)
             BLogic.FoodIngredientAminoManager.Save(data);
 
             return true;
@@ -766,7 +768,7 @@ namespace NutritionCSV {
             data.IcosenoicAcid = Convert.ToDouble(rowIngredient["イコセン酸(mg)"]);
             data.IcosadienoicAcid = Convert.ToDouble(rowIngredient["イコサジエン酸(mg)"]);
             data.IcosatrienoicAcidn6 = Convert.ToDouble(rowIngredient["イコサトリエン酸(mg)"]);
-            data.IcosatrienoicAcidn3 = Convert.ToDouble(rowIngredient["イコサトリエン酸n-3(mg)"]);
+            data.IcosatrienoicAcidn3 = 0;  // イコサトリエン酸n-3(mg)
             data.IcosatetraenoicAcid = Convert.ToDouble(rowIngredient["イコサテトラエン酸(mg)"]);
             data.ArachidonicAcid = Convert.ToDouble(rowIngredient["アラキドン酸(mg)"]);
             data.IcosapentaenoicAcid = Convert.ToDouble(rowIngredient["イコサペンタエン酸(mg)"]);
@@ -783,8 +785,7 @@ namespace NutritionCSV {
             data.Water = Convert.ToDouble(rowIngredient["水分"]);
             data.Triacylglycerol = Convert.ToDouble(rowIngredient["トリアシルグリセロール当量"]);
             data.Shisubakusen = Convert.ToDouble(rowIngredient["シスバクセン酸"]);
-            // The column name contains a space. It must match the header text exactly, and the
-            // header's leading space is kept only if CSVService trims it.
+            // The column name contains a space. It must match the header text exactly.
             data.F18D1Total = Convert.ToDouble(rowIngredient["18:1 計"]);
             data.Octadecatrienoate = Convert.ToDouble(rowIngredient["オクタデカトリエン酸"]);
             data.Heputadekajien = Convert.ToDouble(rowIngredient["ヘプタデカジエン酸"]);
@@ -802,39 +803,40 @@ namespace NutritionCSV {
             data.OldFoodNumber = "";
             data.FoodID = foodID;
             data.Water = Convert.ToDouble(rowIngredient["水分(g)"]);
-            data.Choavlm = Convert.ToDouble(rowIngredient["単糖当量(g)"]);
-            data.Starch = Convert.ToDouble(rowIngredient["でん粉(g)"]);
-            data.Glus = Convert.ToDouble(rowIngredient["ぶどう糖(g)"]);
-            data.Frus = Convert.ToDouble(rowIngredient["果糖(g)"]);
-            data.Gals = Convert.ToDouble(rowIngredient["ガラクトース(g)"]);
-            data.Sucs = Convert.ToDouble(rowIngredient["しょ糖(g)"]);
-            data.Mals = Convert.ToDouble(rowIngredient["麦芽糖(g)"]);
-            data.Lacs = Convert.ToDouble(rowIngredient["乳糖(g)"]);
-            data.Tres = Convert.ToDouble(rowIngredient["トレハロース(g)"]);
-            data.ChoavlTotal = Convert.ToDouble(rowIngredient["利用可能炭水化物合計(g)"]);
-            data.Sortl = Convert.ToDouble(rowIngredient["ソルビトール(g)"]);
-            data.Mantl = Convert.ToDouble(rowIngredient["マンニトール(g)"]);
-            data.Forac = Convert.ToDouble(rowIngredient["ギ酸(g)"]);
-            data.Aceac = Convert.ToDouble(rowIngredient["酢酸(g)"]);
-            data.Glyclac = Convert.ToDouble(rowIngredient["グリコール酸(g)"]);
-            data.Lacac = Convert.ToDouble(rowIngredient["乳酸(g)"]);
-            data.Glucac = Convert.ToDouble(rowIngredient["グルコン酸(g)"]);
-            data.Oxalac = Convert.ToDouble(rowIngredient["シュウ酸(g)"]);
-            data.Malonicac = Convert.ToDouble(rowIngredient["マロン酸(g)"]);
-            data.Sucac = Convert.ToDouble(rowIngredient["コハク酸(g)"]);
-            data.Fumac = Convert.ToDouble(rowIngredient["フマル酸(g)"]);
-            data.Malac = Convert.ToDouble(rowIngredient["リンゴ酸(g)"]);
-            data.Tarac = Convert.ToDouble(rowIngredient["酒石酸(g)"]);
-            data.Gluakac = Convert.ToDouble(rowIngredient["α‐ケトグルタル酸(g)"]);
-            data.Citac = Convert.ToDouble(rowIngredient["クエン酸(g)"]);
-            data.Salac = Convert.ToDouble(rowIngredient["サリチル酸(g)"]);
-            data.Pchouac = Convert.ToDouble(rowIngredient["p‐クマル酸(g)"]);
-            data.Caffac = Convert.ToDouble(rowIngredient["コーヒー酸(g)"]);
-            data.Ferac = Convert.ToDouble(rowIngredient["フェルラ酸(g)"]);
-            data.Chlrac = Convert.ToDouble(rowIngredient["クロロゲン酸(g)"]);
-            data.Quinac = Convert.ToDouble(rowIngredient["キナ酸(g)"]);
-            data.Orotic = Convert.ToDouble(rowIngredient["オロト酸(g)"]);
-            data.OaTotal = Convert.ToDouble(rowIngredient["計(g)"]);
+            // The file has no column for the rest, so they are saved as 0.
+            data.Choavlm = 0;  // 単糖当量(g)
+            data.Starch = 0;  // でん粉(g)
+            data.Glus = 0;  // ぶどう糖(g)
+            data.Frus = 0;  // 果糖(g)
+            data.Gals = 0;  // ガラクトース(g)
+            data.Sucs = 0;  // しょ糖(g)
+            data.Mals = 0;  // 麦芽糖(g)
+            data.Lacs = 0;  // 乳糖(g)
+            data.Tres = 0;  // トレハロース(g)
+            data.ChoavlTotal = 0;  // 利用可能炭水化物合計(g)
+            data.Sortl = 0;  // ソルビトール(g)
+            data.Mantl = 0;  // マンニトール(g)
+            data.Forac = 0;  // ギ酸(g)
+            data.Aceac = 0;  // 酢酸(g)
+            data.Glyclac = 0;  // グリコール酸(g)
+            data.Lacac = 0;  // 乳酸(g)
+            data.Glucac = 0;  // グルコン酸(g)
+            data.Oxalac = 0;  // シュウ酸(g)
+            data.Malonicac = 0;  // マロン酸(g)
+            data.Sucac = 0;  // コハク酸(g)
+            data.Fumac = 0;  // フマル酸(g)
+            data.Malac = 0;  // リンゴ酸(g)
+            data.Tarac = 0;  // 酒石酸(g)
+            data.Gluakac = 0;  // α‐ケトグルタル酸(g)
+            data.Citac = 0;  // クエン酸(g)
+            data.Salac = 0;  // サリチル酸(g)
+            data.Pchouac = 0;  // p‐クマル酸(g)
+            data.Caffac = 0;  // コーヒー酸(g)
+            data.Ferac = 0;  // フェルラ酸(g)
+            data.Chlrac = 0;  // クロロゲン酸(g)
+            data.Quinac = 0;  // キナ酸(g)
+            data.Orotic = 0;  // オロト酸(g)
+            data.OaTotal = 0;  // 計(g)
             BLogic.FoodIngredientCarManager.Save(data);
 
 
