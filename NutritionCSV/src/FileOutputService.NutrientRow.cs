@@ -213,27 +213,22 @@ namespace NutritionCSV
             dr["一品不溶性食物繊維(g)"] = foodIngredientTomato_Total.DietaryFiberInsolubility;
             dr["一品食物繊維総量(g)"] = foodIngredientTomato_Total.DietaryFiberGross;
             dr["一品食塩相当量(g)"] = foodIngredientTomato_Total.SaltSuitableQuantity;
-            // From here to the end of the "一品" Tomato group, values come from
-            // foodIngredientTomato, the per-ingredient object, not from
-            // foodIngredientTomato_Total. So these "一品" columns change from one ingredient row to
-            // the next, while the columns above them stay fixed for the whole dish. Any change
-            // that moves them to the totals will change the exported figures.
-            dr["一品βカロテン当量(μg)"] = foodIngredientTomato.BetaCarotinEquivalence;
-            dr["一品トコフェロールα"] = foodIngredientTomato.TocopherolAlpha;
-            dr["一品トコフェロールβ"] = foodIngredientTomato.TocopherolBeta;
-            dr["一品トコフェロールγ"] = foodIngredientTomato.TocopherolGamma;
-            dr["一品トコフェロールδ"] = foodIngredientTomato.TocopherolDelta;
-            dr["一品クリプトキサンチン"] = foodIngredientTomato.Criptokisantin;
-            dr["一品利用可能炭水化物"] = foodIngredientTomato.Choavlm;
-            dr["一品アルコール"] = foodIngredientTomato.Alc;
-            dr["一品硝酸イオン"] = foodIngredientTomato.Nitra;
-            dr["一品テオブロミン"] = foodIngredientTomato.Thebrn;
-            dr["一品カフェイン"] = foodIngredientTomato.Caffn;
-            dr["一品タンニン"] = foodIngredientTomato.Tan;
-            dr["一品ポリフェノール"] = foodIngredientTomato.Polyphent;
-            dr["一品酢酸"] = foodIngredientTomato.Aceac;
-            dr["一品調理油"] = foodIngredientTomato.CookingOil;
-            dr["一品有機酸"] = foodIngredientTomato.Oa;
+            dr["一品βカロテン当量(μg)"] = foodIngredientTomato_Total.BetaCarotinEquivalence;
+            dr["一品トコフェロールα"] = foodIngredientTomato_Total.TocopherolAlpha;
+            dr["一品トコフェロールβ"] = foodIngredientTomato_Total.TocopherolBeta;
+            dr["一品トコフェロールγ"] = foodIngredientTomato_Total.TocopherolGamma;
+            dr["一品トコフェロールδ"] = foodIngredientTomato_Total.TocopherolDelta;
+            dr["一品クリプトキサンチン"] = foodIngredientTomato_Total.Criptokisantin;
+            dr["一品利用可能炭水化物"] = foodIngredientTomato_Total.Choavlm;
+            dr["一品アルコール"] = foodIngredientTomato_Total.Alc;
+            dr["一品硝酸イオン"] = foodIngredientTomato_Total.Nitra;
+            dr["一品テオブロミン"] = foodIngredientTomato_Total.Thebrn;
+            dr["一品カフェイン"] = foodIngredientTomato_Total.Caffn;
+            dr["一品タンニン"] = foodIngredientTomato_Total.Tan;
+            dr["一品ポリフェノール"] = foodIngredientTomato_Total.Polyphent;
+            dr["一品酢酸"] = foodIngredientTomato_Total.Aceac;
+            dr["一品調理油"] = foodIngredientTomato_Total.CookingOil;
+            dr["一品有機酸"] = foodIngredientTomato_Total.Oa;
 
             dr["一品たんぱく質(g)_アミノ"] = foodIngredientAmino_Total.Protein;
             dr["一品イソロイシン(mg)"] = foodIngredientAmino_Total.Isoleucine;

@@ -212,6 +212,20 @@ namespace NutritionCSV.Tests
         }
 
         [Fact]
+        public void TheDishColumnsOfANutrientFileCarryTheWholeDish()
+        {
+            // One dish of 100 g rice (tocopherol α 0.5 mg, caffeine 0) and 100 g tea (0.2 mg, caffeine 20 mg).
+            const string head = "Kondate,一食年月日,一食食種,一食献立名,一食時間帯,一食登録,一品年月日,一品食種,一品献立名,登録,一品人数,五訂食品番号,食品名,使用量,廃棄率,トコフェロールα,カフェイン";
+            Import(Csv("dish.csv", head, $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,ごはん,1,1,T21001,試験の精白米,100,0,0.5,0",
+                $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,ごはん,1,1,T21005,試験の茶,100,0,0.2,20"));
+            string seibun = Path.Combine(Dir, "dish_total.csv");
+            Find<RadioButton>(panel, "radioSeibun").Checked = true;
+            Click("btnOutputCSV_Menu03", seibun);
+            Assert.Equal(new[] { "T21001 0.5 0 | 0.7 20", "T21005 0.2 20 | 0.7 20" }, Read(seibun).Rows.OrderBy(r => r["食品番号"], StringComparer.Ordinal)
+                .Select(r => string.Join(" ", r["食品番号"], r["トコフェロールα"], r["カフェイン"], "|", r["一品トコフェロールα"], r["一品カフェイン"])));
+        }
+
+        [Fact]
         public void MealAndItemFilesStartWithTheirOwnMenu()
         {
             Import(DayFile());
