@@ -188,7 +188,10 @@ namespace NutritionOrder.DLayer
             wTax = NMService.GetTax(OrderDate);
 
             // The list is read before any insert, while the menus are still marked unordered.
+            // A failed read has rolled back already and returns null.
             list = GetHatuList(pGroupCode);
+            if (list == null)
+                return false;
 
             try
             {
@@ -288,7 +291,7 @@ namespace NutritionOrder.DLayer
         /// 食材発注情報に登録するデータを取得する
         /// </summary>
         /// <param name="pGroupCode">グループコード</param>
-        /// <returns>食材発注情報テーブルの登録データ</returns>
+        /// <returns>食材発注情報テーブルの登録データ（読み込みに失敗した時はnull）</returns>
         private List<BObject.HatuData> GetHatuList(string pGroupCode)
         {
             // Builds the order lines in two passes, order-target foods first and stock foods
@@ -426,7 +429,7 @@ namespace NutritionOrder.DLayer
             {
                 DisplayMessage.ShowDialogMessage(0, " ", MessageType.Information, exp.Message);
                 DBService.RollbackTrans();
-                return wList;
+                return null;
             }
         }
 
