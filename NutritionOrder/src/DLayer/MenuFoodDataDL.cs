@@ -104,8 +104,8 @@ namespace NutritionOrder.DLayer
                 sbSql.Append("MenuKbn = " + MenuKbn + ",");
                 sbSql.Append("FoodId = @FoodId,");
                 sbSql.Append("FoodName = @FoodName,");
-                sbSql.Append("FoodName = " + menuFoodData.番号 + ",");
-                sbSql.Append("Usage = " + menuFoodData.使用量 + ",");
+                sbSql.Append("SortId = " + menuFoodData.番号 + ",");
+                sbSql.Append("Usa = " + menuFoodData.使用量 + ",");
                 sbSql.Append("ScrappageYesUsage = " + menuFoodData.有使用量 + ",");
                 sbSql.Append("ScrappageNoUsage = " + menuFoodData.無使用量 + ",");
                 sbSql.Append("GenkaChk = " + menuFoodData.原価既存 + ",");
