@@ -146,6 +146,31 @@ namespace NutritionOrder.Tests
         }
 
         [Fact]
+        public void ADaySearchByFoodKindDivisionListsItsMenusWhenAllTheDayMenusTogetherAreOverTheLimit()
+        {
+            Seed();   // with a second day menu, of a food kind in no division, over a limit of one
+            TestDb.Execute(Db, "INSERT INTO onedaymenudata (groupcode, onedaymenuid, menudate, foodkindcode, menuname) VALUES ('T023', 902302, '2030-04-02', 9024, '試験の二日');" +
+                "INSERT INTO onemealmenudata (groupcode, mealmenudataid, onedaymenuid, timezoneid, mealmenumasterid) VALUES ('T023', 902302, 902302, 2, 902301)");
+            int searchMax = NMService.SearchMax;
+            NMService.SearchMax = 1;
+            string listed = null;
+            try
+            {
+                var order = Show(new NutritionOrder.UserControls.NutritionOrder());
+                Run(() => Field<Button>(order, "btnSerch").PerformClick(), top =>
+                {
+                    var division = Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(top, "cmbDayFoodKindDev");
+                    division.SelectedIndex = division.FindStringExact("一般食");
+                    listed = Field<C1FlexGrid>(top, "grdDayMenu")[1, "MenuName"]?.ToString();
+                    Field<Button>(top, "btnCancel").PerformClick();
+                });
+                order.FindForm().Close();
+            }
+            finally { NMService.SearchMax = searchMax; }
+            Assert.Equal("試験の一日", listed);
+        }
+
+        [Fact]
         public void OrderingOneItemMenusLeavesAnotherGroupsMenusUnordered()
         {
             Seed();   // another group waits to order its own one-item menu of the same ID

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using NutritionOrder.BLogic;
 using NutritionOrder.BObject;
@@ -482,10 +483,10 @@ namespace NutritionOrder.Forms
             var menuName = txtDayMenuName.Text.Trim();
 
             int count = 0;
-            // The limit check uses this separate count, which does not take foodKindDivision. The
-            // list itself is fetched whether or not the count is over the limit.
-            count = OneDayMenuDataManager.GetListDetailCount(GroupCode, dateFrom, dateTo, foodKind, menuName);
+            // The limit check counts the day menus of the list itself, so it takes foodKindDivision
+            // as the list does. The list is fetched whether or not the count is over the limit.
             list = OrderSearchDataManager.GetOrderList(GroupCode, dateFrom, dateTo, foodKind, menuName, foodKindDivision);
+            count = list == null ? 0 : list.Select(r => r.一日献立ID).Distinct().Count();
 
             DataTable dt = new DataTable();
             var col1 = new System.Data.DataColumn("Select", System.Type.GetType("System.String"));
