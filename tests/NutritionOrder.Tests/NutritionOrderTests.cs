@@ -171,6 +171,24 @@ namespace NutritionOrder.Tests
         }
 
         [Fact]
+        public void TheDaySearchOffersOnlyTheGroupsOwnDivisionsAndSlips()
+        {
+            Seed();   // another group has a division and a slip of its own
+            TestDb.Execute(Db, "INSERT INTO OrKindKbnInfo (groupcode, kindkbnid, sortid, kindkbnname) VALUES ('T23X', 2, 2, 'よその区分');" +
+                "INSERT INTO OrNumDenInfo (groupcode, numdenid, sortid, numdenname) VALUES ('T23X', 2, 2, 'よその病棟')");
+            var order = Show(new NutritionOrder.UserControls.NutritionOrder());
+            var offered = new List<int>();
+            Run(() => Field<Button>(order, "btnSerch").PerformClick(), top =>
+            {
+                offered.Add(Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(top, "cmbDayFoodKindDev").FindStringExact("よその区分"));
+                offered.Add(Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(top, "cmbDayNoOfFood").FindStringExact("よその病棟"));
+                Field<Button>(top, "btnCancel").PerformClick();
+            });
+            order.FindForm().Close();
+            Assert.Equal(new[] { -1, -1 }, offered);
+        }
+
+        [Fact]
         public void OrderingOneItemMenusLeavesAnotherGroupsMenusUnordered()
         {
             Seed();   // another group waits to order its own one-item menu of the same ID

@@ -393,7 +393,7 @@ namespace NutritionOrder.Forms
             {
                 return;
             }
-            var sql = "Select KindKbnId,KindKbnName From OrKindKbnInfo ORDER BY KindKbnId ";
+            var sql = "Select KindKbnId,KindKbnName From OrKindKbnInfo WHERE " + DBService.SetWhereGroupCode(GroupCode) + " ORDER BY KindKbnId ";
             DBService.FillCombo(cmbDayFoodKindDev, sql);
         }
 
@@ -416,7 +416,7 @@ namespace NutritionOrder.Forms
             {
                 return;
             }
-            var sql = "SELECT SortId, NumDenName FROM OrNumDenInfo ORDER BY SortId ";
+            var sql = "SELECT SortId, NumDenName FROM OrNumDenInfo WHERE " + DBService.SetWhereGroupCode(GroupCode) + " ORDER BY SortId ";
             // This list is filled without a blank entry. The selection is then cleared, so
             // SelectedValue stays null until the user picks one.
             DBService.FillComboNoBlank(cmbDayNoOfFood, sql);
