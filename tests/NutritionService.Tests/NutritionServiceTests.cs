@@ -131,6 +131,16 @@ namespace NutritionService.Tests
         }
 
         [Fact]
+        public void AFoodOpenedForEditingShowsTheSaturatedFatOfItsFattyAcidRow()
+        {
+            FoodIngredient food = MakeFood("T9026", "飽和脂肪酸食品");
+            FoodIngredientFattyManager.Save(new FoodIngredientFatty { FoodID = food.FoodID, FattyAcidSaturation = 1.5 });
+            FoodIngredient read = FoodIngredientManager.GetItem(food.FoodID, true);
+            Assert.Equal(1.5, read.FdIngTomato.FattyAcidSaturation);   // 食品管理's 飽和脂肪酸
+            Assert.Equal(1.5, read.FdIngFatty.FattyAcidSaturation);    // saved back by its 登録
+        }
+
+        [Fact]
         public void SearchesTakePercentAndUnderscoreLiterally()
         {
             MakeFood("T9005", "米_粉100%");

@@ -270,7 +270,7 @@ namespace NutritionService.BLogic
                 }
                 try
                 {
-                    value.FdIngFatty.FattyAcidSaturation = value.FdIngFatty.FattyAcidSaturation;
+                    value.FdIngTomato.FattyAcidSaturation = value.FdIngFatty.FattyAcidSaturation;
                 }
                 catch
                 {
