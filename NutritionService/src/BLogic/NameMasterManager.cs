@@ -51,8 +51,7 @@ namespace NutritionService.BLogic
 
         #region 指定
         /// <summary>
-        /// rID is not passed on, so every call returns the same item that NameMasterDL.GetItem
-        /// yields.
+        /// Returns the row whose ID is rID, or null when there is none.
         /// </summary>
         public static NameMaster GetItem(int rID)
         {
@@ -60,7 +59,7 @@ namespace NutritionService.BLogic
             bool isOpen = DBService.GetConnection();
             using (NameMasterDL DLayer = new NameMasterDL())
             {
-                nameMaster = DLayer.GetItem();
+                nameMaster = DLayer.GetItem(rID);
             }
             if (isOpen == true)
             {

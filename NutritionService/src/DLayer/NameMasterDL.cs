@@ -65,20 +65,29 @@ namespace NutritionService.DLayer
         /// <summary>
         /// 名称マスタを取得します
         /// </summary>
-        public NameMaster GetItem()
+        /// <param name="rID">取得するID（省略時は先頭の行）</param>
+        public NameMaster GetItem(int? rID = null)
         {
             NpgsqlCommand r_cmdCommand;
             NpgsqlDataReader r_dtrRecord;
             PosGreService objPos = new PosGreService();       //インスタンス
 
             string strSql = "";
-            // There is no WHERE and no ORDER BY. Only the first row returned is used.
+            // Without rID there is no WHERE and no ORDER BY. Only the first row returned is used.
             strSql += "SELECT * FROM NameMaster ";
+            if (rID != null)
+            {
+                strSql += "WHERE ID = @ID";
+            }
             NameMaster namemaster = null;
             try
             {
                 using (r_cmdCommand = objPos.GetCommand(strSql))
                 {
+                    if (rID != null)
+                    {
+                        r_cmdCommand.Parameters.AddWithValue("@ID", rID.Value);
+                    }
                     using (r_dtrRecord = r_cmdCommand.ExecuteReader())
                     {
                         if (r_dtrRecord.Read())
