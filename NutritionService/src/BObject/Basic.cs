@@ -143,10 +143,10 @@ namespace NutritionService.BObject
         /// <returns></returns>
         public int GetTax(DateTime StartDate)
         {
-            // Returns Tax2 only when StartDate is before TaxDate1 and on or before TaxDate2; every
-            // other date, including one equal to TaxDate1, returns Tax1. With TaxDate1 = April 1
-            // and TaxDate2 = October 1, March 1 gives Tax2 and April 1 gives Tax1.
-            if (taxDate1 > StartDate && taxDate2 >= StartDate)
+            // Returns Tax2 from TaxDate2 on when TaxDate2 is later than TaxDate1; every other date
+            // returns Tax1. With TaxDate1 = April 1 and TaxDate2 = October 1, March 1 and April 1
+            // give Tax1 and October 1 gives Tax2.
+            if (taxDate1 < taxDate2 && taxDate2 <= StartDate)
             {
                 return tax2;
             }
