@@ -1087,5 +1087,30 @@ namespace NutritionManagement.Tests
                 Directory.Delete(target, true);
             }
         }
+
+        [Fact]
+        public void ABackupWhileATemplateIsLockedFailsInsteadOfReportingItComplete()
+        {
+            string target = Path.Combine(Path.GetTempPath(), "t008locked"), data = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+            if (Directory.Exists(target)) Directory.Delete(target, true);
+            Directory.CreateDirectory(target);
+            const string Key = @"SOFTWARE\GallaNiaOnlineV90";
+            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Key)) key.SetValue("DB", data);
+            try
+            {
+                With(main =>
+                {
+                    OptionService.blOption[(int)OptionType.BackupRecovery] = true;
+                    using (new FileStream(data + "template90/template_個人情報一覧.xlsx", FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                        // The failed copy comes out of the button; the completion message is not shown.
+                        Assert.Throws<IOException>(() => Run(() => Click(main, "btnBackUp"), f => ChooseFolder(f, target)));
+                });
+            }
+            finally
+            {
+                Suite.Tests.TestRegistry.Remove(Key);
+                Directory.Delete(target, true);
+            }
+        }
     }
 }

@@ -738,16 +738,9 @@ namespace NutritionManagement.Forms
                     if (stFileName.IndexOf(".exe") < 0 && stFileName.IndexOf(".dll") < 0)
                     {
                         string stSaveFile = System.IO.Path.Combine(stDestPath, System.IO.Path.GetFileName(stFileName));
-                        try
-                        {
-                            // A file that cannot be copied is skipped without notice, and the loop
-                            // goes on with the next file.
-                            File.Copy(stFileName, stSaveFile, true);
-                        }
-                        catch
-                        {
-
-                        }
+                        // A file that cannot be copied (locked or unreadable) stops the copy with its
+                        // error, so the backup or recovery does not report completion.
+                        File.Copy(stFileName, stSaveFile, true);
                     }
                 }
             }
