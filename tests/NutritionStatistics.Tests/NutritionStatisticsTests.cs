@@ -229,6 +229,16 @@ namespace NutritionStatistics.Tests
             Assert.Equal(320, rice.GetCell(4).NumericCellValue, 6);
             Assert.Contains(Enumerable.Range(0, sheet.LastRowNum + 1), r => sheet.GetRow(r)?.GetCell(2)?.StringCellValue == "012鶏卵");
 
+            // 食品群別栄養量表: the grand total's label spans the number and name columns, leaving its weight and average in sight.
+            OptionService.blOption[(int)OptionType.Demo] = true;
+            try { Run(() => Report(tab, "食品群別栄養量表").PerformClick(), file); }
+            finally { OptionService.blOption[(int)OptionType.Demo] = false; }
+            using (var stream = File.OpenRead(file)) sheet = WorkbookFactory.Create(stream).GetSheetAt(0);
+            File.Delete(file);
+            int total = Enumerable.Range(0, sheet.LastRowNum + 1).First(r => sheet.GetRow(r)?.GetCell(1)?.ToString() == "総合計");
+            Assert.Equal(new[] { $"B{total + 1}:C{total + 1}" }, sheet.MergedRegions.Where(m => m.IsInRange(total, 1) || m.IsInRange(total, 3)).Select(m => m.FormatAsString()));
+            Assert.Equal(370, sheet.GetRow(total).GetCell(3).NumericCellValue, 6);
+
             // The nutrient charts: the PFC radar and two pies are drawn to images.
             SheetView graph = Assert.Single(Run(() => Report(tab, "栄養成分統計グラフ").PerformClick()).Sheets);
             Assert.Equal(new DateTime(2024, 6, 3), graph.Cells[3, 13].Value);

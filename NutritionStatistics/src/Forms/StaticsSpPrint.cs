@@ -668,7 +668,7 @@ namespace NutritionStatistics.Forms
                 PrSetNutrients(row, col, dat);
                 row++;
             }
-            SetMagen(row, 2, row, 3);
+            SetMagen(row, 1, 1, 2);
 
             Spread1.ActiveSheet.Cells[row, 1].Value = "総合計";
             //栄養成分の出力
