@@ -164,15 +164,16 @@ namespace NutritionPrint
 			rRange.Cells[4, 2] = "●";
 			rRange.Cells[4, 3] = "材料" + "\u3000\u3000（" + oneItemMenuMaster.NoOfPersons.ToString() + "人分）";
            
-            // Each recipe after the first gets its own copy of the block in rows 51 to 103, pasted
-            // 53 rows apart. For example, i=1 pastes at row 104 and i=2 at row 157.
+            // Each recipe after the first gets its own copy of the first recipe's block, rows 2 to
+            // 55, pasted 54 rows apart to match the blocks filled and trimmed below. For example,
+            // i=1 pastes at row 56 and i=2 at row 110.
             for (int i = 1; i < recipeCount; i++)
 			{
 				// 範囲をシートに出力
-				((Microsoft.Office.Interop.Excel.Worksheet)rSheet).get_Range(NutritionService.Classes.DBService.setExcel(51, 1) + ":" + NutritionService.Classes.DBService.setExcel(103, 256))
+				((Microsoft.Office.Interop.Excel.Worksheet)rSheet).get_Range(NutritionService.Classes.DBService.setExcel(2, 1) + ":" + NutritionService.Classes.DBService.setExcel(55, 256))
 					.Copy(Type.Missing);//このシート、範囲を指定してコピー：指定範囲
-				iRowBegin = (i - 1) * 53 + 104;
-				iRowEnd = i * 53 + 103;
+				iRowBegin = i * 54 + 2;
+				iRowEnd = i * 54 + 55;
 				((Microsoft.Office.Interop.Excel.Worksheet)rSheet).get_Range(NutritionService.Classes.DBService.setExcel(iRowBegin, 1) + ":" + NutritionService.Classes.DBService.setExcel(iRowBegin, 256))
 					.PasteSpecial(Microsoft.Office.Interop.Excel.XlPasteType.xlPasteAll, Microsoft.Office.Interop.Excel.XlPasteSpecialOperation.xlPasteSpecialOperationNone, false, false);
 				iRow = iRowBegin;
