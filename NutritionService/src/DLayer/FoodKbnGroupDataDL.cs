@@ -34,15 +34,18 @@ namespace NutritionService.DLayer
                 foreach (FoodKbnMokuhyo foodKbnMokuhyo in FoodKbnMokuhyoList)
                 {
                     // No column list: the values must follow the table's column order, starting
-                    // with group code, FoodKbnGroupId, FoodKbnId, then whatever GetSqlInsertAdd
-                    // appends.
+                    // with group code, FoodKbnGroupId, FoodKbnId, Mokuhyo, then whatever
+                    // GetSqlInsertAdd appends.
                     sQuery = "INSERT INTO FoodKbnMokuhyo VALUES (";
                     sQuery += DBService.GetSqlGroupCode();
                     sQuery += foodKbnMokuhyo.FoodKbnGroupId + ",";
                     sQuery += foodKbnMokuhyo.FoodKbnId + ",";
+                    sQuery += "@Mokuhyo";
                     sQuery += DBService.GetSqlInsertAdd();
                     sQuery += ")";
-                    oDBService.GetCommand(sQuery).ExecuteNonQuery();
+                    var command = oDBService.GetCommand(sQuery);
+                    command.Parameters.AddWithValue("@Mokuhyo", foodKbnMokuhyo.Mokuhyo);
+                    command.ExecuteNonQuery();
                 }
                 DBService.CommitTrans();
                 return true;
