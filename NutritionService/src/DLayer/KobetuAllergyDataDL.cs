@@ -47,8 +47,8 @@ namespace NutritionService.DLayer
                         // FoodId -1 fails the FoodId > 0 test in Delete, so every food of the menu
                         // is removed. Delete returns false when the menu had no rows; that result
                         // is not used here, so a menu saved for the first time still gets its
-                        // inserts. Delete also calls CommitTrans or RollbackTrans itself before
-                        // the inserts run.
+                        // inserts. Delete runs inside this transaction and leaves its commit or
+                        // rollback to this method, so a failed insert restores the deleted flags.
                         Delete(data.MenuKbn, data.MenuId, -1);
                     }
 
@@ -264,9 +264,10 @@ namespace NutritionService.DLayer
         {
             // FoodId above zero removes that one food; zero or below removes every food flag of
             // the menu, as Save does with -1. No matching row counts as failure: it rolls back and
-            // returns false.
+            // returns false. Inside a caller's transaction (Save's) the caller commits or rolls back.
             var pgs = new PosGreService();
             var sql = "";
+            var isTrans = DBService.BeginTrans();
             try
             {
                 using (var cmd = pgs.GetCommand(""))
@@ -280,18 +281,18 @@ namespace NutritionService.DLayer
                     cmd.CommandText = sql;
                     if (cmd.ExecuteNonQuery() <= 0)
                     {
-                        DBService.RollbackTrans();
+                        if (isTrans) DBService.RollbackTrans();
                         return false;
                     }
                 }
             }
             catch
             {
-                DBService.RollbackTrans();
+                if (isTrans) DBService.RollbackTrans();
                 return false;
             }
 
-            DBService.CommitTrans();
+            if (isTrans) DBService.CommitTrans();
             return true;
         }
 
