@@ -145,15 +145,10 @@ namespace NutritionPersonalInf.BLogic
                 {
                     if (sex == 1)
                     {
-                        // For ages 8 to 11, rousaku 1 and 2 share the middle column (1 or 4), and
-                        // 3 uses the high column. Column 0 and column 3 are not read for these
-                        // rows.
                         switch (rousaku)
                         {
-                            case 1:
-                            case 2:
-                                result = stdValue[4, 1];
-                                break;
+                            case 1: result = stdValue[4, 0]; break;
+                            case 2: result = stdValue[4, 1]; break;
                             case 3: result = stdValue[4, 2]; break;
                         }
                     }
@@ -161,10 +156,8 @@ namespace NutritionPersonalInf.BLogic
                     {
                         switch (rousaku)
                         {
-                            case 1:
-                            case 2:
-                                result = stdValue[4, 4];
-                                break;
+                            case 1: result = stdValue[4, 3]; break;
+                            case 2: result = stdValue[4, 4]; break;
                             case 3: result = stdValue[4, 5]; break;
                         }
                     }
@@ -175,10 +168,8 @@ namespace NutritionPersonalInf.BLogic
                     {
                         switch (rousaku)
                         {
-                            case 1:
-                            case 2:
-                                result = stdValue[5, 1];
-                                break;
+                            case 1: result = stdValue[5, 0]; break;
+                            case 2: result = stdValue[5, 1]; break;
                             case 3: result = stdValue[5, 2]; break;
                         }
                     }
@@ -186,10 +177,8 @@ namespace NutritionPersonalInf.BLogic
                     {
                         switch (rousaku)
                         {
-                            case 1:
-                            case 2:
-                                result = stdValue[5, 4];
-                                break;
+                            case 1: result = stdValue[5, 3]; break;
+                            case 2: result = stdValue[5, 4]; break;
                             case 3: result = stdValue[5, 5]; break;
                         }
                     }
@@ -200,7 +189,7 @@ namespace NutritionPersonalInf.BLogic
                     {
                         switch (rousaku)
                         {
-                            // From age 12 on, rousaku 1, 2 and 3 map to columns 0, 1 and 2 for sex
+                            // From age 6 on, rousaku 1, 2 and 3 map to columns 0, 1 and 2 for sex
                             // 1, and to columns 3, 4 and 5 otherwise.
                             case 1: result = stdValue[6, 0]; break;
                             case 2: result = stdValue[6, 1]; break;
