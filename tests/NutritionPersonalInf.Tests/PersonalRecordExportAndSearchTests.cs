@@ -9,6 +9,7 @@ using Microsoft.VisualBasic.FileIO;
 using NutritionPersonalInf.BLogic;
 using NutritionPersonalInf.BObject;
 using NutritionPersonalInf.Forms;
+using NutritionPersonalInf.UserControls;
 using NutritionService.BLogic;
 using NutritionService.Classes;
 using Suite.Tests;
@@ -109,6 +110,48 @@ namespace NutritionPersonalInf.Tests
             Assert.Single(List(new PrintSearchData { 患者ID = ids[0], 年齢From = 50, 年齢To = 54 }));
             Assert.Empty(List(new PrintSearchData { 患者ID = ids[0], 年齢From = 55 }));
             ((IDisposable)manager).Dispose();
+        }
+
+        [Fact]
+        public void ThePatientSearchNamesARowAfterAnotherPatientLeftOutByAge()
+        {
+            void Person(string name, string birth, params int[] days)
+            {
+                var person = PersonalInfoDataManager.Save("T024", new PersonalInfoData { 氏名 = name });
+                foreach (int d in days)
+                    PersonalHistoryDataManager.Save("T024", new PersonalHistoryData { 個人情報データID = person.個人情報データID, 指導日付 = DateTime.Today.AddDays(d), 指導回数 = 1, 性別 = 1, 生年月日 = birth });
+            }
+            // Listed by date: 山田太郎, 佐藤一郎 (left out under 40), 山田太郎.
+            Person("山田太郎", "1970/4/1", -3, -1);
+            Person("佐藤一郎", "2010/4/1", -2);
+            using (var form = new PersonalSearch())
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<GrapeCity.Win.Input.Interop.Number>(form, "txtAgeStart").Value = 40;
+                var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(form, "grdPersonal");
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal("山田太郎", grid[2, "患者"]);
+            }
+        }
+
+        [Fact]
+        public void ClearingThePrintSearchDropsTheSessionCountAndDivisionOfTheLastSearch()
+        {
+            var search = new UsPrintSearch();
+            var form = new Form();
+            form.Controls.Add(search);
+            form.Show();
+            search.InitForm();
+            Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(search, "cboNumberofTeaching").SelectedIndex = 3;
+            Field<GrapeCity.Win.Input.Interop.ClassicComboBox>(search, "cboDivision").SelectedIndex = 1;
+            Field<Button>(search, "btnOK").PerformClick();
+            Assert.Equal(3, search.一覧印刷条件.指導回数);
+            Field<Button>(search, "btnClear").PerformClick();
+            Field<Button>(search, "btnOK").PerformClick();
+            Assert.Equal(-1, search.一覧印刷条件.指導回数);
+            Assert.Equal(-1, search.一覧印刷条件.入院外来区分);
+            form.Close();
         }
 
         [Fact]

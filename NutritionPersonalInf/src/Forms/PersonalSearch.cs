@@ -372,14 +372,14 @@ namespace NutritionPersonalInf.Forms
                 NutritionPersonalInf.BObject.PersonalInfoData oPersonalInfoData = new NutritionPersonalInf.BObject.PersonalInfoData();
 
                 // Name and birth data are fetched only when the patient changes from the last row
-                // kept. Consecutive rows for the same patient reuse them.
+                // read. Consecutive rows for the same patient reuse them.
                 if (Old_患者ID != oPersonalSearchData.患者Id)
                 {
                     BLogic.PrNameConvertManager.GetHistryNameConvert(NutritionService.Classes.NMService.isGroupId, oPersonalSearchData.患者Id,
                       ref Old_NAME, ref Old_KANANAME, ref Old_YOMIKANA,
                       ref Old_SEX, ref Old_BIRTH,
                       ref Old_HEIGHT, ref Old_WEIGHT, ref Old_IDNO, ref Old_KMMEMO);
-
+                    Old_患者ID = oPersonalSearchData.患者Id;
                 }
 
                 // With no birth date the age is 0. Any 年齢From above 0 then excludes the row.
@@ -413,7 +413,6 @@ namespace NutritionPersonalInf.Forms
                         continue;
                     }
                 }
-                Old_患者ID = oPersonalSearchData.患者Id;
 
                 // Writing "" into Select here is why a search change clears all marks, and why
                 // SearchItem_Enter warns first.

@@ -112,10 +112,13 @@ namespace NutritionPersonalInf.UserControls
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // -1 marks an age bound as not entered. It is reset on every OK so that a box cleared
-            // since the last OK does not keep the old age.
+            // -1 marks an age bound as not entered, or a count or division as not selected. They
+            // are reset on every OK so that a box or combo cleared since the last OK keeps no old value.
             一覧印刷条件.年齢From = -1;
             一覧印刷条件.年齢To = -1;
+            一覧印刷条件.指導回数 = -1;
+            一覧印刷条件.入院外来区分 = -1;
+            一覧印刷条件.加算非加算区分 = -1;
 
             // An ID is stored only when the selected value is non-null and numeric; otherwise the
             // property keeps whatever it held before.
