@@ -113,6 +113,23 @@ namespace NutritionPersonalInf.Tests
         }
 
         [Fact]
+        public void AnImportedRecordThatCannotBeStoredLeavesNoTransactionOpen()
+        {
+            // 自動設定 on a meal order this site lacks: the record fails after the import's transaction began.
+            string[] key = { "指導日付", "指導回数", "No", "氏名", "ふりがな", "性別", "生年月日", "栄養目標量", "食種" };
+            var value = new string[,] { { "2024/06/01", "1", "", "山田花子", "", "女", "1980/1/1", "自動設定", "特別食" } };
+            using (var manager = new PersonalRecordCSVDataManager())
+                Assert.ThrowsAny<Exception>(() => manager.SetInputOutputPersonalRecordData("T024", key, value));
+            try
+            {
+                // A save after it lands on its own.
+                Seed();
+                Assert.Equal(1L, TestDb.Scalar(Db, "SELECT count(*) FROM prhistorydata WHERE groupcode = 'T024'"));
+            }
+            finally { DBService.RollbackTrans(); }
+        }
+
+        [Fact]
         public void ThePatientSearchNamesARowAfterAnotherPatientLeftOutByAge()
         {
             void Person(string name, string birth, params int[] days)
@@ -152,6 +169,21 @@ namespace NutritionPersonalInf.Tests
             Assert.Equal(-1, search.一覧印刷条件.指導回数);
             Assert.Equal(-1, search.一覧印刷条件.入院外来区分);
             form.Close();
+        }
+
+        [Fact]
+        public void TargetsThatCannotBeReadAreNoneRatherThanZeros()
+        {
+            TestDb.Execute(Db, "DELETE FROM prtagetdata WHERE groupcode = 'T024'; INSERT INTO prtagetdata (groupcode, targetid, historyid, target0) VALUES ('T024', 902401, 1, 100)");
+            // A failed statement leaves the shared transaction unable to read.
+            DBService.BeginTrans();
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => new PosGreService().GetCommand("SELECT 1/0").ExecuteScalar());
+                using (var manager = new EiyoTargetDataManager())
+                    Assert.Null(manager.GetItem("T024", 902401, false));
+            }
+            finally { DBService.RollbackTrans(); }
         }
 
         [Fact]

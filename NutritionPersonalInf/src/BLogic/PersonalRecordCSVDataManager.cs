@@ -1597,11 +1597,13 @@ namespace NutritionPersonalInf.BLogic
         /// Stores one imported record inside a transaction. The history record is saved first
         /// because the diet, target, eating-habit and allergy records need its new 履歴データID. When
         /// any save fails, a message is shown and the method returns. CommitTrans is reached only
-        /// after every save succeeded.
+        /// after every save succeeded; on any other way out the transaction is rolled back.
         /// </summary>
         private void RegistCSVdata(string pGroupCode, InputOutputPersonalRecordData IOdata)
         {
             NutritionService.Classes.DBService.BeginTrans();
+            try
+            {
             // 履歴データ 登録用
             BObject.PersonalHistoryData objHistoryData = new BObject.PersonalHistoryData();
 
@@ -2246,7 +2248,11 @@ namespace NutritionPersonalInf.BLogic
                 NutritionService.Classes.DBService.CommitTrans();
 
             }
-        
+            }
+            finally
+            {
+                NutritionService.Classes.DBService.RollbackTrans();
+            }
         }
 
 		#region IDisposable Support

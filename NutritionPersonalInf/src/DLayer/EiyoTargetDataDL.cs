@@ -40,8 +40,8 @@ namespace NutritionPersonalInf.DLayer
             else
                 strSQL += "TargetId=" + intID;
 
-            // This starts as an empty object, not null. If the query throws, the caller gets this
-            // default object. null is returned only when the query ran and found no row.
+            // This starts as an empty object, not null. null is returned when the query found no
+            // row, and also when it throws, so a failed read is never taken for a stored record.
             EiyoTargetData objReturn = new EiyoTargetData();
             try
             {
@@ -66,6 +66,7 @@ namespace NutritionPersonalInf.DLayer
             }
             catch
             {
+                objReturn = null;
             }
             return objReturn;
         }
