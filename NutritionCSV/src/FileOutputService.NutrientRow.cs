@@ -457,11 +457,11 @@ namespace NutritionCSV
             // The base quantity is written unchanged to both "使用量" and the "廃棄率「無」使用量" column.
             // Only the "有" column applies the scrap rate.
             dr["使用量"] = oneItemMenuMeterialMaster.QuantityConsumed;
-            // The scrap rate is added as a percentage on top of the consumed quantity, which gives
-            // the gross weight including the discarded part. Example: 80 g with a rate of 25 gives
-            // 80 × 125 / 100 = 100 g. A rate of 0 leaves the quantity unchanged. The 100d literals
+            // The consumed quantity is divided by the usable share, which gives the gross weight
+            // including the discarded part. Example: 75 g with a rate of 25 gives
+            // 75 × 100 / 75 = 100 g. A rate of 0 leaves the quantity unchanged. The 100d literals
             // force double arithmetic, so no integer truncation occurs.
-            dr["廃棄率「有」使用量"] = oneItemMenuMeterialMaster.QuantityConsumed * (100d + foodIngredient.ScrapageRate) / 100d;
+            dr["廃棄率「有」使用量"] = oneItemMenuMeterialMaster.QuantityConsumed * 100d / (100d - foodIngredient.ScrapageRate);
             dr["廃棄率「無」使用量"] = oneItemMenuMeterialMaster.QuantityConsumed;
             dr["廃棄率"] = foodIngredient.ScrapageRate;
 

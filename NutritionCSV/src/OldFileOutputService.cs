@@ -416,10 +416,10 @@ namespace NutritionCSV
             dr["食品群名"] = NutritionService.BLogic.FoodGroupManager.GetItem(Convert.ToInt32(foodIngredient.FoodNumber.Substring(0, 2))).FoodGroupName;
             // 献立原材料用情報
             dr["使用量"] = oneItemMenuMeterialMaster.QuantityConsumed;
-            // Worked example: a QuantityConsumed of 50 with a ScrapageRate of 20 gives 50 * (100 +
-            // 20) / 100 = 60. This is the amount including waste, while the "無" column repeats the
+            // Worked example: a QuantityConsumed of 40 with a ScrapageRate of 20 gives 40 * 100 /
+            // (100 - 20) = 50. This is the amount including waste, while the "無" column repeats the
             // bare quantity. A rate of 0 makes both columns equal.
-            dr["廃棄率「有」使用量"] = oneItemMenuMeterialMaster.QuantityConsumed * (100 + foodIngredient.ScrapageRate) / 100;
+            dr["廃棄率「有」使用量"] = oneItemMenuMeterialMaster.QuantityConsumed * 100 / (100 - foodIngredient.ScrapageRate);
             dr["廃棄率「無」使用量"] = oneItemMenuMeterialMaster.QuantityConsumed;
 
             dr["廃棄率"] = foodIngredient.ScrapageRate;

@@ -201,15 +201,15 @@ namespace NutritionCSV.Tests
         public void EachIngredientRowOfANutrientFileCarriesItsOwnFattyAcidRatiosAndTheWholeDish()
         {
             // One dish of 100 g rice (n-6 800 mg, n-3 400 mg, tocopherol α 0.5 mg, caffeine 0)
-            // and 100 g sesame (n-6 600 mg, n-3 100 mg, 0.2 mg, caffeine 20 mg).
+            // and 100 g sesame (n-6 600 mg, n-3 100 mg, 0.2 mg, caffeine 20 mg, 20 % waste: 125 g to buy).
             const string head = "Kondate,一食年月日,一食食種,一食献立名,一食時間帯,一食登録,一品年月日,一品食種,一品献立名,登録,一品人数,五訂食品番号,食品名,使用量,廃棄率,リノール酸(mg),リノレン酸(mg),トコフェロールα,カフェイン";
             Import(Csv("dish.csv", head, $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,ごはん,1,1,T21001,試験の精白米,100,0,800,400,0.5,0",
-                $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,ごはん,1,1,T21004,試験のごま,100,0,600,100,0.2,20"));
+                $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,ごはん,1,1,T21004,試験のごま,100,20,600,100,0.2,20"));
             string seibun = Path.Combine(Dir, "dish_seibun.csv");
             Find<RadioButton>(panel, "radioSeibun").Checked = true;
             Click("btnOutputCSV_Menu03", seibun);
-            Assert.Equal(new[] { "T21001 800 400 2.0 0.5 0 | 1400 500 2.8 0.7 20", "T21004 600 100 6.0 0.2 20 | 1400 500 2.8 0.7 20" }, Read(seibun).Rows.OrderBy(r => r["食品番号"], StringComparer.Ordinal)
-                .Select(r => string.Join(" ", r["食品番号"], r["ｎ-6(mg)"], r["ｎ-3(mg)"], r["n-6/n-3比"], r["トコフェロールα"], r["カフェイン"],
+            Assert.Equal(new[] { "T21001 100 800 400 2.0 0.5 0 | 1400 500 2.8 0.7 20", "T21004 125 600 100 6.0 0.2 20 | 1400 500 2.8 0.7 20" }, Read(seibun).Rows.OrderBy(r => r["食品番号"], StringComparer.Ordinal)
+                .Select(r => string.Join(" ", r["食品番号"], r["廃棄率「有」使用量"], r["ｎ-6(mg)"], r["ｎ-3(mg)"], r["n-6/n-3比"], r["トコフェロールα"], r["カフェイン"],
                     "|", r["一品ｎ-6(mg)"], r["一品ｎ-3(mg)"], r["一品n-6/n-3比"], r["一品トコフェロールα"], r["一品カフェイン"])));
         }
 
