@@ -379,12 +379,12 @@ namespace NutritionControlsBalance.UserControls
                     i = fIT.PantothenicAcid;
                     break;
                     
-                case "":
+                case "ビタミンC":
                     i = fIT.VitaminC;
                     break;
                     
-                case "ビタミンC":
-                    Target_RetinolEquivalence = fIT.RetinolEquivalance;
+                case "ﾚﾁﾉｰﾙ活性当量":
+                    i = fIT.RetinolEquivalance;
                     break;
                     
                 case "ビタミンE":
