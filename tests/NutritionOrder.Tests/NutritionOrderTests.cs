@@ -196,10 +196,26 @@ namespace NutritionOrder.Tests
                 " ('T023', 1, '試験のご飯', true, false, false, 20, 0), ('T23X', 1, 'よその卵焼き', true, false, false, 10, 0);" +
                 "INSERT INTO OrMenuFoodInfo (groupcode, menufoodid, menukbn, itemmenuid, foodid, usa) VALUES ('T023', 1, 3, 1, 'T023-01', 80), ('T23X', 1, 3, 1, 'T023-02', 50)");
             bool ordered = false;
-            Assert.Empty(Run(() => ordered = NutritionOrder.BLogic.OneItemMenuOrderDataManager.Order("T023", new DateTime(2030, 3, 28))));
+            Assert.Empty(Run(() => ordered = NutritionOrder.BLogic.OneItemMenuOrderDataManager.Order("T023", new DateTime(2030, 3, 28))
+                && NutritionOrder.BLogic.OneItemMenuOrderDataManager.SetDate("T023", new DateTime(2030, 3, 28))));
             Assert.True(ordered);
             Assert.Equal("試験米 1600", TestDb.Scalar(Db, "SELECT string_agg(shirefoodname || ' ' || hatunum, ' ') FROM OrFoodHatuInfo WHERE groupcode = 'T023'"));
-            Assert.Equal(false, TestDb.Scalar(Db, "SELECT hatukbn FROM OrItemMenuInfo WHERE groupcode = 'T23X'"));
+            Assert.Equal("false", TestDb.Scalar(Db, "SELECT hatukbn || coalesce(' ' || hatudate, '') FROM OrItemMenuInfo WHERE groupcode = 'T23X'"));   // nor dated
+        }
+
+        [Fact]
+        public void ADayOrderWithoutTheWasteSettingOrdersTheAmountsWithoutWaste()
+        {
+            Seed();   // a day menu of 20 people saved while waste counted: 100 g of rice with waste, 80 g without
+            TestDb.Execute(Db, "INSERT INTO OrDayMenuInfo (groupcode, daymenuid, num) VALUES ('T023', 1, 20);" +
+                "INSERT INTO OrMealMenuInfo (groupcode, mealmenuid, daymenuid, menukbn, hatukbn, kindkbnname) VALUES ('T023', 1, 1, true, false, '一般食');" +
+                "INSERT INTO OrItemMenuInfo (groupcode, itemmenuid, mealmenuid) VALUES ('T023', 1, 1);" +
+                "INSERT INTO OrMenuFoodInfo (groupcode, menufoodid, menukbn, itemmenuid, foodid, usa, scrappagenousage) VALUES ('T023', 1, 1, 1, 'T023-01', 100, 80)");
+            int scrappage = NMService.Scrappage;
+            NMService.Scrappage = 0;   // 考慮しない
+            try { Assert.Empty(Run(() => Assert.True(NutritionOrder.BLogic.OneDayMenuOrderDataManager.Order("T023", "", new DateTime(2030, 3, 28))))); }
+            finally { NMService.Scrappage = scrappage; }
+            Assert.Equal(1600.0, TestDb.Scalar(Db, "SELECT hatunum FROM OrFoodHatuInfo WHERE groupcode = 'T023'"));
         }
 
         /// <summary>Orders placed on 2030-03-28 for delivery on 2030-04-01: 2 bags of rice and 20 eggs.</summary>

@@ -150,9 +150,9 @@ namespace NutritionOrder.BLogic
         }
 
         /// <summary>
-        /// Unlike the other SetDate methods, this one takes no group code.
+        /// Stamps rDate on the group's undated item menus.
         /// </summary>
-        public static bool SetDate(DateTime rDate)
+        public static bool SetDate(string pGroupCode, DateTime rDate)
         {
             bool iRes;
 
@@ -160,7 +160,7 @@ namespace NutritionOrder.BLogic
 
             using (OneItemMenuOrderDataDL objDL = new OneItemMenuOrderDataDL())
             {
-                iRes = objDL.SetDate(rDate);
+                iRes = objDL.SetDate(pGroupCode, rDate);
             }
 
             if (iRet)

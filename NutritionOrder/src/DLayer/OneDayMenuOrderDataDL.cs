@@ -325,7 +325,7 @@ namespace NutritionOrder.DLayer
             wSql = wSql + " GROUP BY OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, OrFoodShireInfo.HatuKbn, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName, OrMealMenuInfo.HatuKbn, OrFoodShireInfo.HatuTaisyouKbn, OrMealMenuInfo.MenuKbn, OrMealMenuInfo.Kind, OrMealMenuInfo.KindKbnName, OrKindKbnInfo.KindKbnId";
 
             // 消費税対応（軽減税率）
-            wSql = "SELECT OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, Sum(OrDayMenuInfo.Num*Usa) AS HatuNum, OrFoodShireInfo.HatuKbn, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName, orkindkbninfo.kindkbnid , OrMealMenuInfo.KindKbnName";
+            wSql = "SELECT OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, " + wScrappage + ", OrFoodShireInfo.HatuKbn, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName, orkindkbninfo.kindkbnid , OrMealMenuInfo.KindKbnName";
             wSql += " FROM ((((OrShireMst INNER JOIN (FoodGroup INNER JOIN OrFoodShireInfo ON FoodGroup.FoodGroupID = OrFoodShireInfo.ShireKbn) ON OrShireMst.ShireId = OrFoodShireInfo.ShireId) INNER JOIN (OrItemMenuInfo INNER JOIN OrMenuFoodInfo ON OrItemMenuInfo.ItemMenuId = OrMenuFoodInfo.ItemMenuId) ON OrFoodShireInfo.FoodId = OrMenuFoodInfo.FoodId) INNER JOIN OrMealMenuInfo ON OrItemMenuInfo.MealMenuId = OrMealMenuInfo.MealMenuId) INNER JOIN OrDayMenuInfo ON OrMealMenuInfo.DayMenuId = OrDayMenuInfo.DayMenuId) LEFT JOIN OrKindkbnInfo ON OrMealMenuInfo.GroupCode = OrKindkbnInfo.GroupCode AND OrMealMenuInfo.KindKbnName = OrKindkbnInfo.KindKbnName";
 
             wSql = wSql + " WHERE (" +
@@ -337,8 +337,9 @@ namespace NutritionOrder.DLayer
                             " AND " + DBService.SetWhereGroupCode("OrDayMenuInfo", pGroupCode) +
                             " AND ((OrMealMenuInfo.HatuKbn)=False) AND ((OrFoodShireInfo.HatuTaisyouKbn)=True) AND ((OrMealMenuInfo.MenuKbn)=True))";
 
-            // HatuNum is the sum of Num * Usa over all matching menus of one group-by key. Two day
-            // menus of 30 and 20 people with Usa 0.05 give 1.5 + 1.0 = 2.5.
+            // HatuNum is the sum of Num * Usa (ScrappageNoUsage when the scrappage setting is 0) over
+            // all matching menus of one group-by key. Two day menus of 30 and 20 people with Usa 0.05
+            // give 1.5 + 1.0 = 2.5.
             wSql = wSql + " GROUP BY OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, OrFoodShireInfo.HatuKbn, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName, orkindkbninfo.kindkbnid, OrMealMenuInfo.KindKbnName, OrMealMenuInfo.HatuKbn, OrFoodShireInfo.HatuTaisyouKbn, OrMealMenuInfo.MenuKbn";
 
             try
@@ -390,7 +391,7 @@ namespace NutritionOrder.DLayer
                 wSql = wSql + " GROUP BY OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, OrFoodShireInfo.HatuKbn, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName, OrMealMenuInfo.HatuKbn, OrFoodShireInfo.HatuTaisyouKbn, OrMealMenuInfo.MenuKbn, OrMealMenuInfo.Kind, OrMealMenuInfo.KindKbnName, OrKindKbnInfo.KindKbnId";
 
                 // 消費税対応（軽減税率）
-                wSql = "SELECT OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, Sum(OrDayMenuInfo.Num * Usa) AS HatuNum, OrFoodShireInfo.HatuKbn, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName, orkindkbninfo.kindkbnid, OrMealMenuInfo.KindKbnName";
+                wSql = "SELECT OrFoodShireInfo.ShireId, OrShireMst.ShireName, OrFoodShireInfo.ShireFoodName, OrFoodShireInfo.ShireTani, OrFoodShireInfo.Kikaku, OrFoodShireInfo.Tanka, " + wScrappage + ", OrFoodShireInfo.HatuKbn, OrFoodShireInfo.MeakerName, OrFoodShireInfo.FoodCode, OrFoodShireInfo.MakerKikaku, OrFoodShireInfo.ZaikoKbn, OrFoodShireInfo.FoodId, FoodGroup.FoodGroupName, orkindkbninfo.kindkbnid, OrMealMenuInfo.KindKbnName";
                 wSql += " FROM ((((OrShireMst INNER JOIN (FoodGroup INNER JOIN OrFoodShireInfo ON FoodGroup.FoodGroupID = OrFoodShireInfo.ShireKbn) ON OrShireMst.ShireId = OrFoodShireInfo.ShireId) INNER JOIN (OrItemMenuInfo INNER JOIN OrMenuFoodInfo ON OrItemMenuInfo.ItemMenuId = OrMenuFoodInfo.ItemMenuId) ON OrFoodShireInfo.FoodId = OrMenuFoodInfo.FoodId) INNER JOIN OrMealMenuInfo ON OrItemMenuInfo.MealMenuId = OrMealMenuInfo.MealMenuId) INNER JOIN OrDayMenuInfo ON OrMealMenuInfo.DayMenuId = OrDayMenuInfo.DayMenuId) INNER JOIN OrKindKbnInfo ON OrMealMenuInfo.GroupCode = OrKindKbnInfo.GroupCode AND OrMealMenuInfo.KindKbnName = OrKindKbnInfo.KindKbnName";
 
                 wSql = wSql + " WHERE (" +

@@ -268,7 +268,7 @@ namespace NutritionOrder.DLayer
 
             return true;
         }
-        public bool SetDate(DateTime rDate)
+        public bool SetDate(string pGroupCode, DateTime rDate)
         {
             NutritionService.Classes.PosGreService clsDB = new NutritionService.Classes.PosGreService();
             string SQL = "";
@@ -276,7 +276,7 @@ namespace NutritionOrder.DLayer
             SQL = "UPDATE OrItemMenuInfo SET ";
             SQL = SQL + " HatuDate = " + NutritionService.Classes.DBService.GetSqlDate(rDate.ToString("yyyy/MM/dd"));
             SQL = SQL + NutritionService.Classes.DBService.GetSqlUpdateAdd();
-            SQL = SQL + " WHERE HatuDate Is Null";
+            SQL = SQL + " WHERE " + NutritionService.Classes.DBService.SetWhereGroupCode(pGroupCode) + " AND HatuDate Is Null";
             try
             {
                 using (NpgsqlCommand cmd = clsDB.GetCommand(SQL))

@@ -461,7 +461,7 @@ namespace NutritionOrder.UserControls
                     // prDate. Any failure returns false, and the caller then skips the commit.
                     if (OneItemMenuOrderDataManager.Save(pGroupCode, 3, oim_order) < 0) return false;
                     if (OneItemMenuOrderDataManager.Order(pGroupCode, prDate) == false) return false;
-                    if (OneItemMenuOrderDataManager.SetDate(prDate) == false) return false;
+                    if (OneItemMenuOrderDataManager.SetDate(pGroupCode, prDate) == false) return false;
 
                     break;
                 case SearchType.MealMenu:            // 一食献立発注
