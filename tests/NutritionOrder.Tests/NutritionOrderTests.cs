@@ -499,6 +499,27 @@ namespace NutritionOrder.Tests
         }
 
         [Fact]
+        public void ADefaultDivisionOrSlipCannotBeDeletedByTheMenuOfARowRightClickedBefore()
+        {
+            Seed();
+            TestDb.Execute(Db, "INSERT INTO OrKindKbnInfo (groupcode, kindkbnid, sortid, kindkbnname, zanteikindkbn) VALUES ('T023', 2, 2, '既定の区分', true);" +
+                "INSERT INTO OrNumDenInfo (groupcode, numdenid, sortid, numdenname, zannumden) VALUES ('T023', 2, 2, '既定の伝票', true)");
+            var master = Show(new OrderSettingMaster());
+            foreach (var (name, column, kept) in new[] { ("grdFoodKindDev", "食種区分名", "既定の区分"), ("grdNoOfFood", "食数伝票名", "既定の伝票") })
+            {
+                var grid = Field<C1FlexGrid>(master, name);
+                foreach (int row in new[] { 1, 2 })   // an ordinary row, then the default one
+                {
+                    grid.Row = row;
+                    Call(master, name + "_MouseDown", grid, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                }
+                Run(() => grid.ContextMenu?.MenuItems[0].PerformClick());
+                Assert.Equal(kept, grid[2, column]);
+            }
+            master.FindForm().Close();
+        }
+
+        [Fact]
         public void TheMealCountSlipsAreRegisteredAfterARegistrationQuestion()
         {
             Seed();

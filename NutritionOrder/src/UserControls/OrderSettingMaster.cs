@@ -447,6 +447,7 @@ namespace NutritionOrder.UserControls
             {
                 if (e.Button.ToString() == "Right")
                 {
+                    this.grdFoodKindDev.ContextMenu = null;
                     //データがある時、ポップアップメニューを表示
                     if (this.grdFoodKindDev_IsExist(this.grdFoodKindDev.Row) == true
                         && this.grdFoodKindDev.Rows[this.grdFoodKindDev.Row]["既定食種区分"].ToString() != "True")
@@ -840,6 +841,7 @@ namespace NutritionOrder.UserControls
             {
                 if (e.Button.ToString() == "Right")
                 {
+                    this.grdNoOfFood.ContextMenu = null;
                     //データがある時、ポップアップメニューを表示
                     if (this.grdNoOfFood_IsExist(this.grdNoOfFood.Row) == true
                         && this.grdNoOfFood.Rows[this.grdNoOfFood.Row]["既定食数伝票"].ToString() != "True")
