@@ -1686,9 +1686,9 @@ namespace NutritionOrder.Forms
 				DisplayMessage.ShowDialogMessage(0, "I3032", MessageType.Information); //帳票プレビューのみ使用できます
 			}
 			Extention.ExPreview(flexPreview, SheetName);
-			// After the preview, the grid opens its own print dialog with the grid scaled to fit
+			// After the preview, the grid opens its own preview with the grid scaled to fit
 			// the page.
-			flexPreview.PrintGrid(this.SheetName, C1.Win.C1FlexGrid.PrintGridFlags.FitToPage | C1.Win.C1FlexGrid.PrintGridFlags.ShowPrintDialog, "", "");
+			flexPreview.PrintGrid(this.SheetName, C1.Win.C1FlexGrid.PrintGridFlags.FitToPage | C1.Win.C1FlexGrid.PrintGridFlags.ShowPreviewDialog, "", "");
 		}
 
 		/// <summary>
