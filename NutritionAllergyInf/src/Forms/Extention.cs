@@ -228,6 +228,13 @@ namespace NutritionAllergyInf.Forms
         /// <param name="title">印刷時の帳票名</param>
         public static void ExPreview(this C1FlexGrid flex, string title = "")
         {
+            // The grid's preview dialog gets the custom tool strip that the handlers below fill,
+            // once, the first time it is shown.
+            if (PrintDlg != flex.PrintParameters.PrintPreviewDialog)
+            {
+                InitializePreview(flex);
+            }
+
             // Removing the handlers before adding them keeps repeated previews from attaching them
             // twice, which would double the page count.
             flex.PrintParameters.PrintDocument.BeginPrint -= PrintDocument_BeginPrint;
@@ -700,6 +707,74 @@ namespace NutritionAllergyInf.Forms
 
             var pageNo = ts.Items[DefaultToolStripEnum.PageNo];
             var pageNo1 = (ToolStripControlHost)ts.Items[DefaultToolStripEnum.PageNo];
+            // The hidden page number box keeps the current page, and the hidden print and page
+            // buttons do the work; the custom items below read that box and click those buttons.
+            DefaultToolStripPageNo = (NumericUpDown)pageNo1.Control;
+            DefaultToolStripPrint = (ToolStripButton)ts.Items[DefaultToolStripEnum.Print];
+            DefaultToolStripOnePage = (ToolStripButton)ts.Items[DefaultToolStripEnum.OnePage];
+            DefaultToolStripTwoPage = (ToolStripButton)ts.Items[DefaultToolStripEnum.TwoPage];
+
+            // ページ指定: the From and To pages the custom print button prints.
+            CustomPanelPage.AutoSize = true;
+            CustomRadioPrintAll.Parent = CustomPanelPage;
+            CustomRadioPrintSel.Parent = CustomPanelPage;
+            CustomRadioPrintAll.Location = new Point(10, 3);
+            CustomRadioPrintSel.Location = new Point(10, 26);
+            CustomRadioPrintAll.AutoSize = true;
+            CustomRadioPrintSel.AutoSize = true;
+            CustomRadioPrintAll.Text = "すべて";
+            CustomRadioPrintSel.Text = "ページ指定";
+            CustomNumberPageF.Parent = CustomPanelPage;
+            CustomNumberPageT.Parent = CustomPanelPage;
+            CustomNumberPageF.Location = new Point(92, 2);
+            CustomNumberPageT.Location = new Point(92, 25);
+            CustomNumberPageF.Size = new Size(30, 21);
+            CustomNumberPageT.Size = new Size(30, 21);
+            CustomLabelPageF.Parent = CustomPanelPage;
+            CustomLabelPageT.Parent = CustomPanelPage;
+            CustomLabelPageF.Location = new Point(124, 3);
+            CustomLabelPageT.Location = new Point(124, 26);
+            CustomLabelPageF.AutoSize = true;
+            CustomLabelPageT.AutoSize = true;
+            CustomLabelPageF.Text = "ページから";
+            CustomLabelPageT.Text = "ページまで";
+
+            CustomToolStripPrint = CreateToolStripButton("印刷", null);
+            CustomToolStripOnePage = CreateToolStripButton("１ページ", null);
+            CustomToolStripTwoPage = CreateToolStripButton("２ページ", null);
+            CustomToolStripZoomOut = CreateToolStripButton("縮小", null);
+            CustomToolStripZoomIn = CreateToolStripButton("拡大", null);
+            CustomToolStripPrev = CreateToolStripButton("前ページ", null);
+            CustomToolStripNext = CreateToolStripButton("次ページ", null);
+            CustomToolStripClose = CreateToolStripButton("閉じる", null);
+            CustomToolStripPage = CreateToolStripLabel();
+
+            CustomNumberPageF.ValueChanged -= CustomNumberPageF_ValueChanged;
+            CustomNumberPageF.ValueChanged += CustomNumberPageF_ValueChanged;
+            CustomToolStripPrint.Click += CustomToolStripPrint_Click;
+            CustomToolStripOnePage.Click += CustomToolStripOnePage_Click;
+            CustomToolStripTwoPage.Click += CustomToolStripTwoPage_Click;
+            CustomToolStripZoomOut.Click += CustomToolStripZoomOut_Click;
+            CustomToolStripZoomIn.Click += CustomToolStripZoomIn_Click;
+            CustomToolStripPrev.Click += CustomToolStripPrev_Click;
+            CustomToolStripNext.Click += CustomToolStripNext_Click;
+            CustomToolStripClose.Click += CustomToolStripClose_Click;
+
+            // Added after the standard items, so the close handler still finds the standard close
+            // button at item 9.
+            ts.Items.Add(CustomToolStripPrint);
+            ts.Items.Add(new ToolStripControlHost(CustomPanelPage));
+            ts.Items.Add(new ToolStripSeparator());
+            ts.Items.Add(CustomToolStripOnePage);
+            ts.Items.Add(CustomToolStripTwoPage);
+            ts.Items.Add(CustomToolStripZoomOut);
+            ts.Items.Add(CustomToolStripZoomIn);
+            ts.Items.Add(new ToolStripSeparator());
+            ts.Items.Add(CustomToolStripPrev);
+            ts.Items.Add(CustomToolStripNext);
+            ts.Items.Add(new ToolStripSeparator());
+            ts.Items.Add(CustomToolStripClose);
+            ts.Items.Add(CustomToolStripPage);
         }
 
         #endregion
