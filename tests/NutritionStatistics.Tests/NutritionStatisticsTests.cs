@@ -208,6 +208,25 @@ namespace NutritionStatistics.Tests
         }
 
         [Fact]
+        public void TheFoodGroupUsageTotalsEveryMenuWhenMenusOutnumberGroups()
+        {
+            OpenTab().FindForm().Close();
+            var menus = new List<PrFoodKbnDataAll>();
+            foreach (double weight in new[] { 160.0, 100.0 })
+            {
+                menus.Add(new PrFoodKbnDataAll { MenuName = "献立" + weight });
+                menus.Last().PrFoodKbn.Add(new PrFoodKbnWeight { FoodKbnId = 1, AllWeight = weight });
+            }
+            using (var report = new StaticsSpPrint())
+            {
+                report.Pr食品群別使用量集計表出力(1, new List<FoodKbnMokuhyo> { new FoodKbnMokuhyo { FoodKbnName = "穀類" } }, menus);
+                SheetView sheet = Field<FpSpread>(report, "Spread1").ActiveSheet;
+                // The total row under the one group: each menu's total, then the grand total.
+                Assert.Equal(new object[] { 160.0, 100.0, 260.0 }, new[] { sheet.Cells[6, 3].Value, sheet.Cells[6, 4].Value, sheet.Cells[6, 5].Value });
+            }
+        }
+
+        [Fact]
         public void ReportsSaveTheFiguresAndTheChartsAsImages()
         {
             NutritionStatisticsTool tab = OpenTab();

@@ -568,7 +568,7 @@ namespace NutritionStatistics.Forms
             {
                 Spread1.ActiveSheet.Cells[5 + i, maxlen].Value = rKomoku[i];
             }
-            for (int i = 0; i < FoodKbnMokuhyoList.Count; i++)
+            for (int i = 0; i < KbnWeight.Count; i++)
             {
                 Spread1.ActiveSheet.Cells[5 + KbnWeight[0].PrFoodKbn.Count, 4 + i - 1].Value = rZentai[i];
             }
