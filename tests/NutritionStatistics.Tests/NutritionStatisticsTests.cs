@@ -227,6 +227,25 @@ namespace NutritionStatistics.Tests
         }
 
         [Fact]
+        public void TheOneMealSheetMultipliesEachMealByItsOneHeadcount()
+        {
+            OpenTab().FindForm().Close();
+            // The one-meal sheet has the one-day sheet's layout, whose shipped template stands in for its own.
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template90"), template = Path.Combine(dir, "template_統計一食毎人数指定食品集計表一食.xlsx");
+            File.Copy(Path.Combine(dir, "template_統計一食毎人数指定食品集計表一日.xlsx"), template, true);
+            var lunch = new PrMenuData { MenuName = "012の昼", KindName = "012食", MenuDate = new DateTime(2024, 6, 4) };
+            lunch.MenuMei.Add(new PrMenuMei { TimeName = "昼食", ItemMenu = "012の白飯", FoodName = "012精白米", Weight = 80 });
+            using (var report = new StaticsSpPrint())
+            {
+                try { report.Pr一食毎人数指定食品集計一食(new List<PrMenuData> { lunch }); }
+                finally { File.Delete(template); }
+                SheetView sheet = Field<FpSpread>(report, "Spread1").ActiveSheet;
+                // The headcount is F4; lunch, not the first time zone, still uses it.
+                Assert.Equal(new[] { "O9 * $F$4", "Round(P9 * $F$4,2)" }, new[] { sheet.Cells[8, 5].Formula, sheet.Cells[8, 6].Formula });
+            }
+        }
+
+        [Fact]
         public void ReportsSaveTheFiguresAndTheChartsAsImages()
         {
             NutritionStatisticsTool tab = OpenTab();

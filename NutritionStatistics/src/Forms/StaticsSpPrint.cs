@@ -1510,9 +1510,9 @@ namespace NutritionStatistics.Forms
                     Spread1.ActiveSheet.Cells[iMagen[Count] + i + 6, 3].Value = dat.MenuMei[i].FoodName;
                     Spread1.ActiveSheet.Cells[iMagen[Count] + i + 6, 4].Value = dat.MenuMei[i].Weight;
                     //合計値入る部分(廃棄率無し総使用量)
-                    Spread1.ActiveSheet.SetFormula(iMagen[Count] + i + 6, 5, "O" + (iMagen[Count] + i + 7) + " * $F$" + (iMagen[Count] + fCount + 2));
+                    Spread1.ActiveSheet.SetFormula(iMagen[Count] + i + 6, 5, "O" + (iMagen[Count] + i + 7) + " * $F$" + (iMagen[Count] + 2));
                     //合計値入る部分(総使用量)
-                    Spread1.ActiveSheet.SetFormula(iMagen[Count] + i + 6, 6, "Round(P" + (iMagen[Count] + i + 7) + " * $F$" + (iMagen[Count] + fCount + 2) + ",2)");
+                    Spread1.ActiveSheet.SetFormula(iMagen[Count] + i + 6, 6, "Round(P" + (iMagen[Count] + i + 7) + " * $F$" + (iMagen[Count] + 2) + ",2)");
                     Spread1.ActiveSheet.Cells[iMagen[Count] + i + 6, 14].Value = dat.MenuMei[i].Weight;
                     double zansa = 0;
                     zansa = 100 - (double)dat.MenuMei[i].ScrapageRate;
