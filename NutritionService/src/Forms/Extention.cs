@@ -185,6 +185,13 @@ namespace NutritionService.Forms
         /// <param name="title">印刷物のタイトル</param>
         public static void ExPreview(this C1FlexGrid flex, string title = "")
         {
+            // The grid's preview dialog gets the custom tool strip that the handlers below fill,
+            // once, the first time it is shown.
+            if (PrintDlg != flex.PrintParameters.PrintPreviewDialog)
+            {
+                InitializePreview(flex);
+            }
+
             //ページ数を集計する為に、イベント追加
             flex.PrintParameters.PrintDocument.BeginPrint -= new PrintEventHandler(PrintDocument_BeginPrint);
             flex.PrintParameters.PrintDocument.PrintPage -= new PrintPageEventHandler(PrintDocument_PrintPage);
@@ -641,6 +648,75 @@ namespace NutritionService.Forms
             ts.Items[(int)DefaultToolStripEnum.PageLabel].Visible = false;
 
             ToolStripControlHost pageNoHost = (ToolStripControlHost)ts.Items[(int)DefaultToolStripEnum.PageNo];
+            // The hidden page number box keeps the current page, and the hidden print and page
+            // buttons do the work; the custom items below read that box and click those buttons.
+            DefaultToolStripPageNo = (NumericUpDown)pageNoHost.Control;
+            DefaultToolStripPrint = (ToolStripButton)ts.Items[(int)DefaultToolStripEnum.Print];
+            DefaultToolStripOnePage = (ToolStripButton)ts.Items[(int)DefaultToolStripEnum.OnePage];
+            DefaultToolStripTwoPage = (ToolStripButton)ts.Items[(int)DefaultToolStripEnum.TwoPage];
+
+            //ページ指定パネル
+            CustomPanelPage.AutoSize = true;
+            CustomRadioPrintAll.Parent = CustomPanelPage;
+            CustomRadioPrintSel.Parent = CustomPanelPage;
+            CustomRadioPrintAll.Location = new Point(10, 3);
+            CustomRadioPrintSel.Location = new Point(10, 26);
+            CustomRadioPrintAll.AutoSize = true;
+            CustomRadioPrintSel.AutoSize = true;
+            CustomRadioPrintAll.Text = "すべて";
+            CustomRadioPrintSel.Text = "ページ指定";
+            CustomNumberPageF.Parent = CustomPanelPage;
+            CustomNumberPageT.Parent = CustomPanelPage;
+            CustomNumberPageF.Location = new Point(92, 2);
+            CustomNumberPageT.Location = new Point(92, 25);
+            CustomNumberPageF.Size = new Size(30, 21);
+            CustomNumberPageT.Size = new Size(30, 21);
+            CustomLabelPageF.Parent = CustomPanelPage;
+            CustomLabelPageT.Parent = CustomPanelPage;
+            CustomLabelPageF.Location = new Point(124, 3);
+            CustomLabelPageT.Location = new Point(124, 26);
+            CustomLabelPageF.AutoSize = true;
+            CustomLabelPageT.AutoSize = true;
+            CustomLabelPageF.Text = "ページから";
+            CustomLabelPageT.Text = "ページまで";
+
+            //カスタムツールストリップ
+            CustomToolStripPrint = CreateToolStripButton("印刷", null);
+            CustomToolStripOnePage = CreateToolStripButton("１ページ", null);
+            CustomToolStripTwoPage = CreateToolStripButton("２ページ", null);
+            CustomToolStripZoomOut = CreateToolStripButton("縮小", null);
+            CustomToolStripZoomIn = CreateToolStripButton("拡大", null);
+            CustomToolStripPrev = CreateToolStripButton("前ページ", null);
+            CustomToolStripNext = CreateToolStripButton("次ページ", null);
+            CustomToolStripClose = CreateToolStripButton("閉じる", null);
+            CustomToolStripPage = CreateToolStripLabel();
+
+            CustomNumberPageF.ValueChanged -= new EventHandler(CustomNumberPageF_ValueChanged);
+            CustomNumberPageF.ValueChanged += new EventHandler(CustomNumberPageF_ValueChanged);
+            CustomToolStripPrint.Click += new EventHandler(CustomToolStripPrint_Click);
+            CustomToolStripOnePage.Click += new EventHandler(CustomToolStripOnePage_Click);
+            CustomToolStripTwoPage.Click += new EventHandler(CustomToolStripTwoPage_Click);
+            CustomToolStripZoomOut.Click += new EventHandler(CustomToolStripZoomOut_Click);
+            CustomToolStripZoomIn.Click += new EventHandler(CustomToolStripZoomIn_Click);
+            CustomToolStripPrev.Click += new EventHandler(CustomToolStripPrev_Click);
+            CustomToolStripNext.Click += new EventHandler(CustomToolStripNext_Click);
+            CustomToolStripClose.Click += new EventHandler(CustomToolStripClose_Click);
+
+            // Added after the standard items, so the close handler still finds the standard close
+            // button at item 9.
+            ts.Items.Add(CustomToolStripPrint);
+            ts.Items.Add(new ToolStripControlHost(CustomPanelPage));
+            ts.Items.Add(new ToolStripSeparator());
+            ts.Items.Add(CustomToolStripOnePage);
+            ts.Items.Add(CustomToolStripTwoPage);
+            ts.Items.Add(CustomToolStripZoomOut);
+            ts.Items.Add(CustomToolStripZoomIn);
+            ts.Items.Add(new ToolStripSeparator());
+            ts.Items.Add(CustomToolStripPrev);
+            ts.Items.Add(CustomToolStripNext);
+            ts.Items.Add(new ToolStripSeparator());
+            ts.Items.Add(CustomToolStripClose);
+            ts.Items.Add(CustomToolStripPage);
         }
         #endregion
 
