@@ -208,6 +208,44 @@ namespace NutritionStatistics.Tests
         }
 
         [Fact]
+        public void TheFoodGroupUsageTotalsEveryMenuWhenMenusOutnumberGroups()
+        {
+            OpenTab().FindForm().Close();
+            var menus = new List<PrFoodKbnDataAll>();
+            foreach (double weight in new[] { 160.0, 100.0 })
+            {
+                menus.Add(new PrFoodKbnDataAll { MenuName = "献立" + weight });
+                menus.Last().PrFoodKbn.Add(new PrFoodKbnWeight { FoodKbnId = 1, AllWeight = weight });
+            }
+            using (var report = new StaticsSpPrint())
+            {
+                report.Pr食品群別使用量集計表出力(1, new List<FoodKbnMokuhyo> { new FoodKbnMokuhyo { FoodKbnName = "穀類" } }, menus);
+                SheetView sheet = Field<FpSpread>(report, "Spread1").ActiveSheet;
+                // The total row under the one group: each menu's total, then the grand total.
+                Assert.Equal(new object[] { 160.0, 100.0, 260.0 }, new[] { sheet.Cells[6, 3].Value, sheet.Cells[6, 4].Value, sheet.Cells[6, 5].Value });
+            }
+        }
+
+        [Fact]
+        public void TheOneMealSheetMultipliesEachMealByItsOneHeadcount()
+        {
+            OpenTab().FindForm().Close();
+            // The one-meal sheet has the one-day sheet's layout, whose shipped template stands in for its own.
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template90"), template = Path.Combine(dir, "template_統計一食毎人数指定食品集計表一食.xlsx");
+            File.Copy(Path.Combine(dir, "template_統計一食毎人数指定食品集計表一日.xlsx"), template, true);
+            var lunch = new PrMenuData { MenuName = "012の昼", KindName = "012食", MenuDate = new DateTime(2024, 6, 4) };
+            lunch.MenuMei.Add(new PrMenuMei { TimeName = "昼食", ItemMenu = "012の白飯", FoodName = "012精白米", Weight = 80 });
+            using (var report = new StaticsSpPrint())
+            {
+                try { report.Pr一食毎人数指定食品集計一食(new List<PrMenuData> { lunch }); }
+                finally { File.Delete(template); }
+                SheetView sheet = Field<FpSpread>(report, "Spread1").ActiveSheet;
+                // The headcount is F4; lunch, not the first time zone, still uses it.
+                Assert.Equal(new[] { "O9 * $F$4", "Round(P9 * $F$4,2)" }, new[] { sheet.Cells[8, 5].Formula, sheet.Cells[8, 6].Formula });
+            }
+        }
+
+        [Fact]
         public void ReportsSaveTheFiguresAndTheChartsAsImages()
         {
             NutritionStatisticsTool tab = OpenTab();
