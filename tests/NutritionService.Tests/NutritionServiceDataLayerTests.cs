@@ -62,6 +62,19 @@ namespace NutritionService.Tests
         }
 
         [Fact]
+        public void OnlineGroupCodeSetupLabelsOnlyRowsWithoutAGroup()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM basic WHERE id IN (99651, 99652); INSERT INTO basic (groupcode, id) VALUES ('T065', 99651), (NULL, 99652)");
+            bool opened = NutritionService.Classes.DBService.GetConnection();
+            // The list's second table (FoodGuideData) has no group code here; its error dialog is answered.
+            AnswerDialog(() => new NutritionService.DLayer.OnlineInitSetDL().SetGroupCodeInit());
+            if (opened) NutritionService.Classes.DBService.DisposeConnection();
+            Assert.Equal("T065", TestDb.Scalar("eiyoudb", "SELECT groupcode FROM basic WHERE id = 99651"));
+            Assert.Equal(Group, TestDb.Scalar("eiyoudb", "SELECT groupcode FROM basic WHERE id = 99652"));
+            TestDb.Execute("eiyoudb", "DELETE FROM basic WHERE id IN (99651, 99652)");
+        }
+
+        [Fact]
         public void MealAllergyListCarriesTheMenuDate()
         {
             MakeFood("T9702", "アレルギー食品");

@@ -10,10 +10,10 @@ using System.Reflection;
 namespace NutritionService.DLayer
 {
     /// <summary>
-    /// Prepares an online database for the current group: stamps the group code onto data tables,
-    /// adds the group's rows to the counter tables, and raises each counter to the highest id
-    /// stored. Table and column names are joined straight into SQL text, so every list entry must
-    /// be a literal table or column name.
+    /// Prepares an online database for the current group: stamps the group code onto data rows
+    /// that have none, adds the group's rows to the counter tables, and raises each counter to the
+    /// highest id stored. Table and column names are joined straight into SQL text, so every list
+    /// entry must be a literal table or column name.
     /// </summary>
     public class OnlineInitSetDL : IDisposable
     {
@@ -26,8 +26,8 @@ namespace NutritionService.DLayer
         /// <returns></returns>
         public bool SetGroupId(List<string> FileList)
         {
-            // Overwrites GroupCode on every row of each listed table with the current group. There
-            // is no WHERE clause, so rows of any other group in those tables are relabelled too.
+            // Sets GroupCode to the current group on the rows of each listed table that have no
+            // group code (NULL or empty); rows of any group, this one or another, keep theirs.
             // An empty list returns true without touching the database.
             PosGreService service = new PosGreService();
             string strSQL = "";
@@ -38,7 +38,7 @@ namespace NutritionService.DLayer
                 // already been updated.
                 foreach (string table in FileList)
                 {
-                    strSQL = "UPDATE " + table + " SET GroupCode = " + DBService.GetSqlGroupCodeS();
+                    strSQL = "UPDATE " + table + " SET GroupCode = " + DBService.GetSqlGroupCodeS() + " WHERE COALESCE(GroupCode, '') = ''";
                     NpgsqlCommand cmd = service.GetCommand(strSQL);
                     // The UPDATE runs through ExecuteReader; the reader returns no rows and is
                     // disposed at once so the command can be disposed and the next one run.
@@ -107,8 +107,9 @@ namespace NutritionService.DLayer
         /// </summary>
         public void SetGroupCodeInit()
         {
-            // Sets the group-code column to the current group on every row of each listed table. A
-            // name listed twice is simply updated twice with the same value.
+            // Sets the group-code column to the current group on the rows of each listed table that
+            // have no group code (NULL or empty), so other groups' rows keep theirs. A name listed
+            // twice is simply updated twice with the same value.
             PosGreService service = new PosGreService();
             List<String> _List = new List<String>() {"Basic",
                                                         "FoodGuideData",
@@ -179,7 +180,7 @@ namespace NutritionService.DLayer
                 {
                     // Unlike SetGroupId, the column name comes from GetSqlGroupCodeNameS rather
                     // than a literal GroupCode.
-                    cmdText = "UPDATE " + table + " SET " + DBService.GetSqlGroupCodeNameS() + " = " + DBService.GetSqlGroupCodeS();
+                    cmdText = "UPDATE " + table + " SET " + DBService.GetSqlGroupCodeNameS() + " = " + DBService.GetSqlGroupCodeS() + " WHERE COALESCE(" + DBService.GetSqlGroupCodeNameS() + ", '') = ''";
                     using (Npgsql.NpgsqlCommand cmd = service.GetCommand(cmdText))
                     {
                         cmd.ExecuteNonQuery();
