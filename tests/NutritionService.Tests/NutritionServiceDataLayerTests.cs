@@ -75,6 +75,27 @@ namespace NutritionService.Tests
         }
 
         [Fact]
+        public void AFailedDishDeleteIsRolledBackAndTheNextDeleteStillWorks()
+        {
+            // The dish 99671's material rows cannot be deleted (the database refuses with an error).
+            TestDb.Execute("eiyoudb", "DELETE FROM oneitemmenumaster WHERE oneitemmenumasterid IN (99671, 99672);"
+                + " INSERT INTO oneitemmenumaster (groupcode, oneitemmenumasterid, menuname) VALUES ('0000', 99671, '026削除不可'), ('0000', 99672, '026削除');"
+                + " INSERT INTO oneitemmenumaterialmaster (groupcode, oneitemmenumaterialmasterid, oneitemmenumasterid) VALUES ('0000', 99671, 99671);"
+                + " CREATE FUNCTION t067_refuse() RETURNS trigger AS $$ BEGIN RAISE EXCEPTION 'refused'; END $$ LANGUAGE plpgsql;"
+                + " CREATE TRIGGER t067 BEFORE DELETE ON oneitemmenumaterialmaster FOR EACH ROW WHEN (OLD.oneitemmenumasterid = 99671) EXECUTE FUNCTION t067_refuse()");
+            bool refused = true, deleted = false;
+            bool opened = NutritionService.Classes.DBService.GetConnection();   // open throughout, as in the program
+            AnswerDialog(() => refused = OneItemMenuMasterManager.Delete(Group, 99671));
+            AnswerDialog(() => deleted = OneItemMenuMasterManager.Delete(Group, 99672));
+            if (opened) NutritionService.Classes.DBService.DisposeConnection();
+            TestDb.Execute("eiyoudb", "DROP TRIGGER t067 ON oneitemmenumaterialmaster; DROP FUNCTION t067_refuse(); DELETE FROM oneitemmenumaterialmaster WHERE oneitemmenumasterid = 99671");
+            Assert.False(refused);
+            Assert.True(deleted);
+            Assert.Equal("99671", TestDb.Scalar("eiyoudb", "SELECT string_agg(oneitemmenumasterid::text, ',') FROM oneitemmenumaster WHERE oneitemmenumasterid IN (99671, 99672)"));
+            TestDb.Execute("eiyoudb", "DELETE FROM oneitemmenumaster WHERE oneitemmenumasterid = 99671");
+        }
+
+        [Fact]
         public void MealAllergyListCarriesTheMenuDate()
         {
             MakeFood("T9702", "アレルギー食品");

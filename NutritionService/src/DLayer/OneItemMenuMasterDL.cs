@@ -1374,6 +1374,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception e)
             {
+                if (Trans) { DBService.RollbackTrans(); }
                 LogTblManager.Save((int)MessageIndex.ERROR_MSG, this.GetType().FullName + "," + MethodBase.GetCurrentMethod().Name, e.Message);
                 return false;
             }
@@ -1417,6 +1418,7 @@ namespace NutritionService.DLayer
             }
             catch (Exception)
             {
+                if (Trans) { DBService.RollbackTrans(); }
                 return false;
             }
 
