@@ -276,11 +276,12 @@ namespace NutritionOrder.DLayer
             SQL = "UPDATE OrItemMenuInfo SET ";
             SQL = SQL + " HatuDate = " + NutritionService.Classes.DBService.GetSqlDate(rDate.ToString("yyyy/MM/dd"));
             SQL = SQL + NutritionService.Classes.DBService.GetSqlUpdateAdd();
-            SQL = SQL + " WHERE " + NutritionService.Classes.DBService.SetWhereGroupCode(pGroupCode) + " AND HatuDate Is Null";
+            SQL = SQL + " WHERE groupcode = @GroupCode AND HatuDate Is Null";
             try
             {
                 using (NpgsqlCommand cmd = clsDB.GetCommand(SQL))
                 {
+                    cmd.Parameters.AddWithValue("@GroupCode", pGroupCode ?? "");
                     cmd.ExecuteNonQuery();
                 }
             }
