@@ -172,6 +172,27 @@ namespace NutritionPersonalInf.Tests
         }
 
         [Fact]
+        public void TheSearchPanelsOfThePrintTabKeepTheirButtonsInSight()
+        {
+            // Hosted in the 9 pt font of the main form's 個人管理 tabs; each panel as its menu button shows it.
+            var print = new PersonalPrint();
+            var form = new Form { Width = 1280, Height = 760, Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F) };
+            form.Controls.Add(print);
+            form.Show();
+            Application.DoEvents();
+            foreach (string name in new[] { "usPrintSearch1", "usPersonalTransition1", "usPersonalFlailTransition1" })
+            {
+                var panel = Field<UserControl>(print, name);
+                panel.Visible = true;
+                panel.BringToFront();
+                Application.DoEvents();
+                foreach (var button in FindAll<Button>(panel)) Assert.True(InSight(form, button), name + ": " + button.Text);
+                panel.Visible = false;
+            }
+            form.Close();
+        }
+
+        [Fact]
         public void TargetsThatCannotBeReadAreNoneRatherThanZeros()
         {
             TestDb.Execute(Db, "DELETE FROM prtagetdata WHERE groupcode = 'T024'; INSERT INTO prtagetdata (groupcode, targetid, historyid, target0) VALUES ('T024', 902401, 1, 100)");
