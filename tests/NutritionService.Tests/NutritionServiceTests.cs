@@ -92,6 +92,15 @@ namespace NutritionService.Tests
         }
 
         [Fact]
+        public void ACsvFolderThatCannotBeOpenedIsReportedAndGivesNoRows()
+        {
+            System.Data.DataTable table = null;
+            string shown = AnswerDialog(() => table = CSVService.GetCSVData(Path.Combine(Path.GetTempPath(), "026nofolder", "menu.csv")));
+            Assert.StartsWith("ファイルを開けませんでした。", shown);
+            Assert.Empty(table.Rows);
+        }
+
+        [Fact]
         public void OutputIsRefusedUntilTheOptionIsSet()
         {
             bool allowed = true;

@@ -415,7 +415,14 @@ namespace NutritionService.Classes
 
             try
             {
-                using (OleDbDataAdapter adapter = new OleDbDataAdapter("SELECT * FROM [" + path + "]", GetCSVConnection(dir)))
+                // A folder that cannot be opened has already been reported by GetCSVConnection;
+                // the table is then returned empty.
+                OleDbConnection csvCon = GetCSVConnection(dir);
+                if (csvCon == null)
+                {
+                    return dtTemp;
+                }
+                using (OleDbDataAdapter adapter = new OleDbDataAdapter("SELECT * FROM [" + path + "]", csvCon))
                 {
                     adapter.Fill(dtTemp);
                 }
