@@ -1367,8 +1367,8 @@ namespace PrisaFen.Service.DLayer
 		/// <summary>
 		/// Clears the server rows that InitConvert is about to copy again. Master and chart tables
 		/// are emptied completely within the organization's schema. Photo and product tables lose
-		/// only the rows of this group. Every statement runs even if an earlier one fails, because
-		/// DeleteServer catches and logs its own errors, and the method always returns true.
+		/// only the rows of this group. A failing statement is logged by DeleteServer and its
+		/// exception ends the clearing and is passed to the caller; otherwise the method returns true.
 		/// </summary>
 		public bool Delete(string OrgCode, string GroupCode)
 		{
@@ -1447,8 +1447,8 @@ namespace PrisaFen.Service.DLayer
 
 		/// <summary>
 		/// Runs one statement built by the caller and returns the number of rows it affected. On
-		/// any exception it logs the statement text and returns 0, so 0 can mean either nothing to
-		/// delete or a failure; only the log tells the two apart.
+		/// any exception it logs the statement text and throws the exception again to the caller,
+		/// as InsertServer does.
 		/// </summary>
 		public int DeleteServer(string Sql)
 		{
@@ -1471,7 +1471,7 @@ namespace PrisaFen.Service.DLayer
 				// intTextR is still 0 here, because the exception stops the assignment from
 				// completing.
 				LogTblManager.Save(910, "DELETE NG", "DElete=" + intTextR + ", SQL=" + Sql);
-				return 0;
+				throw;
 			}
 		}
 
