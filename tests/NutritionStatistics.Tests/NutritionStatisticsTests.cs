@@ -226,6 +226,42 @@ namespace NutritionStatistics.Tests
             }
         }
 
+        /// <summary>The newest chart image of a name, and the file a chart just drew (deleted after reading).</summary>
+        static byte[] Newest(string name) => File.ReadAllBytes(new DirectoryInfo(Path.GetTempPath()).GetFiles(name + "*.jpg").OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
+
+        static byte[] Drawn(string file)
+        {
+            byte[] bytes = File.ReadAllBytes(file);
+            File.Delete(file);
+            return bytes;
+        }
+
+        static byte[] Pie(string[] names, params double[] values)
+        {
+            using (var pie = new ChartPie()) return Drawn(pie.SetGraph("expected", names, values, values.Length, 1, 326, 300, 0, 200, 50));
+        }
+
+        [Fact]
+        public void TheChartsDrawTheFiguresOfTheirSheetsUnderTheirOwnNames()
+        {
+            OpenTab().FindForm().Close();
+            var fatty = new FoodIngredientFatty { FattyAcidSaturation = 30, FattyAcidMonobalency = 20, FattyAcidPolyvalence = 10, FattyTotal = 60 };
+            var amino = new FoodIngredientAmino { Valine = 117, Leucine = 131, Isoleucine = 131, Phenylalanine = 165, Thyrosin = 181 };
+            var day = new DateTime(2024, 6, 3);
+            using (var report = new StaticsSpPrint())
+                report.Pr栄養成分統計グラフ出力(0, 1, 0, new List<int> { 1 }, null, new FoodIngredientTomato(), fatty, amino, day, day);
+            // One menu: the fatty acids' grams as S, M and P; BCAA 3 (117/117 + 131/131 + 131/131) against AAA 2 (165/165 + 181/181).
+            Assert.Equal(Pie(new[] { "S", "M", "P" }, 30, 20, 10), Newest("ReaderGrah110"));
+            Assert.Equal(Pie(new[] { "BCAA", "AAA" }, 3, 2), Newest("ReaderGrah120"));
+
+            // 200 g over two menus against a target of 100 g: the bar is the 100 g per menu that the table shows.
+            using (var report = new StaticsSpPrint())
+                report.Pr食品群別摂取量グラフ出力(1, new List<FoodKbnMokuhyo> { new FoodKbnMokuhyo { FoodKbnName = "穀類", Mokuhyo = 100 } },
+                    new List<PrFoodKbnWeight> { new PrFoodKbnWeight { FoodKbnId = 1, AllWeight = 200 } }, 2, day, DateTime.MaxValue);
+            using (var bars = new ChartTate())
+                Assert.Equal(Drawn(bars.SetGraph("expected", true, new[] { "1" }, new double[,] { { 100 }, { 100 } }, 1, 2, 780, 590, 0, 0, 0)), Newest("TateGrah"));
+        }
+
         [Fact]
         public void TheOneMealSheetMultipliesEachMealByItsOneHeadcount()
         {

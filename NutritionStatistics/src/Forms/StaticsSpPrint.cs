@@ -379,14 +379,14 @@ namespace NutritionStatistics.Forms
             Spread1.ActiveSheet.Cells[26, 10].Value = MathService.Round((double)rFoodIngredientFatty.FattyAcidSaturation / listMenuID.Count, 2);
             imageName = "ReaderGrah110";
             ChartPie frm2 = new ChartPie();
-            double[] wkYokoGrah = new double[3] { fattyValence, rFattyAcidMonobalency, fattyValence};
-            imageName = frm2.SetGraph(imageName, xmoku, wkYokoGrah, 3, 1, 326, 300, 0, 200, 50);
+            double[] wkYokoGrah = new double[3] { rFattyAcidSaturation, MathService.Round((double)rFoodIngredientFatty.FattyAcidMonobalency / listMenuID.Count, 2), fattyValence};
+            imageName = frm2.SetGraph(imageName, xmoku7, wkYokoGrah, 3, 1, 326, 300, 0, 200, 50);
             frm2.Close();
 
 
             //最下画像
-            double valineVal = MathService.Round(Convert.ToDouble(alEnergyKcal) / listMenuID.Count, 2);
-            double arainineVal = MathService.Round(Convert.ToDouble(alEnergyKj) / listMenuID.Count, 2);
+            double valineVal = MathService.Round((rFoodIngredientAmino.Valine / 117D + rFoodIngredientAmino.Leucine / 131D + rFoodIngredientAmino.Isoleucine / 131D) / listMenuID.Count, 2);
+            double arainineVal = MathService.Round((rFoodIngredientAmino.Phenylalanine / 165D + rFoodIngredientAmino.Thyrosin / 181D) / listMenuID.Count, 2);
             double oneyValue = 0;
             // A zero divisor writes the text "値なし" into the ratio cell instead of a number.
             if (arainineVal != 0)
@@ -406,7 +406,7 @@ namespace NutritionStatistics.Forms
             ChartPie frm3 = new ChartPie();
             wkYokoGrah[0] = valineVal;
             wkYokoGrah[1] = arainineVal;
-            imageName = frm3.SetGraph(imageName, xmoku, wkYokoGrah, 2, 1, 326, 300, 0, 200, 50);
+            imageName = frm3.SetGraph(imageName, xmoku7, wkYokoGrah, 2, 1, 326, 300, 0, 200, 50);
             frm3.Close();
             Spread1.ActiveSheet.Cells[29, 9].Value = MathService.Round(Convert.ToDouble(alEnergyKcal) / listMenuID.Count, 2);
             Spread1.ActiveSheet.Cells[29, 10].Value = MathService.Round(Convert.ToDouble(alEnergyKj) / listMenuID.Count, 2);
@@ -424,8 +424,8 @@ namespace NutritionStatistics.Forms
             double arraBca = valineAndTrans / listMenuID.Count;
             double arraAaa = arainineAndTyro / listMenuID.Count;
             // These writes replace the values put in cells (22,13) to (22,15) above. The sheet
-            // ends with these figures, while the ReaderGrah120 chart had already been drawn from
-            // the earlier ones.
+            // ends with these figures unrounded, while the ReaderGrah120 chart had already been
+            // drawn from the earlier ones, rounded to 2 places.
             Spread1.ActiveSheet.Cells[22, 13].Value =  (valineAndTrans / listMenuID.Count);
             Spread1.ActiveSheet.Cells[22, 14].Value = (arainineAndTyro / listMenuID.Count);
             if (arraAaa != 0)
@@ -488,7 +488,7 @@ namespace NutritionStatistics.Forms
                 //グラフ用
                 xmoku[i] = (i + 1).ToString();
                 yokoGrah[0, i] = FoodKbnMokuhyoList[i].Mokuhyo;
-                yokoGrah[1, i] = WeightList[i].AllWeight;
+                yokoGrah[1, i] = WeightList[i].AllWeight / Menu_Num;
             }
 
             //縦グラフ画像
