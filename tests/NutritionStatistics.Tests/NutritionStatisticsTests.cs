@@ -263,6 +263,31 @@ namespace NutritionStatistics.Tests
         }
 
         [Fact]
+        public void TheWeightedAverageTableHidesOnlyTheChosenNutrients()
+        {
+            OpenTab().FindForm().Close();
+            var s = ConfigurationManager.AppSettings;
+            // Group 9012 hides its first nutrient: the energy, in column 3, beside the group name in column 2.
+            TestDb.Execute(s["DbName"], "INSERT INTO eiyoudelete (groupcode, prno, delkbn) VALUES ('9012', 1, true);");
+            NMService.isGroupId = "9012";
+            try
+            {
+                using (var report = new StaticsSpPrint())
+                {
+                    report.Pr食品群別荷重平均成分表出力(1, 1, new List<FoodKbnMokuhyo> { new FoodKbnMokuhyo { FoodKbnName = "穀類" } },
+                        new List<PrFoodKbnData> { new PrFoodKbnData { AllWeight = 100, Calorie = 350 } }, DateTime.Today, DateTime.Today);
+                    SheetView sheet = Field<FpSpread>(report, "Spread1").ActiveSheet;
+                    Assert.Equal(new[] { false, true }, new[] { sheet.Columns[2].Width == 0, sheet.Columns[3].Width == 0 });
+                }
+            }
+            finally
+            {
+                NMService.isGroupId = "0000";
+                TestDb.Execute(s["DbName"], "DELETE FROM eiyoudelete WHERE groupcode = '9012';");
+            }
+        }
+
+        [Fact]
         public void TheOneMealSheetMultipliesEachMealByItsOneHeadcount()
         {
             OpenTab().FindForm().Close();

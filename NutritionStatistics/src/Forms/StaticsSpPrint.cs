@@ -765,7 +765,7 @@ namespace NutritionStatistics.Forms
                 PrSetNutrientsAverage(row, col, dat, sumVal, 100);
                 row++;
             }
-            PrItemDelete(2);
+            PrItemDelete(3);
             Spread1.ActiveSheet.Cells[1, 3].Value = rDay1.ToString("yyyy年M月d日");
             Spread1.ActiveSheet.Cells[1, 7].Value = rDay2.ToString("yyyy年M月d日");
             PrItemDelete(3);
