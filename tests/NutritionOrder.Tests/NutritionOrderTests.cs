@@ -346,6 +346,27 @@ namespace NutritionOrder.Tests
         }
 
         [Fact]
+        public void EditingTheProperStockLeavesTheOtherPurchasesOfTheFoodUnordered()
+        {
+            Seed();   // the rice is also bought from the egg shop, not as the order target
+            TestDb.Execute(Db, "INSERT INTO OrFoodShireInfo (groupcode, shireinfoid, foodid, shireid, shirefoodname, tanka, hatutaisyoukbn, zaikokbn, deletekbn) VALUES" +
+                " ('T023', 3, 'T023-01', 2, '試験米B', 450, false, false, false)");
+            NMService.isOrderSettingChanged = true;
+            OptionService.blOption[(int)OptionType.Callatec規格] = true;
+            try
+            {
+                var setting = Show(new OrderSetting());
+                setting.IsLoad = true;
+                var grid = Field<C1FlexGrid>(setting, "grdFood");
+                int rice = RowOf(grid, "食品番号", "T023-01");
+                Edit(grid, rice, grid.Cols["適正在庫量"].Index, "10");
+                Assert.Equal("True False", $"{grid[rice, "発注対象"]} {grid[rice + 1, "発注対象"]}");
+                setting.FindForm().Close();
+            }
+            finally { OptionService.blOption[(int)OptionType.Callatec規格] = false; }
+        }
+
+        [Fact]
         public void ARegistrationThatFailsOnALaterRowLeavesAnEarlierDeletionUndone()
         {
             Seed();

@@ -1143,7 +1143,7 @@ namespace NutritionOrder.UserControls
             //在庫食品
             //コピー連動
             //カレント行の食品番号が一致すればチェック外し
-            if (grdFood.Col >= (int)grdFoodCol.在庫食品)
+            if (grdFood.Col == (int)grdFoodCol.在庫食品)
             {
 
                 //一致する食品番号の値を取得
@@ -1151,10 +1151,10 @@ namespace NutritionOrder.UserControls
                 //相手行チェック外し
                 for (int i = 1; i < grdFood.Rows.Count; i++)
                 {
-                    // 発注対象 is column 10, so this block runs for 在庫食品 and every later column, but
-                    // not for order edits. The edited row's stock flag decides the other rows with
-                    // the same number. Stock on clears their order and stock flags. Stock off sets
-                    // order on and stock off for each of them. Each changed row is flagged 2.
+                    // This block runs for 在庫食品 edits only, not for the stock amounts after it. The
+                    // edited row's stock flag decides the other rows with the same number. Stock on
+                    // clears their order and stock flags. Stock off sets order on and stock off for
+                    // each of them. Each changed row is flagged 2.
                     if (grdFood.Row != i)
                     {
                         if (grdFood.Rows[i][(int)grdFoodCol.食品番号] != null && grdFood.Rows[i][(int)grdFoodCol.食品番号].ToString() == foodNumber)
