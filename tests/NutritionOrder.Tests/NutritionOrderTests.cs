@@ -44,7 +44,7 @@ namespace NutritionOrder.Tests
         static void Seed()
         {
             string[] orTables = { "OrDayMenuInfo", "OrMealMenuInfo", "OrItemMenuInfo", "OrMenuFoodInfo", "OrFoodHatuInfo", "OrDayNumDen", "OrShireMst",
-                "OrFoodShireInfo", "OrFoodShireHistory", "OrKindKbnInfo", "OrKindInfo", "OrNumDenInfo", "OrBasicInfo" };
+                "OrFoodShireInfo", "OrFoodShireHistory", "OrKindKbnInfo", "OrKindInfo", "OrNumDenInfo", "OrNumDenData", "OrBasicInfo" };
             TestDb.Execute(Db, string.Concat(orTables.Select(t => $"DELETE FROM {t} WHERE groupcode IN ('T023', 'T23X');")) +
                 "DELETE FROM onedaymenudata WHERE groupcode = 'T023'; DELETE FROM onemealmenudata WHERE groupcode = 'T023';" +
                 "DELETE FROM onemealmenumaster WHERE groupcode = 'T023'; DELETE FROM oneitemmenudata WHERE groupcode = 'T023';" +
@@ -516,6 +516,23 @@ namespace NutritionOrder.Tests
             List<string> messages = Run(() => popup.Invoke(master, new object[] { new MenuItem("削除"), EventArgs.Empty }));   // the grid's right-click menu
             Assert.Equal(new[] { "使われているため削除できません。" }, messages);
             Assert.Equal("一般食", divisions[RowOf(divisions, "食種区分名", "一般食"), "食種区分名"]);
+            master.FindForm().Close();
+        }
+
+        [Fact]
+        public void AMealCountSlipIsDeletedUnlessItHoldsMealCounts()
+        {
+            Seed();   // a food kind marks 一般食 (SortId 1); the second slip 病棟B holds meal counts, 病棟A none
+            TestDb.Execute(Db, "INSERT INTO OrNumDenInfo (groupcode, numdenid, sortid, numdenname) VALUES ('T023', 2, 2, '病棟B');" +
+                "INSERT INTO OrNumDenData (groupcode, numdendataid, kindkbnid, kindid, lunch) VALUES ('T023', 2, 1, 9023, 20)");
+            var master = Show(new OrderSettingMaster());
+            var slips = Field<C1FlexGrid>(master, "grdNoOfFood");
+            var popup = typeof(OrderSettingMaster).GetMethod("grdNoOfFood_Popup", BindingFlags.NonPublic | BindingFlags.Instance);
+            slips.Row = 2;
+            Assert.Equal(new[] { "使われているため削除できません。" }, Run(() => popup.Invoke(master, new object[] { new MenuItem("削除"), EventArgs.Empty })));
+            slips.Row = 1;
+            Run(() => popup.Invoke(master, new object[] { new MenuItem("削除"), EventArgs.Empty }));
+            Assert.Equal("病棟B", slips[1, "食数伝票名"]);
             master.FindForm().Close();
         }
 

@@ -63,6 +63,31 @@ namespace NutritionOrder.BLogic
         }
 
         /// <summary>
+        /// 食数で使用しているかどうかを取得
+        /// </summary>
+        /// <param name="pGroupCode"></param>
+        /// <param name="ID"></param>
+        /// <returns></returns>
+        public static int UsedCount(string pGroupCode, int ID)
+        {
+            int retValue = 0;
+
+            bool isTrans = DBService.GetConnection();
+
+            using (NoOfFoodSlipDataDL dl = new NoOfFoodSlipDataDL())
+            {
+                retValue = dl.UsedCount(pGroupCode, ID);
+            }
+
+            if (isTrans)
+            {
+                DBService.DisposeConnection();
+            }
+
+            return retValue;
+        }
+
+        /// <summary>
         /// リスト取得メソッド
         /// </summary>
         /// <param name="pGroupCode"></param>

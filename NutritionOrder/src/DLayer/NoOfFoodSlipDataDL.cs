@@ -54,6 +54,22 @@ namespace NutritionOrder.DLayer
         }
 
         /// <summary>
+        /// 食数(OrNumDenData)で使用している件数を取得
+        /// </summary>
+        public int UsedCount(string pGroupCode, int ID)
+        {
+            PosGreService pPosGreService = new PosGreService();
+            String sql = "select count(*) from OrNumDenData WHERE " + DBService.SetWhereGroupCode(pGroupCode) + " AND NumDenDataId = @ID";
+            int iRes = 0;
+            using (NpgsqlCommand cmdSelect = pPosGreService.GetCommand(sql))
+            {
+                cmdSelect.Parameters.AddWithValue("@ID", (long)ID);
+                iRes = NMService.ConvertToInt(cmdSelect.ExecuteScalar().ToString());
+            }
+            return iRes;
+        }
+
+        /// <summary>
         /// 全てを取得
         /// </summary>
         public List<NoOfFoodSlipData> GetList(string pGroupCode)

@@ -920,8 +920,9 @@ namespace NutritionOrder.UserControls
                 return false;
             }
 
-            int pOrderNo = NMService.ConvertToInt(this.grdNoOfFood.Rows[this.grdNoOfFood.Row]["順番"].ToString());
-            if (FoodKindInfDataManager.UsedCount(pGroupCode, pOrderNo) > 0)
+            // A slip holding meal counts (OrNumDenData, by slip ID) is in use.
+            int pID = NMService.ConvertToInt(this.grdNoOfFood.Rows[this.grdNoOfFood.Row]["食数伝票ID"].ToString());
+            if (NoOfFoodSlipDataManager.UsedCount(pGroupCode, pID) > 0)
             {
                 DisplayMessage.ShowDialogMessage(0, "I3057", MessageType.OKOnly);
                 return false;
