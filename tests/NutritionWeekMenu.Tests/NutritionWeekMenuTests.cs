@@ -264,6 +264,20 @@ namespace NutritionWeekMenu.Tests
         }
 
         [Fact]
+        public void ADoubleClickedFoodIsHandedOnWithTheFoodIDOfItsOwnDay()
+        {
+            WeekMenuFrm editor = OpenWeek();
+            NutritionService.BObject.OneItemMenuMeterialMaster picked = null;
+            editor.GridItemMatSelected += food => picked = food;
+            var grid = Field<C1FlexGrid>(editor, "grdFoodList");
+            grid.Row = Enumerable.Range(1, 30).First(r => Cell(editor, r, 1, FoodName) == "ねぎ");
+            grid.Col = Block + FoodName;
+            Call(editor, "grdFoodList_DoubleClick", grid, EventArgs.Empty);
+            Assert.Equal("901004 T010-04 5", $"{picked.FoodID} {picked.FoodNumber} {picked.QuantityConsumed}");
+            Run(editor.Close);
+        }
+
+        [Fact]
         public void ADayFoundInTheDaySearchFillsItsColumnAndItsNutrientsAddUp()
         {
             WeekMenuFrm editor = OpenWeek();

@@ -462,11 +462,10 @@ namespace NutritionWeekMenu.Forms
 
                     if (this.grdFoodList[this.grdFoodList.Row, startCol + COL_FOODNO] != null)
                     {
-                        // The FoodID column is read by name, not by startCol offset, so it is the
-                        // same column whichever day block was clicked.
-                        if (this.grdFoodList[this.grdFoodList.Row, "FoodID"].ToString().Trim().Length > 0)
+                        // The food ID is read from the clicked day block, as the number and name are.
+                        if (this.grdFoodList[this.grdFoodList.Row, startCol + COL_FOODID].ToString().Trim().Length > 0)
                         {
-                            foodID = int.Parse(this.grdFoodList[this.grdFoodList.Row, "FoodID"].ToString().Trim());
+                            foodID = int.Parse(this.grdFoodList[this.grdFoodList.Row, startCol + COL_FOODID].ToString().Trim());
                         }
 
                         //食品の場合
