@@ -532,9 +532,9 @@ namespace NutritionCSV
             dr["リグノセリン酸(mg)"] = foodIngredientFatty.LignocericAcid;
             dr["テトラコセン酸(mg)"] = foodIngredientFatty.TetracosenoicAcid;
 
-            // 脂肪酸法用の指標化合物
-            dr["ｎ-3(mg)"] = foodIngredientFatty.DocosapentaenoicAcidn3;
-            dr["ｎ-6(mg)"] = foodIngredientFatty.DocosapentaenoicAcidn6;
+            // 脂肪酸法用の指標化合物: the n-3 and n-6 series totals GetVariousRate gave above
+            dr["ｎ-3(mg)"] = extraRate6;
+            dr["ｎ-6(mg)"] = extraRate5;
 
             // 各種、比率計算
             dr["穀物エネルギー比"] = grainEnergyRatio;
@@ -737,17 +737,16 @@ namespace NutritionCSV
                         foodIngredient = new FoodIngredient();
                         foodIngredient.FoodNumber = oneItemMenuMeterialMaster.FoodNumber;
                     }
-                    // The cap at 20 is applied to the tomato record's group ID. The weight slot on
-                    // the next lines is chosen by foodIngredient.FoodGroupID instead.
-                    if (foodIngredientTomato.FoodGroupID > 20)
+                    // Group IDs of 20 and above have no column of their own: they all go to slot 30,
+                    // the last one a column reads.
+                    if (foodIngredient.FoodGroupID >= 20)
                     {
-                        foodIngredientTomato.FoodGroupID = 20;
+                        foodIngredient.FoodGroupID = 30;
                     }
                     // A fresh array is created for every material, so each row carries only its
                     // own ingredient's weight rather than a running total.
                     foodGroupWeight = new double[31];
-                    // FoodGroupID must be between 0 and 30, or this indexing throws. For a blank
-                    // FoodIngredient, the ID is whatever the default constructor leaves.
+                    // For a blank FoodIngredient, the ID is whatever the default constructor leaves.
                     foodGroupWeight[foodIngredient.FoodGroupID] = oneItemMenuMeterialMaster.QuantityConsumed;
                     System.Data.DataRow dr = csvExportTable.NewRow();
                     this.setDataToDataRow(pGroupCode, ref dr, oneItemMenuMaster, foodIngredient, oneItemMenuMeterialMaster, foodGroupWeight, foodIngredientTomato, foodIngredientAmino, foodIngredientFatty, oneDayMenuData, oneMealMenuData, oneMealMenuMaster);

@@ -42,12 +42,12 @@ namespace NutritionCSV.Tests
         {
             if (Directory.Exists(Dir)) Directory.Delete(Dir, true);   // a file left over would make the save dialog ask
             Directory.CreateDirectory(Dir);
-            const string foods = " WHERE foodid IN (SELECT foodid FROM foodingredientchart WHERE foodnumber LIKE 'T21%');";
+            const string foods = " WHERE foodid IN (SELECT foodid FROM foodingredientchart WHERE foodnumber LIKE '%T21%');";
             TestDb.Execute(Db, string.Concat(new[] { "onedaymenudata", "onemealmenudata", "onemealmenumaster", "oneitemmenudata", "oneitemmenumaster", "oneitemmenumaterialmaster" }
                     .Select(t => "DELETE FROM " + t + " WHERE groupcode = 'T021';"))
                 + string.Concat(new[] { "foodingredientcharttomato", "foodingredientchartaminoacid", "foodingredientchartfattyacid", "foodingredientchartcar", "foodstandardunit" }
                     .Select(t => "DELETE FROM " + t + foods))
-                + "DELETE FROM foodingredientchart WHERE foodnumber LIKE 'T21%'; DELETE FROM foodkindmaster WHERE foodkindname LIKE '021%';"
+                + "DELETE FROM foodingredientchart WHERE foodnumber LIKE '%T21%'; DELETE FROM foodkindmaster WHERE foodkindname LIKE '021%';"
                 + "DELETE FROM standardunit WHERE perunit LIKE '021%'; UPDATE outputcsvmaster SET outputflag = true");
             OptionService.blOption[(int)OptionType.OP_NUTRIENT_MANAGEMENT_PART_TIME] = true;
             OptionService.blOption[(int)OptionType.OP_INDIVISUALRECORD] = false;
@@ -211,6 +211,26 @@ namespace NutritionCSV.Tests
             Assert.Equal(new[] { "T21001 100 800 400 2.0 0.5 0 | 1400 500 2.8 0.7 20", "T21004 125 600 100 6.0 0.2 20 | 1400 500 2.8 0.7 20" }, Read(seibun).Rows.OrderBy(r => r["食品番号"], StringComparer.Ordinal)
                 .Select(r => string.Join(" ", r["食品番号"], r["廃棄率「有」使用量"], r["ｎ-6(mg)"], r["ｎ-3(mg)"], r["n-6/n-3比"], r["トコフェロールα"], r["カフェイン"],
                     "|", r["一品ｎ-6(mg)"], r["一品ｎ-3(mg)"], r["一品n-6/n-3比"], r["一品トコフェロールα"], r["一品カフェイン"])));
+        }
+
+        [Fact]
+        public void TheOldLayoutGivesEachFoodItsSeriesTotalsAndAGroupColumn()
+        {
+            // One dish: 100 g rice of group 1 (n-6 800 mg, n-3 400 mg) and 30 g of a ready-made food of group 31.
+            const string head = "Kondate,一食年月日,一食食種,一食献立名,一食時間帯,一食登録,一品年月日,一品食種,一品献立名,登録,一品人数,五訂食品番号,食品名,使用量,廃棄率,リノール酸(mg),リノレン酸(mg)";
+            Import(Csv("old.csv", head, $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,ごはん,1,1,01T21,試験の精白米,100,0,800,400",
+                $"Kondate,{Day},021食,朝の献立,1,1,{Day},021食,ごはん,1,1,02T21,試験の惣菜,30,0,0,0"));
+            TestDb.Execute(Db, "UPDATE foodingredientchart SET foodgroupid = 31 WHERE foodnumber = '02T21'");
+            var old = new OldFileOutputService();
+            using (var settings = new OutputSettingKondate { pr_MenuKind = 3 }) old.Initialize_ItemDataColumnArray_Menu(enum_OutputFileKind.Kondate, settings);
+            old.LoadExportItemData("T021", Convert.ToInt32(Scalar("SELECT oneitemmenumasterid FROM oneitemmenumaster WHERE groupcode = 'T021'")), enum_OutputFileKind.Kondate, null, null, null);
+            string file = Path.Combine(Dir, "old_out.csv");
+            old.CSVExportItem(file, enum_OutputFileKind.Kondate);
+            string[] key = null;
+            string[,] value = null;
+            CSVParser.ToArr(file, ref key, ref value);
+            Assert.Equal(new[] { "01T21 400 800 100 0", "02T21 0 0 0 30" }, Enumerable.Range(0, value.GetLength(0)).Select(r => string.Join(" ",
+                new[] { "食品番号", "ｎ-3(mg)", "ｎ-6(mg)", "穀類(g)", "その他の野菜類(g)" }.Select(c => value[r, Array.IndexOf(key, c)]))).OrderBy(x => x, StringComparer.Ordinal));
         }
 
         [Fact]
