@@ -748,6 +748,7 @@ namespace NutritionCSV
                     foodGroupWeight = new double[31];
                     // For a blank FoodIngredient, the ID is whatever the default constructor leaves.
                     foodGroupWeight[foodIngredient.FoodGroupID] = oneItemMenuMeterialMaster.QuantityConsumed;
+                    foodGroupWeight[0] = oneItemMenuMeterialMaster.QuantityConsumed;      // 食品合計
                     System.Data.DataRow dr = csvExportTable.NewRow();
                     this.setDataToDataRow(pGroupCode, ref dr, oneItemMenuMaster, foodIngredient, oneItemMenuMeterialMaster, foodGroupWeight, foodIngredientTomato, foodIngredientAmino, foodIngredientFatty, oneDayMenuData, oneMealMenuData, oneMealMenuMaster);
                     csvExportTable.Rows.Add(dr);

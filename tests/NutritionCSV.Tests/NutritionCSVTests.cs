@@ -214,7 +214,7 @@ namespace NutritionCSV.Tests
         }
 
         [Fact]
-        public void TheOldLayoutGivesEachFoodItsSeriesTotalsAndAGroupColumn()
+        public void TheOldLayoutGivesEachFoodItsSeriesTotalsAGroupColumnAndItsWeightAsTheTotal()
         {
             // One dish: 100 g rice of group 1 (n-6 800 mg, n-3 400 mg) and 30 g of a ready-made food of group 31.
             const string head = "Kondate,一食年月日,一食食種,一食献立名,一食時間帯,一食登録,一品年月日,一品食種,一品献立名,登録,一品人数,五訂食品番号,食品名,使用量,廃棄率,リノール酸(mg),リノレン酸(mg)";
@@ -229,8 +229,8 @@ namespace NutritionCSV.Tests
             string[] key = null;
             string[,] value = null;
             CSVParser.ToArr(file, ref key, ref value);
-            Assert.Equal(new[] { "01T21 400 800 100 0", "02T21 0 0 0 30" }, Enumerable.Range(0, value.GetLength(0)).Select(r => string.Join(" ",
-                new[] { "食品番号", "ｎ-3(mg)", "ｎ-6(mg)", "穀類(g)", "その他の野菜類(g)" }.Select(c => value[r, Array.IndexOf(key, c)]))).OrderBy(x => x, StringComparer.Ordinal));
+            Assert.Equal(new[] { "01T21 400 800 100 0 100", "02T21 0 0 0 30 30" }, Enumerable.Range(0, value.GetLength(0)).Select(r => string.Join(" ",
+                new[] { "食品番号", "ｎ-3(mg)", "ｎ-6(mg)", "穀類(g)", "その他の野菜類(g)", "食品合計(g)" }.Select(c => value[r, Array.IndexOf(key, c)]))).OrderBy(x => x, StringComparer.Ordinal));
         }
 
         [Fact]
