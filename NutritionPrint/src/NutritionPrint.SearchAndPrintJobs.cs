@@ -830,6 +830,7 @@ public partial class NutritionPrint : UserControl
     public void レシピ印刷(int MenuId, SearchType searchType)
     {
         FrmSpPrint frmSpPrint = new FrmSpPrint();
+        System.Data.DataTable noMeal = new System.Data.DataTable();    // the other meal times of a meal or dish
         switch (searchType)
         {
             
@@ -840,15 +841,15 @@ public partial class NutritionPrint : UserControl
                 break;
 
             case SearchType.MealMenu:
-                // For meal and item searches, the ID is read from m_nSearchMealOnly rather than
-                // from MenuId. The preview is still given MenuId and the day-menu fields.
-                Get_OneMealPrintData(GroupCode, m_nSearchMealOnly.MealMenuMasterID, ref oneMealMenuMaster, ref dtMealMenuData);
-                frmSpPrint.Prレシピ印刷(MenuId, ref dtMaster, ref dtBreakFast, ref dtLunch, ref dtDinner, ref dtMid, ref ds, oneDayMenuData);
+                // A meal or dish is printed as the first meal time of a day, for its own number of
+                // persons.
+                Get_OneMealPrintData(GroupCode, MenuId, ref oneMealMenuMaster, ref dtMealMenuData);
+                frmSpPrint.Prレシピ印刷(MenuId, ref dtMaster, ref dtMealMenuData, ref noMeal, ref noMeal, ref noMeal, ref ds, new NutritionService.BObject.OneDayMenuData { NoOfPersons = oneMealMenuMaster.NoOfPersons });
                 break;
 
             case SearchType.OneItemMenu:
-                Get_OneItemPrintData(GroupCode, m_nSearchMealOnly.OneItemMenuId, ref oneItemMenuMaster, ref dtMealMenuData);
-                frmSpPrint.Prレシピ印刷(MenuId, ref dtMaster, ref dtBreakFast, ref dtLunch, ref dtDinner, ref dtMid, ref ds, oneDayMenuData);
+                Get_OneItemPrintData(GroupCode, MenuId, ref oneItemMenuMaster, ref dtMealMenuData);
+                frmSpPrint.Prレシピ印刷(MenuId, ref dtMaster, ref dtMealMenuData, ref noMeal, ref noMeal, ref noMeal, ref ds, new NutritionService.BObject.OneDayMenuData { NoOfPersons = oneItemMenuMaster.NoOfPersons });
                 break;
 
          }

@@ -318,6 +318,11 @@ namespace NutritionPrint.Tests
                 Assert.Equal("試験のごはん", grid[51, 2]);
                 Assert.Equal("試験の炒め物", grid[157, 2]);
                 twin.Dispose();
+
+                // A meal or a dish prints its own dishes, not the day loaded before.
+                sheet = Sheet(Run(() => tab.レシピ印刷(900902, SearchType.MealMenu)));
+                Assert.Equal(new object[] { "試験の炒め物", null }, Enumerable.Range(3, 2).Select(r => sheet.Cells[r, 9].Value));
+                Assert.Equal("試験の卵焼き", Sheet(Run(() => tab.レシピ印刷(Omelette, SearchType.OneItemMenu))).Cells[3, 9].Value);
             }
             finally
             {
