@@ -737,11 +737,10 @@ namespace NutritionCSV
                         foodIngredient = new FoodIngredient();
                         foodIngredient.FoodNumber = oneItemMenuMeterialMaster.FoodNumber;
                     }
-                    // Group IDs of 20 and above have no column of their own: they all go to slot 30,
-                    // the last one a column reads.
-                    if (foodIngredient.FoodGroupID >= 20)
+                    // Group IDs above 20 are capped at 20, which no group column reads.
+                    if (foodIngredient.FoodGroupID > 20)
                     {
-                        foodIngredient.FoodGroupID = 30;
+                        foodIngredient.FoodGroupID = 20;
                     }
                     // A fresh array is created for every material, so each row carries only its
                     // own ingredient's weight rather than a running total.

@@ -229,7 +229,7 @@ namespace NutritionCSV.Tests
             string[] key = null;
             string[,] value = null;
             CSVParser.ToArr(file, ref key, ref value);
-            Assert.Equal(new[] { "01T21 400 800 100 0 100", "02T21 0 0 0 30 30" }, Enumerable.Range(0, value.GetLength(0)).Select(r => string.Join(" ",
+            Assert.Equal(new[] { "01T21 400 800 100 0 100", "02T21 0 0 0 0 30" }, Enumerable.Range(0, value.GetLength(0)).Select(r => string.Join(" ",
                 new[] { "食品番号", "ｎ-3(mg)", "ｎ-6(mg)", "穀類(g)", "その他の野菜類(g)", "食品合計(g)" }.Select(c => value[r, Array.IndexOf(key, c)]))).OrderBy(x => x, StringComparer.Ordinal));
         }
 
