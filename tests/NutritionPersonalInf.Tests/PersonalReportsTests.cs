@@ -108,6 +108,22 @@ namespace NutritionPersonalInf.Tests
         }
 
         [Fact]
+        public void TheReportTargetsTheSaturatedFatOfThePersonsSexAgeAndActivity()
+        {
+            int[] ids = Seed(new DateTime(2024, 6, 1));
+            TestDb.Execute(Db, "INSERT INTO prbalanceselectdata (groupcode, balanceselectid, historyid, historydateid, select0, select5)" +
+                $" VALUES ('T024', 902401, {ids[1]}, 0, true, true);");
+            var print = Show(new PersonalPrint { 履歴データID = ids[1], 個人情報ID = ids[0] });
+            ISheet sheet = Print(print, "btnPrintMenu10", "レポート");
+            using (var balance = new NutritionControlBalnceClass { 性別 = 1, 年齢 = 54, 労作 = 2 })
+            {
+                Assert.Equal("飽和脂肪酸", sheet.GetRow(6).GetCell(1).StringCellValue);
+                Assert.Equal(balance.飽和脂肪酸, sheet.GetRow(6).GetCell(4).NumericCellValue);
+            }
+            print.FindForm().Close();
+        }
+
+        [Fact]
         public void TheIntakeRecordKeepsTheDaysRemarksAndAveragesTheDaysItHolds()
         {
             TestDb.Execute(Db, "DELETE FROM onedaymenudata WHERE groupcode = 'T024' AND onedaymenuid = 902401;" +
@@ -130,7 +146,11 @@ namespace NutritionPersonalInf.Tests
             var print = Show(new PersonalPrint { 履歴データID = ids[1], 個人情報ID = ids[0] });
             var targets = (PersonalBalanceMokuhyouData)typeof(PersonalPrint).GetMethod("Get目標値", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(print, new object[] { (long)ids[1] });
-            using (var balance = new NutritionControlBalnceClass { 性別 = 1, 年齢 = 54, 労作 = 2 }) Assert.Equal(balance.エネルギー, targets.目標値00);
+            using (var balance = new NutritionControlBalnceClass { 性別 = 1, 年齢 = 54, 労作 = 2 })
+            {
+                Assert.Equal(balance.エネルギー, targets.目標値00);
+                Assert.Equal(balance.飽和脂肪酸, targets.目標値05);
+            }
             print.FindForm().Close();
         }
     }

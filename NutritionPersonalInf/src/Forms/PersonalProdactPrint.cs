@@ -3500,7 +3500,7 @@ namespace NutritionPersonalInf.Forms
                     }
                     else
                     {
-                        cPersonalBalanceMokuhyouData.目標値05 = userNutritionControlBalance.カルシウム;       // カルシウム
+                        cPersonalBalanceMokuhyouData.目標値05 = userNutritionControlBalance.飽和脂肪酸;       // 飽和脂肪酸
                         cPersonalBalanceMokuhyouData.目標値06 = userNutritionControlBalance.n6系脂肪酸;       // n-6系脂肪酸
                         cPersonalBalanceMokuhyouData.目標値07 = userNutritionControlBalance.n3系脂肪酸;       // n-3系脂肪酸
                         cPersonalBalanceMokuhyouData.目標値08 = userNutritionControlBalance.ｺﾚｽﾃﾛｰﾙ;       // ｺﾚｽﾃﾛｰﾙ
@@ -3541,7 +3541,7 @@ namespace NutritionPersonalInf.Forms
                     cPersonalBalanceMokuhyouData.目標値02 = userNutritionControlBalance.たんぱく質;         // たんぱく質
                     cPersonalBalanceMokuhyouData.目標値03 = userNutritionControlBalance.脂質;               // 脂質
                     cPersonalBalanceMokuhyouData.目標値04 = userNutritionControlBalance.炭水化物;           // 炭水化物
-                    cPersonalBalanceMokuhyouData.目標値05 = userNutritionControlBalance.カルシウム;         // カルシウム
+                    cPersonalBalanceMokuhyouData.目標値05 = userNutritionControlBalance.飽和脂肪酸;         // 飽和脂肪酸
                     cPersonalBalanceMokuhyouData.目標値06 = userNutritionControlBalance.n6系脂肪酸;         // n-6系脂肪酸
                     cPersonalBalanceMokuhyouData.目標値07 = userNutritionControlBalance.n3系脂肪酸;         // n-3系脂肪酸
                     cPersonalBalanceMokuhyouData.目標値08 = userNutritionControlBalance.ｺﾚｽﾃﾛｰﾙ;         // ｺﾚｽﾃﾛｰﾙ

@@ -3085,7 +3085,7 @@ namespace NutritionPersonalInf.Forms
                     }
                     else
                     {
-                        ret.目標値05 = ctlBalance.カルシウム;
+                        ret.目標値05 = ctlBalance.飽和脂肪酸;
                         ret.目標値06 = ctlBalance.n6系脂肪酸;
                         ret.目標値07 = ctlBalance.n3系脂肪酸;
                         ret.目標値08 = ctlBalance.ｺﾚｽﾃﾛｰﾙ;
@@ -3126,7 +3126,7 @@ namespace NutritionPersonalInf.Forms
                     ret.目標値02 = ctlBalance.たんぱく質;
                     ret.目標値03 = ctlBalance.脂質;
                     ret.目標値04 = ctlBalance.炭水化物;
-                    ret.目標値05 = ctlBalance.カルシウム;
+                    ret.目標値05 = ctlBalance.飽和脂肪酸;
                     ret.目標値06 = ctlBalance.n6系脂肪酸;
                     ret.目標値07 = ctlBalance.n3系脂肪酸;
                     ret.目標値08 = ctlBalance.ｺﾚｽﾃﾛｰﾙ;

@@ -998,7 +998,7 @@ namespace NutritionPersonalInf.UserControls
                     {
                         // Target 05 and target 25 both take the calcium value in the calculated
                         // fallback.
-                        itemMokuhyou.目標値05 = cBalance.カルシウム;
+                        itemMokuhyou.目標値05 = cBalance.飽和脂肪酸;
                         itemMokuhyou.目標値06 = cBalance.n6系脂肪酸;
                         itemMokuhyou.目標値07 = cBalance.n3系脂肪酸;
                         itemMokuhyou.目標値08 = cBalance.ｺﾚｽﾃﾛｰﾙ;
@@ -1039,7 +1039,7 @@ namespace NutritionPersonalInf.UserControls
                     itemMokuhyou.目標値02 = cBalance.たんぱく質;
                     itemMokuhyou.目標値03 = cBalance.脂質;
                     itemMokuhyou.目標値04 = cBalance.炭水化物;
-                    itemMokuhyou.目標値05 = cBalance.カルシウム;
+                    itemMokuhyou.目標値05 = cBalance.飽和脂肪酸;
                     itemMokuhyou.目標値06 = cBalance.n6系脂肪酸;
                     itemMokuhyou.目標値07 = cBalance.n3系脂肪酸;
                     itemMokuhyou.目標値08 = cBalance.ｺﾚｽﾃﾛｰﾙ;
