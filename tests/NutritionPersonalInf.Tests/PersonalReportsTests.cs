@@ -41,7 +41,7 @@ namespace NutritionPersonalInf.Tests
         {
             NMService.isGroupId = "T024";
             string[] tables = { "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet", "prpromisemealdata",
-                "prtagetdata", "prbalanceselectdata", "prbalancetargetdata" };
+                "prtagetdata", "prbalanceselectdata", "prbalancetargetdata", "prinspectiondatedata", "prlaboratorydata" };
             TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = 'T024';")));
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\GallaNiaOnlineV90\").SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
         }
@@ -152,6 +152,30 @@ namespace NutritionPersonalInf.Tests
                 Assert.Equal(balance.飽和脂肪酸, targets.目標値05);
             }
             print.FindForm().Close();
+        }
+
+        /// <summary>Calls the lab statistics' InspectionTokeiDataManager (internal) by name.</summary>
+        static object Tokei(string method, params object[] args)
+        {
+            Type type = typeof(PersonalPrint).Assembly.GetType("NutritionPersonalInf.BLogic.InspectionTokeiDataManager");
+            using (var manager = (IDisposable)Activator.CreateInstance(type)) return type.GetMethod(method).Invoke(manager, args);
+        }
+
+        /// <summary>Gives each history a lab date (id, history, date) of one lab row: HbA1c 6.2.</summary>
+        static void LabDates(params (int id, int history, string date)[] dates) => TestDb.Execute(Db, string.Concat(dates.Select(d =>
+            $"INSERT INTO prinspectiondatedata (groupcode, inspectiondateid, historyid, inspectiondate) VALUES ('T024', {d.id}, {d.history}, '{d.date}');" +
+            $"INSERT INTO prlaboratorydata (groupcode, laboratoryid, laboratorydateid, itemno1, itemname1, laborator1) VALUES ('T024', {d.id}, {d.id}, 1, 'HbA1c', '6.2');")));
+
+        [Fact]
+        public void TheLabTrendReadsADateOfFewerThanTwentyRowsAndNothingForNoDates()
+        {
+            int[] ids = Seed(new DateTime(2024, 6, 1));
+            LabDates((902401, ids[1], "2024-06-01"));
+            var dates = new System.Collections.ArrayList();
+            var lists = (List<PersonalInspectionData>[])Tokei("GetTokeiData", "T024", new List<int> { 902401 }, dates);
+            Assert.Equal("6.2", Assert.Single(lists)[0].検査値);
+            Assert.Equal(902401, ((System.Collections.ArrayList)Assert.Single(dates))[1]);
+            Assert.Empty((Array)Tokei("GetTokeiData", "T024", new List<int>(), new System.Collections.ArrayList()));
         }
     }
 }

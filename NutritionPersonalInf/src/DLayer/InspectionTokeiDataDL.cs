@@ -241,11 +241,18 @@ namespace NutritionPersonalInf.DLayer
                 strSQL += idWhere;
                 strSQL += " )";
             }
+            else
+            {
+                // No ids, no data: without the condition the query would read every group's
+                // laboratory data.
+                return new List<PersonalInspectionData>[0];
+            }
 
             strSQL += " ORDER BY a.HistoryId, a.InspectionDate, b.ItemNo1";
 
             ArrayList returnList = new ArrayList();
             List<PersonalInspectionData> rtnMenuList = new List<PersonalInspectionData>();
+            ArrayList lastDate = null;
 
             using (NpgsqlCommand posGreCommand = posGre.GetCommand(strSQL))
             using (NpgsqlDataReader dataReader = posGreCommand.ExecuteReader())
@@ -254,6 +261,7 @@ namespace NutritionPersonalInf.DLayer
                 {
                     while (dataReader.Read())
                     {
+                        lastDate = new ArrayList { DBService.GetDateTime("InspectionDate", DateTime.Today, dataReader), DBService.GetInt("LaboratoryDateId", 0, dataReader) };
                         // Unlike GetChartData, all 25 slots are added even when empty, so entry n
                         // of a chunk always maps to a fixed row and slot.
                         for (int i = 1; i <= 25; i++)
@@ -286,6 +294,13 @@ namespace NutritionPersonalInf.DLayer
                             returnList.Add(rtnMenuList);
                             rtnMenuList = new List<PersonalInspectionData>();
                         }
+                    }
+                    // The rows after the last full chunk (fewer than 20) make one more chunk,
+                    // paired with its last row's date in the same way.
+                    if (rtnMenuList.Count > 0)
+                    {
+                        dateList.Add(lastDate);
+                        returnList.Add(rtnMenuList);
                     }
                 }
                 dataReader.Close();
