@@ -177,5 +177,17 @@ namespace NutritionPersonalInf.Tests
             Assert.Equal(902401, ((System.Collections.ArrayList)Assert.Single(dates))[1]);
             Assert.Empty((Array)Tokei("GetTokeiData", "T024", new List<int>(), new System.Collections.ArrayList()));
         }
+
+        [Fact]
+        public void TheLabExportHoldsThePersonsDatesOnlyAndNoneForAnEmptyRange()
+        {
+            int[] taro = Seed(new DateTime(2024, 6, 1));
+            int[] other = Seed(new DateTime(2024, 6, 2));
+            var second = PersonalHistoryDataManager.Save("T024", new PersonalHistoryData { 個人情報データID = taro[0], 指導日付 = new DateTime(2024, 6, 3), 指導回数 = 2 });
+            LabDates((902401, taro[1], "2024-06-01"), (902402, other[1], "2024-06-02"), (902403, second.履歴データID, "2024-06-03"));
+            var rows = ((System.Data.DataTable)Tokei("GetExportData", "T024", 902401L, 902403L)).Rows.Cast<System.Data.DataRow>();
+            Assert.Equal(new[] { taro[1], second.履歴データID }, rows.Select(r => Convert.ToInt32(r["HistoryId"])));
+            Assert.Empty(((System.Data.DataTable)Tokei("GetExportData", "T024", 902403L, 902401L)).Rows);
+        }
     }
 }

@@ -328,6 +328,11 @@ namespace NutritionPersonalInf.DLayer
             // Comma list of InspectionDateIds from rFromID through rToID, in HistoryId then
             // InspectionDate order.
             string idWhere = GetTokeiJoken(pGroupCode, rFromID, rToID);
+            // No ids (rFromID not found, or after rToID): no rows, where "IN ( )" would be an error.
+            if (idWhere == "")
+            {
+                return dt;
+            }
 
             strSQL = "";
             strSQL += "SELECT a.HistoryId, a.InspectionDate AS InspectionDate";
@@ -398,8 +403,9 @@ namespace NutritionPersonalInf.DLayer
 
         private string GetTokeiJoken(string pGroupCode, long rFromID, long rToID)
         {
-            // The query fetches every date whose HistoryId lies between those of rFromID and
-            // rToID. The loop then keeps only the ids from rFromID up to rToID in sort order.
+            // The query fetches every date of rFromID's person whose HistoryId lies between those
+            // of rFromID and rToID. The loop then keeps only the ids from rFromID up to rToID in
+            // sort order.
             PosGreService posGre = new PosGreService();
 
             string strSQL = string.Empty;
@@ -408,37 +414,44 @@ namespace NutritionPersonalInf.DLayer
             strSQL += " FROM PrInspectionDateData";
             strSQL += " WHERE  " + DBService.SetWhereGroupCode(pGroupCode) + " AND HistoryId >= (SELECT HistoryId FROM PrInspectionDateData WHERE InspectionDateId = " + rFromID + ")";
             strSQL += " AND   HistoryId <= (SELECT HistoryId FROM PrInspectionDateData WHERE InspectionDateId = " + rToID + ")";
+            strSQL += " AND   HistoryId IN (SELECT HistoryId FROM PrHistoryData WHERE groupcode = @GroupCode AND PersonalInfoId IN";
+            strSQL += "       (SELECT h.PersonalInfoId FROM PrHistoryData h INNER JOIN PrInspectionDateData d ON h.HistoryId = d.HistoryId AND h.groupcode = d.groupcode";
+            strSQL += "        WHERE d.groupcode = @GroupCode AND d.InspectionDateId = @FromID))";
             strSQL += " ORDER BY HistoryId, InspectionDate";
 
             ArrayList idList = new ArrayList();
 
             bool firstFlag = false;
             using (NpgsqlCommand posGreCommand = posGre.GetCommand(strSQL))
-            using (NpgsqlDataReader dataReader = posGreCommand.ExecuteReader())
             {
-                if (dataReader.HasRows)
+                posGreCommand.Parameters.AddWithValue("@GroupCode", pGroupCode ?? "");
+                posGreCommand.Parameters.AddWithValue("@FromID", rFromID);
+                using (NpgsqlDataReader dataReader = posGreCommand.ExecuteReader())
                 {
-                    while (dataReader.Read())
+                    if (dataReader.HasRows)
                     {
-                        int id = DBService.GetInt("InspectionDateId", -1, dataReader);
-                        // Example: sorted ids 5, 8, 2, 9 with rFromID 8 and rToID 9 give "8,2,9".
-                        // If rFromID never appears, the result is an empty string.
-                        if (id == rFromID)
+                        while (dataReader.Read())
                         {
-                            firstFlag = true;
-                        }
-                        if (firstFlag)
-                        {
-                            idList.Add(id);
-                        }
-                        // rToID itself is added before the loop stops.
-                        if (id == rToID)
-                        {
-                            break;
+                            int id = DBService.GetInt("InspectionDateId", -1, dataReader);
+                            // Example: sorted ids 5, 8, 2, 9 with rFromID 8 and rToID 9 give "8,2,9".
+                            // If rFromID never appears, the result is an empty string.
+                            if (id == rFromID)
+                            {
+                                firstFlag = true;
+                            }
+                            if (firstFlag)
+                            {
+                                idList.Add(id);
+                            }
+                            // rToID itself is added before the loop stops.
+                            if (id == rToID)
+                            {
+                                break;
+                            }
                         }
                     }
+                    dataReader.Close();
                 }
-                dataReader.Close();
             }
 
             strSQL = "";
