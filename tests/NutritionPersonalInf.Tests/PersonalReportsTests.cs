@@ -41,7 +41,7 @@ namespace NutritionPersonalInf.Tests
         {
             NMService.isGroupId = "T024";
             string[] tables = { "prpersonalinfodata", "prinfonameconvet", "prhistorydata", "prhistrynameconvet", "prpromisemealdata",
-                "prtagetdata", "prbalanceselectdata", "prbalancetargetdata" };
+                "prtagetdata", "prbalanceselectdata", "prbalancetargetdata", "prinspectiondatedata", "prlaboratorydata" };
             TestDb.Execute(Db, string.Concat(tables.Select(t => $"DELETE FROM {t} WHERE groupcode = 'T024';")));
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\GallaNiaOnlineV90\").SetValue("DB", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
         }
@@ -108,6 +108,22 @@ namespace NutritionPersonalInf.Tests
         }
 
         [Fact]
+        public void TheReportTargetsTheSaturatedFatOfThePersonsSexAgeAndActivity()
+        {
+            int[] ids = Seed(new DateTime(2024, 6, 1));
+            TestDb.Execute(Db, "INSERT INTO prbalanceselectdata (groupcode, balanceselectid, historyid, historydateid, select0, select5)" +
+                $" VALUES ('T024', 902401, {ids[1]}, 0, true, true);");
+            var print = Show(new PersonalPrint { 履歴データID = ids[1], 個人情報ID = ids[0] });
+            ISheet sheet = Print(print, "btnPrintMenu10", "レポート");
+            using (var balance = new NutritionControlBalnceClass { 性別 = 1, 年齢 = 54, 労作 = 2 })
+            {
+                Assert.Equal("飽和脂肪酸", sheet.GetRow(6).GetCell(1).StringCellValue);
+                Assert.Equal(balance.飽和脂肪酸, sheet.GetRow(6).GetCell(4).NumericCellValue);
+            }
+            print.FindForm().Close();
+        }
+
+        [Fact]
         public void TheIntakeRecordKeepsTheDaysRemarksAndAveragesTheDaysItHolds()
         {
             TestDb.Execute(Db, "DELETE FROM onedaymenudata WHERE groupcode = 'T024' AND onedaymenuid = 902401;" +
@@ -130,8 +146,48 @@ namespace NutritionPersonalInf.Tests
             var print = Show(new PersonalPrint { 履歴データID = ids[1], 個人情報ID = ids[0] });
             var targets = (PersonalBalanceMokuhyouData)typeof(PersonalPrint).GetMethod("Get目標値", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(print, new object[] { (long)ids[1] });
-            using (var balance = new NutritionControlBalnceClass { 性別 = 1, 年齢 = 54, 労作 = 2 }) Assert.Equal(balance.エネルギー, targets.目標値00);
+            using (var balance = new NutritionControlBalnceClass { 性別 = 1, 年齢 = 54, 労作 = 2 })
+            {
+                Assert.Equal(balance.エネルギー, targets.目標値00);
+                Assert.Equal(balance.飽和脂肪酸, targets.目標値05);
+            }
             print.FindForm().Close();
+        }
+
+        /// <summary>Calls the lab statistics' InspectionTokeiDataManager (internal) by name.</summary>
+        static object Tokei(string method, params object[] args)
+        {
+            Type type = typeof(PersonalPrint).Assembly.GetType("NutritionPersonalInf.BLogic.InspectionTokeiDataManager");
+            using (var manager = (IDisposable)Activator.CreateInstance(type)) return type.GetMethod(method).Invoke(manager, args);
+        }
+
+        /// <summary>Gives each history a lab date (id, history, date) of one lab row: HbA1c 6.2.</summary>
+        static void LabDates(params (int id, int history, string date)[] dates) => TestDb.Execute(Db, string.Concat(dates.Select(d =>
+            $"INSERT INTO prinspectiondatedata (groupcode, inspectiondateid, historyid, inspectiondate) VALUES ('T024', {d.id}, {d.history}, '{d.date}');" +
+            $"INSERT INTO prlaboratorydata (groupcode, laboratoryid, laboratorydateid, itemno1, itemname1, laborator1) VALUES ('T024', {d.id}, {d.id}, 1, 'HbA1c', '6.2');")));
+
+        [Fact]
+        public void TheLabTrendReadsADateOfFewerThanTwentyRowsAndNothingForNoDates()
+        {
+            int[] ids = Seed(new DateTime(2024, 6, 1));
+            LabDates((902401, ids[1], "2024-06-01"));
+            var dates = new System.Collections.ArrayList();
+            var lists = (List<PersonalInspectionData>[])Tokei("GetTokeiData", "T024", new List<int> { 902401 }, dates);
+            Assert.Equal("6.2", Assert.Single(lists)[0].検査値);
+            Assert.Equal(902401, ((System.Collections.ArrayList)Assert.Single(dates))[1]);
+            Assert.Empty((Array)Tokei("GetTokeiData", "T024", new List<int>(), new System.Collections.ArrayList()));
+        }
+
+        [Fact]
+        public void TheLabExportHoldsThePersonsDatesOnlyAndNoneForAnEmptyRange()
+        {
+            int[] taro = Seed(new DateTime(2024, 6, 1));
+            int[] other = Seed(new DateTime(2024, 6, 2));
+            var second = PersonalHistoryDataManager.Save("T024", new PersonalHistoryData { 個人情報データID = taro[0], 指導日付 = new DateTime(2024, 6, 3), 指導回数 = 2 });
+            LabDates((902401, taro[1], "2024-06-01"), (902402, other[1], "2024-06-02"), (902403, second.履歴データID, "2024-06-03"));
+            var rows = ((System.Data.DataTable)Tokei("GetExportData", "T024", 902401L, 902403L)).Rows.Cast<System.Data.DataRow>();
+            Assert.Equal(new[] { taro[1], second.履歴データID }, rows.Select(r => Convert.ToInt32(r["HistoryId"])));
+            Assert.Empty(((System.Data.DataTable)Tokei("GetExportData", "T024", 902403L, 902401L)).Rows);
         }
     }
 }
