@@ -226,6 +226,61 @@ namespace NutritionPersonalInf.Tests
             list.FindForm().Close();
         }
 
+        const string OtherGroupGone = "DELETE FROM prdiseasemaster WHERE groupcode = 'T24X'; DELETE FROM prpersonalinfodata WHERE groupcode = 'T24X';" +
+            "DELETE FROM prhistorydata WHERE groupcode = 'T24X'; DELETE FROM prtagetdata WHERE groupcode = 'T24X'; DELETE FROM prnotfooddata WHERE groupcode = 'T24X';" +
+            "DELETE FROM prpromisemealdata WHERE groupcode = 'T24X'; DELETE FROM prfoodhabitanswernodata WHERE groupcode = 'T24X';";
+
+        /// <summary>Another group (T24X) with a person and a disease of the same IDs, and a history of the same ID, person and menus.</summary>
+        static void SeedOtherGroup(int[] ids) => TestDb.Execute(Db, OtherGroupGone +
+            "INSERT INTO prdiseasemaster (groupcode, diseaseid, diseasename, deleteflg, nyukaflg) VALUES ('T24X', 902401, '高血圧', false, false);" +
+            $"INSERT INTO prpersonalinfodata (groupcode, personalinfoid, deleteflg) VALUES ('T24X', {ids[0]}, false);" +
+            "INSERT INTO prhistorydata (groupcode, historyid, personalinfoid, guidancedate, guidancenum, diseaseid, ingestionmenuid1, ingestionmenuid2, ingestionmenuid3)" +
+            $" VALUES ('T24X', {ids[1]}, {ids[0]}, now(), 5, 902401, 902401, 902402, 902403);" +
+            $"INSERT INTO prtagetdata (groupcode, targetid, historyid) VALUES ('T24X', 1, {ids[1]}); INSERT INTO prnotfooddata (groupcode, notfoodid, historyid) VALUES ('T24X', 1, {ids[1]});" +
+            $"INSERT INTO prpromisemealdata (groupcode, promisemealid, historyid) VALUES ('T24X', 21, {ids[1]}); INSERT INTO prfoodhabitanswernodata (groupcode, historyid) VALUES ('T24X', {ids[1]})");
+
+        [Fact]
+        public void TheHistorySearchKeepsOnlyTheDiseaseAskedAndNamesItFromTheGroupsMaster()
+        {
+            int[] ids = Seed(DateTime.Today);
+            PersonalHistoryDataManager.Save("T024", new PersonalHistoryData { 個人情報データID = ids[0], 指導日付 = DateTime.Today.AddDays(-7), 指導回数 = 1, 生年月日 = "1970/4/1", 主病名ID = -1 });
+            SeedOtherGroup(ids);
+            try
+            {
+                Assert.Equal(2, PersonalHistoryDataManager.GetDataSearch(null, null).Count);
+                Assert.Equal(2, PersonalHistoryDataManager.GetDataSearch(null, null, -1, -1, -1, -1, -1, -1, -1).Count);
+                var found = PersonalHistoryDataManager.GetDataSearch(null, null, -1, -1, -1, 902401, -1, -1, -1);
+                Assert.Equal(new[] { ids[1] }, found.Select(h => h.履歴データID));
+                Assert.Equal("糖尿病", found[0].主病名);
+            }
+            finally { TestDb.Execute(Db, OtherGroupGone); }
+        }
+
+        [Fact]
+        public void AnotherGroupsHistoriesOfTheSameIdsAreNeitherListedNorChanged()
+        {
+            int[] ids = Seed(DateTime.Today);
+            TestDb.Execute(Db, "UPDATE prhistorydata SET ingestionmenuid1 = 902401, ingestionmenuid2 = 902402 WHERE groupcode = 'T024'");
+            SeedOtherGroup(ids);
+            var combo = new ClassicComboBox();
+            OptionService.blOption[(int)OptionType.PersonalInfo] = true;
+            try
+            {
+                PersonalHistoryDataManager.SetHistoryDataToCbo(combo, ids[0]);
+                Assert.Equal(new[] { -1, ids[1] }, ((System.Data.DataTable)combo.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => (int)r["HISTORYID"]));
+                Assert.Equal(1, PersonalHistoryDataManager.GetDataTable().Rows.Count);
+                Assert.Equal(-1, PersonalHistoryDataManager.CheckIntakeRecord(902403));
+                Assert.True(PersonalHistoryDataManager.HistoryDayDeleteAll(902401));
+                Assert.Equal(902402, Scalar("SELECT ingestionmenuid1 FROM prhistorydata WHERE groupcode = 'T024'"));
+                // Deleting the history deletes its meal records' menus, with no message.
+                Assert.Empty(Run(() => Assert.True(PersonalHistoryDataManager.DelHistoryData(new List<int> { ids[1] }))));
+                Assert.Equal("902401 902402 902403 4", Scalar("SELECT concat_ws(' ', ingestionmenuid1, ingestionmenuid2, ingestionmenuid3, (SELECT count(*) FROM (SELECT groupcode FROM prtagetdata" +
+                    " UNION ALL SELECT groupcode FROM prnotfooddata UNION ALL SELECT groupcode FROM prpromisemealdata UNION ALL SELECT groupcode FROM prfoodhabitanswernodata) t WHERE groupcode = 'T24X'))" +
+                    " FROM prhistorydata WHERE groupcode = 'T24X'"));
+            }
+            finally { OptionService.blOption[(int)OptionType.PersonalInfo] = false; TestDb.Execute(Db, OtherGroupGone); }
+        }
+
         [Fact]
         public void ThePasswordIsSetOnceAndThenAsked()
         {

@@ -306,12 +306,12 @@ namespace NutritionPersonalInf.DLayer
 			strSQL = "SELECT";
 			strSQL += " PrHistoryData.HistoryId,";
 			strSQL += " PrHistoryData.DoctorId,";
-			strSQL += " (SELECT PrDoctorMaster.DoctorName FROM prdoctormaster WHERE PrDoctorMaster.DoctorId = PrHistoryData.DoctorId AND PrDoctorMaster.DeleteFlg = false) AS TanDoctor,";
+			strSQL += " (SELECT PrDoctorMaster.DoctorName FROM prdoctormaster WHERE PrDoctorMaster.DoctorId = PrHistoryData.DoctorId AND PrDoctorMaster.groupcode = PrHistoryData.groupcode AND PrDoctorMaster.DeleteFlg = false) AS TanDoctor,";
 			strSQL += " PrHistoryData.NutritionistId,";
-			strSQL += " (SELECT PrNutritionistMaster.NutritionistName FROM prnutritionistMaster WHERE prnutritionistMaster.NutritionistId = PrHistoryData.NutritionistId AND PrNutritionistMaster.DeleteFlg = false) AS TanNutritionistId,";
+			strSQL += " (SELECT PrNutritionistMaster.NutritionistName FROM prnutritionistMaster WHERE prnutritionistMaster.NutritionistId = PrHistoryData.NutritionistId AND PrNutritionistMaster.groupcode = PrHistoryData.groupcode AND PrNutritionistMaster.DeleteFlg = false) AS TanNutritionistId,";
 			strSQL += " PrHistoryData.PersonalInfoId AS PersonalInfoId,";
-			strSQL += " (SELECT PrPersonalInfoData.Name FROM prpersonalinfodata WHERE prpersonalinfodata.PersonalInfoId = PrHistoryData.PersonalInfoId AND PrPersonalInfoData.DeleteFlg = false) AS Name,";
-			strSQL += " (SELECT PrDiseaseMaster.DiseaseName FROM prdiseaseMaster WHERE prdiseasemaster.diseaseId = PrHistoryData.DiseaseId AND PrDiseaseMaster.DeleteFlg = false) AS Disease,";
+			strSQL += " (SELECT PrPersonalInfoData.Name FROM prpersonalinfodata WHERE prpersonalinfodata.PersonalInfoId = PrHistoryData.PersonalInfoId AND PrPersonalInfoData.groupcode = PrHistoryData.groupcode AND PrPersonalInfoData.DeleteFlg = false) AS Name,";
+			strSQL += " (SELECT PrDiseaseMaster.DiseaseName FROM prdiseaseMaster WHERE prdiseasemaster.diseaseId = PrHistoryData.DiseaseId AND PrDiseaseMaster.groupcode = PrHistoryData.groupcode AND PrDiseaseMaster.DeleteFlg = false) AS Disease,";
 			strSQL += " PrHistoryData.GuidanceDate AS GuidDate,";
 			strSQL += " PrHistoryData.Umare,";
 			strSQL += " PrHistoryData.GuidanceNum AS Num,";
@@ -388,11 +388,12 @@ namespace NutritionPersonalInf.DLayer
 			strSQL = "SELECT";
 			strSQL += " PrHistoryData.HistoryId,";
 			strSQL += " PrHistoryData.DoctorId,";
-			strSQL += " (SELECT PrDoctorMaster.DoctorName FROM prdoctorMaster WHERE prdoctorMaster.DoctorId = PrHistoryData.DoctorId AND PrDoctorMaster.DeleteFlg = false) AS TanDoctor,";
+			strSQL += " (SELECT PrDoctorMaster.DoctorName FROM prdoctorMaster WHERE prdoctorMaster.DoctorId = PrHistoryData.DoctorId AND PrDoctorMaster.groupcode = PrHistoryData.groupcode AND PrDoctorMaster.DeleteFlg = false) AS TanDoctor,";
 			strSQL += " PrHistoryData.NutritionistId,";
-			strSQL += " (SELECT PrNutritionistMaster.NutritionistName FROM prnutritionistmaster WHERE prnutritionistmaster.NutritionistId = PrHistoryData.NutritionistId AND PrNutritionistMaster.DeleteFlg = false) AS TanNutritionistId,";
+			strSQL += " (SELECT PrNutritionistMaster.NutritionistName FROM prnutritionistmaster WHERE prnutritionistmaster.NutritionistId = PrHistoryData.NutritionistId AND PrNutritionistMaster.groupcode = PrHistoryData.groupcode AND PrNutritionistMaster.DeleteFlg = false) AS TanNutritionistId,";
 			strSQL += " PrHistoryData.PersonalInfoId AS PersonalInfoId,";
-			strSQL += " (SELECT PrPersonalInfoData.Name FROM prpersonalinfodata WHERE prpersonalinfodata.PersonalInfoId = PrHistoryData.PersonalInfoId AND PrPersonalInfoData.DeleteFlg = false) AS Name,";
+			strSQL += " (SELECT PrPersonalInfoData.Name FROM prpersonalinfodata WHERE prpersonalinfodata.PersonalInfoId = PrHistoryData.PersonalInfoId AND PrPersonalInfoData.groupcode = PrHistoryData.groupcode AND PrPersonalInfoData.DeleteFlg = false) AS Name,";
+			strSQL += " (SELECT PrDiseaseMaster.DiseaseName FROM prdiseaseMaster WHERE prdiseasemaster.diseaseId = PrHistoryData.DiseaseId AND PrDiseaseMaster.groupcode = PrHistoryData.groupcode AND PrDiseaseMaster.DeleteFlg = false) AS Disease,";
 			strSQL += " PrHistoryData.GuidanceDate AS GuidDate,";
 			strSQL += " PrHistoryData.Umare,";
 			strSQL += " PrHistoryData.GuidanceNum AS Num,";
@@ -457,6 +458,8 @@ namespace NutritionPersonalInf.DLayer
 					appand = true;
 				}
 			}
+			if (PreDiseaseID > 0)
+				strSQL += " AND PrHistoryData.DiseaseId = @DiseaseId";
 			if (NumberofTeaching > 0)
 			{
 				if (appand)
@@ -492,6 +495,7 @@ namespace NutritionPersonalInf.DLayer
 			// order.
 			using (NpgsqlCommand dbCommand = new PosGreService().GetCommand(strSQL))
 			{
+				dbCommand.Parameters.AddWithValue("@DiseaseId", PreDiseaseID);
 				using (NpgsqlDataReader dataRecord = dbCommand.ExecuteReader())
 				{
 					if (dataRecord.HasRows)
@@ -569,9 +573,10 @@ namespace NutritionPersonalInf.DLayer
 			DataTable dataTable = new DataTable();
 			string strSQL;
 
-			strSQL = "SELECT * FROM prhistorydata";
+			strSQL = "SELECT * FROM prhistorydata WHERE groupcode = @GroupCode";
 			using (NpgsqlDataAdapter adapter = new PosGreService().GetdbAdapter(strSQL))
 			{
+				adapter.SelectCommand.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
 				adapter.Fill(dataTable);
 			}
 
@@ -994,6 +999,7 @@ namespace NutritionPersonalInf.DLayer
 			strSQL += "prhistorydata ";
 			strSQL += "WHERE ";
 			strSQL += "PersonalInfoId = " + id;
+			strSQL += " AND " + DBService.GetWhereGroupCode();
 			strSQL += " ORDER BY ";
 			strSQL += "GuidanceNum";
 
@@ -1089,9 +1095,11 @@ namespace NutritionPersonalInf.DLayer
 			strSQL += "    OR IngestionMenuId3 = " + oneDayMenuID;
 			strSQL += "    OR IngestionMenuId4 = " + oneDayMenuID;
 			strSQL += "    OR IngestionMenuId5 = " + oneDayMenuID + ")";
+			strSQL += " AND groupcode = @GroupCode";
 
 			using (NpgsqlCommand dbCommand = new PosGreService().GetCommand(strSQL))
 			{
+				dbCommand.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
 				using (NpgsqlDataReader dataRecord = dbCommand.ExecuteReader())
 				{
 					if (dataRecord.HasRows)
@@ -1149,7 +1157,8 @@ namespace NutritionPersonalInf.DLayer
 
 			try
 			{
-				dbCommand = new PosGreService().GetCommand(strSQL);
+				dbCommand = new PosGreService().GetCommand(strSQL + " AND groupcode = @GroupCode");
+				dbCommand.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
 
 				intRow = dbCommand.ExecuteNonQuery();
 
@@ -1320,9 +1329,11 @@ namespace NutritionPersonalInf.DLayer
 
 			strCMD = "DELETE  FROM PrTagetData";
 			strCMD += r_strWhere;
+			strCMD += " AND groupcode = @GroupCode";
 
 			using (dbCommand = new PosGreService().GetCommand(strCMD))
 			{
+				dbCommand.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
 
 				try
 				{
@@ -1350,9 +1361,11 @@ namespace NutritionPersonalInf.DLayer
 
 			strCMD = "DELETE  FROM PrFoodHabitAnswerNoData";
 			strCMD += r_strWhere;
+			strCMD += " AND groupcode = @GroupCode";
 
 			using (dbCommand = new PosGreService().GetCommand(strCMD))
 			{
+				dbCommand.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
 				try
 				{
 					dbCommand.ExecuteNonQuery();
@@ -1380,9 +1393,11 @@ namespace NutritionPersonalInf.DLayer
 
 			strCMD = "DELETE  FROM PrPromiseMealData";
 			strCMD += r_strWhere;
+			strCMD += " AND groupcode = @GroupCode";
 
 			using (dbCommand = new PosGreService().GetCommand(strCMD))
 			{
+				dbCommand.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
 				try
 				{
 					dbCommand.ExecuteNonQuery();
@@ -1410,9 +1425,11 @@ namespace NutritionPersonalInf.DLayer
 
 			strCMD = "DELETE  FROM PrNotFoodData";
 			strCMD += r_strWhere;
+			strCMD += " AND groupcode = @GroupCode";
 
 			using (dbCommand = new PosGreService().GetCommand(strCMD))
 			{
+				dbCommand.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
 				try
 				{
 					dbCommand.ExecuteNonQuery();
@@ -1553,6 +1570,7 @@ namespace NutritionPersonalInf.DLayer
 			Npgsql.NpgsqlDataReader dataRecord;
 
 			Int32 intVal;
+			List<int> menuIds = new List<int>();
 			// Reads all five slots of every history row being deleted, within this group.
 			string strCMD = "SELECT IngestionMenuId1, IngestionMenuId2, IngestionMenuId3, IngestionMenuId4, IngestionMenuId5";
 			strCMD += " FROM prhistorydata";
@@ -1573,16 +1591,21 @@ namespace NutritionPersonalInf.DLayer
 							// real menu ID.
 							if (intVal >= 0)
 							{
-								if (!OneDayMenuDataManager.Delete(pGroupCode, intVal))
-								{
-									// Stops at the first menu that fails to delete, so the caller
-									// rolls back the whole deletion.
-									return false;
-								}
+								menuIds.Add(intVal);
 							}
 						}
 					}
 					dataRecord.Close();
+				}
+			}
+			// The menus are deleted once the reader is closed, as the connection runs one command at a time.
+			foreach (int menuId in menuIds)
+			{
+				if (!OneDayMenuDataManager.Delete(pGroupCode, menuId))
+				{
+					// Stops at the first menu that fails to delete, so the caller
+					// rolls back the whole deletion.
+					return false;
 				}
 			}
 			return true;
