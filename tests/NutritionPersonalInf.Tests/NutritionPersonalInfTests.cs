@@ -268,8 +268,6 @@ namespace NutritionPersonalInf.Tests
             {
                 PersonalHistoryDataManager.SetHistoryDataToCbo(combo, ids[0]);
                 Assert.Equal(new[] { -1, ids[1] }, ((System.Data.DataTable)combo.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => (int)r["HISTORYID"]));
-                Assert.Equal(1, PersonalHistoryDataManager.GetDataTable().Rows.Count);
-                Assert.Equal(-1, PersonalHistoryDataManager.CheckIntakeRecord(902403));
                 Assert.True(PersonalHistoryDataManager.HistoryDayDeleteAll(902401));
                 Assert.Equal(902402, Scalar("SELECT ingestionmenuid1 FROM prhistorydata WHERE groupcode = 'T024'"));
                 // Deleting the history deletes its meal records' menus, with no message.

@@ -573,10 +573,9 @@ namespace NutritionPersonalInf.DLayer
 			DataTable dataTable = new DataTable();
 			string strSQL;
 
-			strSQL = "SELECT * FROM prhistorydata WHERE groupcode = @GroupCode";
+			strSQL = "SELECT * FROM prhistorydata";
 			using (NpgsqlDataAdapter adapter = new PosGreService().GetdbAdapter(strSQL))
 			{
-				adapter.SelectCommand.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
 				adapter.Fill(dataTable);
 			}
 
@@ -1095,11 +1094,9 @@ namespace NutritionPersonalInf.DLayer
 			strSQL += "    OR IngestionMenuId3 = " + oneDayMenuID;
 			strSQL += "    OR IngestionMenuId4 = " + oneDayMenuID;
 			strSQL += "    OR IngestionMenuId5 = " + oneDayMenuID + ")";
-			strSQL += " AND groupcode = @GroupCode";
 
 			using (NpgsqlCommand dbCommand = new PosGreService().GetCommand(strSQL))
 			{
-				dbCommand.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
 				using (NpgsqlDataReader dataRecord = dbCommand.ExecuteReader())
 				{
 					if (dataRecord.HasRows)
