@@ -75,6 +75,16 @@ namespace NutritionService.Tests
         }
 
         [Fact]
+        public void DeletingADayMenuShiftsTheMealRecordsOfThisGroupOnly()
+        {
+            TestDb.Execute("eiyoudb", "DELETE FROM prhistorydata WHERE historyid = 99891;"
+                + " INSERT INTO prhistorydata (groupcode, historyid, ingestionmenuid1, ingestionmenuid2) VALUES ('0000', 99891, 99891, 7), ('T089', 99891, 99891, 7)");
+            Assert.True(PersonalManager.HistoryDayDeleteAll(99891));
+            Assert.Equal("0000 7,T089 99891", TestDb.Scalar("eiyoudb", "SELECT string_agg(groupcode || ' ' || ingestionmenuid1, ',' ORDER BY groupcode) FROM prhistorydata WHERE historyid = 99891"));
+            TestDb.Execute("eiyoudb", "DELETE FROM prhistorydata WHERE historyid = 99891");
+        }
+
+        [Fact]
         public void AFailedDishDeleteIsRolledBackAndTheNextDeleteStillWorks()
         {
             // The dish 99671's material rows cannot be deleted (the database refuses with an error).

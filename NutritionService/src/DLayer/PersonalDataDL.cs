@@ -21,7 +21,7 @@ namespace NutritionService.DLayer
             // PrHistoryData holds five meal slots, IngestionMenuId1 to IngestionMenuId5, and -1
             // marks an empty slot. Deleting slot id shifts each later slot down one place and sets
             // slot 5 to -1. Example: id 2 with slots (7, 9, 11, 13, 15) leaves (7, 11, 13, 15,
-            // -1). Every row whose slot id holds oneDayMenuID changes. Returns the number of rows
+            // -1). Every row of this group whose slot id holds oneDayMenuID changes. Returns the number of rows
             // changed, or -1 on error.
             PosGreService commandService = new PosGreService();
             int ret = 0;
@@ -52,7 +52,8 @@ namespace NutritionService.DLayer
 
             try
             {
-                NpgsqlCommand cmd = commandService.GetCommand(strSQL);
+                NpgsqlCommand cmd = commandService.GetCommand(strSQL + " AND groupcode = @GroupCode");
+                cmd.Parameters.AddWithValue("@GroupCode", NMService.isGroupId);
                 ret = cmd.ExecuteNonQuery();
                 cmd.Dispose();
                 return ret;
